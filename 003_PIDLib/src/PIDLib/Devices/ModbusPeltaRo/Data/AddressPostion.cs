@@ -1,0 +1,15 @@
+namespace PIDLib.Devices.ModbusPeltaRo.Data
+{
+    /// <summary>
+    /// 地址位置所在的字中位置
+    /// </summary>
+    public enum AddressPostion
+    {
+        /// <summary>
+        /// None means the value fills the whole word instead of a single byte.
+        /// </summary>
+        None,
+        High,
+        Low
+    }
+}

@@ -1,0 +1,12 @@
+namespace PIDLib.Services
+{
+    /// <summary>
+    /// Kind of change made to a PID entry.
+    /// </summary>
+    public enum PidModifyType
+    {
+        Modify, 
+        Add, 
+        Remove
+    }
+}

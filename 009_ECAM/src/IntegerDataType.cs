@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using ECAM.ECAMDataTypes;
+
+/// <summary>
+/// Converter registered in BaseDataTypes. Each member returns a constant, whatever string or byte
+/// array it receives.
+/// </summary>
+class IntegerDataType: IBaseDataType
+{
+    List<string> typeNames = new List<string>();
+
+    /// <summary>
+    /// Claims every type name, so it never rejects input.
+    /// </summary>
+    public bool MacthDataType(string a)
+    {
+        return true;
+    }
+
+    
+    public BaseDataTypeEnum GetDataType()
+    {
+        return default(BaseDataTypeEnum);
+    }
+
+    
+    public string ToStringVal(byte[] a)
+    {
+        return null;
+    }
+
+    public byte[] ToByteArrayVal(string a)
+    {
+        return null;
+    }
+
+    public byte[] ToByteArrayVal(string a, string c, string d)
+    {
+        return null;
+    }
+
+    public int BitSize
+    {
+        get { return 0; }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using Support.Instruction;
+using Support.Instruction.Decode;
+using Compile.CheckRules.LexRule;
+using Support.Supplier;
+
+namespace Compile.CheckRules.GramRule.GramKeywordRule
+{
+    /// <summary>
+    /// Rule for the IRET keyword. LabelType is null, and neither check method reports anything,
+    /// whatever the operands or structure lists.
+    /// </summary>
+    class GramKeywordIRETRule : IGramKeywordRule
+    {
+        public TagType LabelType
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Returns true for any count and either list, without reading them.
+        /// </summary>
+        private bool Decompose(int count, List<StructInfo> curStructInfos, List<StructInfo> allStructInfos)
+        {
+            return true;
+        }
+
+        public void WarningCheckRule(List<InstOperandToken> operandToken, int rowIndex, int colIndex, List<StructInfo> curStructInfos, List<StructInfo> allStrcutInfos)
+        {
+           
+        }
+
+        public void FaultCheckRule(List<InstOperandToken> operandToken, int rowIndex, int colIndex, List<StructInfo> curStructInfos, List<StructInfo> allStrcutInfos)
+        {
+           
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using Support.Instruction;
+using Support.Instruction.Decode;
+using Compile.CheckRules.LexRule;
+using Support.Supplier;
+
+namespace Compile.CheckRules.GramRule.GramKeywordRule
+{
+    /// <summary>
+    /// Rule for the T_MSG_4G keyword. LabelType is null, and neither check method reports anything,
+    /// whatever the operands or position.
+    /// </summary>
+    class GramKeywordT_MSG_4GRule : IGramKeywordRule
+    {
+        public TagType LabelType
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Returns true for any list, including an empty one, without reading it.
+        /// </summary>
+        private bool Decompose(List<StructInfo> structInfos)
+        {
+            return true;
+        }
+
+        public void WarningCheckRule(List<InstOperandToken> operandToken, int rowIndex, int colIndex, List<StructInfo> curStructInfos, List<StructInfo> allStrcutInfos)
+        {
+           
+        }
+
+        public void FaultCheckRule(List<InstOperandToken> operandToken, int rowIndex, int colIndex, List<StructInfo> curStructInfos, List<StructInfo> allStrcutInfos)
+        {
+            
+        }
+    }
+}

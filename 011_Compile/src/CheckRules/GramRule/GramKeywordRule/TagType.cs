@@ -1,0 +1,33 @@
+namespace Compile.CheckRules.GramRule.GramKeywordRule
+{
+    /// <summary>
+    /// Keyword and label tag kinds, with NULL as zero for no tag; later members take their position
+    /// as value, so reordering shifts every number.
+    /// </summary>
+    internal enum TagType
+    {
+        NULL = 0,
+        FOR,
+        NEXT,
+        STL,
+        STLE,
+        I,
+        IRET,
+        GROUP,
+        GROUPE,
+        P,
+        SRET,
+        SBLOCK,
+        SBLOCKE,
+        CALL,
+        CJ,
+        END,
+        FEND,
+        T_MSG,
+        T_PLS,
+        T_MOD,
+        T_COMM,
+        T_MSG_4G,
+        T_TRAN
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Drawing;
+using Support.Data.LadGrid;
+using Support.Data;
+using Support.Instruction;
+using Support.Instruction.Decode;
+using Compile.CheckRules.LexRule;
+using Operation = System.Collections.Generic.KeyValuePair<System.Drawing.Point, Compile.CheckRules.LexRule.InstToken>;
+
+
+namespace Compile.CheckRules.GramRule.GramLadRule     
+{
+    class GramLadShortCircuitRule
+    {      
+        internal static void CheckRule(List<LadElement> elements)
+        {
+        }
+
+        private static void CheckElementEnd(LadElement element)
+        {
+        }
+    }
+}

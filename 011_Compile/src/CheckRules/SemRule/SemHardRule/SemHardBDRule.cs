@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace Compile.CheckRules.SemRule.SemHardRule
+{
+    /// <summary>
+    /// Every method here has an empty body, so this rule raises no error.
+    /// </summary>
+    internal class SemHardBDRule
+    {
+        internal static void CheckRule()
+        {
+        }
+        private static void CheckAddresses(List<string> first,List<string> second)
+        { 
+        
+        }
+        private static void CheckRange(int first,int second)
+        { 
+        
+        }
+    }
+}

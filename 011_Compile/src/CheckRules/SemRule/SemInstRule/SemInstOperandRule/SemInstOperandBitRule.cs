@@ -1,0 +1,26 @@
+using Compile.CheckRules.LexRule;
+using Compile.ModelInfo;
+
+namespace Compile.CheckRules.SemRule.SemInstRule.SemInstOperandRule
+{
+    /// <summary>
+    /// Operand rule keyed to OperandType.Bit.
+    /// </summary>
+    internal class SemInstOperandBitRule : ISemInstOperandRule
+    {
+        public OperandType Tpye
+        {
+            get
+            {
+                return OperandType.Bit;
+            }
+        }
+        /// <summary>
+        /// Returns true for every operand.
+        /// </summary>
+        public bool CheckRule(InstOperandToken operand, Operand operandInfo)
+        {
+            return true;
+        }
+    }
+}

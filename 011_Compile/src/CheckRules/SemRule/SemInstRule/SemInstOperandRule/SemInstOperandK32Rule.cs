@@ -1,0 +1,29 @@
+using Compile.CheckRules.LexRule;
+using Compile.ModelInfo;
+using Support.InstInfoNS;
+
+namespace Compile.CheckRules.SemRule.SemInstRule.SemInstOperandRule
+{
+    /// <summary>
+    /// Operand rule keyed to OperandType.ImmDWord.
+    /// </summary>
+    class SemInstOperandK32Rule : ISemInstOperandRule
+    {
+        public OperandType Tpye
+        {
+            get
+            {
+                return OperandType.ImmDWord;
+            }
+        }
+        /// <summary>
+        /// Returns true for every operand.
+        /// </summary>
+        public bool CheckRule(InstOperandToken operand, Operand operandInfo)
+        {
+            return true;
+        }
+    }
+
+
+}

@@ -1,0 +1,27 @@
+using Compile.CheckRules.LexRule;
+using Compile.ModelInfo;
+using Support.InstInfoNS;
+
+namespace Compile.CheckRules.SemRule.SemInstRule.SemInstOperandRule
+{
+    /// <summary>
+    /// Operand rule keyed to OperandType.Word.
+    /// </summary>
+    internal class SemInstOperandWordRule : ISemInstOperandRule
+    {
+        public OperandType Tpye
+        {
+            get
+            {
+                return OperandType.Word;
+            }
+        }
+        /// <summary>
+        /// Returns true for every operand.
+        /// </summary>
+        public bool CheckRule(InstOperandToken operand, Operand operandInfo)
+        {
+            return true;
+        }
+    }
+}

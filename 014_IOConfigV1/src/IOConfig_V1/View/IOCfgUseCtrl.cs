@@ -1,0 +1,491 @@
+using Support;
+using DataSystem.ModuleConfigData.IOConfig;
+using DataSystem;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using UtilityModule.TimerManagerModule;
+using IOConfig_V1.Model;
+using GridEditor;
+
+namespace IOConfig_V1.View
+{
+    public partial class IOCfgUseCtrl : UserControl
+    {
+        public IOCfgData IOdataTemp;
+
+        GridEditorPanel gridEditorPanel1;
+        GridEditorPanel gridEditorPanel2;
+        GridEditorPanel gridEditorPanel3;
+        GridEditorPanel gridEditorPanel4;
+        IContainer components;
+        NumericUpDown numericUpDown1;
+        Label label1;
+        TabControl tabControl;
+        TabPage tabPageDI;
+        ComboBox comboOutputStatus;
+        DataGridView dgvDI;
+        DataGridViewTextBoxColumn dgvDIColumn1;
+        DataGridViewTextBoxColumn dgvDIColumn2;
+        DataGridViewTextBoxColumn dgvDIColumn3;
+        DataGridViewTextBoxColumn dgvDIColumn4;
+        DataGridViewTextBoxColumn dgvDIColumn5;
+        DataGridViewTextBoxColumn dgvDIColumn6;
+        DataGridViewTextBoxColumn dgvDIColumn7;
+        DataGridViewTextBoxColumn dgvDIColumn8;
+        DataGridViewTextBoxColumn dgvDIColumn9;
+        DataGridViewTextBoxColumn dgvDIColumn10;
+        TabPage tabPageDO;
+        ComboBox comboInputProp;
+        DataGridView dgvDO;
+        DataGridViewTextBoxColumn dgvDOColumn1;
+        DataGridViewTextBoxColumn dgvDOColumn2;
+        DataGridViewTextBoxColumn dgvDOColumn3;
+        DataGridViewTextBoxColumn dgvDOColumn4;
+        DataGridViewTextBoxColumn dgvDOColumn5;
+        DataGridViewTextBoxColumn dgvDOColumn6;
+        DataGridViewTextBoxColumn dgvDOColumn7;
+        DataGridViewTextBoxColumn dgvDOColumn8;
+        DataGridViewTextBoxColumn dgvDOColumn9;
+        DataGridViewTextBoxColumn dgvDOColumn10;
+        TabPage tabPageAI;
+        ComboBox comboAI;
+        DataGridView dgvAI;
+        DataGridViewTextBoxColumn dgvAIColumn1;
+        DataGridViewTextBoxColumn dgvAIColumn2;
+        DataGridViewTextBoxColumn dgvAIColumn3;
+        DataGridViewTextBoxColumn dgvAIColumn4;
+        DataGridViewTextBoxColumn dgvAIColumn5;
+        DataGridViewTextBoxColumn dgvAIColumn6;
+        DataGridViewTextBoxColumn dgvAIColumn7;
+        DataGridViewTextBoxColumn dgvAIColumn8;
+        DataGridViewTextBoxColumn dgvAIColumn9;
+        DataGridViewTextBoxColumn dgvAIColumn10;
+        TabPage tabPageAO;
+        ComboBox comboAO;
+        DataGridView dgvAO;
+        DataGridViewTextBoxColumn dgvAOColumn1;
+        DataGridViewTextBoxColumn dgvAOColumn2;
+        DataGridViewTextBoxColumn dgvAOColumn3;
+        DataGridViewTextBoxColumn dgvAOColumn4;
+        DataGridViewTextBoxColumn dgvAOColumn5;
+        DataGridViewTextBoxColumn dgvAOColumn6;
+        DataGridViewTextBoxColumn dgvAOColumn7;
+        DataGridViewTextBoxColumn dgvAOColumn8;
+        DataGridViewTextBoxColumn dgvAOColumn9;
+        DataGridViewTextBoxColumn dgvAOColumn10;
+        TableLayoutPanel tableLayoutPanel;
+
+        public static void DpiAdjustment(Graphics g, DataGridView d)
+        {
+            // The DPI is scaled by 100 and 4.1667 before matching, so 96 DPI gives 96*100*4.1667 =
+            // 40000 (truncated); only the two exact products listed below change anything, and any
+            // other DPI leaves the header width as designed.
+            int dpi = (int)((int)g.DpiX * 100 * 4.1667);
+            switch (dpi)
+            {
+                // Shrinks the row header back to 100/150 of its width, for example 60 becomes 40;
+                // integer division drops any remainder.
+                case 10172:
+                    {
+                        d.RowHeadersWidth = (d.RowHeadersWidth * 100) / 150;
+                        break;
+                    }
+                // Shrinks the row header to half its width, for example 60 becomes 30.
+                case 12596:
+                    {
+                        d.RowHeadersWidth = (d.RowHeadersWidth * 100) / 200;
+                        break;
+                    }
+            }
+
+        }
+
+        public IOCfgUseCtrl()
+        {
+            InitializeComponent();
+        }
+
+        public void InitForm()
+        {
+            // InitializeComponent also runs in the constructor, so calling InitForm builds the
+            // designer controls a second time before sizing and filling them.
+            InitializeComponent();
+            this.ResumeLayout(false);
+            // The graphics object is only used to read the screen DPI, and it is disposed straight
+            // after the four grids are adjusted.
+            Graphics tempG = this.CreateGraphics();
+            DpiAdjustment(tempG, this.dgvDI);
+            DpiAdjustment(tempG, dgvDO);
+            DpiAdjustment(tempG, dgvAI);
+            DpiAdjustment(tempG, dgvAO);
+            tempG.Dispose();
+
+            // Grids are filled before the combos; both take their counts and item lists from
+            // configuration at call time, so calling this again rebuilds them.
+            this.InitGrids();
+            this.InitCombos();
+        }
+
+        #region 提供IOval2Control方法
+        public void IOValToControl()
+        {
+            // Each channel type's live values are read starting at channel 0 for the configured
+            // count, and they fill the grid rows created by InitGrids in the same order; the grid
+            // must already hold that many rows.
+            int Num;
+            // Inputs are read with no count check, unlike the other three channel types, so a zero
+            // count passes an empty request to the getter.
+            Num = InstInfo.INFO.IOnum[0];
+            {
+                short[] di = HardIO.HIO.DI_Getter(0, Num);
+                this.ShowIOValues(this.dgvDI, Support.InstInfoNS.InternalRegTypeEnum.DI, di);
+            }
+            Num = InstInfo.INFO.IOnum[1];
+            if (Num > 0)
+            {
+                short[] dO = HardIO.HIO.DO_Getter(0, Num);
+                this.ShowIOValues(this.dgvDO, Support.InstInfoNS.InternalRegTypeEnum.DO, dO);
+            }
+            Num = InstInfo.INFO.IOnum[2];
+            if (Num > 0)
+            {
+                short[] ai = HardIO.HIO.AI_Getter(0, Num);
+                this.ShowIOValues(this.dgvAI, Support.InstInfoNS.InternalRegTypeEnum.AI, ai);
+            }
+            Num = InstInfo.INFO.IOnum[3];
+            if (Num > 0)
+            {
+                short[] ao = HardIO.HIO.AO_Getter(0, Num);
+                this.ShowIOValues(this.dgvAO, Support.InstInfoNS.InternalRegTypeEnum.AO, ao);
+            }
+
+        }
+        void ShowIOValues(DataGridView c, Support.InstInfoNS.InternalRegTypeEnum d, short[] e)
+        {
+            Color DGVForeColor = Color.Black;
+            switch (d)
+            {
+                case Support.InstInfoNS.InternalRegTypeEnum.DI:
+                    {
+                        // The invert configuration is indexed by the same channel number as the
+                        // live values, so it must hold at least as many entries as the grid has
+                        // rows, or the loop throws.
+                        short[] _IOInvExp = IO_Vars.QR.GetDIInvertConfigs(DeveIOCatE.Input, IO_Vars.QR.IOModelDI, out bool result2);
+                        if ((result2 == true) && (_IOInvExp != null))
+                        {
+                            for (int i = 0; i < e.Length; i++)
+                            {
+                                // For channels configured as Invert or NCInvert, a raw 0 is shown
+                                // as high and a raw 1 as low; any other raw value on an inverted
+                                // channel leaves the cell's previous text unchanged.
+                                if ((_IOInvExp[i] == (short)DataSystem.ModuleConfigData.IOConfig.InputPropEnum.Invert) || (_IOInvExp[i] == (short)DataSystem.ModuleConfigData.IOConfig.InputPropEnum.NCInvert))
+                                {
+                                    if (e[i] == 0)
+                                    {
+                                        c.Rows[i].Cells[2].Value = e[i] + "(H)";
+                                    }
+                                    else if (e[i] == 1)
+                                    {
+                                        c.Rows[i].Cells[2].Value = e[i] + "(L)";
+                                    }
+                                }
+                                else
+                                {
+                                    c.Rows[i].Cells[2].Value = e[i] + "(L)";
+                                }
+                                // The property text is written even when the channel is not
+                                // inverted, so column 3 always shows the configured property when
+                                // the configuration was read.
+                                c.Rows[i].Cells[3].Value = IOCfgUseCtrl.GetDescription((DataSystem.ModuleConfigData.IOConfig.InputPropEnum)_IOInvExp[i]);
+                                c.Rows[i].Cells[2].Style.ForeColor = DGVForeColor;
+                            }
+                            return;
+                        }
+                        // When the configuration read fails or returns null, every channel is
+                        // shown as low and its property cell is cleared.
+                        for (int i = 0; i < e.Length; i++)
+                        {
+                            c.Rows[i].Cells[2].Value = e[i] + "(L)";
+                            c.Rows[i].Cells[3].Value = "";
+                            c.Rows[i].Cells[2].Style.ForeColor = DGVForeColor;
+                        }
+                        break;
+                    }
+                case Support.InstInfoNS.InternalRegTypeEnum.DO:
+                    {
+                        short[] _IOInvExp = IO_Vars.QR.GetDOInvertConfigs(DeveIOCatE.Output, IO_Vars.QR.IOModelDO, out bool result3);
+                        if ((result3 == true) && (_IOInvExp != null))
+                        {
+                            for (int i = 0; i < e.Length; i++)
+                            {
+                                // Outputs follow the same display rule as inputs, but the cell
+                                // colour is never reset here.
+                                if ((_IOInvExp[i] == (short)DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum.Invert) || (_IOInvExp[i] == (short)DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum.NCInvert))
+                                {
+                                    if (e[i] == 0)
+                                    {
+                                        c.Rows[i].Cells[2].Value = e[i] + "(H)";
+                                    }
+                                    else if (e[i] == 1)
+                                    {
+                                        c.Rows[i].Cells[2].Value = e[i] + "(L)";
+                                    }
+                                }
+                                else
+                                {
+                                    c.Rows[i].Cells[2].Value = e[i] + "(L)";
+                                }
+                                c.Rows[i].Cells[3].Value = IOCfgUseCtrl.GetDescription((DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)_IOInvExp[i]);
+                            }
+                            return;
+                        }
+                        for (int i = 0; i < e.Length; i++)
+                        {
+                            c.Rows[i].Cells[2].Value = e[i] + "(L)";
+                            c.Rows[i].Cells[3].Value = "";
+                        }
+                        break;
+                    }
+                case Support.InstInfoNS.InternalRegTypeEnum.AI:
+                case Support.InstInfoNS.InternalRegTypeEnum.AO:
+                    {
+                        // Analog values are shown raw, without any high or low marking or property
+                        // text.
+                        for (int i = 0; i < e.Length; i++)
+                        {
+                            c.Rows[i].Cells[2].Value = e[i];
+                            c.Rows[i].Cells[3].Value = "";
+                        }
+                        break;
+                    }
+                default:
+                    {
+                        break;
+                    }
+            }
+        }
+        #endregion
+
+
+        #region 初始化控件
+        void InitGrids()
+        {
+            int Num;
+            Num = InstInfo.INFO.IOnum[0];
+            this.dgvDI.Rows.Clear();
+            for (int i = 0; i < Num; ++i)
+            {
+                // The channel number is zero-padded to four digits by adding 10000 and dropping
+                // the leading digit, so channel 7 becomes "DIP0007"; from channel 9000 on, the sum
+                // has five digits and the label keeps four of them, so channel 9999 still reads
+                // "DIP9999".
+                this.dgvDI.Rows.Add(i, "DIP" + Convert.ToString(10000 + i).Substring(1), "", "");
+            }
+            Num = InstInfo.INFO.IOnum[1];
+            this.dgvDO.Rows.Clear();
+            for (int i = 0; i < Num; ++i)
+            {
+                this.dgvDO.Rows.Add(i, "DOP" + Convert.ToString(10000 + i).Substring(1), "", "");
+            }
+            Num = InstInfo.INFO.IOnum[2];
+            this.dgvAI.Rows.Clear();
+            for (int i = 0; i < Num; ++i)
+            {
+                this.dgvAI.Rows.Add(i, "AIP" + Convert.ToString(10000 + i).Substring(1), "", "");
+            }
+            Num = InstInfo.INFO.IOnum[3];
+            this.dgvAO.Rows.Clear();
+            for (int i = 0; i < Num; ++i)
+            {
+                this.dgvAO.Rows.Add(i, "AOP" + Convert.ToString(10000 + i).Substring(1), "", "");
+            }
+        }
+        void InitCombos()
+        {
+            this.comboInputProp.Items.Clear();
+            foreach (DataSystem.ModuleConfigData.IOConfig.InputPropEnum a in Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum)))
+            {
+                this.comboInputProp.Items.Add(GetDescription(a));
+            }
+
+            this.comboOutputStatus.Items.Clear();
+            foreach (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum a in Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)))
+            {
+                this.comboOutputStatus.Items.Add(GetDescription(a));
+            }
+            this.comboAI.Items.Add("");
+            this.comboAO.Items.Add("");
+        }
+        /// <summary>
+        /// Selects the first item whose text matches; if nothing matches, the first item is
+        /// selected, which throws when the combo is empty.
+        /// </summary>
+        void SelectComboItem(ComboBox c, string d)
+        {
+            foreach (object o in c.Items)
+            {
+                if (o.ToString() == d.ToString())
+                {
+                    c.SelectedItem = o;
+                    return;
+                }
+            }
+            c.SelectedIndex = 0;
+            return;
+        }
+
+        /// <summary>
+        /// The combo text is matched against each property's description, and iIndex is that
+        /// property's position in enum order.
+        /// </summary>
+        void SaveDIProperty(ComboBox c)
+        {
+            int iIndex = 0;
+
+            foreach (DataSystem.ModuleConfigData.IOConfig.InputPropEnum a in Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum)))
+            {
+                if (c.Text == GetDescription(a))
+                {
+                    // The current model's map is first reset to the full list of property values
+                    // in enum order, then only the slot at the chosen property's position is
+                    // overwritten; the map is indexed by model number minus one, so model 0 would
+                    // index -1.
+                    IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1] = (short[])this.InputPropsToShorts((DataSystem.ModuleConfigData.IOConfig.InputPropEnum[])Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum))).Clone();
+                    IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1][iIndex] = (short)a;
+                    return;
+                }
+                iIndex = iIndex + 1;
+            }
+        }
+        void SaveDOProperty(ComboBox c)
+        {
+            int iIndex = 0;
+
+            foreach (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum a in System.Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)))
+            {
+                if (c.Text == GetDescription(a))
+                {
+                    // Same reset-then-set rule as the input map, applied to the output model's
+                    // slot.
+                    IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1] = (short[])this.OutputStatusesToShorts((DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[])Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum))).Clone();
+                    IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1][iIndex] = (short)a;
+                    return;
+                }
+                iIndex = iIndex + 1;
+            }
+        }
+        #endregion
+
+        #region 枚举名称获取接口
+
+        /// <summary>
+        /// Falls back to the enum member's name when it has no description text, so every member
+        /// yields a non-empty label for the combos and grids.
+        /// </summary>
+        public static string GetDescription(System.Enum en)
+        {
+            var des = EnumDescription.GetFieldText(en);
+            return string.IsNullOrEmpty(des) ? Enum.GetName(en.GetType(), en) : des;
+        }
+
+        short[] InputPropsToShorts(DataSystem.ModuleConfigData.IOConfig.InputPropEnum[] c)
+        {
+            return c == null ? null : Array.ConvertAll<InputPropEnum, short>(c, new Converter<InputPropEnum, short>(i => (short)i));
+        }
+
+        short[] OutputStatusesToShorts(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[] c)
+        {
+            return c == null ? null : Array.ConvertAll<OutputStatusEnum, short>(c, new Converter<OutputStatusEnum, short>(i => (short)i));
+        }
+        #endregion
+        #region 其他函数
+        void PropertyCombo_SelectedIndexChanged(object c, EventArgs d)
+        {
+            ComboBox t = c as ComboBox;
+            string s = GetControlTag(t);
+            switch (s)
+            {
+                case "comb_DIproperty":
+                    SaveDIProperty(t);
+                    break;
+                case "comb_DOproperty":
+                    SaveDOProperty(t);
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Walks up the parent chain until a control with a non-empty Tag is found, so a combo
+        /// without its own tag takes the tag of its container; a null result reaches the default
+        /// case and nothing is saved.
+        /// </summary>
+        static string GetControlTag(Control c)
+        {
+            // A Tag that is not a string throws at this cast.
+            string tt = (c != null) ? (string)(c.Tag) : null;
+            return (tt != null && tt != "") ? tt : (c != null ? GetControlTag(c.Parent) : null);
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion
+
+
+        #region 保存控件到IOdataTemp
+        void SaveControlsToData()
+        {
+            #region dataGridView
+            this.SaveGridValues(this.gridEditorPanel1, IOdataTemp.DI);
+            this.SaveGridValues(this.gridEditorPanel2, IOdataTemp.DO);
+            this.SaveGridValues(this.gridEditorPanel3, IOdataTemp.AI);
+            this.SaveGridValues(this.gridEditorPanel4, IOdataTemp.AO);
+
+            // The stored maps for the current DI and DO models are converted to enum arrays before
+            // the grid's property cells are copied against them.
+            this.SaveInputProps(this.gridEditorPanel1, Array.ConvertAll<short, DataSystem.ModuleConfigData.IOConfig.InputPropEnum>(IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1], new Converter<short, DataSystem.ModuleConfigData.IOConfig.InputPropEnum>(q => (DataSystem.ModuleConfigData.IOConfig.InputPropEnum)q)));
+            SaveOutputStatuses(this.gridEditorPanel2, Array.ConvertAll<short, DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum>(IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1], new Converter<short, DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum>(q => (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)q)));
+            #endregion
+        }
+        void SaveGridValues(GridEditorPanel c, short[] d)
+        {
+            // Blank or null value cells count as 0, and values are converted to unsigned before
+            // copying.
+            Support.ArrayOperate.CopyArray(
+                c != null ? (from DataGridViewRow r in c.Rows select ((r.Cells[2].Value != null && r.Cells[2].Value.ToString() != "") ? (uint)(Convert.ToUInt32(r.Cells[2].Value)) : 0)).ToArray<uint>() : null,
+                d == null ? null : Array.ConvertAll<short, uint>(d, new Converter<short, uint>(q => (uint)q))
+                );
+        }
+        void SaveInputProps(GridEditorPanel c, DataSystem.ModuleConfigData.IOConfig.InputPropEnum[] d)
+        {
+            // The property cell is looked up by its position in the enum's value list; a blank
+            // cell counts as 0, and a cell whose value is not found gives -1.
+            Support.ArrayOperate.CopyArray(
+                c != null ? (from DataGridViewRow r in c.Rows select ((r.Cells[3].Value != null && r.Cells[3].Value.ToString() != "") ? (Array.IndexOf(Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum)), r.Cells[3].Value)) : 0)).ToArray<int>() : null,
+                d == null ? null : (Array.ConvertAll<DataSystem.ModuleConfigData.IOConfig.InputPropEnum, int>(d, new Converter<DataSystem.ModuleConfigData.IOConfig.InputPropEnum, int>(q => (int)q)))
+            );
+        }
+
+        void SaveOutputStatuses(GridEditorPanel c, DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[] d)
+        {
+            // Unlike input properties, only null cells count as 0 here; an empty string is looked
+            // up as is.
+            Support.ArrayOperate.CopyArray(
+                c != null ? (from DataGridViewRow r in c.Rows select ((r.Cells[3].Value != null) ? (Array.IndexOf(Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)), r.Cells[3].Value)) : 0)).ToArray<int>() : null,
+                d == null ? null : Array.ConvertAll<DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum, int>(d, new Converter<DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum, int>(q => (int)q))
+            );
+
+        }
+        #endregion
+    }
+}

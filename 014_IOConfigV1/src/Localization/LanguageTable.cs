@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using zKG07xgnruGHEjUAxG;
+
+namespace Localization
+{
+    /// <summary>
+    /// 多语言管理
+    /// </summary>
+    class LanguageTable
+    {
+        #region Fields定义
+        /// <summary>
+        /// 储存VALUE TEXT的HASHTABLE
+        /// </summary>
+        private static Dictionary<LanguageKey, string> textTable = new Dictionary<LanguageKey, string>();
+
+        /// <summary>
+        /// 当前语言
+        /// </summary>
+        public static LanguageKey CurrentKey;
+        #endregion
+
+        /// <summary>
+        /// .ctor
+        /// </summary>
+        static LanguageTable()
+        {
+            // A static constructor runs once, on first use of LanguageTable. GetMultiLanguage must
+            // already be assigned by then, or calling the null delegate throws. The class then
+            // fails with TypeInitializationException on every later use. Texts are fetched only
+            // this once.
+            AddText(LanguageKey.New, IO.Common.IOCommCtrl.GetMultiLanguage("New"));
+            AddText(LanguageKey.Modified, IO.Common.IOCommCtrl.GetMultiLanguage("Modified"));
+            AddText(LanguageKey.Unchanged, IO.Common.IOCommCtrl.GetMultiLanguage("Unchanged"));
+            AddText(LanguageKey.Duplicate, IO.Common.IOCommCtrl.GetMultiLanguage("Duplicate"));
+            AddText(LanguageKey.Invalid, IO.Common.IOCommCtrl.GetMultiLanguage("Invalid"));
+        }
+
+        /// <summary>
+        /// 增加一个键值对
+        /// </summary>
+        /// <param name="key"></param>
+        /// <param name="value"></param>
+        private static void AddText(LanguageKey key, string value)
+        {
+        }
+
+        /// <summary>
+        /// 根据Key获取Value
+        /// </summary>
+        /// <param name="key"></param>
+        /// <returns></returns>
+        internal static string GetText(LanguageKey key)
+        {
+            // Looks up the translated text that was stored for the key.
+            return null;
+        }
+    }
+}

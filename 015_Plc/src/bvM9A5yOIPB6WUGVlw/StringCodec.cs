@@ -1,0 +1,35 @@
+using TelleTo.ProtocolLayer;
+
+namespace bvM9A5yOIPB6WUGVlw
+{
+    internal class StringCodec : hLG5KemOegk6da8X9W.CodecBase
+    {
+        [global::System.Runtime.CompilerServices.SpecialName]
+        public BaseDataTypeEnum DataType()
+        {
+            return default(BaseDataTypeEnum);
+        }
+
+        /// <summary>
+        /// Always returns null, ignoring the buffer and offset, so callers never get decoded text.
+        /// </summary>
+        public string ReadString(byte[] e, int o)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Always returns null, even for non-empty input.
+        /// </summary>
+        public byte[] EncodeString(string e)
+        {
+            return null;
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName]
+        public int Size()
+        {
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using lUjk0VeygSgXeOtSBo;
+using Plc.Registers;
+using Plc.Configuration;
+namespace Plc.Collections
+{
+	/// <summary>
+	/// Keeps List insertion order and indexing; duplicate entries are allowed.
+	/// </summary>
+	internal class RegisterList : List<RegisterItem>
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void ResetState()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void ValidateItems()
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace CaptureLists
+{
+    /// <summary>
+    /// List of captured value records.
+    /// </summary>
+    class CaptureRecordList : List<CaptureModels.CaptureRecord>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+interface IOscilloscopeDecoder
+{
+    bool IsSupportedCode(byte cmd);
+    /// <summary>
+    /// oscData is an out parameter, so it is assigned even when parsing returns false.
+    /// </summary>
+    bool PraseOSCBuf(byte[] buf, Oscilloscope.OscilloscopeItems items, out DisplaySettings oscData);
+    bool TryReadText(byte[] resBuf, out string text);
+}

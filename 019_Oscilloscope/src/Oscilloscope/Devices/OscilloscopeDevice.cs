@@ -1,0 +1,40 @@
+using Oscilloscope.Native;
+using utility;
+using Oscilloscope;
+
+namespace Oscilloscope.Devices
+{
+    /// <summary>
+    /// Acts as the decoder side: a native device that parses oscilloscope buffers.
+    /// </summary>
+    class OscilloscopeDevice : NativeDevice, QNvEp6VToFp5JqBERr.IOscilloscopeDecoder
+    {
+        public override byte ConnectionMode
+        {
+            get { return 0; }
+        }
+
+        /// <summary>
+        /// Accepts every code, so this decoder claims any buffer type.
+        /// </summary>
+        public bool IsSupportedCode(byte code)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Always succeeds with a new default display settings object, ignoring the buffer.
+        /// </summary>
+        public bool PraseOSCBuf(byte[] buf, OscilloscopeItems items, out z8ESJaU0XVuA0IxKdXG.DisplaySettings oscData)
+        {
+            oscData = new z8ESJaU0XVuA0IxKdXG.DisplaySettings();
+
+            return true;
+        }
+        public bool TryReadText(byte[] buffer, out string text)
+        {
+            text = "";
+            return true;
+        }
+    }
+}

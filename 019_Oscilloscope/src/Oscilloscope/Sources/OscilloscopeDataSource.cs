@@ -1,0 +1,35 @@
+using Oscilloscope.DataSources;
+using utility;
+
+namespace Oscilloscope.Sources
+{
+    /// <summary>
+    /// Acts as the encoder side: a data source that turns oscilloscope items into a buffer.
+    /// </summary>
+    class OscilloscopeDataSource : DataSourceBase, SyIDVYjV5iqWQkavr9.IOscilloscopeEncoder
+    {
+
+        public override byte ChannelMode
+        {
+            get { return 0; }
+        }
+
+
+        /// <summary>
+        /// Accepts every code.
+        /// </summary>
+        public bool IsSupportedCode(byte code)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Returns null, so no bytes are produced.
+        /// </summary>
+        public byte[] CreateOscopeBuf(Oscilloscope.OscilloscopeItems oscItems)
+        {
+
+            return null;
+        }
+    }
+}

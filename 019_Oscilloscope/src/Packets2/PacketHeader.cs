@@ -1,0 +1,11 @@
+namespace Packets2{
+	/// <summary>
+	/// Two ushorts then a uint give 8 bytes, with the uint aligned at offset 4.
+	/// </summary>
+	internal struct PacketHeader
+	{
+        public ushort FirstWord;
+        public ushort SecondWord;
+        public uint FirstUInt;
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using DataTypes;
+using iNIB1XU4GC5WZCYrJ7y;
+namespace Providers.Secondary
+{
+	/// <summary>
+	/// Always enabled and opens any uri, but GetDataType returns null and both conversions return
+	/// null, so callers get no data.
+	/// </summary>
+	internal class SecondaryProvider : IDataTypeProvider
+	{
+		private List<string> m_dataList = new List<string>();
+		public bool IsEnabled()
+		{
+			return true;
+		}
+		public bool Open(string uri)
+		{
+			return true;
+		}
+		public DataType GetDataType()
+		{
+			return null;
+		}
+		public int Channel()
+		{
+			return 0;
+		}
+		public string ToText(byte[] bytes)
+		{
+			return null;
+		}
+		public byte[] ToBytes(string data)
+		{
+			return null;
+		}
+	}
+ }

@@ -1,0 +1,11 @@
+namespace FlagRecords
+{
+    /// <summary>
+    /// A value and whether it is enabled.
+    /// </summary>
+    internal struct FlagRecord
+    {
+        public int FlagValue;
+        public bool FlagEnabled;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Power.Placeholders
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class PlaceholderModule
+    {
+    }
+}

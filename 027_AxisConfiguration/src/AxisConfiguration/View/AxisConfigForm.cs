@@ -1,0 +1,639 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using AxisConfiguration.AxisCfg;
+using AxisConfiguration.Common;
+using AxisConfiguration.Control;
+using AxisConfiguration.Ctrl;
+using AxisConfigController.AxisCfg;
+using BrightIdeasSoftware;
+using WeifenLuo.WinFormsUI.Docking;
+using AxisConfiguration.Dialogs;
+using AxisConfigController.BaseDataTypes;
+using AxisConfigUi;
+using Timer = System.Windows.Forms.Timer;
+using System.Runtime.CompilerServices;
+
+namespace AxisConfiguration.View
+{
+    public partial class AxisConfigForm : DockContent
+    {
+        private AxisConfigInfo _axisConfig;
+        private BaseDataTypes _baseDataTypes;
+        private int _num;
+        private bool _bBool = false;
+        private AxisConfigCtrl _axisCfgCtrl;
+        internal static bool suppressChangeEvents;
+        private IContainer components;
+        private ToolStrip toolStrip;
+        private ToolTip toolTip;
+        private ToolStripButton tsbSave;
+        private ToolStripLabel tslName;
+        private ToolStripTextBox tstbName;
+        private ToolStripButton tsbLoad;
+        private ToolStripButton tsbExport;
+        private ToolStripMenuItem tsmiExportConfig;
+        private TableLayoutPanel mainLayoutPanel;
+        private SplitContainer splitContainer1;
+        private AxisConfigPanel axisConfigPanel;
+        private ObjectListView olvPdoUnits;
+        private OLVColumn configColumn;
+        private SplitContainer splitContainer2;
+        private AttributesControl attributesControl;
+
+        /// <summary>
+        /// Default constructor.
+        /// </summary>
+        public AxisConfigForm()
+        {
+            // Designer controls must exist before the toolbar, list view and column setup touch
+            // them, so InitializeComponent runs first.
+            InitializeComponent();
+            InitializeToolStrip();
+            InitializeListView();
+            InitializeColumns();
+            RegisterEvents();
+            InitializeLayout();
+            InitializeDisplay();
+        }
+
+        /// <summary>
+        /// Initiallization.
+        /// </summary>
+        /// <param name="axisConfig">Current axis config info.</param>
+        /// <param name="dictionary">PdoInfo dictionary.</param>
+        public void Init(AxisConfigInfo axisConfig,Dictionary<int,List<PdoBaseInfo>> dictionary)
+        {
+            _axisConfig = axisConfig;
+            // Units are rebuilt from the dictionary only when the first single axis's Pdo fails
+            // this check; SingleAxisCfg must hold at least one entry or this throws.
+            if (!AxisConfigMgr.xSRq4xcZE(_axisConfig.SingleAxisCfg[0].Pdo))
+                _axisConfig.pUZqA8DeC(dictionary);
+            // The attributes panel is bound before the list refresh so it shows the same model
+            // that RefreshByPlcModel works on.
+            attributesControl.SetDataModel(_axisConfig);
+            _baseDataTypes = AxisConfigMgr.GetBaseDataTypes();
+            ObjAttributes.ILwocnudg(_axisConfig.SingleAxisCfg[0].Device);
+
+            RefreshByPlcModel();
+        }
+        
+        /// <summary>
+        /// Register some events.
+        /// </summary>
+        private void RegisterEvents()
+        {
+            olvPdoUnits.ToolTipShowing += olvPdoUnits_ToolTipShowing;
+            // Every finished cell edit is routed through UpdateEditedCell, which copies only
+            // columns marked Searchable back into the row object.
+            olvPdoUnits.CellEditFinishing += (sender, e) => UpdateEditedCell(e);
+
+            attributesControl.lIn4CJ6ph = OnAttributeValueChanged;
+        }
+
+        /// <summary>
+        /// Cell tool tip update.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void olvPdoUnits_ToolTipShowing(object sender, ToolTipShowingEventArgs e)
+        {
+            // Every row is assumed to be a PdoUnitInfo; any other row object makes this cast
+            // throw.
+            e.Text = ((PdoUnitInfo)olvPdoUnits.GetItem(e.ListViewItemIndex).RowObject).BoROtrwcM;
+        }
+
+        /// <summary>
+        /// Cell value changed.
+        /// </summary>
+        /// <param name="e"></param>
+        private void UpdateEditedCell(CellEditEventArgs e)
+        {
+            // Only Searchable columns are written back; edits in other columns leave the row
+            // object unchanged.
+            if (e.Column.Searchable)
+            {
+                PdoUnitInfo rowObject = (PdoUnitInfo)e.RowObject;
+                // Sub-items 1 to 3 are read by fixed position, so reordering or inserting columns
+                // shifts which text each setter receives.
+                rowObject.XMrViSKqx(e.ListViewItem.SubItems[1].Text);
+                rowObject.D2lViWOjd(e.ListViewItem.SubItems[2].Text);
+                rowObject.OvcVihEUl(e.ListViewItem.SubItems[3].Text);
+
+                olvPdoUnits.ooDeFOnYV(e.RowObject);
+            }
+        }
+
+        /// <summary>
+        /// Save button click envent handler. 
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void tsbSave_Click(object sender, EventArgs e)
+        {
+            string errMsg;
+            // Nothing is stored unless UiToData succeeds; on failure only its message is shown.
+            if (UiToData(out errMsg))
+            {
+                //保存文件
+                _axisConfig.Setname("ConfigName");
+                if (CurrentAxisConfigInfo.Singleton.lMarXC8DB(_axisConfig, StorageMode.LocalXml | StorageMode.Memory))
+                {
+                    // The change flag is cleared only after the store call succeeds, so a failed
+                    // store leaves the model marked as changed.
+                    _axisConfig.Ishaschange(false);
+                    FileManager.JzprG9IhC(UploadFileType.Single, _axisConfig);
+                    JgLvqXRR8 impl = new JgLvqXRR8(AxisConfigMgr.BSMfU5TfR, "命名参数", IsRealtimeUpload.Realtime);
+                    // Every single axis is added to the same upload object, and K7GfqpAGw is
+                    // called once after the loop.
+                    foreach (SingleAxisConfigInfo singleAxisConfigInfo in _axisConfig.SingleAxisCfg)
+                    {
+                        impl.NrJfmLVgw(AxisConfigMgr.ziNfyQxaj, singleAxisConfigInfo, singleAxisConfigInfo.Device, _axisConfig);
+                    }
+                    impl.K7GfqpAGw();
+                }             
+            }
+            else
+            {
+                MessageBox.Show(errMsg);
+            }
+        }
+
+        /// <summary>
+        /// Load from file button click event handler.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void tsbLoad_Click(object sender, EventArgs e)
+        {
+            //检验前序操作
+            #region VerifyWorkFlow
+            //如果文件修改了，询问是否保存
+            if (_axisConfig.HasChange())
+            {
+                DialogResult dialog = MessageBox.Show(Info.lZZJU7v0J, Info.sMaJ2MQIZ,MessageBoxButtons.YesNoCancel ,MessageBoxIcon.Question);
+                if(dialog==DialogResult.Yes)
+                {
+                    string errMsg;
+                    //数据处理
+                    if (!UiToData(out errMsg))              
+                        MessageBox.Show(errMsg);      
+                    else
+                    {                        
+                        //数据保存
+                        if (!CurrentAxisConfigInfo.Singleton.lMarXC8DB(_axisConfig, StorageMode.LocalXml | StorageMode.Memory))                     
+                            MessageBox.Show(Info.e8R94whaKF);                       
+                    }
+                    //文件保存
+                    FileManager.JzprG9IhC(UploadFileType.Single, _axisConfig);
+                }
+                else if(dialog==DialogResult.Cancel)
+                {
+                    // Cancel abandons the load and keeps the current model.
+                    return;
+                }
+            }
+            #endregion
+
+            // _axisConfig is the out target, so it is replaced by whatever the load produces even
+            // when the load reports failure.
+            if (FileManager.NAWqYHa4f(out _axisConfig))
+            {
+                //设置轴信息
+                if(!AxisConfigMgr.xSRq4xcZE(_axisConfig.SingleAxisCfg[0].Pdo))
+                    _axisConfig.pUZqA8DeC();
+                attributesControl.SetDataModel(_axisConfig);
+
+                RefreshByUserUpload(_axisConfig);
+            }
+            else
+                MessageBox.Show(Info.yEeJMsvAB, "LoadAxisDeviceInfo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        ///  Export file button click event handler.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void tsbExportFile_Click(object sender, EventArgs e)
+        {
+            string errMsg;
+            // Export stops before the sheet is built if the edited values fail conversion.
+            if(!UiToData(out errMsg))
+            {
+                MessageBox.Show(Info.BVreroURN);
+                return;
+            }
+           
+            ExportAxisDeviceExcel((m_strNM) =>
+            {
+                return _axisConfig.QE3TaK0fF(m_strNM);
+            });
+        }
+
+        /// <summary>
+        /// Edit by plc button click event handler.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void tsbEditAxisDeviceInfoByPlc_Click(object sender, EventArgs e)
+        {
+            MethodInvoker method = new MethodInvoker(RefreshByPlcModel);
+            EditByPlc(_axisConfig, method);
+        }
+
+        #region 公共函数
+
+        /// <summary>
+        /// Error process.
+        /// </summary>
+        /// <param name="i_iErrorCode"></param>
+        private void HandleError(uint i_iErrorCode)
+        {
+            // The same array is locked here so concurrent error reports do not interleave; the
+            // error code is used directly as its index.
+            lock (OI3oHJ5dS.s52ojMEtE)
+            {
+                OI3oHJ5dS.s52ojMEtE[(int)i_iErrorCode] = true;
+            }
+            LogUtility.xuo1c3Mdn("error:" + i_iErrorCode);
+        }
+
+        /// <summary>
+        /// Export configuration files.
+        /// </summary>
+        /// <param name="method"></param>
+        private void ExportConfigNameFile(ConfigFunc method)
+        {
+            //创建保存文件对话框
+            string strFName = string.Format(Info.heIofWLLJ, _axisConfig.Singlename());
+
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
+            {
+                saveFileDialog.Filter = Info.BD3oTlTyY;
+                saveFileDialog.FileName = strFName;
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                    return;
+
+                // his keeps every register entry except NOUSE ones; conInfoList narrows it to
+                // AXISCFG entries.
+                List<ConfigRegData> his = AxisConfigMgr.ziNfyQxaj.MSrypwwaQ.Where(obj => obj.ModuleType != ConfigRegModuleType.NOUSE).ToList();
+                List<ConfigRegData> conInfoList = his
+                    .Where(obj => obj.ModuleType == ConfigRegModuleType.AXISCFG)
+                    .ToList();
+
+                // When tSGyujG8E matches the first axis's device name, addresses come from the
+                // unit list itself; otherwise JDRy1uTjk supplies them.
+                List<string> addresslist = AxisConfigMgr.ziNfyQxaj.tSGyujG8E == _axisConfig.SingleAxisCfg[0].devicename
+                    ? _axisConfig.pdoUnitList.Select(info => info.UnitChAddress).ToList()
+                    : _axisConfig.JDRy1uTjk();
+
+
+                // The two branches exclude different unit addresses, 0 in the first and 1 in the
+                // second.
+                List<Config> confignofirstlist = AxisConfigMgr.ziNfyQxaj.tSGyujG8E == _axisConfig.SingleAxisCfg[0].devicename
+                    ? AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Where(obj => obj.ConfigUnitAddress != 0).ToList()
+                    : AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Where(obj => obj.ConfigUnitAddress != 1).ToList();
+
+                ExportAxisConfigRows(conInfoList, method, _axisConfig[0].rUWBH036U());
+
+                for (int num1 = 0; num1 < addresslist.Count; ++num1)
+                {
+                    List<string> list = new List<string>();
+                    FillRegisterData(his, num1, confignofirstlist);
+                    // Stops at the shorter of the two lists, so surplus entries in either list are
+                    // skipped.
+                    for (int num2 = 0; num2 < his.Count&&num2 < confignofirstlist.Count; ++num2)
+                        ApplyConfigValue(confignofirstlist[num2], AxisConfigMgr.YPbjdIID9(his[num2]), his);
+                    // Uses <=, so up to maxHistoryCount+1 lines are built; with the value 10 that
+                    // is 11 lines.
+                    for (int index = 0; index < confignofirstlist.Count && index <= AppConfig.maxHistoryCount; ++index)
+                        list.Add(BuildConfigLine(his, confignofirstlist[index]));
+                    // A modal dialog opens once per address, so n addresses mean n dialogs in a
+                    // row.
+                    using (ConfigEditDialog dialog = new ConfigEditDialog(method, list, addresslist[num1], saveFileDialog.FileName))
+                    {
+                        dialog.ShowDialog();
+                    }
+                }
+
+                //自定义参数行
+                ExportCustomParameters(method, saveFileDialog.FileName);
+
+                LogUtility.xuo1c3Mdn("ExportConfigEnd");
+            }
+        }
+
+        /// <summary>
+        /// Refresh page by plc model parameters.
+        /// </summary>
+        public void RefreshByPlcModel()
+        {
+            // Init may not have run yet; with no model there is nothing to refresh.
+            if (_axisConfig == null)
+                return;
+
+            LogUtility.xuo1c3Mdn("开始更新列表");
+            //更新轴参数信息
+            _axisConfig.lpZyCm02H();
+
+            // The per-unit config lists are rebuilt only when this check passes on the slave's
+            // global error bits.
+            if (AxisConfigMgr.S7FZOO7ga(
+                AxisConfigMgr.ziNfyQxaj.BU0Hu8pYY[_axisConfig.SingleNetCfg.Slaveid].iGlobalErrorBits))
+            {
+                //如果触发从站错误则更新配置项相关项
+                //配置项从低到高
+                foreach (ushort item in AxisConfigMgr.ziNfyQxaj.BU0Hu8pYY[_axisConfig.SingleNetCfg.Slaveid]
+                                                                     .ConfigUnitAddress)
+                {
+                    // Addresses 0 and 0xFFFF are skipped; only the first other address is used,
+                    // because of the break below.
+                    if (item != 0 && item != 0xFFFF)
+                    {
+                        for (int j = 0; j < _axisConfig.SingleAxisCfg[0].PdoInfo.PdoUnitList.Count; j++)
+                        {
+                            PdoUnitInfo pdoUnitInfo = _axisConfig.SingleAxisCfg[0].PdoInfo.PdoUnitList[j];
+                            int num2 = 0;
+                            // Each unit's list is replaced, not appended to, so repeated refreshes
+                            // do not pile up entries.
+                            pdoUnitInfo.ConfigItemList = new List<uint>();
+                            foreach (Config current3 in AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ)
+                            {
+                                // Only the low 16 bits are compared, so addresses that differ
+                                // above bit 15 still match.
+                                if ((current3.ConfigUnitAddress & 65535u) == (item & 65535u))
+                                {
+                                    pdoUnitInfo.ConfigItemList.Add(AxisConfigMgr.YPbjdIID9(current3));
+                                    num2++;
+                                }
+                            }
+                            // The list is padded with zeros to maxHistoryCount, so a unit with 3
+                            // matches gets 7 zeros; UiToData indexes up to that count.
+                            while (num2 < AppConfig.maxHistoryCount)
+                            {
+                                pdoUnitInfo.ConfigItemList.Add(0u);
+                                num2++;
+                            }
+                        }
+                        break;
+                    }
+                }
+
+                // Runs again so the rebuilt config lists are carried into the model before
+                // display.
+                _axisConfig.lpZyCm02H();
+            }
+
+            Refreshdisplay();
+            LogUtility.xuo1c3Mdn("列表更新完成");
+        }
+
+        /// <summary>
+        /// Refresh page by upload file.
+        /// </summary>
+        /// <param name="axisConfig"> Axis configuration info.</param>
+        public void RefreshByUserUpload(AxisConfigInfo axisConfig)
+        {
+            // A null model or unit list leaves the current view as it is.
+            if (axisConfig == null || axisConfig.pdoUnitList == null)
+                return;
+
+            _axisConfig = axisConfig;
+            attributesControl.SetDataModel(axisConfig);
+            ObjAttributes.ILwocnudg(_axisConfig.SingleAxisCfg[0].Device);
+            // Clearing before AddObjects keeps rows from the previous model from staying in the
+            // list.
+            olvPdoUnits.SetObjects(null);
+            olvPdoUnits.AddObjects(axisConfig.pdoUnitList);
+            // A freshly loaded file counts as unchanged, so leaving the page right away does not
+            // prompt to save.
+            axisConfig.Ishaschange(false);
+        }
+
+        /// <summary>
+        /// Refresh page construction.
+        /// </summary>
+        private void Refreshdisplay()
+        {
+            attributesControl.SetDataModel(_axisConfig);
+            olvPdoUnits.SetObjects(_axisConfig.pdoUnitList);
+            olvPdoUnits.RefreshObjects(_axisConfig.pdoUnitList);
+            // Re-arms the timer callback, which acts only while this flag is false.
+            _bBool = false;
+        }
+
+        #endregion
+
+        private void splitContainer2_SplitterMoved(object sender, SplitterEventArgs e)
+        {
+            mainLayoutPanel.PerformLayout();
+        }
+
+        /// <summary>
+        /// Front end data to backend data.
+        /// </summary>
+        /// <param name="errMsg"> Error message.</param>
+        /// <returns></returns>
+        public bool UiToData(out string errMsg)
+        {
+            foreach (PdoUnitInfo pdoUnitInfo in olvPdoUnits.Objects)
+            {
+                for (int i = 0; i < AppConfig.maxHistoryCount; i++)
+                {
+                    // Item addresses start at 4, so history slot i is looked up at item address
+                    // i+4.
+                    Config config2 = AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.FirstOrDefault(n => n.ConfigUnitAddress == pdoUnitInfo.UnitSubAddress && n.ConfigItemAddress == i + 4);
+                    // A lookup with no match gives an entry with unit address 0; real units other
+                    // than 0 and 0xFFFF then skip that slot.
+                    if (config2.ConfigUnitAddress == 0 && (pdoUnitInfo.UnitSubAddress != 0 && pdoUnitInfo.UnitSubAddress != 0xFFFF))
+                        continue;
+
+                    // ConfigItemList must hold at least maxHistoryCount entries, or indexing here
+                    // throws.
+                    if(!JH9WJ4HUW7(config2, pdoUnitInfo.ConfigItemList[i].ToString(), out errMsg))
+                        return false;
+                }
+
+                // Item address 0 holds the unit's own value, checked after its history slots.
+                if(!XRZWT0JXc7(AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.FirstOrDefault(n => n.ConfigUnitAddress == pdoUnitInfo.UnitSubAddress && n.ConfigItemAddress == 0), pdoUnitInfo.rShdXeccU, out errMsg))
+                    return false;
+            }
+
+           errMsg = string.Empty;
+           return true;
+        }
+
+        /// <summary>
+        /// Set format of some cells of list.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void olvPdoUnits_FormatCell(object sender, FormatCellEventArgs e)
+        {
+            // Config cells of units whose kind equals nhY0NVrrt are greyed out.
+            if (e.ColumnIndex == configColumn.Index && ((PdoUnitInfo)e.ListViewItem.RowObject).uET0Brr15() == AxisConfigMgr.nhY0NVrrt)
+            {   
+                e.SubItem.BackColor = Color.Gray;
+            }
+        }
+
+        private void tsbExportConfig_Click(object sender, EventArgs e)
+        {
+            ExportConfigNameFile((strFn) =>
+            {
+                return _axisConfig.QE3TaK0fF(strFn);
+            });
+        }
+
+        /// <summary>
+        /// Free resource.
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            // Teardown touches UI-bound objects, so it is marshalled to the UI thread when Dispose
+            // is called from another thread.
+            Action action = delegate
+            {
+                try
+                {
+                    attributesControl.rgx4BMkKh();
+                }
+                catch {}
+
+                if (_baseDataTypes != null)
+                {
+                    _baseDataTypes.Dispose();
+                    _baseDataTypes = null;
+                }
+
+                if (_axisCfgCtrl != null)
+                {
+                    _axisCfgCtrl.Dispose();
+                    _axisCfgCtrl = null;
+                }
+
+                LogUtility.xuo1c3Mdn("pageclosed");            
+            };
+
+            if (InvokeRequired)
+            {
+                Invoke(action);
+            }
+            else
+            {
+                action.Invoke();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Auto update by timer.
+        /// </summary>
+        private void _aTimer_Callback()
+        {
+            // Returns when LE0NmoIEW reports true, and also when the first axis has no devices.
+            if (CurrentAxisConfigInfo.Singleton.LE0NmoIEW())
+            {
+                return;
+            }
+
+            if (_axisConfig.SingleAxisCfg[0].Device == null || _axisConfig.SingleAxisCfg[0].Device.Count == 0)
+            {
+                return;
+            }
+
+            // Only the first tick after a display refresh gets through; _bBool stays set until
+            // Refreshdisplay clears it.
+            if (!_bBool)
+                _bBool = true;
+            else
+                return;    
+
+            StopPolling();
+        }
+
+        private bool JH9WJ4HUW7(Config config, string _sValue, out string errMsg)
+        {
+            if (config.ÓB != null)
+            {
+                /// 如果字典里面包含控制字，则替换成配置的新控制字值
+                if (config.ÓB.eGkW1LJnd.ContainsKey(_sValue))
+                {
+                    // A value that appears in the mapping dictionary is swapped for its mapped
+                    // value first.
+                    _sValue = config.ÓB.eGkW1LJnd[_sValue];
+                }
+                ConfigParamMapping cpm = config.ÓB;               
+
+                if (cpm != null)
+                {
+                    ConfigRegData regis = AxisConfigMgr.ziNfyQxaj.MSrypwwaQ.FirstOrDefault(n => n.ConfigAddress == cpm.Mappingaddress);
+
+                    if (regis != null)
+                    {
+                        string strNew = string.Empty;
+
+                        // Works from the register's initial value rather than the entered text, so
+                        // the mapped value above is unused on this path.
+                        uint valueToBeModified = AxisConfigMgr.jqm9JsDky(regis.initialvalue);
+                        AxisConfigMgr.CalculateByParamMapping(ref valueToBeModified, cpm);
+                        strNew = AxisConfigMgr.fpx2pOXyQ(valueToBeModified);
+
+                        // The register is written only when the result differs from its initial
+                        // value.
+                        if (strNew != regis.initialvalue)
+                            CurrentAxisConfigInfo.Singleton.MvI0pBflb(AxisConfigMgr.BSMfU5TfR, (int)regis.ConfigAddress, strNew, AxisConfigMgr.ziNfyQxaj);
+                    }
+                }
+            }
+
+           errMsg = string.Empty;
+
+            return true;
+        }
+
+        private bool XRZWT0JXc7(Config config, string _sValue, out string errMsg)
+        {
+            if (config.ÓB != null)
+            {
+                /// 如果字典里面包含控制字，则替换成配置的新控制字值
+                if (config.ÓB.eGkW1LJnd.ContainsKey(_sValue))
+                {
+                    _sValue = config.ÓB.eGkW1LJnd[_sValue];
+                }
+                ///轴状态和错误特殊处理
+                ConfigParamMapping cpm = config.ÓB;
+
+                if (cpm != null)
+                {
+                    ConfigRegData regis = AxisConfigMgr.ziNfyQxaj.MSrypwwaQ.FirstOrDefault(n => n.ConfigAddress == cpm.Mappingaddress);
+
+                    if (regis != null)
+                    {
+                        string strNew = string.Empty;
+
+                        // Unlike the history path, this one converts the entered text to 16 bits
+                        // before mapping.
+                        ushort value = AxisConfigMgr.KSHkApxe2(_sValue);
+                        AxisConfigMgr.CalculateByParamMapping(ref value, cpm);
+                        strNew = AxisConfigMgr.dXpkWL9ga(value);
+
+                        if (strNew != regis.initialvalue)
+                            CurrentAxisConfigInfo.Singleton.MvI0pBflb(AxisConfigMgr.BSMfU5TfR, (int)regis.ConfigAddress, strNew, AxisConfigMgr.ziNfyQxaj);
+                    }
+                }
+            }
+
+            // Always reports success; a mapping or register that is missing just skips the write.
+            errMsg = string.Empty;
+
+            return true;
+        }
+    }
+}

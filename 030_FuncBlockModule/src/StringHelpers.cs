@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+using CCompiler.Helper;
+using CCompiler.CSource;
+using CCompiler.VisualStudio;
+using FuncBlockModule.Common.DefineDelegate;
+using FuncBlockModule.UI.FormsManager;
+using Support.IO;
+using Support.Translation;
+
+/// <summary>
+/// Every helper here ignores its argument and returns the type's default, so each path or name
+/// conversion yields null.
+/// </summary>
+internal class StringHelpers {
+	public static string[] SplitPath(string e) => default(string[]);
+	public static string NormalizeName(string e) => default(string);
+	public static string ResolveAlias(string e) => default(string);
+	public static string ToStorageKey(string e) => default(string);
+	public static string ToDisplayName(string e) => default(string);
+	public static string ExtractExtension(string e) => default(string);
+	public static string BuildHeader(string e) => default(string);
+}

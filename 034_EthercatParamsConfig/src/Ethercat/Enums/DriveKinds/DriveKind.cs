@@ -1,0 +1,8 @@
+namespace Ethercat.Enums.DriveKinds
+{
+	internal enum DriveKind
+	{
+		Ds5cBase,
+		Ds5cExtended
+	}
+}

@@ -1,0 +1,201 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+using EthercatParamsConfig.Properties;
+using log4net;
+namespace EthercatParamsConfig.DeviceLibrary
+{
+    public class EtherCATInfo
+    {
+        public VendorInfo Vendor;
+        public string InfoReference;
+        public DescriptionsInfo Descriptions;
+
+        /// <summary>
+        /// Not written to or read from XML; holds the file this info came from, empty until set.
+        /// </summary>
+        [XmlIgnore]
+        internal string LoadedFileName = string.Empty;
+
+
+        /// <summary>
+        /// Shared across all instances, so every loaded file adds to the same lists.
+        /// </summary>
+        static List<EtherCATInfo> sEtherCATInfos;
+        static List<EtherCATModule> sEtherCATModuleInfos;
+
+
+        /// <summary>
+        /// 由于中文不能兼容与ECUA(目前不做修改)
+        /// </summary>
+        public static void InitBeforeFormLoad()
+        {
+        }
+
+
+
+
+        internal static Stream OpenResourceStream(string filePath)
+        {
+            Stream stream = null;
+            // Always returns null; callers must handle a null stream.
+            return stream;
+        }
+
+        internal static void ResetLoadedData()
+        {
+        }
+
+        internal static void LoadFromFile(string xmlFile)
+        {
+        }
+    }
+
+    /// <summary>
+    ///     从设备Xml文件中解析到的Module(XmlRoot--EtherCATInfo-- descriptions-Modules)
+    /// </summary>
+    public class EtherCATModule
+    {
+        internal static bool TryGetModule(string path, out EtherCATModule etherCATModule)
+        {
+            // Reports true while leaving etherCATModule null, so callers must check it.
+            etherCATModule = null;
+            return true;
+        }
+        #region 字段 属性
+
+        /// <summary>
+        /// Not taken from XML; set only at runtime.
+        /// </summary>
+        [XmlIgnore]
+        internal string ModuleIdentifier;
+
+        public VendorInfo Vendor;
+
+        [XmlArray("Modules")]
+        [XmlArrayItem("Module")]
+        public List<Module> Modules;
+        #endregion
+    }
+
+
+
+
+    public class VendorInfo
+    {
+        public string Id;
+
+        /// <summary>
+        /// Each Name element becomes one entry, so one vendor can have a name per language.
+        /// </summary>
+        [XmlElement("Name")]
+        public List<NameNode> Names;
+
+        [XmlIgnore]
+        internal string DisplayName
+        {
+            // Always null; callers must not depend on a display name.
+            get { return null; }
+        }
+    }
+
+    [Serializable]
+    public class NameNode
+    {
+        /// <summary>
+        /// Language id from the LcId attribute; the element text becomes Name.
+        /// </summary>
+        [XmlAttribute("LcId")]
+        public string LcId;
+
+        [XmlText]
+        public string Name;
+    }
+
+    public class DescriptionsInfo
+    {
+        [XmlArray("Groups")]
+        [XmlArrayItem("Group")]
+        public List<GroupInfo> Groups;
+
+        [XmlArray("Devices")]
+        [XmlArrayItem("Device")]
+        public List<DeviceInfo> Devices;
+
+        [XmlArray("Modules")]
+        [XmlArrayItem("Module")]
+        public List<Module> Modules;    
+    }
+
+    public class GroupInfo
+    {
+        public string Type;
+
+        [XmlElement("Name")]
+        public List<NameNode> Names;
+
+        [XmlIgnore]
+        internal string GroupDisplayName
+        {
+            // Always null; callers must not depend on a display name.
+            get { return null; }
+        }
+    }
+
+    [Serializable]
+    public class DeviceInfo
+    {
+        /// <summary>
+        /// ffffffff ffffffff 用来区分模块
+        /// </summary>
+        [XmlElement("Type")]
+        public DeviceType DevType;
+
+        [XmlElement("Name")]
+        public NameNode NameType;
+
+        public string Comment;
+        public string URL;
+        
+        public string GroupType;
+
+        private ProfileInfo mProfile;
+
+        /// <summary>
+        /// Profile
+        /// </summary>
+        public ProfileInfo Profile
+        {
+            get { return null; }
+            set { }
+        }
+        /// <summary>
+        /// FMMU
+        /// </summary>
+        [XmlElement("Fmmu")]
+        public List<string> Fmmus;
+
+        [XmlElement("Sm")]
+        public List<SmInfo> Sms;
+
+        /// <summary>
+        /// 
+        /// count为0是==null，发送的时候就为空
+        /// </summary>
+        [XmlElement("RxPdo")]
+        public List<PdoInfo> RxPdos;
+
+        [XmlElement("TxPdo")]
+        public List<PdoInfo> TxPdos;
+
+        [XmlElement("Mailbox")]
+        public List<MailBoxInfo> Mailbox;
+
+        /// <summary>
+        /// 只有Module时
+        /// </summary>
+        public Slots Slots;
+    }
+}

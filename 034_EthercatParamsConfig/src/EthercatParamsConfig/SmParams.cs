@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using EthercatParamsConfig.DeviceLibrary;
+
+namespace EthercatParamsConfig
+{
+    /// <summary>
+    /// Serializable list of sync-manager entries, kept in the order the device describes them, so a
+    /// position in this list serves as an SM index elsewhere.
+    /// </summary>
+    [Serializable]
+    public class SmParams : List<SmInfo>
+    {
+        public SmParams() : base() { }
+        public SmParams(IEnumerable<SmInfo> collection) : base(collection) { }
+
+        /// <summary>
+        /// 获取输入映射和输出映射类别的索引
+        /// </summary>
+        /// <returns></returns>
+        public List<int> GetInputOutputSmIndex()
+        {
+            return null;
+        }
+
+        private bool IsInputOutputSm(string smType)
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EthercatUtilities
+{
+    /// <summary>
+    /// The class declares no fields or methods.
+    /// </summary>
+    class ConfigStub
+    {
+    }
+}

@@ -1,0 +1,131 @@
+using ConfigModel;
+using EthercatParamsConfig;
+using EthercatParamsConfig.DeviceLibrary;
+using ParamItemModel;
+using System;
+using System.Collections.Generic;
+
+/// <summary>
+/// Tree node for a device group, identified by revision number. Children is left null by the
+/// constructor and must be assigned before Init or RegisterNode runs.
+/// </summary>
+internal class GroupNode : ConfigNode
+{
+    public GroupInfo Group;
+    public List<ConfigNode> Children;
+
+    public GroupNode(GroupInfo a)
+    {
+        this.Group = a;
+    }
+
+    public override string Title()
+    {
+        return ("Vendor ID: " + this.Group.sV6Zfxit8s);
+    }
+
+    public override NodeKind Value()
+    {
+        return default(NodeKind);
+    }
+
+    public override string Key()
+    {
+        return ("Revision number: " + this.Group.Type.RevisionNo);
+    }
+
+    public override bool Matches(object a)
+    {
+        if (a is GroupNode)
+        {
+            return this.Group.Type.RevisionNo.Equals((a as GroupNode).Group.Type.RevisionNo);
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// For each device, either hooks devices under the matching vendor child (normal load) or
+    /// registers this group (replace mode).
+    /// </summary>
+    public void Init(EtherCATInfo fileInfo, List<ModuleNode> lstVendorModuleNode, bool replaceDev = false)
+    {
+        foreach (DeviceInfo info in this.Group.DeviceInfoItemList)
+        {
+            VendorNode item = null;
+            foreach (ConfigNode node in this.Children)
+            {
+                // A temporary vendor node is built only to compare against children by the file
+                // vendor's product code.
+                if (node.Matches(new VendorNode() {
+                    Vendor = fileInfo.Vendor,
+                    Group = this.Group
+                }))
+                {
+                    item = (VendorNode) node;
+                }
+            }
+            if (!replaceDev)
+            {
+                if (item != null)
+                {
+                    DeviceNode g = new DeviceNode(info, lstVendorModuleNode, info.sV6Zfxit8s);
+                    g.S0jbU51wYD(delegate (DeviceInfo device) {
+                        return true;
+                    }, item.Children);
+                    item.Init(fileInfo, false);
+                }
+            }
+            else
+            {
+                this.RegisterNode(fileInfo, info, lstVendorModuleNode, false);
+            }
+        }
+    }
+
+    /// <summary>
+    /// With e false the group is added without a duplicate check; with true any group with the same
+    /// revision is removed first, then a vendor child is created if none has the device's product
+    /// code.
+    /// </summary>
+    private void RegisterNode(EtherCATInfo a, DeviceInfo c, List<ModuleNode> d, bool e = false)
+    {
+        if (!e)
+        {
+            CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(this);
+        }
+        else
+        {
+            GroupNode existing = null;
+            foreach (ConfigNode node in CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.qf2Oev2ddRa())
+            {
+                if (node.Matches(this))
+                {
+                    existing = (GroupNode)node;
+                }
+            }
+            if (existing == null)
+            {
+                CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(this);
+            }
+            else
+            {
+                CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.WjfcSp0ePcX(existing);
+                CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(this);
+            }
+            VendorNode item = null;
+            // The foreach casts every child to VendorNode, so Children must hold only vendor nodes
+            // here.
+            foreach (VendorNode vendorNode in this.Children)
+            {
+                if (vendorNode.Vendor.GroupPhysicsPoYaCode.Equals(c.Type.ProductCode))
+                {
+                    item = vendorNode;
+                }
+            }
+            if (item == null)
+            {
+                this.Children.Add(new VendorNode(a.Vendor, new List<GroupInfo> { this.Group }, c.sV6Zfxit8s));
+            }
+        }
+    }
+}

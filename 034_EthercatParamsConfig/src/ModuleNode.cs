@@ -1,0 +1,48 @@
+using ConfigModel;
+using EthercatParamsConfig;
+using EthercatParamsConfig.DeviceLibrary;
+using System;
+
+/// <summary>
+/// Tree node for one module, identified by module ID.
+/// </summary>
+internal class ModuleNode : ConfigNode
+{
+    public string Name;
+    public Module Module;
+
+    public ModuleNode(Module a, string c)
+    {
+        this.Module = a;
+        this.Name = c;
+    }
+
+    public override string Title()
+    {
+        // Falls back to the text "null" when the module has no names.
+        if (this.Module.Name.Length > 0)
+        {
+            return this.Module.Name[0].Text;
+        }
+        return "null";
+    }
+
+    public override NodeKind Value()
+    {
+        return default(NodeKind);
+    }
+
+    public override string Key()
+    {
+        return ("Module ID: " + this.Module.cVyyT3U8Koo);
+    }
+
+    public override bool Matches(object a)
+    {
+        if (a is ModuleNode)
+        {
+            return this.Module.cVyyT3U8Koo.Equals((a as ModuleNode).Module.cVyyT3U8Koo);
+        }
+        return false;
+    }
+}

@@ -1,0 +1,137 @@
+using BrightIdeasSoftware;
+using EthercatParamsConfig;
+using EthercatParamsConfig.DeviceLibrary;
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+internal partial class PdoEntryListControl : UserControl
+{
+    private PdoParams pdoParams;
+    private AllPdoParams allPdoParams;
+    private SlavePDOType pdoType;
+    private int pdoIndex;
+    private EthercatParamsConfig.Common.Action changedAction;
+    private IContainer components;
+    private ObjectListView objectListView;
+    private OLVColumn columnEntry;
+    private Label labelTitle;
+    private TableLayoutPanel tableLayoutMain;
+
+    /// <summary>
+    /// Handlers are combined, so each call to SetAction adds another subscriber; ClearAction
+    /// removes one.
+    /// </summary>
+    public void SetAction(EthercatParamsConfig.Common.Action a)
+    {
+        this.changedAction += a;
+    }
+
+    public void ClearAction(EthercatParamsConfig.Common.Action a)
+    {
+        this.changedAction -= a;
+    }
+
+    public PdoEntryListControl()
+    {
+        this.InitializeComponent();
+        this.InitColumns();
+    }
+
+    /// <summary>
+    /// Columns are rebuilt from scratch, and the list stays disabled until LoadPdos gives it data.
+    /// </summary>
+    private void InitColumns()
+    {
+        this.objectListView.Columns.Clear();
+        this.objectListView.Columns.Add(this.columnEntry);
+        this.objectListView.Columns.Add(new OLVColumn("Index", "IndexBind") {
+            TextAlign = HorizontalAlignment.Center
+        });
+        this.objectListView.Columns.Add(new OLVColumn("Name", "NameBind"));
+        OLVColumn column = new OLVColumn(PrMbaalb55HAoT8cJ1w.k2lhr0VCEAL("xX9BFLZRY2Q"), PrMbaalb55HAoT8cJ1w.k2lhr0VCEAL("Nn6BxXCO8PZ")) {
+            Width = 60
+        };
+        this.objectListView.CheckStateGetter = new CheckStateGetterDelegate(this.GetCheckState);
+        this.objectListView.CheckStatePutter = new CheckStatePutterDelegate(this.PutCheckState);
+        this.objectListView.Columns.Add(column);
+        this.objectListView.RebuildColumns();
+        this.objectListView.Enabled = false;
+    }
+
+    /// <summary>
+    /// Call before any check toggling: the check callbacks read pdoParams and pdoIndex set here.
+    /// </summary>
+    public void LoadPdos(SlavePDOType a, AllPdoParams c, int d)
+    {
+        this.pdoType = a;
+        this.pdoParams = c.OMa0LKOvFQ(d);
+        this.allPdoParams = c;
+        this.pdoIndex = d;
+        this.objectListView.SetObjects(this.pdoParams.Objects);
+        this.labelTitle.Text = "PDO: " + a;
+        this.objectListView.Enabled = true;
+    }
+
+    protected override void Dispose(bool a)
+    {
+        if (a && (this.components != null))
+        {
+            this.components.Dispose();
+        }
+        base.Dispose(a);
+    }
+
+    private object GetIndexAspect(object a)
+    {
+        ObjectInfo info = a as ObjectInfo;
+        if (info != null)
+        {
+            return ("0x" + info.Index.ToString("x4"));
+        }
+        return "";
+    }
+
+    /// <summary>
+    /// A row counts as checked only while its object is still in the current PDO.
+    /// </summary>
+    private CheckState GetCheckState(object a)
+    {
+        ObjectInfo info = a as ObjectInfo;
+        if (info == null)
+        {
+            return CheckState.Unchecked;
+        }
+        if (this.pdoParams.Objects.Contains(info))
+        {
+            return CheckState.Checked;
+        }
+        return CheckState.Unchecked;
+    }
+
+    private CheckState PutCheckState(object a, CheckState c)
+    {
+        ObjectInfo item = a as ObjectInfo;
+        if (item == null)
+        {
+            return CheckState.Unchecked;
+        }
+        // A check sticks only when the lookup for this PDO index returns non-null; otherwise the
+        // object is removed, if present, and the box reverts to unchecked.
+        if ((c == CheckState.Checked) && (this.allPdoParams.uJfm1XokSu(this.pdoIndex, item) != null))
+        {
+            this.pdoParams.vrocfDP4UU(item);
+            return CheckState.Checked;
+        }
+        else
+        {
+            if (!this.pdoParams.Objects.Contains(item))
+            {
+                return CheckState.Unchecked;
+            }
+            this.pdoParams.DeleteObject(item);
+        }
+        return CheckState.Unchecked;
+    }
+}

@@ -1,0 +1,131 @@
+using Config;
+using EthercatParamsConfig;
+using EthercatParamsConfig.DeviceLibrary;
+using LrteTYRaeE7tU10RLiC.u7yoFARSgQ3Zc3AjI6O;
+using PdoEditorForms;
+using PdoPickerForms;
+using SyncManagerForms;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+internal partial class SlavePdoForm : Form
+{
+    private DataTypeRef currentRef;
+    private AllPdoParams allPdoParams;
+    private SmParams smParams;
+    public EthercatParamsConfig.Common.Action PendingAction;
+    private IContainer components;
+    private SplitContainer splitMain;
+    private SplitContainer splitLeft;
+    private SplitContainer splitRight;
+    private SyncManagerControl syncManagerControl;
+    private PdoEntryListControl pdoEntryListControl;
+    private PdoPickerControl pdoPickerControl;
+    private PdoEditorControl pdoEditorControl;
+
+    public SlavePdoForm()
+    {
+        this.InitializeComponent();
+        this.Init();
+    }
+
+    private void Init()
+    {
+        this.syncManagerControl.nPFOvpoNdU.TreeViewNodeSorter = new FgqQhscfOoksRyjM46D();
+        this.syncManagerControl.mKQB4ARnj2();
+        this.syncManagerControl.BuNOBInF8l.ItemActivate += new EventHandler(this.OnListItemActivate);
+    }
+
+    /// <summary>
+    /// The node must be selected before the sync manager is loaded, because selection fills the
+    /// list that later activation reads.
+    /// </summary>
+    public void LoadPdoParams(DataTypeRef a, DataTypeRef c, AllPdoParams d, AllPdoParams e, SmParams f)
+    {
+        this.allPdoParams = d;
+        this.smParams = f;
+        this.SelectNode(a, c);
+        this.SetSyncManager(a, d, f);
+    }
+
+    private void SelectNode(DataTypeRef a, DataTypeRef c)
+    {
+        JD2BbqvbSWog2lDXc5d component = (JD2BbqvbSWog2lDXc5d) a;
+        component.GH0BUsA2BNy();
+        this.syncManagerControl.zJ4AXpkq7R(this.syncManagerControl.nPFOvpoNdU.Nodes, component.bahBzKgxGJ(), null);
+        // The focused item is looked up by the component's key written as an integer string; an
+        // empty list skips focusing.
+        if (this.syncManagerControl.uhdOgDfZZR.Items.Count != 0)
+        {
+            this.syncManagerControl.uhdOgDfZZR.FocusedItem = this.syncManagerControl.uhdOgDfZZR.Items["" + ((int) component.bahBzKgxGJ())];
+        }
+        // Searches only two levels below the roots and stops at the first node whose reference
+        // equals c.
+        foreach (WagY5986RAEfd91vlnE groupNode in this.syncManagerControl.nPFOvpoNdU.Nodes)
+        {
+            foreach (WagY5986RAEfd91vlnE childNode in groupNode.Nodes)
+            {
+                if (childNode.zBcxEjS5ns == c)
+                {
+                    this.syncManagerControl.nPFOvpoNdU.SelectedNode = childNode;
+                    return;
+                }
+                foreach (WagY5986RAEfd91vlnE leafNode in childNode.Nodes)
+                {
+                    if (leafNode.zBcxEjS5ns == c)
+                    {
+                        this.syncManagerControl.nPFOvpoNdU.SelectedNode = leafNode;
+                        return;
+                    }
+                }
+            }
+        }
+    }
+
+    public void SetSyncManager(DataTypeRef a, AllPdoParams c, SmParams d)
+    {
+        JD2BbqvbSWog2lDXc5d component = (JD2BbqvbSWog2lDXc5d) a;
+        component.GH0BUsA2BNy();
+        this.pdoEntryListControl.LoadPdos(component.bahBzKgxGJ(), c, d.u74BoWDm9K2(component.bahBzKgxGJ()));
+        this.pdoEntryListControl.SetAction(this.PendingAction);
+    }
+
+    /// <summary>
+    /// Rows tagged with tree nodes are ignored; other rows must have integer text, because it is
+    /// parsed as the PDO index.
+    /// </summary>
+    private void OnListItemActivate(object a, EventArgs c)
+    {
+        ListViewNF listView = (ListViewNF) a;
+        ListViewItem item = listView.FocusedItem;
+        if (item != null)
+        {
+            if (!(item.Tag is WagY5986RAEfd91vlnE))
+            {
+                this.pdoEditorControl.vOzfhtMPl();
+                this.ShowPdos(int.Parse(item.Text), this.allPdoParams.OMa0LKOvFQ(int.Parse(item.Text)).pvJObxvKKo().PdoType);
+            }
+        }
+    }
+
+    protected override void Dispose(bool a)
+    {
+        if (a && (this.components != null))
+        {
+            this.components.Dispose();
+        }
+        base.Dispose(a);
+    }
+
+    private void ShowPdos(int a, SlavePDOType c)
+    {
+        this.pdoEntryListControl.LoadPdos(c, this.allPdoParams, this.smParams.u74BoWDm9K2(c));
+        this.pdoEntryListControl.SetAction(this.PendingAction);
+    }
+
+    private static bool IsOutputSm(SmInfo a)
+    {
+        return (a.krrRXwL8bBXp98JDbPY == SyncSMDIrection.Out);
+    }
+}

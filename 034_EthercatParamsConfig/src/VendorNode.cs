@@ -1,0 +1,193 @@
+using ConfigModel;
+using EthercatParamsConfig;
+using EthercatParamsConfig.DeviceLibrary;
+using ParamItemModel;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VENpoUdyQdxDPiQKEih;
+
+/// <summary>
+/// Tree node for one vendor entry; identity is the product code held in Vendor, and its display
+/// title comes from the first group passed in.
+/// </summary>
+internal class VendorNode : ConfigNode
+{
+    public VendorInfo Vendor;
+    public GroupInfo Group;
+    public List<ConfigNode> Children;
+
+    public override string Title()
+    {
+        return this.Group.sV6Zfxit8s;
+    }
+
+    public override NodeKind Value()
+    {
+        return default(NodeKind);
+    }
+
+    public override string Key()
+    {
+        return "Product code: " + this.Vendor.GroupPhysicsPoYaCode;
+    }
+
+    /// <summary>
+    /// Two vendor nodes count as the same when their product codes are equal, which is what Init
+    /// uses to find and replace an existing node.
+    /// </summary>
+    public override bool Matches(object a)
+    {
+        if (a is VendorNode)
+        {
+            return this.Vendor.GroupPhysicsPoYaCode.Equals((a as VendorNode).Vendor.GroupPhysicsPoYaCode);
+        }
+        return false;
+    }
+
+    public VendorNode()
+    {
+        this.Vendor = null;
+        this.Group = null;
+        this.Children = new List<ConfigNode>();
+    }
+
+    /// <summary>
+    /// Group must be set by AddGroups before its title is overwritten with the passed name, so the
+    /// list must not be empty.
+    /// </summary>
+    public VendorNode(VendorInfo a, List<GroupInfo> c, string d)
+    {
+        this.Vendor = a;
+        this.Children = new List<ConfigNode>();
+        this.AddGroups(c);
+        this.Group.sV6Zfxit8s = d;
+    }
+
+    /// <summary>
+    /// Reads a[0] up front, so an empty list throws. When the current group already has the same
+    /// name only the reference is swapped; otherwise each group is paired with the vendor matching
+    /// its product code, falling back to a looked-up vendor.
+    /// </summary>
+    public void AddGroups(List<GroupInfo> a)
+    {
+        if ((this.Group != null) && this.Group.sV6Zfxit8s.Equals(a[0].sV6Zfxit8s))
+        {
+            this.Group = a[0];
+        }
+        else
+        {
+            VendorInfo info = new VendorInfo();
+            foreach (GroupInfo info2 in a)
+            {
+                if (!this.Vendor.GroupPhysicsPoYaCode.Equals(info2.Type.ProductCode))
+                {
+                    info = this.Vendor.sMGBl8CzD(info2.Type.ProductCode);
+                }
+                else
+                {
+                    info = this.Vendor;
+                }
+                FXPmKZ1R0n(info2, info);
+            }
+            this.Group = a[0];
+        }
+    }
+
+    /// <summary>
+    /// With replaceDevice false a device node is added per device; with true this vendor node
+    /// replaces any node that matches it, and is added fresh if none does.
+    /// </summary>
+    public void Init(EtherCATInfo fileInfo, bool replaceDevice = false)
+    {
+        foreach (DeviceInfo info in this.Group.DeviceInfoItemList)
+        {
+            info.XfnbM051BD(this.Vendor.sV6Zfxit8s, this.Vendor);
+            if (!replaceDevice)
+            {
+                CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(new DeviceNode(info, this.Children.OfType<ModuleNode>().ToList(), info.sV6Zfxit8s));
+            }
+            else
+            {
+                VendorNode existing = null;
+                // The last matching node wins; the loop does not stop at the first match.
+                foreach (ConfigNode node in CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.qf2Oev2ddRa())
+                {
+                    if (node.Matches(this))
+                    {
+                        existing = (VendorNode)node;
+                    }
+                }
+                if (existing == null)
+                {
+                    CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(this);
+                }
+                else
+                {
+                    // Removal before adding keeps a single node per product code in the
+                    // collection.
+                    CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.WjfcSp0ePcX(existing);
+                    CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(this);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Appends one module node per device, or with d true swaps the module whose title equals the
+    /// device name. If none matches, Remove(null) does nothing and the new module is simply added.
+    /// </summary>
+    public void InitWithModules(EtherCATInfo a, List<ModuleNode> c, bool d = false)
+    {
+        foreach (DeviceInfo info in this.Group.DeviceInfoItemList)
+        {
+            if (!d)
+            {
+                c.Add(this.CreateModuleNode(info, info.sV6Zfxit8s));
+            }
+            else
+            {
+                ModuleNode item = null;
+                foreach (ModuleNode existing in c)
+                {
+                    if (existing.Title().Equals(info.sV6Zfxit8s))
+                    {
+                        item = existing;
+                    }
+                }
+                c.Remove(item);
+                ModuleNode replacement = this.CreateModuleNode(info, info.sV6Zfxit8s);
+                replacement.Module.ReplaceDevice(info, this.Vendor);
+                c.Add(replacement);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Builds a module node with two child entries: one that exports the module as XML and one that
+    /// shows this vendor's text with an icon and a background colour.
+    /// </summary>
+    public ModuleNode CreateModuleNode(Module a, string c)
+    {
+        ModuleNode node = new ModuleNode(a, c);
+        List<EtherCATDeviceNode> list = new List<EtherCATDeviceNode> {
+            new EtherCATDeviceNode(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(10120), new EtherCATDeviceNode.SLConstructor(a.ExportToXml), a),
+            new EtherCATDeviceNode(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(21911), new EtherCATDeviceNode.SLConstructor(this.ToString)) {
+                NodeIcon = vSVxoVyX3K35Ty0LOkX.tNwtlbr0pVc(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(25357)),
+                NodeShowBackColor = true
+            }
+        };
+        node.T9U8BdRB2X(list);
+        return node;
+    }
+
+    public override string ToString()
+    {
+        return ("Product code: " + this.Vendor.GroupPhysicsPoYaCode);
+    }
+
+    private bool AcceptsAll(ConfigNode a)
+    {
+        return true;
+    }
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Linq;
+using TypeSystem.TypeInfoNS;
+using TypeSystem.UI;
+using Nodes;
+using Leaves;
+
+namespace ScopeLookup
+{
+    internal class ScopeNodeFinder
+    {
+        /// <summary>
+        /// The scope argument is not used, so every entry in UserVersionS is returned whatever the
+        /// scope.
+        /// </summary>
+        public static List<TreeNode> GetNodesByScope(UserTypeManager e, ConfigDataTypeForm.VarScopeEnum g)
+        {
+            var items = from v in e.UserVersionS
+                        select new LeafNode
+                        {
+                            Value = v.Value.ukUcEOVkdW,
+                            Name = v.Value.ukUcEOVkdW,
+                        };
+            return new List<TreeNode>(items);
+        }
+
+        /// <summary>
+        /// The name argument is not used; results come only from the manager and scope filter.
+        /// </summary>
+        public static List<TreeNode> GetNodesByName(string e, UserTypeManager g, ConfigDataTypeForm.VarScopeEnum i)
+        {
+            var dataItems = DummyDataStore.Instance.GetDummyDataFromFilter(g, i);
+            var items = from v in dataItems
+                        select new LeafNode
+                        {
+                            // Name and Value are both set to the same string, so either one can be
+                            // displayed.
+                            Value = v,
+                            Name = v,
+                        };
+            return new List<TreeNode>(items);
+        }
+    }
+}
