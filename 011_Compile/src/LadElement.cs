@@ -8,7 +8,7 @@ namespace Compile
     /// A grid cell from a Node plus layout data (line counts, children, minimum row) filled in
     /// after conversion.
     /// </summary>
-    class LadElement
+    partial class LadElement
     {
         public string Inst;// 指令的字符串
         public string InstComment;// 指令注释

@@ -1,6 +1,5 @@
 using AxisGroupConfig.LeadShine;
 using System;
-using ConfigFileSystem;
 
 namespace AxisGroupConfig.AxisCfg
 {

@@ -1,8 +1,11 @@
+namespace SyIDVYjV5iqWQkavr9
+{
 interface IOscilloscopeEncoder
 {
     /// <summary>
     /// Callers check this before building a buffer for the given code.
     /// </summary>
     bool IsSupportedCode(byte start_bit);
-    byte[]  CreateOscopeBuf(Oscilloscope.OscilloscopeItems oscItems);
+    byte[]  CreateOscopeBuf(EthercatParamsConfig.OscilloscopeItems oscItems);
+}
 }

@@ -6,6 +6,7 @@ namespace CanDeviceInfos
     using DataSystem.ModuleConfigData.CanOpenConfig.CommonData;
 
     using System;
+    using System.Collections.Generic;
 
     using UtilityModule.CanOpenEds;
 
@@ -39,6 +40,36 @@ namespace CanDeviceInfos
         internal bool HasPdoCommPara(PdoCommPara pdoComm)
         {
             return true;
+        }
+
+        /// <summary>The PDO communication parameters of the device, by slot (PdoIndex order).</summary>
+        internal List<PdoCommPara> CommParas = new List<PdoCommPara>();
+
+        internal event EventHandler<DeviceChangedEventArgs> DeviceChanged;
+
+        internal class DeviceChangedEventArgs : EventArgs
+        {
+        }
+
+        internal PdoCommPara GetCommPara(CanOpen_V2.Controller.PdoIndex index)
+        {
+            return (int)index < CommParas.Count ? CommParas[(int)index] : null;
+        }
+
+        internal PdoMapObj GetMapObj(CanOpen_V2.Controller.PdoIndex index)
+        {
+            return GetCommPara(index)?.GetMapObject(0);
+        }
+
+        internal PdoMapPara GetMapPara(CanOpen_V2.Controller.PdoIndex index)
+        {
+            return GetCommPara(index)?.MapPara;
+        }
+
+        /// <summary>The mapping parameter of the PDO with this number.</summary>
+        internal PdoMapPara GetMapPara(uint pdoIndex)
+        {
+            return CommParas.Find(c => c.Index == pdoIndex)?.MapPara;
         }
     }
 }

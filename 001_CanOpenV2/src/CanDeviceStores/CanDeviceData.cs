@@ -83,6 +83,21 @@ namespace CanDeviceStores
         {
         }
 
+        /// <summary>Makes the device keep its parameters (CANopen store: "save" into 0x1010 sub 1).</summary>
+        internal void SaveToEeprom(List<CanOpen_V2.Controller.CmdInfo> commands)
+        {
+            CanOpen_V2.Controller.ControlUtil.SendCommands(new List<CanOpen_V2.Controller.CmdInfo>
+            {
+                new CanOpen_V2.Controller.CmdInfo { Name = "SaveDevParaToEpr", Index = 0x1010, SubIndex = 1, Value = 0x65766173 }
+            });
+        }
+
+        /// <summary>Waits until the device has done the commands sent; its result code (0: done).</summary>
+        internal int WaitForFinish()
+        {
+            return CanOpen_V2.Controller.ControlUtil.WaitForFinish();
+        }
+
         /// <summary>
         /// Both checks accept every parameter set, so the default routines are never reached
         /// through them.

@@ -31,18 +31,20 @@ namespace CanNodeObjects
             return default(ChannelTypeEnum);
         }
 
-        /// <summary>
-        /// Index and NodeId are not assigned from these arguments.
-        /// </summary>
         internal CanNodeObject(byte canIndex)
         {
+            Index = canIndex;
         }
 
-        /// <summary>
-        /// nodeID and chnlIndex are ignored as well.
-        /// </summary>
         internal CanNodeObject(byte canIndex, byte nodeID, int chnlIndex)
         {
+            Index = canIndex;
+            NodeId = nodeID;
+        }
+
+        internal override byte MP_NodeID
+        {
+            get { return NodeId; }
         }
     }
 }

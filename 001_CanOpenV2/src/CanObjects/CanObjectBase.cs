@@ -46,5 +46,25 @@ namespace CanObjects
         {
             return null;
         }
+
+        /// <summary>The PDO communication parameters of the object: main, then the retained ones.</summary>
+        internal List<PdoCommPara> pdoJoComPara = new List<PdoCommPara>();
+
+        /// <summary>The node id shown for the object.</summary>
+        internal virtual byte MP_NodeID
+        {
+            get { return 0; }
+        }
+
+        internal class RetainNVType
+        {
+            internal bool Exist;
+        }
+
+        /// <summary>Whether the object carries the algorithm: RetainPdo when it has the two retained PDOs beside the main one.</summary>
+        internal RetainNVType Get3RetainNVType(CtlAlgorithm algorithm)
+        {
+            return new RetainNVType { Exist = algorithm == CtlAlgorithm.RetainPdo && pdoJoComPara.Count >= 3 };
+        }
     }
 }

@@ -392,9 +392,9 @@ namespace DictionaryBrowser
 
         private void OnExpandAllClick(object c, EventArgs m)
         {
-            if (IListViewControl.ExpandRequested != null)
+            if (ListViewCommands.ExpandRequested != null)
             {
-                IListViewControl.ExpandRequested(this, new IListViewControl.ExpandEventArgs(IListViewControl.ExpandAll));
+                ListViewCommands.ExpandRequested(this, new IListViewControl.ExpandEventArgs(ListViewCommands.ExpandAll));
             }
         }
 
@@ -470,9 +470,14 @@ namespace DictionaryBrowser
             c.AddRange(list);
         }
 
+        /// <summary>
+        /// A node of the given kind whose name, value or address holds the search text.
+        /// </summary>
         private bool MatchesFilter(DictionaryNode c, ObjectKind m)
         {
-            return true;
+            string text = this.searchTextBox.Text;
+            return c.Kind == m && (text == "" || c.Name.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
+                || c.Key.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
         /// <summary>
@@ -528,17 +533,17 @@ namespace DictionaryBrowser
 
         private void OnConfiguratorClick(object c, EventArgs m)
         {
-            if (IListViewControl.CommandRequested != null)
+            if (ListViewCommands.CommandRequested != null)
             {
-                IListViewControl.CommandRequested(this, new IListViewControl.CommandEventArgs(IListViewControl.OpenConfigurator), null);
+                ListViewCommands.CommandRequested(this, new IListViewControl.CommandEventArgs(ListViewCommands.OpenConfigurator), null);
             }
         }
 
         private void OnSortClick(object c, EventArgs m)
         {
-            if (IListViewControl.CommandRequested != null)
+            if (ListViewCommands.CommandRequested != null)
             {
-                IListViewControl.CommandRequested(this, new IListViewControl.CommandEventArgs(IListViewControl.ToggleSort), null);
+                ListViewCommands.CommandRequested(this, new IListViewControl.CommandEventArgs(ListViewCommands.ToggleSort), null);
             }
         }
 
@@ -576,7 +581,7 @@ namespace DictionaryBrowser
                 this.typeColumn.AspectGetter = defaultAspectGetter;
                 this.defaultValueColumn.AspectGetter = textAspectGetter;
                 this.valueColumn.AspectGetter = valueAspectGetter;
-                this.treeListView.CellEditStarting += new EventHandler<CellEditEventArgs>(this.OnCellEditStarting);
+                this.treeListView.CellEditStarting += new CellEditEventHandler(this.OnCellEditStarting);
                 this.treeListView.FormatCell += new EventHandler<FormatCellEventArgs>(this.OnFormatCell);
                 this.treeListView.TopLevelKeyDown += new KeyEventHandler(this.OnRefreshRequested);
                 this.treeListView.CellToolTipShowing += new EventHandler<ToolTipShowingEventArgs>(this.OnCellToolTipShowing);

@@ -110,9 +110,11 @@ namespace PdoMapping2
                         this.ShowPdoObject(c, this.deviceInfo.GetMapObj(PdoIndex.Retain2));
                         this.ShowMapParameters(c, this.deviceInfo.GetMapPara(PdoIndex.Retain2));
                         this.mapEditor.Visible = true;
-                        // Inserts the extra tab at position 1 every time this runs with a retain
-                        // slot, with no check that the tab is already present.
-                        this.tabControl.TabPages.Insert(1, this.extraTabPage);
+                        // Shows the extra tab at position 1 when it is not shown yet.
+                        if (!this.tabControl.TabPages.Contains(this.extraTabPage))
+                        {
+                            this.tabControl.TabPages.Insert(1, this.extraTabPage);
+                        }
                     }
                     else
                     {
@@ -370,6 +372,34 @@ namespace PdoMapping2
             this.sideLayout = new TableLayoutPanel();
             this.toolStrip = new ToolStrip();
             this.configButton = new ToolStripButton();
+            this.objectTree = new ObjectTreeControl();
+            this.edsTreeView = new EdsTreeView();
+            this.txMappingControl = new PdoMappingView.PdoMappingControl();
+            this.rxMappingControl = new PdoMappingView.PdoMappingControl();
+            this.mapEditor = new PdoMapEditor();
+            this.firstMappingControl = new CanOpenUi.PdoMappingControl();
+            this.secondMappingControl = new CanOpenUi.PdoMappingControl();
+            TableLayoutPanel mainPageLayout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = 2 };
+            mainPageLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
+            mainPageLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
+            mainPageLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
+            mainPageLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
+            mainPageLayout.Controls.Add(this.objectTree, 0, 0);
+            mainPageLayout.Controls.Add(this.edsTreeView, 1, 0);
+            mainPageLayout.Controls.Add(this.txMappingControl, 0, 1);
+            mainPageLayout.Controls.Add(this.rxMappingControl, 1, 1);
+            TableLayoutPanel extraPageLayout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 2 };
+            extraPageLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
+            extraPageLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
+            extraPageLayout.Controls.Add(this.firstMappingControl, 0, 0);
+            extraPageLayout.Controls.Add(this.secondMappingControl, 0, 1);
+            foreach (Control control in new Control[] { this.objectTree, this.edsTreeView, this.txMappingControl, this.rxMappingControl, this.firstMappingControl, this.secondMappingControl, this.mapEditor })
+            {
+                control.Dock = DockStyle.Fill;
+            }
+            this.mainTabPage.Controls.Add(mainPageLayout);
+            this.extraTabPage.Controls.Add(extraPageLayout);
+            this.panel.Controls.Add(this.mapEditor);
             this.mainLayout.SuspendLayout();
             this.contentLayout.SuspendLayout();
             this.tabControl.SuspendLayout();
@@ -457,7 +487,7 @@ namespace PdoMapping2
             this.sideLayout.ColumnCount = 1;
             this.sideLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
             this.sideLayout.Controls.Add(this.panel, 0, 0);
-            this.sideLayout.Controls.Add(this.noDeviceLabel, 0, 0);
+            this.contentLayout.Controls.Add(this.noDeviceLabel, 0, 0);
             this.sideLayout.Dock = DockStyle.Fill;
             this.sideLayout.Location = new Point(3, 3);
             this.sideLayout.Name = "sideLayout";

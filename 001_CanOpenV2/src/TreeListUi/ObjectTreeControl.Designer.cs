@@ -139,6 +139,7 @@ namespace TreeListUi
             this.treeListView_Node.Size = new System.Drawing.Size(559, 304);
             this.treeListView_Node.TabIndex = 0;
             this.treeListView_Node.UseAlternatingBackColors = true;
+            this.treeListView_Node.UseCellFormatEvents = true;
             this.treeListView_Node.UseCompatibleStateImageBehavior = false;
             this.treeListView_Node.UseFilterIndicator = true;
             this.treeListView_Node.UseFiltering = true;

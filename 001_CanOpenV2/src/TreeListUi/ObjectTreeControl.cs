@@ -306,6 +306,17 @@ namespace TreeListUi
             SetOLVData();
         }
 
+        /// <summary>
+        /// Shows the objects again, with the PDO communication parameter whose mapping the page shows.
+        /// </summary>
+        internal void ShowData(UtilityModule.CanOpenEds.PdoCommPara commPara)
+        {
+            this.commPara = commPara;
+            SetOLVData();
+        }
+
+        private UtilityModule.CanOpenEds.PdoCommPara commPara;
+
         public void SetOLVData()
         {
             // Assigning the same list again makes the TreeListView rebuild its roots, so every

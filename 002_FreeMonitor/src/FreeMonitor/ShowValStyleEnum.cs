@@ -1,6 +1,6 @@
 using System;
 
-namespace FreeMonitor
+namespace Support.Common
 {
 	/// <summary>
 	/// データの表示方法

@@ -1,6 +1,5 @@
 using EipExplicit.Ctrl;
 using EipExplicit.Model;
-using DataSystem.Common;
 using DataSystem.ModuleConfigData.EipExplicitConfig;
 using FixedBuffers;
 using Support.InstInfoNS;

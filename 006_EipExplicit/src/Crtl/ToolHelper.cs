@@ -15,27 +15,25 @@ namespace EipExplicit.Crtl
             return null;
         }
 
-        /// <summary>
-        /// Currently returns the same reference it was given, so changes to the "copy" also change
-        /// the source.
-        /// </summary>
+        // The helpers below are the EIP adapter's (EipAdpater.Crtl.ToolHelper), one copy for all.
         public static T DeepCopyByXml<T>(T obj)
         {
-            return obj;
+            return EipAdpater.Crtl.ToolHelper.DeepCopyByXml(obj);
         }
 
         public static List<FileInfo> GetFiles(string path, string extName, List<FileInfo> lst)
         {
-            return null;
+            return EipAdpater.Crtl.ToolHelper.GetFiles(path, extName, lst);
         }
 
         public static List<FileInfo> GetFilesAll(string path, string extName, List<FileInfo> lst)
         {
-            return null;
+            return EipAdpater.Crtl.ToolHelper.GetFilesAll(path, extName, lst);
         }
 
         public static void CopyFilefolder(string sourceFilePath, string targetFilePath)
         {
+            EipAdpater.Crtl.ToolHelper.CopyFilefolder(sourceFilePath, targetFilePath);
         }
 
         /// <summary>
@@ -43,7 +41,7 @@ namespace EipExplicit.Crtl
         /// </summary>
         public static bool ValidateIPAddress(string ipAddress)
         {
-            return true;
+            return EipAdpater.Crtl.ToolHelper.ValidateIPAddress(ipAddress);
         }
 
         /// <summary>
@@ -51,7 +49,7 @@ namespace EipExplicit.Crtl
         /// </summary>
         public static string PraseIp(uint num)
         {
-            return null;
+            return string.Format("{0}.{1}.{2}.{3}", num >> 24, (num >> 16) & 0xFF, (num >> 8) & 0xFF, num & 0xFF);
         }
 
         /// <summary>
@@ -59,7 +57,7 @@ namespace EipExplicit.Crtl
         /// </summary>
         public static bool IsIP(string ip)
         {
-            return true;
+            return EipAdpater.Crtl.ToolHelper.ValidateIPAddress(ip);
         }
 
         /// <summary>
@@ -90,22 +88,24 @@ namespace EipExplicit.Crtl
 
         public static bool LoadXml<DataType>(string filePath, ref DataType data)
         {
-            return true;
+            return EipAdpater.Crtl.ToolHelper.LoadXml(filePath, ref data);
         }
 
         
         public static bool SaveXml<Datatype>(string filePath, Datatype data)
         {
-            return true;
+            return EipAdpater.Crtl.ToolHelper.SaveXml(filePath, data);
         }
 
     }
 
     /// <summary>
-    /// Holds an address as four separate octets.
+    /// Address counter; the work is done by the EIP adapter's IPTool.
     /// </summary>
     public class IPTool
     {
+        private EipAdpater.Crtl.IPTool tool;
+
         private int firstOctet = 0;
         private int secondOctet = 0;
         private int thirdOctet = 0;
@@ -113,15 +113,17 @@ namespace EipExplicit.Crtl
 
         public IPTool(string ip)
         {
+            tool = new EipAdpater.Crtl.IPTool(ip);
         }
 
         public void IPAdd()
         {
+            tool.IPAdd();
         }
 
         public override string ToString()
         {
-            return null;
+            return tool.ToString();
         }
     }
 }

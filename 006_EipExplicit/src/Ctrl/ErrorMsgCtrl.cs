@@ -76,19 +76,18 @@ namespace EipExplicit.Ctrl
             AddMessage((ErrorCode) 20, EipExplicitCtrl.GetMultiLanguage.Invoke("I：PA.21 Eip连接实例数量过多"));
         }
 
-        /// <summary>
-        /// Currently stores nothing, so the table stays empty.
-        /// </summary>
         private static void AddMessage(ErrorCode code, string message)
         {
+            messages.Add(code, message);
         }
 
         /// <summary>
-        /// Returns null for every code, including unknown ones.
+        /// An unknown code gives an empty string.
         /// </summary>
         internal static string GetMessage(ErrorCode code)
         {
-            return null;
+            string message;
+            return messages.TryGetValue(code, out message) ? message : "";
         }
     }
 }

@@ -29,7 +29,7 @@ namespace CodecImpl
         /// <summary>
         /// Explicit implementation: reachable only through an IDebugCurveExporter reference.
         /// </summary>
-        byte[] IDebugCurveExporter.Export(List<DebugCurveItem> curves)
+        byte[] IDebugCurveExporter.ExportDebugCurves(List<DebugCurveItem> curves)
         {
             return null;
         }

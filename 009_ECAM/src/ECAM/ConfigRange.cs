@@ -13,11 +13,13 @@ namespace ECAM
 {
 	/// <summary>
 	/// Every count is kept as a string, so range checks must parse first. [Serializable] lets
-	/// binary serialization copy this value type.
+	/// binary serialization copy it.
 	/// </summary>
 	[Serializable]
-	public struct ConfigRange
+	public class ConfigRange
 	{
+		public string Name;
+		public string CAMDirection;
 		public string Serial;
 		public string Model;
 		public string CamTableCount;

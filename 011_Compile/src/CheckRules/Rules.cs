@@ -14,14 +14,23 @@ namespace Compile.CheckRules
         #region 词法规则
 
         /// <summary>
-        /// Always succeeds with a null token and null errInfo, so a true result does not promise a
-        /// token.
+        /// Lexes one instruction line; on a lexical error returns false with the error's name in
+        /// errInfo and a null token.
         /// </summary>
         internal static bool InstLexCheck(string inst, out InstToken token, out string errInfo)
         {
-            token = null;
             errInfo = null;
-            return true;
+            try
+            {
+                token = LexRules.LexCheck(inst);
+                return true;
+            }
+            catch (LexException ex)
+            {
+                token = null;
+                errInfo = ex.Err.ToString();
+                return false;
+            }
         }
 
         internal static bool InstLexCheck(List<LadElement> ms, out List<KeyValuePair<Point, InstToken>> tokens, out Dictionary<string, List<Point>> errInfos)
@@ -187,8 +196,8 @@ namespace Compile.CheckRules
         #endregion
 
         /// <summary>
-        /// Context for ForEach: CheckElement is empty for now, so Tokens and ErrorInfos stay as the
-        /// caller created them.
+        /// Context for ForEach: CheckElement lexes one element and adds its token, or its cell
+        /// under the error text, at Point(X, Y).
         /// </summary>
         private sealed class ElementLexChecker
         {
@@ -197,6 +206,18 @@ namespace Compile.CheckRules
 
             public void CheckElement(LadElement element)
             {
+                InstToken token;
+                string errInfo;
+                Point cell = new Point(element.X, element.Y);
+                if (InstLexCheck(element.Inst, out token, out errInfo))
+                {
+                    Tokens.Add(new KeyValuePair<Point, InstToken>(cell, token));
+                    return;
+                }
+                List<Point> cells;
+                if (!ErrorInfos.TryGetValue(errInfo, out cells))
+                    ErrorInfos[errInfo] = cells = new List<Point>();
+                cells.Add(cell);
             }
         }
     }

@@ -19,6 +19,9 @@ namespace Compile.ModelInfo
         /// <param name="func"></param>
         public static void SetGetDataFunc(IGetDataSource func)
         {
+            getFunc = func;
+            regs = null;
+            regShowToInters = null;
         }
 
         /// <summary>
@@ -27,9 +30,8 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static List<Inst> GetInsts()
         {
-            // All the getters below return null or false in the shown bodies, so callers must
-            // accept null results.
-            return null;
+            // Every getter below reads the data source; with none set they give null or false.
+            return getFunc?.GetInstInfo();
         }
 
         /// <summary>
@@ -38,7 +40,7 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static List<Inst> GetCFuncs()
         {
-            return null;
+            return getFunc?.GetDefinedCFuncs();
         }
 
         /// <summary>
@@ -47,7 +49,7 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static List<Inst> GetCfgBlocks()
         {
-            return null;
+            return getFunc?.GetCfgBlocks();
         }
 
         /// <summary>
@@ -64,9 +66,8 @@ namespace Compile.ModelInfo
         internal static bool TryGetRegInfoByShowName(string regShowName, out List<RegInfo> infos)
         {
             infos = null;
-
-            // Always reports not found and leaves infos null.
-            return false;
+            LoadRegs();
+            return regShowToInters != null && regShowToInters.TryGetValue(regShowName, out infos);
         }
         /// <summary>
         /// 中间代码名称到寄存器信息的字典
@@ -77,7 +78,30 @@ namespace Compile.ModelInfo
         internal static bool TryGetRegInfoByInterName(string regInterName, out RegInfo info)
         {
             info = null;
-            return false;
+            LoadRegs();
+            return regs != null && regs.TryGetValue(regInterName, out info);
+        }
+
+        /// <summary>
+        /// Builds the two register maps from the data source's register list once per source.
+        /// </summary>
+        private static void LoadRegs()
+        {
+            if (regs != null || getFunc == null)
+                return;
+            List<RegInfo> infos = getFunc.GetRegInfos();
+            if (infos == null)
+                return;
+            regs = new Dictionary<string, RegInfo>();
+            regShowToInters = new Dictionary<string, List<RegInfo>>();
+            foreach (RegInfo info in infos)
+            {
+                regs[info.InterRegName] = info;
+                List<RegInfo> list;
+                if (!regShowToInters.TryGetValue(info.RegName, out list))
+                    regShowToInters[info.RegName] = list = new List<RegInfo>();
+                list.Add(info);
+            }
         }
 
 
@@ -88,7 +112,7 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static ModuleInfo GetSupportBDInfo()
         {
-            return null;
+            return getFunc?.GetSupportBDInfo();
         }
         /// <summary>
         /// 已用的BD模块名
@@ -96,7 +120,7 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static List<string> GetUsedBDModules()
         {
-            return null;
+            return getFunc?.GetUsedBDModules();
         }
 
         /// <summary>
@@ -105,7 +129,7 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static ModuleInfo GetSupportEDInfo()
         {
-            return null;
+            return getFunc?.GetSupportEDInfo();
         }
         /// <summary>
         /// 已用的ED模块名
@@ -113,7 +137,7 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static List<string> GetUsedEDModules()
         {
-            return null;
+            return getFunc?.GetUsedEDModules();
         }
 
 
@@ -123,7 +147,7 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static ModuleInfo GetSupportEXInfo()
         {
-            return null;
+            return getFunc?.GetSupportEXInfo();
         }
         /// <summary>
         /// 已用的EX模块名
@@ -131,7 +155,7 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static List<string> GetUsedEXModules()
         {
-            return null;
+            return getFunc?.GetUsedEXModules();
         }
 
         /// <summary>
@@ -140,7 +164,7 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static ModuleInfo GetSupportPulseInfo()
         {
-            return null;
+            return getFunc?.GetSupportPulseInfo();
         }
 
         /// <summary>
@@ -149,7 +173,7 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static List<string> GetUsedPulse()
         {
-            return null;
+            return getFunc?.GetUsedPulses();
         }
 
         /// <summary>
@@ -157,12 +181,12 @@ namespace Compile.ModelInfo
         /// </summary>
         internal static ModuleInfo GetSupportSerialInfo()
         {
-            return null;
+            return getFunc?.GetSupportSerialInfo();
         }
 
         internal static List<string> GetUsedSerials()
         {
-            return null;
+            return getFunc?.GetUsedSerials();
         }
 
         /// <summary>
@@ -171,12 +195,12 @@ namespace Compile.ModelInfo
         /// </summary>
         internal static TgInfo GetSupportTGNum()
         {
-            return null;
+            return getFunc?.GetSupportTGNum();
         }
 
         internal static TgInfo GetUsedTGNum()
         {
-            return null;
+            return getFunc?.GetUsedTGNum();
         }
 
         /// <summary>
@@ -187,19 +211,19 @@ namespace Compile.ModelInfo
         /// <returns></returns>
         internal static bool TryGetLimit(string oper, out InstLimits limits)
         {
-            // Always reports no limit, so no operand is restricted by hardware.
             limits = null;
-            return false;
+            Dictionary<string, InstLimits> all = getFunc?.GetSpecialLimit();
+            return all != null && all.TryGetValue(oper, out limits);
         }
 
         internal static List<string> GetDefCfgBlocks()
         {
-            return null;
+            return getFunc?.GetDefinedCfgBlocks();
         }
 
         internal static List<string> GetDefinedSBlocks()
         {
-            return null;
+            return getFunc?.GetDefinedSBlocks();
         }
 
         internal static List<string> GetSupportILabels()

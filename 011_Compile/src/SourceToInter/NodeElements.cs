@@ -19,8 +19,15 @@ namespace Compile.SourceToInter
             elements = new Dictionary<int, Dictionary<LadElement, int>>();
         }
 
+        /// <summary>
+        /// Adds m to circuit num, paired with its column.
+        /// </summary>
         internal void Add(int num, LadElement m)
         {
+            Dictionary<LadElement, int> circuit;
+            if (!elements.TryGetValue(num, out circuit))
+                elements[num] = circuit = new Dictionary<LadElement, int>();
+            circuit[m] = m.Y;
         }
 
         internal void Remove(int num)
@@ -29,6 +36,9 @@ namespace Compile.SourceToInter
 
         internal void Remove(int num, LadElement elements)
         {
+            Dictionary<LadElement, int> circuit;
+            if (this.elements.TryGetValue(num, out circuit))
+                circuit.Remove(elements);
         }
 
         /// <summary>
@@ -42,11 +52,25 @@ namespace Compile.SourceToInter
 
         internal void Foreach(Action<int, Dictionary<LadElement, int>> act)
         {
+            List<int> nums = new List<int>(elements.Keys);
+            nums.Sort();
+            foreach (int num in nums)
+                act(num, elements[num]);
         }
 
+        /// <summary>
+        /// All elements, circuit by circuit in ascending number, each circuit by column.
+        /// </summary>
         internal List<LadElement> ToList()
         {
-            return null;
+            List<LadElement> list = new List<LadElement>();
+            Foreach((num, circuit) =>
+            {
+                List<KeyValuePair<LadElement, int>> cells = new List<KeyValuePair<LadElement, int>>(circuit);
+                cells.Sort((a, b) => a.Value.CompareTo(b.Value));
+                cells.ForEach(c => list.Add(c.Key));
+            });
+            return list;
         }
 
         internal LadElement FindSelectedElement(int row, int col)

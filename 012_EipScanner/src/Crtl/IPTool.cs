@@ -33,12 +33,20 @@ namespace EipScanner.Crtl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void IPAdd()
 		{
+			// The counting is the EIP adapter's IPTool's (one copy).
+			EipAdpater.Crtl.IPTool tool = new EipAdpater.Crtl.IPTool(this.ToString());
+			tool.IPAdd();
+			string[] s = tool.ToString().Split('.');
+			this.firstOctet = int.Parse(s[0]);
+			this.secondOctet = int.Parse(s[1]);
+			this.thirdOctet = int.Parse(s[2]);
+			this.fourthOctet = int.Parse(s[3]);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string ToString()
 		{
-			return null;
+			return string.Format("{0}.{1}.{2}.{3}", this.firstOctet, this.secondOctet, this.thirdOctet, this.fourthOctet);
 		}
 	}
 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using System.Runtime.CompilerServices;
-using UtilityModule.XmlData;
 
 namespace EipScanner.Crtl
 {
@@ -27,7 +26,7 @@ namespace EipScanner.Crtl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string SysLibPath()
 		{
-			return null;
+			return EipAdpater.Crtl.ToolHelper.SysLibPath();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -43,42 +42,43 @@ namespace EipScanner.Crtl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string UesrLibPath()
 		{
-			return null;
+			return EipAdpater.Crtl.ToolHelper.UesrLibPath();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string AllLibPath()
 		{
-			return null;
+			return EipAdpater.Crtl.ToolHelper.AllLibPath();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static T DeepCopyByXml<T>(T obj)
 		{
-			return default(T);
+			return EipAdpater.Crtl.ToolHelper.DeepCopyByXml(obj);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool IsIP(string ip)
 		{
-			return true;
+			return EipAdpater.Crtl.ToolHelper.ValidateIPAddress(ip);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static List<FileInfo> GetFiles(string path, string extName, List<FileInfo> lst)
 		{
-			return null;
+			return EipAdpater.Crtl.ToolHelper.GetFiles(path, extName, lst);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static List<FileInfo> GetFilesAll(string path, string extName, List<FileInfo> lst)
 		{
-			return null;
+			return EipAdpater.Crtl.ToolHelper.GetFilesAll(path, extName, lst);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void CopyFilefolder(string sourceFilePath, string targetFilePath)
 		{
+			EipAdpater.Crtl.ToolHelper.CopyFilefolder(sourceFilePath, targetFilePath);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -90,7 +90,7 @@ namespace EipScanner.Crtl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool IsNotChinese(string p_str)
 		{
-			return true;
+			return EipAdpater.Crtl.ToolHelper.IsNotChinese(p_str);
 		}
 
 		/// <summary>
@@ -100,14 +100,13 @@ namespace EipScanner.Crtl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool ParseIp(string str, out uint ip)
 		{
-			ip = 0;
-			return true;
+			return EipExplicit.Crtl.ToolHelper.ParseIp(str, out ip);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string ParseIp(uint num)
 		{
-			return null;
+			return EipExplicit.Crtl.ToolHelper.PraseIp(num);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -119,14 +118,13 @@ namespace EipScanner.Crtl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool LoadXml<DataType>(string filePath, ref DataType data)
 		{
-			return true;
+			return EipAdpater.Crtl.ToolHelper.LoadXml(filePath, ref data);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool SaveXml<Datatype>(string filePath, Datatype data)
 		{
-			bool flag = true;
-			return flag;
+			return EipAdpater.Crtl.ToolHelper.SaveXml(filePath, data);
 		}
 	}
 }

@@ -8,6 +8,7 @@ namespace EipScanner.Model
 	/// Library entry built from one device description file, with identity, revision and source
 	/// file name.
 	/// </summary>
+	[System.Serializable]
 	public class DeviceInfo : ICfgData
 	{
 		private ushort vendorId;
@@ -38,11 +39,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.vendorId;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.vendorId = value;
 			}
 		}
 
@@ -51,11 +53,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.deviceName;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.deviceName = value;
 			}
 		}
 
@@ -64,11 +67,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.supplier;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.supplier = value;
 			}
 		}
 
@@ -77,11 +81,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.deviceId;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.deviceId = value;
 			}
 		}
 
@@ -90,11 +95,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.revision;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.revision = value;
 			}
 		}
 
@@ -103,11 +109,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.describe;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.describe = value;
 			}
 		}
 
@@ -119,11 +126,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.majorRevisions;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.majorRevisions = value;
 			}
 		}
 
@@ -132,11 +140,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.minorRevision;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.minorRevision = value;
 			}
 		}
 
@@ -145,11 +154,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.deviceType;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.deviceType = value;
 			}
 		}
 
@@ -161,11 +171,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.edsFileName;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.edsFileName = value;
 			}
 		}
 

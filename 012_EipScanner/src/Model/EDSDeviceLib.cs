@@ -9,7 +9,28 @@ namespace EipScanner.Model
 	/// </summary>
 	public class EDSDeviceLib : ICfgData
 	{
-		public List<Company> ComPanyList;
+		public List<Company> ComPanyList = new List<Company>();
+
+		/// <summary>
+		/// Scanner data the library serves.
+		/// </summary>
+		public EipScannerData edsDevice;
+
+		public string Name;
+
+		public string Describe;
+
+		public string Version;
+
+		public int Kind;
+
+		public EDSDeviceLib(string name, string describe, string version, int kind)
+		{
+			Name = name;
+			Describe = describe;
+			Version = version;
+			Kind = kind;
+		}
 
 		public ushort DataVersion
 		{

@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
+using EipScanner.Model.DataMonitor;
 using Interface.ConfigModule;
 
 namespace EipScanner.Model
@@ -58,11 +60,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.configInstance;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.configInstance = value;
 			}
 		}
 
@@ -74,11 +77,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.edsConnIndex;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.edsConnIndex = value;
 			}
 		}
 
@@ -90,11 +94,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.connectId;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.connectId = value;
 			}
 		}
 
@@ -103,11 +108,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(ConnectNameEnum);
+				return this.connName;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.connName = value;
 			}
 		}
 
@@ -119,12 +125,30 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.outTime;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.outTime = value;
 			}
 		}
+
+		/// <summary>
+		/// Address of the target station; the connection status panel lists connections by it.
+		/// </summary>
+		public string TargetIP { get; set; } = "";
+
+		/// <summary>
+		/// Display name of the connection: its connection kind.
+		/// </summary>
+		[XmlIgnore]
+		public string Name => ConnName.ToString();
+
+		/// <summary>
+		/// Last status read for this connection (monitor data, not saved).
+		/// </summary>
+		[NonSerialized, XmlIgnore]
+		public ScannerStateStruct stateStruct;
 	}
 }

@@ -54,11 +54,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.stationName;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.stationName = value;
 			}
 		}
 
@@ -67,11 +68,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.slaveName;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.slaveName = value;
 			}
 		}
 	}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using DataSystem;
-using utility;
 using Interface.ConfigModule;
 
 namespace EipScanner.Model
@@ -40,5 +39,10 @@ namespace EipScanner.Model
 		/// One EipScannerCfg for each configured station.
 		/// </summary>
 		public List<EipScannerCfg> EipImptMaster;
+
+		/// <summary>
+		/// Vendors of the device library, with their devices.
+		/// </summary>
+		public List<Company> Dev = new List<Company>();
 	}
 }

@@ -60,11 +60,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.ip;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.ip = value;
 			}
 		}
 
@@ -73,11 +74,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.compatibleCheck;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.compatibleCheck = value;
 			}
 		}
 
@@ -86,11 +88,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return true;
+				return this.isCheck;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.isCheck = value;
 			}
 		}
 
@@ -103,11 +106,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.vendorId;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.vendorId = value;
 			}
 		}
 
@@ -116,11 +120,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.deviceType;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.deviceType = value;
 			}
 		}
 
@@ -129,11 +134,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.productCode;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.productCode = value;
 			}
 		}
 
@@ -142,11 +148,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.majorRevisions;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.majorRevisions = value;
 			}
 		}
 
@@ -155,11 +162,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.minorRevision;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.minorRevision = value;
 			}
 		}
 
@@ -171,11 +179,12 @@ namespace EipScanner.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.filePath;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				this.filePath = value;
 			}
 		}
 	}

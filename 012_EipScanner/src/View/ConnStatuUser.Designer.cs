@@ -163,6 +163,7 @@ partial class ConnStatuUser
             this.connectionComboBox.Name = "connectionComboBox";
             this.connectionComboBox.Size = new System.Drawing.Size(239, 20);
             this.connectionComboBox.TabIndex = 14;
+            this.connectionComboBox.SelectedIndexChanged += new System.EventHandler(this.OnConnectionChanged);
             // 
             // stateTextBox
             // 

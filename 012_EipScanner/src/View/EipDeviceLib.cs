@@ -1,5 +1,5 @@
 using BrightIdeasSoftware;
-using EipScanner.Crtl.ToolHelper;
+using static EipScanner.Crtl.ToolHelper;
 using EipScanner.Crtl.XMLAnalysis;
 using EipScanner.Dao.DAL;
 using EipScanner.Model;
@@ -223,14 +223,23 @@ public partial class EipDeviceLib : Form
     }
     private static System.Collections.IEnumerable GetChildren(object e)
     {
+        // A vendor holds its product groups, then its devices; a device has no children.
+        if (e is Company company)
+        {
+            return company.C.Cast<object>().Concat(company.DeviceName);
+        }
         return null;
     }
     private static object GetNameAspect(object e)
     {
-        return null;
+        if (e is Company company)
+        {
+            return company.VName;
+        }
+        return (e as DeviceInfo)?.DeviceName;
     }
     private static object GetDetailAspect(object e)
     {
-        return null;
+        return (e as DeviceInfo)?.Describe;
     }
 }

@@ -1,4 +1,4 @@
-using EipScanner.Crtl.ToolHelper;
+using static EipScanner.Crtl.ToolHelper;
 using EipScanner.Crtl.XMLAnalysis;
 using EipScanner.Dao.ViewData;
 using EipScanner.Model;

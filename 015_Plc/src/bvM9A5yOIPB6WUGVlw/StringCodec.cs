@@ -1,4 +1,5 @@
 using TelleTo.ProtocolLayer;
+using ECAM.ECAMDataTypes;
 
 namespace bvM9A5yOIPB6WUGVlw
 {

@@ -1,4 +1,5 @@
 using Bindings;
+using System;
 using System.Runtime.CompilerServices;
 
 namespace Bindings
@@ -6,12 +7,30 @@ namespace Bindings
     /// <summary>
     /// Implementations check a value with Accepts before SetValue is called with it.
     /// </summary>
-    interface BindingValue
+    class BindingValue
     {
-        bool Accepts(object p0);
+        readonly Func<object> getter;
+        readonly Action<object> setter;
 
-        object GetValue();
+        public BindingValue(Func<object> getter, Action<object> setter)
+        {
+            this.getter = getter;
+            this.setter = setter;
+        }
 
-        void SetValue(object p0);
+        public bool Accepts(object p0)
+        {
+            return setter != null;
+        }
+
+        public object GetValue()
+        {
+            return getter();
+        }
+
+        public void SetValue(object p0)
+        {
+            setter(p0);
+        }
     }
 }

@@ -12,6 +12,8 @@ namespace XNetSocketClient
         XNet = 3,
         Modbus = 1,
         Free = 2,
-        None = 0
+        None = 0,
+        NetType_Modbus = Modbus,
+        NetType_FreeForamt = Free
     }
 }

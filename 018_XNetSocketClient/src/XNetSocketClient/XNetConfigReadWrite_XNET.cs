@@ -14,15 +14,16 @@ namespace XNetSocketClient
         #region 网络配置
 
         /// <summary>
-        /// The network configuration read and write do nothing here, so buffers passed in are left
-        /// unchanged.
+        /// The port's configuration is block 1 of the device, one per port number.
         /// </summary>
         public void ConfigNetwork_Read(byte comNum, byte[] buf)
         {
+            net.ConfigNetworkType_Read(1, true, comNum, buf);
         }
 
         public void ConfigNetwork_Write(byte comNum, byte[] buf)
         {
+            net.ConfigNetworkType_Write(1, true, comNum, buf);
         }
         #endregion
 

@@ -179,7 +179,7 @@ namespace XNetSocketClient
                 try
                 {
                     // Opened read-only under HKLM; a missing key counts as restart not allowed.
-                    using (RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\GalsaLio"))
+                    using (RegistryKey reg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\GalsaLio"))
                     {
                         if (reg != null)
                         {

@@ -7,7 +7,7 @@ namespace XNetSocketClient
     public abstract class XNetworkConfig : ConfigData
     {
         #region 公用字段
-        public override string Name { get { return base.Name; } }
+        public override string Name { get { return _ComNum; } }
         /// <summary>
         /// Turns the port name into the ComOrder value used as the port index byte on the device.
         /// </summary>
@@ -43,9 +43,14 @@ namespace XNetSocketClient
         internal static XNetworkConfig FromBytes(byte[] buf, string comName)
         {
             var netType = ParseNetType(buf);
-            // Only the net type is taken from the buffer; the returned object does not receive the
-            // frame bytes.
+            // The net type picks the class; the frame bytes then fill its settings.
             var config = XNetworkConfig_Base.Create(netType, comName);
+            if (config is XNetworkConfig_Free free)
+                XNetworkConfig_Free.ApplyFreeBytes(free, buf);
+            else if (config is XNetworkConfig_Modbus modbus)
+                XNetworkConfig_Modbus.ApplyModbusBytes(modbus, buf);
+            if (config != null)
+                config.ConfigRWBuf = buf;
             return config;
         }
         internal static XNetworkConfig CreateForType(SupportNetType netType, string comName)
@@ -144,6 +149,31 @@ namespace XNetSocketClient
 
         #region 公用字段
         public string BaudRate_Free { get; set; }
+        public string BaudRate { get => BaudRate_Free; set => BaudRate_Free = value; }
+
+        private byte[] ToFreeBytes()
+        {
+            var buf = ConfigRWBuf ?? new byte[GetTotalSize()];
+            BitConverter.GetBytes((short)NetType).CopyTo(buf, 0);
+            xnfg.BaudRateIndex = Util.GetDefaultValue<XNetFreeBaudRate>(BaudRate_Free);
+            xnfg.DataBitsIndex = Util.GetDefaultValue<DataBits>(DataBits);
+            xnfg.CheckBitsIndex = Util.GetDefaultValue<CheckBits>(CheckBits);
+            xnfg.StopBitsIndex = Util.GetDefaultValue<StopBits>(StopBits);
+            xnfg.StartCharCode = (byte)(StartCharEnable && !string.IsNullOrEmpty(StartChar) ? ASCIIToShort(StartChar) : 0);
+            xnfg.StopCharCode = (byte)(StopCharEnable && !string.IsNullOrEmpty(StopChar) ? ASCIIToShort(StopChar) : 0);
+            xnfg.FrameTimeoutValue = FrameTimeout;
+            xnfg.ResponseTimeoutValue = ResponseTimeout;
+            var handle = GCHandle.Alloc(buf, GCHandleType.Pinned);
+            try
+            {
+                Marshal.StructureToPtr(xnfg, IntPtr.Add(handle.AddrOfPinnedObject(), XNetworkConfig_Comms.XNet.LEN_NET), false);
+            }
+            finally
+            {
+                handle.Free();
+            }
+            return buf;
+        }
         public string DataBits { get; set; }
         public string CheckBits { get; set; }
         public string StopBits { get; set; }
@@ -197,6 +227,7 @@ namespace XNetSocketClient
         }
         private void WriteConfig(IXNetConfigReadWrite rw)
         {
+            ConfigRWBuf = ToFreeBytes();
             rw.ConfigNetwork_Write(_ComIndex, ConfigRWBuf);
         }
 
@@ -218,8 +249,8 @@ namespace XNetSocketClient
             return NetType;
         }
         /// <summary>
-        /// Write sends ConfigRWBuf as it stands, so property edits reach the device only if they
-        /// have been put into that buffer.
+        /// Write puts the edited properties into ConfigRWBuf (the inverse of ApplyFreeBytes) and
+        /// sends it.
         /// </summary>
         public override void Write(IXNetConfigReadWrite rw)
         {

@@ -73,6 +73,31 @@ namespace XNetSocketClient
             obj.SendDelayTime = obj.xnmf.SendDelayValue;
             obj.RetryTimes = obj.xnmf.RetryCount;
         }
+        private byte[] ToModbusBytes()
+        {
+            var buf = ConfigRWBuf ?? new byte[XNetworkConfig_Comms.XNet.TotalSize];
+            BitConverter.GetBytes((short)NetType).CopyTo(buf, 0);
+            xnmf.BaudRateIndex = Util.GetDefaultValue<BaudRate>(BaudRate);
+            xnmf.DataBitsIndex = Util.GetDefaultValue<DataBits>(DataBits);
+            xnmf.CheckBitsIndex = Util.GetDefaultValue<CheckBits>(CheckBits);
+            xnmf.StopBitsIndex = Util.GetDefaultValue<StopBits>(StopBits);
+            xnmf.ModeIndex = Util.GetDefaultValue<XModbMode>(Mode);
+            xnmf.StationNumber = StationNum;
+            xnmf.ResponseTimeoutValue = ResponseTimeout;
+            xnmf.SendDelayValue = SendDelayTime;
+            xnmf.RetryCount = RetryTimes;
+            var handle = GCHandle.Alloc(buf, GCHandleType.Pinned);
+            try
+            {
+                Marshal.StructureToPtr(xnmf, IntPtr.Add(handle.AddrOfPinnedObject(), XNetworkConfig_Comms.XNet.LEN_NET), false);
+            }
+            finally
+            {
+                handle.Free();
+            }
+            return buf;
+        }
+
         public byte StationNum { get; set; }
         public string Mode { get; set; }
         public string BaudRate { get; set; }
@@ -106,7 +131,9 @@ namespace XNetSocketClient
         /// <param name="rw">网口配置接口</param>
         public override void Write(IXNetConfigReadWrite rw)
         {
-            // Sends the last-read raw buffer; it is null if Read has never been called.
+            // The edited properties are put into the raw buffer (the inverse of ApplyModbusBytes)
+            // before it is sent.
+            ConfigRWBuf = ToModbusBytes();
             rw.ConfigNetwork_Write(_ComIndex, ConfigRWBuf);
             return;
         }

@@ -8,11 +8,11 @@ namespace DataTypes
         /// <summary>
         /// 数据单位字节
         /// </summary>
-        int Channel { get; }
+        int Channel();
         /// <summary>
         /// 数据是否小端模式，PC X86为小端模式
         /// </summary>
-        bool IsEnabled { get; }
+        bool IsEnabled();
         /// <summary>
         /// 检测是否能分析对应的设备模式
         /// </summary>

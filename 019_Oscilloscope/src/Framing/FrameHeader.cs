@@ -1,4 +1,4 @@
-namespace Framing{
+namespace Framing.Scope{
 	/// <summary>
 	/// Four bytes then two ushorts give 8 bytes with no padding.
 	/// </summary>

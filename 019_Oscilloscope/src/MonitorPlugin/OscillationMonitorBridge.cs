@@ -14,7 +14,7 @@ namespace MonitorPlugin
         /// <summary>
         /// The scope form this bridge serves, set once by the constructor and never replaced.
         /// </summary>
-        private Oscilloscope.OscillationForm _realtime;
+        private EthercatParamsConfig.Oscilloscope.OscillationForm _realtime;
         internal int pollCount;
         #endregion
 
@@ -27,7 +27,7 @@ namespace MonitorPlugin
         /// <summary>
         /// 构造函数
         /// </summary>
-        public OscillationMonitorBridge(Oscilloscope.OscillationForm realtime)
+        public OscillationMonitorBridge(EthercatParamsConfig.Oscilloscope.OscillationForm realtime)
         {
             _realtime = realtime;
             // A new bridge starts inactive, so the monitor must switch IsMonitor on before values

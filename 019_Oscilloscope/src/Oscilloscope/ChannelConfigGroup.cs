@@ -1,3 +1,4 @@
+using OscilloscopeItems = EthercatParamsConfig.OscilloscopeItems;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,12 +49,6 @@ namespace Oscilloscope
                 return rgb.R + "," + rgb.G + "," + rgb.B;
             }
         }
-        internal void ApplyOscilloscopeType(OscilloscopeType c)
-        {
-            // BackColor doubles as the item key here, so changing a channel's colour changes which
-            // item it targets.
-            this.Target = c.Devices["FA450126-2"].Groups["foCn63QC48qFhG05x6J3"].Items[this.BackColor];
-        }
         /// <summary>
         /// Shallow copy: the clone shares the same Target object.
         /// </summary>
@@ -61,7 +56,13 @@ namespace Oscilloscope
     }
     public class OscChannelConfigs:List<OscChannelConfig>
     {
-        private readonly List<Color> m_channelColors;
+        private readonly List<Color> m_channelColors = new List<Color>
+        {
+            Color.Red, Color.Orange, Color.Green, Color.Blue, Color.Black, Color.Fuchsia,
+            ColorTranslator.FromHtml("#12C2C2"), ColorTranslator.FromHtml("#8080C0"), Color.Maroon,
+            ColorTranslator.FromHtml("#35C163"), Color.Olive, ColorTranslator.FromHtml("#FF80C0"),
+            ColorTranslator.FromHtml("#79A29E"), ColorTranslator.FromHtml("#A48159"), ColorTranslator.FromHtml("#DB6CF2")
+        };
         private object m_state;
         /// <summary>
         /// One entry per distinct axis, in the order first seen.

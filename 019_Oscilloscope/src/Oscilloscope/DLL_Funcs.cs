@@ -8,7 +8,7 @@ namespace Oscilloscope
     }
     public enum CursorType
     {
-        X = 0, Y
+        X = 0, Y, Ycount, XCursor, TDiff
     }
 
     public enum ReleaseType
@@ -74,9 +74,10 @@ namespace Oscilloscope
     public enum RegDataType
     {
         /// <summary>
-        /// Values run from 0 to 8 in declaration order, so inserting or reordering members shifts
+        /// Values run from 0 in declaration order, so inserting or reordering members shifts
         /// every number after that point.
         /// </summary>
-        BIT=0,INT16,UINT16,INT32,UINT32,FLOAT,INT64,UINT64,DOUBLE
+        BIT=0,INT16,UINT16,INT32,UINT32,FLOAT,INT64,UINT64,DOUBLE,
+        ucData,cData,sData,iData,fData
     }
 }

@@ -27,6 +27,11 @@ namespace Oscilloscope
         public ArrayInfo ArrayInfo;
         [XmlElement("EnumInfo")]
         public List<EnumInfo> EnumInfo;
+        /// <summary>
+        /// Size in whole bytes.
+        /// </summary>
+        [XmlIgnore]
+        public int Size { get { return (BitSize + 7) / 8; } }
 
         /// <summary>
         /// All six checks below always return true, whatever the fields hold.
@@ -123,6 +128,8 @@ namespace Oscilloscope
         /// </summary>
         public ObjectValInfo Info;
         public FlagsInfo Flags;
+        [XmlIgnore]
+        public string Key;
     }
     [Serializable]
     public class ObjectValInfo
@@ -150,6 +157,17 @@ namespace Oscilloscope
     {
         public string Name;
         public ObjectValInfo Info;
+        /// <summary>
+        /// Place in the dictionary tree, set when the tree is built; SubIndex -1 stands for the whole object.
+        /// </summary>
+        [XmlIgnore]
+        public uint Index;
+        [XmlIgnore]
+        public int SubIndex;
+        [XmlIgnore]
+        public int Parent;
+        [XmlIgnore]
+        public bool Inherited;
     }
     [Serializable]
     public class SmInfo

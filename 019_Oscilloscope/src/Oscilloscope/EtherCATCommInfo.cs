@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GlobalVariableTable;
 using Support;
-using GlobalVariableTable.Module;
-using GlobalVariableTable.Module.ESC;
-using GlobalVariableTable.Module.COE;
 
 namespace Oscilloscope
 {

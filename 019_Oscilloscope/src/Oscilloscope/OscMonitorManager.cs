@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using DPService;
 using GlobalVariableTable;
 using log4net;
-using Functional;
 using Support;
 using WeifenLuo.WinFormsUI.Docking;
 using PeltaRo.XDPLC.Plugins.Utility;

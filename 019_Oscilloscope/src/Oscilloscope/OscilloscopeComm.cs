@@ -4,7 +4,6 @@ using GlobalVariableTable;
 using Support;
 using Support.Common;
 using System.Windows.Forms;
-using Machine_Manage;
 using PouNotice;
 using PeltaRo.XDPLC.Plugins.Utility;
 namespace Oscilloscope
@@ -31,7 +30,7 @@ namespace Oscilloscope
         public static Action OscilloscopeStop;
         public static Func<byte[]> OscilloscopeRead;
         public static Action<List<OscChannelConfigs>, ChannelConfigGroups> OscilloscopeChannelConfig;
-        public static Func<InstInfoNS.InternalRegTypeEnum, int, string> GetComment;
+        public static Func<Support.InstInfoNS.InternalRegTypeEnum, int, string> GetComment;
 
         /// <summary>
         /// The progress hooks work as a set: CalcPerStepVal takes a step count, then AddProgressVal

@@ -49,7 +49,7 @@ namespace Oscilloscope
         public List<PdoInfo> TxPdos;
         [XmlElement("Mailbox")]
         public List<MailBoxInfo> Mailbox;
-        public ProfileInfo Profile;
+        public Profile Profile;
     }
     public class ModuleType
     {

@@ -187,6 +187,11 @@ namespace Oscilloscope
     {
         public EntryInfo Entry;
         public string Value;
+        public string Val
+        {
+            get { return Value; }
+            set { Value = value; }
+        }
         internal EntryInfo_Val(EntryInfo entry, string value)
         {
             Entry = entry;

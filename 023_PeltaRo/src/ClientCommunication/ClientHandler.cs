@@ -7,7 +7,7 @@ namespace ClientCommunication
 		/// <summary>
 		/// Callback receives a code, a message, data and any exception from the socket client.
 		/// </summary>
-		private static XNetSocketClient.Action<int, string, byte[], Exception> _receiveCallback;
+		private static Action<int, string, byte[], Exception> _receiveCallback;
 		/// <summary>
 		/// Two byte-to-text converters, kept apart for formatted and raw output.
 		/// </summary>

@@ -1,11 +1,13 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Compile;
+using ModelInfo = Compile.ModelInfo;
 using Support;
 using PeltaRo.App.XCPLC;
 using static Support.ModelVersionInfo;
 using ModelFuncVersionManager;
 using FuncBlockModule.Core.SourceNS;
+using cMR8oqxqE65f1YvNPk5;
 
 namespace DataSources
 {
@@ -217,7 +219,7 @@ namespace DataSources
             return null;
         }
 
-        private ModelInfo.Inst ConvertFuncBlock(FuncBlockManager.FuncBlock block)
+        private ModelInfo.Inst ConvertFuncBlock(FuncBlockModule.Core.SourceNS.FuncBlockManager.FuncBlock block)
         {
 
             return null;

@@ -23,25 +23,25 @@ namespace EcamTransfer
 		/// Callbacks are static and start null; every use checks for null first, so an unset hook
 		/// is skipped or treated as a failed step.
 		/// </summary>
-		private static Action<List<ECAM.LogData>> logReceived;
+		private static Action<List<ECAM.LogData>> logReceived { get { return ECAM.Communication.ECAMComm.SaveHistoryLog; } }
 
-		private static EthercatParamsConfig.Common.Func<string, bool> pathValidator;
+		private static EthercatParamsConfig.Common.Func<string, bool> pathValidator { get { return ECAM.Communication.ECAMComm.CheckRegValid; } }
 
-		private static Action<ECAM.Data.ECAMChannelConfigGroups> channelConfigLoaded;
+		private static Action<ECAM.Data.ECAMChannelConfigGroups> channelConfigLoaded { get { return ECAM.Communication.ECAMComm.ECAMChannelConfig; } }
 
 		private static EthercatParamsConfig.Common.Func<bool> startSubscription;
 
-		private static EthercatParamsConfig.Common.Func<byte[], bool> writeControlData;
+		private static EthercatParamsConfig.Common.Func<byte[], bool> writeControlData { get { return ECAM.Communication.ECAMComm.ECAMOscConfig; } }
 
 		private static EthercatParamsConfig.Common.Func<bool> confirmControlData;
 
 		private static EthercatParamsConfig.Common.Action transferCompleted;
 
-		private static EthercatParamsConfig.Common.Func<byte[]> readControlData;
+		private static EthercatParamsConfig.Common.Func<byte[]> readControlData { get { return ECAM.Communication.ECAMComm.ECAMOscRead; } }
 
 		private static EthercatParamsConfig.Common.Func<bool> stopSubscription;
 
-		private static ECAM.Common.FuncOut<string, string, bool> selectFile;
+		private static ECAM.Common.FuncOut<string, string, bool> selectFile { get { return ECAM.Communication.ECAMComm.GetPLCInfo; } }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static EcamTransferService()

@@ -1,3 +1,5 @@
+using cMR8oqxqE65f1YvNPk5;
+
 namespace RegistrationRecords
 {
     internal struct RegRecord

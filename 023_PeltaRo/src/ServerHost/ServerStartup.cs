@@ -46,6 +46,11 @@ namespace ServerHost
         {
         }
 
+        public static bool Start()
+        {
+            return XNetServerManager.Start();
+        }
+
         public static void Stop()
         {
         }

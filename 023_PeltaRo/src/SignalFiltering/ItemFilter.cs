@@ -7,7 +7,7 @@ namespace SignalFiltering {
     /// </summary>
     internal class ItemFilter
     {
-        private List<FilterEntry> entries;
+        private List<FilterEntry> entries = new List<FilterEntry>();
         public void AddEntry(string key, ActiveProject source)
         {
         }
@@ -16,6 +16,18 @@ namespace SignalFiltering {
         }
         public void Reset()
         {
+        }
+
+        /// <summary>
+        /// Runs the handlers of the enabled entries, then empties the filter.
+        /// </summary>
+        public void Apply()
+        {
+            foreach (FilterEntry entry in entries.FindAll(e => e.IsEnabled))
+            {
+                entry.Source?.Invoke();
+            }
+            entries.Clear();
         }
 
         private class FilterEntry

@@ -6,6 +6,11 @@ namespace TransInterop {
         /// </summary>
         public static DataSources.ModelDataSource Context = new DataSources.ModelDataSource();
 
+        static NativeTransBridge() {
+            // The compiler's model lookups read the program's data source.
+            Compile.ModelInfo.ModelInfos.SetGetDataFunc(Context);
+        }
+
         /// <summary>
         /// Starts as the enum default until something assigns it.
         /// </summary>
@@ -16,7 +21,7 @@ namespace TransInterop {
         /// </summary>
         private static bool isReady = false;
 
-        private static XNetSocketClient.Func<bool> readyCallback;
+        private static System.Func<bool> readyCallback;
 
         /// <summary>
         /// Every string parameter in this class uses the DllImport default, CharSet.Ansi. Text is
@@ -475,6 +480,8 @@ namespace TransInterop {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void ParseNameAndArgs(string a, out string b, out string[] c) {
+            b = default;
+            c = default;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -483,11 +490,13 @@ namespace TransInterop {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryGetName(ref string a, out int b) {
+            b = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryParseIndex(string a, out int b) {
+            b = default;
             return true;
         }
 
@@ -503,6 +512,8 @@ namespace TransInterop {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryGetParamNode(string a, out Support.POUInfoNS.ParamNodeInfo b, out int c) {
+            b = default;
+            c = default;
             return true;
         }
 
@@ -517,11 +528,15 @@ namespace TransInterop {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryCloneParamNode(Support.POUInfoNS.ParamNodeInfo a, out Support.POUInfoNS.ParamNodeInfo b, out int c) {
+            b = default;
+            c = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryGetInstName(string a, int b, out string c, out int d) {
+            c = default;
+            d = default;
             return true;
         }
 
@@ -532,16 +547,25 @@ namespace TransInterop {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryGetOperandInfo(string a, int b, out string c, out bool d) {
+            c = default;
+            d = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryGetModuleRange(System.Collections.Generic.List<Support.POUInfoNS.Base.POULadModuleInfo> a, out int b, out int c, out int d) {
+            b = default;
+            c = default;
+            d = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryGetVersionInfo(out int a, out int b, out int c, out string d) {
+            a = default;
+            b = default;
+            c = default;
+            d = default;
             return true;
         }
 
@@ -611,46 +635,72 @@ namespace TransInterop {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int ReadRowCount(ref string a, int b, out int c) {
+            c = default;
             return default;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryBuildInstName(string a, int b, bool c, out string d) {
+            d = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int TransLadder(string a, int b, LadderRuntime.LadderGrid c, int[] d, bool e, ref int f, out int g, out int h) {
+            g = default;
+            h = default;
             return default;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ReadListItem(System.IntPtr a, int b, out string c, out int d, out int e, out int f) {
+            c = default;
+            d = default;
+            e = default;
+            f = default;
             return default;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool TryGetInstExInfo(LadderEditor2.LadderGridView a, int b, out string c, out int d, out int e, out int f, out System.Collections.Generic.Dictionary<string, PeltaRo.App.XCPLC.InstExInfo> g) {
+            c = default;
+            d = default;
+            e = default;
+            f = default;
+            g = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool TryGetOperandRange(LadderEditor2.LadderGridView a, int b, out int c, out int d, out int e) {
+            c = default;
+            d = default;
+            e = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool TryGetOperandCount(LadderEditor2.LadderGridView a, int b, out int c, out int d, out int e) {
+            c = default;
+            d = default;
+            e = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int ReadProjectInfo(out string a, out int b, out int c, out int d) {
+            a = default;
+            b = default;
+            c = default;
+            d = default;
             return default;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int ReadFileSpec(bool a, out int b, out int c, out string d) {
+            b = default;
+            c = default;
+            d = default;
             return default;
         }
 
@@ -666,6 +716,12 @@ namespace TransInterop {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int BlockToExeCode(string a, string b, string c, int d, out int e, out int f, out int g, out string h, uint i, uint j, out int l, out int m) {
+            e = default;
+            f = default;
+            g = default;
+            h = default;
+            l = default;
+            m = default;
             return default;
         }
 
@@ -675,6 +731,8 @@ namespace TransInterop {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryReadProjectName(string a, out string b, out int c) {
+            b = default;
+            c = default;
             return true;
         }
 
@@ -685,6 +743,8 @@ namespace TransInterop {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int ReadProjectBytes(string a, out byte[] b, out int c) {
+            b = default;
+            c = default;
             return default;
         }
 
@@ -694,31 +754,39 @@ namespace TransInterop {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int ExportPouFile(string a, string b, int c, out int d, out int e) {
+            d = default;
+            e = default;
             return default;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int GetUsedIndexes(out int[] a) {
+            a = default;
             return default;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryParseOperandType(string a, out PeltaRo.App.XCPLC.OperandCodeType b) {
+            b = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryReadTypeName(string a, out string b, out int c) {
+            b = default;
+            c = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool TryGetDetailInfo(MachineControl.Workspace.ProjectWorkspace a, string b, out RegisterDefinitions.RegisterDefinition c) {
+            c = default;
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static PeltaRo.App.XCPLC.NodeOperandTypeEnum GetNodeOperandType(byte a, RegisterModel.RegisterBlock b, out bool c) {
+            c = default;
             return default;
         }
 

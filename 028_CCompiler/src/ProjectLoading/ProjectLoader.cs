@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using CCompiler.Common.Hardware;
+using static CCompiler.Common.Hardware;
 using CCompiler.File;
-using CCompiler.Instruction.AssemblyCode;
 using CCompiler.RuleCheck;
 
 namespace ProjectLoading

@@ -1,9 +1,8 @@
-using IEC_POU_Server;
 using Microsoft.Win32;
 using POU.Common;
 using POU.UI;
 using GlobalVariableTable;
-using POU.Common.DLLConfig;
+using static POU.Common.DLLConfig;
 using Support.POUInfoNS;
 using System;
 using System.Collections.Generic;
@@ -13,9 +12,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using WeifenLuo.WinFormsUI.Docking;
 using ScintillaNET;
-using SymbolTable;
 using TypeSystem.TypeInfoNS;
-using System.Security.Permissions;
 
 namespace POU
 {
@@ -23,7 +20,7 @@ namespace POU
     /// Serializable so a function block written in C can be saved with the project.
     /// </summary>
     [Serializable]
-    public class FunctionBlock_C : IPOU
+    public partial class FunctionBlock_C : IPOU
     {
         public UI.POUDockForm _Form;
 

@@ -2,7 +2,7 @@ using Microsoft.Win32;
 using POU.Common;
 using POU.UI;
 using GlobalVariableTable;
-using POU.Common.DLLConfig;
+using static POU.Common.DLLConfig;
 using Support.POUInfoNS;
 using System;
 using System.Collections.Generic;
@@ -12,9 +12,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using WeifenLuo.WinFormsUI.Docking;
 using ScintillaNET;
-using SymbolTable;
 using TypeSystem.TypeInfoNS;
-using System.Security.Permissions;
 
 namespace POU
 {
@@ -23,7 +21,7 @@ namespace POU
     /// InstanceName is excluded from the XML form.
     /// </summary>
     [Serializable]
-    public class FunctionBlock_LAD : IPOU
+    public partial class FunctionBlock_LAD : IPOU
     {
         /// <summary>
         /// Not written to XML, so the name is empty again after the project is reloaded.

@@ -9,12 +9,10 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Xml.Serialization;
 using Support.POUInfoNS;
-using POU.Common.DLLConfig;
+using static POU.Common.DLLConfig;
 using ScintillaNET;
-using SymbolTable;
 using GlobalVariableTable;
 using TypeSystem.TypeInfoNS;
-using IEC_POU_Server;
 
 namespace POU
 {
@@ -22,7 +20,7 @@ namespace POU
     /// Serializable so a function written in C can be saved with the project.
     /// </summary>
     [Serializable]
-    public class Function_C: IPOU
+    public partial class Function_C : IPOU
     {
         public UI.POUDockForm _Form;
 

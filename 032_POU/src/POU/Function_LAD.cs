@@ -3,7 +3,7 @@ using POU.Common;
 using POU.Properties;
 using POU.UI;
 using GlobalVariableTable;
-using POU.Common.DLLConfig;
+using static POU.Common.DLLConfig;
 using Support.POUInfoNS;
 using System;
 using System.Collections.Generic;
@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using WeifenLuo.WinFormsUI.Docking;
 using ScintillaNET;
-using SymbolTable;
 using TypeSystem.TypeInfoNS;
 
 namespace POU
@@ -22,7 +21,7 @@ namespace POU
     /// Serializable so a function written as a ladder diagram can be saved with the project.
     /// </summary>
     [Serializable]
-    public class Function_LAD : IPOU
+    public partial class Function_LAD : IPOU
     {
         public UI.POUDockForm _Form;
 

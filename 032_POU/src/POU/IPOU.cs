@@ -14,7 +14,7 @@ namespace POU
     /// <summary>
     /// The contract hosts use to drive any program-unit editor window.
     /// </summary>
-    public interface IPOU
+    public partial interface IPOU
     {
         void ShowForm(DockPanel dock, Object thisPLC, UserTypeManager userTypeModule);
         DialogResult ShowExtendForm();

@@ -6,21 +6,13 @@ using Support.POUInfoNS;
 using CCompiler.File;
 using TypeSystem.TypeInfoNS;
 using System.Xml.Serialization;
-using Support.TypeSystem.TypeInfoNS.CommonTypeInfoNS;
-using Support.TypeSystem;
 using WeifenLuo.WinFormsUI.Docking;
-using Ladder.Common;
 using Support;
-using POU.Common.GlobalVariableTableFormP;
-using Ladder.INI;
 using AnonAddress.Core;
-using POU.Common.NoticesFormP;
 using System.Windows.Forms;
-using Support.TypeSystem.TypeInfoNS.AddrData;
-using POU.Common.DLLConfig;
+using static POU.Common.DLLConfig;
 using POU.Core;
 using CSourceEditor;
-using Ladder.ObjectManager;
 
 namespace POU
 {
@@ -114,7 +106,7 @@ namespace POU
         /// 获得一个新的POU名称
         /// </summary>
         /// <returns></returns>
-        private string GetNewPOUName()
+        internal string GetNewPOUName()
         {
             // Numbering starts at 1 and goes up until a name is free in both the built-in and user
             // lists. For example, if ax1 and ax2 are taken, the result is ax3.

@@ -17,7 +17,7 @@ namespace Cursor_Difference
         /// <summary>
         /// Invoked with the cursor name and the new value when an edited cell is committed.
         /// </summary>
-        public EthercatParamsConfig.Action<string, double> ChangeCursor;
+        public System.Action<string, double> ChangeCursor;
         private string cursorName;
         //坐标轴的名字
         List<string> m_XAxisName = new List<string>();

@@ -2,12 +2,10 @@ using EthercatParamsConfig.DeviceLibrary;
 using EthercatParamsConfigV2;
 using EthercatParamsConfigV2.Data.Device;
 using EthercatParamsConfigV2.Extension;
-using log4net;
 using EditSessions;
 using System;
 using System.Collections.Generic;
 using Ethercat.Enums.DriveKinds;
-using log4net.Config;
 using System.Runtime.CompilerServices;
 
 namespace DeviceCatalog

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using DataSystem.Design;
 using EthercatParamsConfig.DeviceLibrary;
 using ConfigModel;
 using knNPOUR7BMjekqrsaXc;

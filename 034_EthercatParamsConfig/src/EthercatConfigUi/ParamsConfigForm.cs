@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using UtilitySupport.Utility;
 using EthercatParamsConfig;
 
 namespace EthercatConfigUi

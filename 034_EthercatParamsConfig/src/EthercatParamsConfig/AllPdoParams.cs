@@ -28,8 +28,11 @@ namespace EthercatParamsConfig
         /// 构造函数
         /// </summary>
         /// <param name="info"></param>
-        public AllPdoParams(DeviceLibrary.DeviceInfo info, bool InitDev)
+        public AllPdoParams(DeviceInfo info, bool InitDev)
         {
+            // 复制设备描述中的映射，编辑时不改动设备库
+            RxPdos = new PdoParams(Utils.Clone(info.RxPdos ?? new List<PdoInfo>()));
+            TxPdos = new PdoParams(Utils.Clone(info.TxPdos ?? new List<PdoInfo>()));
         }
 
         /// <summary>
@@ -60,7 +63,7 @@ namespace EthercatParamsConfig
         /// <returns></returns>
         public PdoParams GetPdoList(PdoInfo pdo)
         {
-            return null;
+            return GetPdoType(pdo) == SlavePDOType.Rx ? RxPdos : TxPdos;
         }
 
         /// <summary>
@@ -70,12 +73,12 @@ namespace EthercatParamsConfig
         /// <returns></returns>
         public PdoParams GetOppositePdoList(PdoInfo pdo)
         {
-            return null;
+            return GetPdoType(pdo) == SlavePDOType.Rx ? TxPdos : RxPdos;
         }
 
         public SlavePDOType GetPdoType(PdoInfo pdo)
         {
-            return SlavePDOType.RxPDO;
+            return RxPdos != null && RxPdos.Contains(pdo) ? SlavePDOType.Rx : SlavePDOType.Tx;
         }
     }
 }

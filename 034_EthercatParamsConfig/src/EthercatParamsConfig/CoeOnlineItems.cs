@@ -10,7 +10,21 @@ namespace EthercatParamsConfig
     /// </summary>
     public class CoeOnlineItems : List<CoeOnlineItem>
     {
+        /// <summary>CoE-online sub-functions (request mode byte).</summary>
+        public enum SupportMode
+        {
+            Read,
+            Write,
+        }
 
+        /// <summary>Request file reading (or writing) all items of this list on station devNum.</summary>
+        public byte[] CreateMonitorRequestBuf(string venderID, string productCode, SupportMode mode, int timeout, int devNum)
+        {
+            FileProtocolWriter fp = new FileProtocolWriter();
+            EtherCATRequestFile_Native.Create(fp, (byte)mode, FuncNum.COEOnline, timeout, (ushort)devNum);
+            CoeOnlinePara_Native.Create(fp, venderID, productCode, this, mode);
+            return fp.TotalBuf();
+        }
     }
 
     /// <summary>
@@ -42,8 +56,18 @@ namespace EthercatParamsConfig
         /// 需要依赖从站信息,因为从站信息包含了字典信息
         /// </summary>
         /// <param name="entry"></param>
-        public void InitCoE(EntryInfo entry)
+        public void InitCoE(EntryInfo entry, int devNum)
         {
+            Index = (uint)CheckRules.IndexToIntVal(entry.Index);
+            SubIndex = entry.SubInx;
+            BitLen = (byte)entry.BitLen;
+            EntryVal = new EntryInfo_Val(entry, Value);
+        }
+
+        /// <summary>Request file writing this item's Value to station devNum.</summary>
+        public byte[] CreateEditRequestBuf(string venderID, string productCode, int timeout, int devNum)
+        {
+            return new CoeOnlineItems { this }.CreateMonitorRequestBuf(venderID, productCode, CoeOnlineItems.SupportMode.Write, timeout, devNum);
         }
     }
 }

@@ -95,7 +95,7 @@ namespace EthercatParamsConfig
 
                         //查找字典信息
                         EntryInfo entry = new EntryInfo();
-                        DictionaryInfoTree.FindEntry(roots, p[i].Index, p[i].SubIndex, out entry);
+                        DictionaryInfoTree.FindEntry(roots, (int)p[i].Index, p[i].SubIndex, out entry);
                         p[i].EntryVal = new EntryInfo_Val(entry, "");
                         //取回val
                         string val = p[i].EntryVal.ByteArrayToVal(temp);

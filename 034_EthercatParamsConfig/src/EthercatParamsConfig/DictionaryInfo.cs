@@ -250,6 +250,11 @@ namespace EthercatParamsConfig
             get { return SmVal == 2 || SmVal == 3; }
         }
 
+        public Boolean TestBit()
+        {
+            return IsAssign;
+        }
+
         public String Index;
 
         public String Name;
@@ -325,6 +330,13 @@ namespace EthercatParamsConfig
         public String Name;
 
         public String DataType;
+
+        public String Comment;
+
+        public EntryInfo CopyThis()
+        {
+            return (EntryInfo)MemberwiseClone();
+        }
 
         public ByteBitSize Size
         {
@@ -574,7 +586,7 @@ namespace EthercatParamsConfig
         public DictionaryInfo GetProfileObjDict()
         {
             Profile profile = new Profile();
-            Utils.ReadFromXMLFile(ref profile, Application.StartupPath + "\\ethercat\\vendorxml\\Profile402.xml");
+            Utils.ReadFromXMLFile(ref profile, System.IO.Path.Combine(Application.StartupPath, "ethercat", "vendorxml", "Profile402.xml"));
 
             return profile.Dictionary;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using utility;
 
 namespace EthercatParamsConfig
 {
@@ -297,7 +296,7 @@ namespace EthercatParamsConfig
         public static List<Entry> ReadFromXML()
         {
             ESCRegFile data = new ESCRegFile();
-            string path = Application.StartupPath + "\\ethercat\\ESCRegister.xml";
+            string path = System.IO.Path.Combine(Application.StartupPath, "ethercat", "ESCRegister.xml");
             Utils.ReadFromXMLFile(ref data, path);
             return data.ESCRegisterAvailability;
         }

@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using EthercatParamsConfig.EthDataRW.EthDevParams;
 
 namespace EthercatParamsConfig
 {
@@ -149,9 +150,9 @@ namespace EthercatParamsConfig
             info.Descriptions = Descriptions;
             // The cache file is named after the vendor, so two slaves from the same vendor
             // overwrite each other's file.
-            string filePath = string.Format(@"{0}\ethercat\vendorxml\cachexml\{1}.xml", Application.StartupPath, ToCacheFileName(info.Vendor.Name));
+            string filePath = Path.Combine(Application.StartupPath, "ethercat", "vendorxml", "cachexml", ToCacheFileName(info.Vendor.Name) + ".xml");
             info.FilePath = filePath;
-            string dirPath = Application.StartupPath + @"\ethercat\vendorxml\cachexml";
+            string dirPath = Path.Combine(Application.StartupPath, "ethercat", "vendorxml", "cachexml");
             if (!Directory.Exists(dirPath))
             {
                 Directory.CreateDirectory(dirPath);
@@ -316,7 +317,7 @@ namespace EthercatParamsConfig
             m_infos = new List<EtherCATInfo>();
             // Only the top-level directory is listed; cachexml is a subdirectory and is loaded
             // separately below. A missing vendorxml directory throws here.
-            string[] files = Directory.GetFiles(Application.StartupPath + @"\ethercat\vendorxml");
+            string[] files = Directory.GetFiles(Path.Combine(Application.StartupPath, "ethercat", "vendorxml"));
             foreach (string file in files)
             {
                 // Any path containing "Profile402" is skipped, including paths where that text
@@ -353,7 +354,7 @@ namespace EthercatParamsConfig
                 Infos.Add(info);
             }
             //程序启动加载文件夹下的缓存文件
-            string CachePath = Application.StartupPath + @"\ethercat\vendorxml\cachexml";
+            string CachePath = Path.Combine(Application.StartupPath, "ethercat", "vendorxml", "cachexml");
             {
                 if (Directory.Exists(CachePath))
                 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EthercatParamsConfig.Resources;
-using utility.LogUtil;
 
 namespace EthercatParamsConfig
 {

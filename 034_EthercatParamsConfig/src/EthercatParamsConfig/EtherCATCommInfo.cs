@@ -32,7 +32,7 @@ namespace EthercatParamsConfig
 
 
         //解析FuncSchedule.xml文件
-        static string FuncSchedulePath = System.Windows.Forms.Application.StartupPath + "\\ethercat\\" + "FuncSchedule.xml";
+        static string FuncSchedulePath = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "ethercat", "FuncSchedule.xml");
         /// <summary>
         /// Clears both maps first so this object holds only the codes from this load.
         /// Dictionary.Add throws on a repeated code, so a value may appear only once across the

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using DataSystem;
-using DataSystem.Structures.Module;
 
 using EthercatParamsConfig.DeviceLibrary;
 
@@ -62,7 +60,7 @@ namespace EthercatParamsConfig
         {
             // An existing entry whose Info.Name matches is reused as is and true is returned;
             // names are compared exactly, case included.
-            DataTypeInfo di = dataTypeInfoGroup.Find(d1 => d1.Info.Name.Equals(obj.Info.Name));
+            DataTypeInfo di = dataTypeInfoGroup.Find(d1 => d1.Name.Equals(obj.Name));
 
             if (di != null)
             {
@@ -74,26 +72,26 @@ namespace EthercatParamsConfig
                 #region 复制该结构体的所有子数据
                 // With no match, a new copy is built and false is returned, so the caller can tell
                 // a reused type from a fresh one.
-                DataTypeInfo copy = new DataTypeInfo();
+                DataTypeInfo copy = new DataTypeInfo() { SubItems = new List<SubItemInfo>() };
 
-                // Info is assigned, not cloned, so the copy and the source share it.
-                copy.Info = obj.Info;
+                // The name and base type are taken over from the source.
+                copy.Name = obj.Name;
+                copy.BaseType = obj.BaseType;
                 copy.BitSize = obj.BitSize;
 
                 // Each sub item gets its own object, so changing a copied sub item's size or
                 // offset leaves the source untouched.
                 obj.SubItems.ForEach(s => 
                 {
-                    DataTypeInfo s1 = new DataTypeInfo();
+                    SubItemInfo s1 = new SubItemInfo();
                     s1.BitSize = s.BitSize;
-                    s1.Info = s.Info;
-                    s1.BitOffset = s.BitOffset;
+                    s1.SubIdx = s.SubIdx;
+                    s1.Name = s.Name;
+                    s1.Type = s.Type;
+                    s1.BitOffs = s.BitOffs;
 
-                    s1.SubItems.Clear();
-
-                    // Nested sub items are added by reference, so they stay shared between the
-                    // copy and the source.
-                    s.SubItems.ForEach(s2 => s1.SubItems.Add(s2));
+                    // Flags are shared between the copy and the source.
+                    s1.Flags = s.Flags;
 
                     copy.SubItems.Add(s1);
                 });

@@ -3,7 +3,6 @@ namespace EthercatParamsConfig {
     using System.Windows.Forms;
     using EthercatParamsConfig.Common;
     using Support.InstInfoNS;
-    using GlobalVariableTable;
     using PeltaRo.XDPLC.Plugins.Utility;
     
     
@@ -12,7 +11,7 @@ namespace EthercatParamsConfig {
     /// throws NullReferenceException. Because assignment is process-wide, one assignment serves
     /// every caller.
     /// </summary>
-    public class EthercatComm {
+    public partial class EthercatComm {
         public static FuncOut<ushort, byte[], ushort> ReadFileByID;
         
         public static Func<ushort, byte[], ushort> WriteFileByID;
@@ -78,8 +77,6 @@ namespace EthercatParamsConfig {
         public static System.Action<List<IOMappingAddrComment>> SetIOMappingAddrComment;
         
         public static Func<string, bool> CheckRegValid;
-        
-        public static Func<GlobalVarTableManager> GetVarInfo;
         
         public static System.Action<PeltaRo.XDPLC.Plugins.Utility.IRegComm> RegisterMonitorRegs;
         

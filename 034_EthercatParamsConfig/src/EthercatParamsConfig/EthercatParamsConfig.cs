@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using Interface.ConfigModule;
 using System.Xml.Serialization;
 using EthercatParamsConfig.DeviceLibrary;
-using utility;
-using log4net;
 using System.Windows.Forms;
 using Interface;
-using EthercatParamsConfig.HandWheelModule;
-using EthercatParamsConfig.CommModule;
 using System.Runtime.CompilerServices;
 using Config;
 using EthercatParamsConfig.EthDataRW;
@@ -232,20 +228,82 @@ namespace EthercatParamsConfig
         {
         }
 
+        /// <summary>
+        /// Register comment key of the station alias parameter.
+        /// </summary>
+        public const string AliasParam = "AliasNum";
+
+        /// <summary>
+        /// The device's object dictionary with its lookup maps (an empty one when the device has none).
+        /// </summary>
+        [XmlIgnore]
+        public FastDictionaryInfo FastDictInfo
+        {
+            get
+            {
+                DictionaryInfo dict = Device != null && Device.Profile != null ? Device.Profile.Dictionary : null;
+                if (dict == null || dict.DataTypes == null || dict.Objects == null)
+                {
+                    dict = new DictionaryInfo() { DataTypes = new List<DataTypeInfo>(), Objects = new List<ObjectInfo>() };
+                }
+                return new FastDictionaryInfo(dict);
+            }
+        }
+
         public EthercatSlaveDevParam Clone()
         {
-            return null;
+            EthercatSlaveDevParam copy = Utils.Clone(this);
+            copy.Device = this.Device;
+            copy.DeviceExtra = this.DeviceExtra;
+            return copy;
+        }
+
+        /// <summary>
+        /// A slave built from the first device of an ESI file, with the device's default settings.
+        /// </summary>
+        public EthercatSlaveDevParam(int stationID, EtherCATInfo info, int syncTime)
+            : this(stationID, info.Vendor.Id, info.Descriptions.Devices[0])
+        {
+            GeneralParams.ShiftTime = syncTime / 2;
         }
 
         public EthercatSlaveDevParam(int stationID, string VendorId, DeviceInfo info)
-        {          
+        {
+            DevNum = stationID;
+            Device = info;
+            Name = info.Name;
+            VenderID = VendorId;
+            ProductCode = info.DevType.ProductCode;
+            RevisionNo = info.DevType.RevisionNo;
+            GeneralParams = new GeneralParams();
+            SmParams = info.Sms == null ? new SmParams() : new SmParams(info.Sms);
+            AllPdoParams = new AllPdoParams(info, true);
+            StartupParams = new StartupParams();
+            IOMapParams = new IOMapParams();
+            IOMapConfigParam = new IOMapConfigParam();
+            ModuleParams = new ModuleParams();
         }
         public EthercatSlaveDevParam(uint vendorId, uint produceCode, uint revisionN)
-        {          
-        }
-        public static EthercatSlaveDevParam GenerateSlaveDevParam(int stationID, uint vendorId, uint produceCode, uint revisionNo, int syncTime)
         {
-            return null;
+            VenderID = vendorId.ToString();
+            ProductCode = produceCode.ToString();
+            RevisionNo = revisionN.ToString();
+        }
+        /// <summary>
+        /// The slave of the ESI file matching the ids, or a placeholder named "lack of xml:..." keeping the ids as
+        /// decimal text when no file matches.
+        /// </summary>
+        public static EthercatSlaveDevParam GenerateSlaveDevParam(int stationID, int vendorId, int produceCode, int revisionNo, int syncTime)
+        {
+            EtherCATInfo info = EtherCATInfo.Find(vendorId, produceCode, revisionNo);
+            if (info != null)
+            {
+                return new EthercatSlaveDevParam(stationID, info, syncTime);
+            }
+            EthercatSlaveDevParam dev = new EthercatSlaveDevParam((uint)vendorId, (uint)produceCode, (uint)revisionNo);
+            dev.DevNum = stationID;
+            dev.Name = String.Format("lack of xml:VendorId:{0} ProductCode:{1} RevisionNo:{2}", vendorId, produceCode, revisionNo);
+            return dev;
         }
         public static void InitSpecialItemsInDevParam(EthercatSlaveDevParam devParam)
         {

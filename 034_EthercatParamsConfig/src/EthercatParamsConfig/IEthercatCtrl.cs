@@ -1,7 +1,6 @@
 using EthercatParamsConfig.Model;
 using Interface.Communication;
 using Interface.ConfigModule;
-using MyLog;
 using System;
 using System.Collections.Generic;
 namespace EthercatParamsConfig

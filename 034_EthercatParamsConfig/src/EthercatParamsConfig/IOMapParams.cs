@@ -18,20 +18,11 @@ namespace EthercatParamsConfig
         /// </summary>
         /// <param name="slaveDevs"></param>
         /// <param name="address"></param>
-        /// <returns>true(可用)/false(已被占用)</returns>
+        /// <returns>true(已被占用)/false(可用)</returns>
         public static bool IsSameRegName(List<EthercatSlaveDevParam> slaveDevs, string address)
         {
-            // The slaveDevs argument is never read; the check runs against the master's
-            // IomapParams taken from DataLogic.MConfig, and the direct cast throws if MConfig is
-            // not an EthercatMasterParam.
-            List<IOMapParam> l = ((EthercatMasterParam)DataLogic.MConfig).IomapParams;
-            // 判断是否已分配当前地址, address为空或48个0代表未分配.
-            if (l.Exists(p => p.BaseAddress == address || p.BaseAddress == Support_Fun.InitHexStrOff)) return false;
-
-            // Reached only when no entry holds this address and no entry still holds the
-            // InitHexStrOff value, so one unassigned entry anywhere makes every address report as
-            // taken.
-            return true;
+            // 判断是否已有从站的IO映射使用当前地址
+            return slaveDevs.Exists(s => s.IOMapParams != null && s.IOMapParams.Exists(p => p.Addr == address));
         }
         /// <summary>
         /// 判断给定地址是否已被占用(外部使用)
@@ -42,25 +33,8 @@ namespace EthercatParamsConfig
         /// <returns>true(可用)/false(已被占用)</returns>
         public static bool IsSameRegName(int devNum, EthercatSlaveDevParams slaveDevs, IOMapParam item)
         {
-            // 不转换为48位byte数组
-            string address = item.BaseAddress;
-            // The soft cast lets a non-EthercatMasterParam configuration fall through to false,
-            // which callers read as "taken".
-            EthercatMasterParam masterParam = DataLogic.MConfig as EthercatMasterParam;
-            if (masterParam != null)
-            {
-                List<IOMapParam> ioMapParams = masterParam.IomapParams;
-                // An address counts as taken only when both BaseAddress and DeviceNumber match
-                // item, so the same address on another device stays usable; devNum and slaveDevs
-                // are not used, and an entry with a null BaseAddress throws here.
-                var sla = ioMapParams.FirstOrDefault(p => p.BaseAddress.Equals(address) && p.DeviceNumber == item.DeviceNumber);
-                if (sla != null)
-                {
-                    return false;
-                }
-                return true;
-            }
-            return false;
+            // 其他从站或本从站其他项已使用该地址时为占用
+            return !slaveDevs.Exists(s => s.IOMapParams != null && s.IOMapParams.Exists(p => p != item && p.Addr == item.Addr));
         }
 
         /// <summary>
@@ -74,28 +48,18 @@ namespace EthercatParamsConfig
             // 将从站使用的地址填入listAddress列表中
             foreach (EthercatSlaveDevParam dev in slaveDevs)
             {
-                // Exactly one value is appended per module, in slave then module order, so
-                // listAddress lines up by position with the modules of every slave.
-                foreach (ModuleParam m in dev.HardWare_Params.ModuleParams)
+                if (dev.IOMapParams == null)
+                    continue;
+                foreach (IOMapParam m in dev.IOMapParams)
                 {
-                    bool flag = false;
-                    foreach (StartupParam s in m.StartupParams)
+                    ushort regType, offset;
+                    // 只统计该地址类型的寄存器
+                    if (m.Addr != null && m.Addr.StartsWith(addrType) && CheckRules.ParseRegAddr(m.Addr, out regType, out offset)
+                        && m.Addr == addrType + offset)
                     {
-                        // Only the first startup entry with Cs equal to 1 and the
-                        // ModuleRegisterAssign address counts; later matching entries in the same
-                        // module are skipped by the break.
-                        if (s.Cs == 1 && s.Addr == (int)CANOpenWriteOP.ModuleRegisterAssign)
-                        {
-                            // 使用s.IndexInt而非s.Value作为值
-                            listAddress.Add(s.IndexInt);
-                            flag = true;
-                            break;
-                        }
+                        for (int i = 0; i < RegCount(m); i++)
+                            listAddress.Add((uint)(offset + i));
                     }
-                    // Modules without such an entry contribute 0 as a placeholder, so a 0 in the
-                    // list can mean either no assignment or an assigned index of 0.
-                    if (!flag)
-                        listAddress.Add(0);
                 }
             }
         }
@@ -111,7 +75,14 @@ namespace EthercatParamsConfig
         /// <returns></returns>
         private static string RegisterName(EthercatSlaveDevParams slaveDevs, string addrType, EthercatSlaveDevParam slave, uint addr, bool isBit = false)
         {
-            return null;
+            return addrType + addr;
+        }
+
+        // 一项占用的字寄存器个数
+        private static int RegCount(IOMapParam p)
+        {
+            int bits = p.Entry == null ? 16 : p.Entry.BitLen;
+            return Math.Max(1, (bits + 15) / 16);
         }
 
         /// <summary>
@@ -123,18 +94,60 @@ namespace EthercatParamsConfig
         /// <returns></returns>
         private static string NextRegisterName(EthercatSlaveDevParams slaveDevs, string addrType, bool isBit)
         {
-            return null;
+            return NextRegisterName(slaveDevs, addrType, 1);
+        }
+
+        private static string NextRegisterName(EthercatSlaveDevParams slaveDevs, string addrType, int count)
+        {
+            List<uint> used = new List<uint>();
+            GetUserList(ref used, slaveDevs, addrType);
+            uint addr = 0;
+            while (true)
+            {
+                bool free = true;
+                for (uint i = 0; i < count; i++)
+                    if (used.Contains(addr + i)) { free = false; addr = addr + i + 1; break; }
+                if (free)
+                    return RegisterName(slaveDevs, addrType, null, addr);
+            }
         }
 
         private void RefreshMappings(EthercatSlaveDevParam slaveDev, EthercatSlaveDevParams slaveDevs, string wordAddrType, string bitAddrType, bool hasAddr)
         {
+            // 保留已映射项的地址，新项依次分配下一个未使用的地址
+            List<IOMapParam> old = new List<IOMapParam>(this);
+            this.Clear();
+            if (slaveDev.AllPdoParams == null)
+                return;
+            List<PdoInfo> pdos = new List<PdoInfo>();
+            if (slaveDev.AllPdoParams.RxPdos != null) pdos.AddRange(slaveDev.AllPdoParams.RxPdos);
+            if (slaveDev.AllPdoParams.TxPdos != null) pdos.AddRange(slaveDev.AllPdoParams.TxPdos);
+            foreach (PdoInfo pdo in pdos)
+            {
+                if (!pdo.IsAssign || pdo.Entrys == null)
+                    continue;
+                foreach (EntryInfo e in pdo.Entrys)
+                {
+                    // 索引为0的项为填充位
+                    if (CheckRules.FromHex(e.Index) == 0)
+                        continue;
+                    IOMapParam p = new IOMapParam() { MainIndex = e.Index, SubIndex = e.SubInx, Entry = e };
+                    IOMapParam o = old.Find(x => x.MainIndex == p.MainIndex && x.SubIndex == p.SubIndex);
+                    if (hasAddr && o != null && !String.IsNullOrEmpty(o.Addr))
+                        p.Addr = o.Addr;
+                    this.Add(p);
+                    if (p.Addr == null)
+                        p.Addr = NextRegisterName(slaveDevs, wordAddrType, RegCount(p));
+                }
+            }
         }
 
         /// <summary>
         /// 改变时刷新列表(外部使用)
         /// </summary>
-        public void Refresh(EthercatSlaveDevParam slaveDev, EthercatSlaveDevParams slaveDevs, string wordAddrType, string bitAddrType, bool hasAddr)
+        public void Refresh(EthercatSlaveDevParam slaveDev, EthercatSlaveDevParams slaveDevs, string wordAddrType, bool hasAddr)
         {
+            RefreshMappings(slaveDev, slaveDevs, wordAddrType, null, hasAddr);
         }
     }
 }

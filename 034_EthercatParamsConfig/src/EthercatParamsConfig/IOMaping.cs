@@ -72,5 +72,8 @@ namespace EthercatParamsConfig
         public string Addr;
 
         public EntryInfo Entry;
+
+        [System.Xml.Serialization.XmlIgnore]
+        public string IndexInfo { get { return String.Format("{0}:{1}", MainIndex, Utils.ToHex(SubIndex)); } }
     }
 }

@@ -115,6 +115,15 @@ namespace EthercatParamsConfig
         {
         }
 
+        /// <summary>
+        /// Takes the owner slave's vendor id over into this module.
+        /// </summary>
+        public void CopyVendID()
+        {
+            if (ownerSlave != null)
+                VenderID = ownerSlave.VenderID;
+        }
+
         private void UpdateProfileSlot(int newIndex)
         {
         }
@@ -127,7 +136,7 @@ namespace EthercatParamsConfig
         {
         }
 
-        private void UpdatePdoSlot(List<EthercatParamsConfig.DeviceLibrary.PdoInfo> pdos)
+        private void UpdatePdoSlot(List<PdoInfo> pdos)
         {
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PeltaRo.XDPLC.Plugins.Utility;
 using EthercatParamsConfig.DeviceLibrary;
-using utility;
 
 namespace EthercatParamsConfig
 {

@@ -12,7 +12,7 @@ namespace EthercatParamsConfig
     public class NCFunctionCommInfo
     {
 
-        private static string path = Application.StartupPath + "\\ethercat\\NCFuncInfo.xml";
+        private static string path = System.IO.Path.Combine(Application.StartupPath, "ethercat", "NCFuncInfo.xml");
         public static NCFuncShedule NCFunc = new NCFuncShedule();
         public static Dictionary<string, string> RegistersAddDict = new Dictionary<string, string>();
 

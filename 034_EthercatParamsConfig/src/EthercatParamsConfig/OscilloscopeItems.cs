@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using EthercatParamsConfig;
 using System.Xml.Serialization;
-using UtilityModule;
 using System.Windows.Forms;
 using PeltaRo.XDPLC.Plugins.Utility;
-using log4net;
 
 namespace EthercatParamsConfig
 {
@@ -28,6 +26,27 @@ namespace EthercatParamsConfig
             });
             return res;
         }
+
+        /// <summary>
+        /// Oscilloscope configuration request: the monitored registers as an OSMonitorItems block.
+        /// </summary>
+        public byte[] CreateOscopeBuf()
+        {
+            FileProtocolWriter fp = new FileProtocolWriter();
+            Oscilloscope_Native.Create(fp, this);
+            return fp.TotalBuf();
+        }
+    }
+
+    /// <summary>
+    /// Register kinds the oscilloscope samples, by their InternalRegTypeEnum codes.
+    /// </summary>
+    public enum RegTypeEnum : ushort
+    {
+        DiscreteOutput = CheckRules.InternalRegTypeEnum.Y,
+        Coil = CheckRules.InternalRegTypeEnum.M,
+        D = CheckRules.InternalRegTypeEnum.D,
+        HD = CheckRules.InternalRegTypeEnum.HD,
     }
 
     /// <summary>
@@ -99,10 +118,17 @@ namespace EthercatParamsConfig
         /// </summary>
         public OscilloscopeItem(string addr, RegDataType dataType, byte count)
         {
+            Addr = addr;
+            DataType = dataType;
+            Count = count;
         }
 
         public OscilloscopeItem(string addr, RegDataType dataType, byte count, string val, bool isVarNode, string errmsg)
+            : this(addr, dataType, count)
         {
+            Val = val;
+            IsVarNode = isVarNode;
+            ErrMsg = errmsg;
         }
 
         /// <summary>
@@ -110,14 +136,24 @@ namespace EthercatParamsConfig
         /// </summary>
         public OscilloscopeItem CopyThis()
         {
-            return null;
+            return new OscilloscopeItem(Addr, DataType, Count, Val, IsVarNode, ErrMsg);
         }
 
         // 之所以单独写成函数，防止某一项需要定制
         internal PeltaRo.XDPLC.Plugins.Utility.DataType ToDataType()
         {
-            // A soft cast; it yields null when the RegDataType value is not a PeltaRo DataType.
-            return this.DataType as PeltaRo.XDPLC.Plugins.Utility.DataType;
+            switch (this.DataType)
+            {
+                case RegDataType.BIT: return PeltaRo.XDPLC.Plugins.Utility.DataType.BIT;
+                case RegDataType.INT16: return PeltaRo.XDPLC.Plugins.Utility.DataType.INT;
+                case RegDataType.UINT16: return PeltaRo.XDPLC.Plugins.Utility.DataType.UINT;
+                case RegDataType.INT32: return PeltaRo.XDPLC.Plugins.Utility.DataType.DINT;
+                case RegDataType.UINT32: return PeltaRo.XDPLC.Plugins.Utility.DataType.UDINT;
+                case RegDataType.FLOAT: return PeltaRo.XDPLC.Plugins.Utility.DataType.FLOAT;
+                case RegDataType.INT64: return PeltaRo.XDPLC.Plugins.Utility.DataType.DDINT;
+                case RegDataType.UINT64: return PeltaRo.XDPLC.Plugins.Utility.DataType.UDDINT;
+                default: return PeltaRo.XDPLC.Plugins.Utility.DataType.DOUBLE;
+            }
         }
     }
 }

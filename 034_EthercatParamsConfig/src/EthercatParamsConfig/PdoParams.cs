@@ -27,7 +27,8 @@ namespace EthercatParamsConfig
         /// <returns></returns>
         public PdoInfo ExcludeBy(PdoInfo pdo)
         {
-            return null;
+            // 第一个把该pdo列入排除的pdo
+            return this.FirstOrDefault(p => p.Excludes != null && p.Excludes.Contains(pdo.Index));
         }
 
         /// <summary>
@@ -37,7 +38,9 @@ namespace EthercatParamsConfig
         /// <returns></returns>
         public List<PdoInfo> Excludes(PdoInfo pdo)
         {
-            return null;
+            if (pdo.Excludes == null)
+                return new List<PdoInfo>();
+            return this.Where(p => pdo.Excludes.Contains(p.Index)).ToList();
         }
 
         /// <summary>
@@ -47,7 +50,7 @@ namespace EthercatParamsConfig
         public List<PdoInfo> Excludes()
         {
             // A new list each call, so callers own what they get back.
-            List<PdoInfo> pdos = new List<PdoInfo>();
+            List<PdoInfo> pdos = this.Where(p => p.Excludes != null && p.Excludes.Count > 0).ToList();
 
             return pdos;
         }
@@ -58,7 +61,7 @@ namespace EthercatParamsConfig
         /// <returns></returns>
         public List<PdoInfo> Includes()
         {
-            List<PdoInfo> pdos = new List<PdoInfo>();
+            List<PdoInfo> pdos = this.Where(p => p.Excludes == null || p.Excludes.Count == 0).ToList();
             return pdos;
         }
         #endregion
@@ -97,7 +100,20 @@ namespace EthercatParamsConfig
         /// <returns></returns>
         public bool Assgin(int index, int smIndex, bool val)
         {
+            // index为列表位置；取消勾选时SM置为未分配
+            var pdo = this[index];
+            if (val)
+            {
+                // 勾选时，被它排除的pdo取消分配
+                Excludes(pdo).ForEach(p => p.Sm = null);
+            }
+            pdo.Sm = val ? smIndex.ToString() : null;
             return true;
+        }
+
+        internal ByteBitSize GetByteBitSize(int a)
+        {
+            return new ByteBitSize(a);
         }
 
         /// <summary>
@@ -106,7 +122,7 @@ namespace EthercatParamsConfig
         /// </summary>
         public void Sort()
         {
-
+            this.Sort((a, c) => CheckRules.IndexToIntVal(a.Index) - CheckRules.IndexToIntVal(c.Index));
         }
 
         /// <summary>
@@ -116,7 +132,7 @@ namespace EthercatParamsConfig
         /// <returns>是否有重复</returns>
         public bool IsRepeatedPdo(string index)
         {
-            return true;
+            return this.Count(p => p.Index == index) > 1;
         }
     }
 }

@@ -20,12 +20,18 @@ namespace EthercatParamsConfig
         /// <returns></returns>
         public List<int> GetInputOutputSmIndex()
         {
-            return null;
+            List<int> res = new List<int>();
+            for (int i = 0; i < this.Count; i++)
+            {
+                if (IsInputOutputSm(this[i].Name))
+                    res.Add(i);
+            }
+            return res;
         }
 
         private bool IsInputOutputSm(string smType)
         {
-            return true;
+            return smType == "Inputs" || smType == "Outputs";
         }
     }
 }

@@ -24,6 +24,24 @@ namespace EthercatParamsConfig
         public bool FailureThenJumpLine = false;
         public int LineNum = 0;
 
+        [System.Xml.Serialization.XmlIgnore]
+        public string MainIndex { get { return Entry.Index; } }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public int SubIndex { get { return Entry.SubInx; } }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public int BitLen { get { return Entry.BitLen; } }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public string DataType { get { return Entry.DataType; } }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public string Name { get { return Entry.Name; } }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public string IndexInfo { get { return String.Format("{0}:{1}", Entry.Index, Utils.ToHex(Entry.SubInx)); } }
+
         internal string GetValueText()
         {
             return null;
@@ -65,6 +83,8 @@ namespace EthercatParamsConfig
             }
             set
             {
+                if (Entry != null)
+                    Entry.Comment = value;
             }
         }
 
@@ -98,7 +118,7 @@ namespace EthercatParamsConfig
         public static int PowerVal = 0;
         public bool CheckFull()
         {
-            return true;
+            return this.Count >= 32;
         }
 
         internal StartupParams BuildForDevice(List<MailBoxInfo> download_mailboxs, DataTypeRef typeRef, DeviceInfo dev)
@@ -113,6 +133,7 @@ namespace EthercatParamsConfig
 
         public void RefreshBySyncTime(int syncTime)
         {
+            UpdateSyncValues(syncTime);
         }
         private static void UpdateSyncValues(int syncTime)
         {

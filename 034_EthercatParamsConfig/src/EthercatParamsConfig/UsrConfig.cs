@@ -2,13 +2,21 @@
     using System.Collections.Generic;
     using System.IO;
     using System.Windows.Forms;
+    using EthercatParamsConfig.EthDataRW.EthDevParams;
 
     namespace EthercatParamsConfig
-    {   //响应结果配置
+    {
+      namespace EthDataRW
+      { //响应结果配置
         public class ResponseResult
         {
             public string errmsg;
             public byte[] buffer;
+            public bool bResult;
+            public PeltaRo.App.Common.ErrCodeEnum eErrCode;
+            public static ResponseResult ERROR { get { return new ResponseResult("ERROR", null); } }
+
+            public ResponseResult() { }
 
             public ResponseResult(string err, byte[] buf)
             {
@@ -26,7 +34,9 @@
                 errmsg = err;
                 value = val;
             }
+            public static StateMachineResult None { get { return new StateMachineResult("", 0); } }
         }
+      }
 
         /// <summary>
         /// 写配置文件时-请求

@@ -6,7 +6,6 @@ using Support.InstInfoNS;
 using GlobalVarTableManager = GlobalVariableTable.GlobalVarTableManager;
 using Support;
 using PeltaRo.XDPLC.Plugins.Utility;
-using GlobalControlOutput;
 
 namespace EthercatParamsConfigV2
 {

@@ -1,7 +1,6 @@
 using DataSystem;
 using EthercatParamsConfig.Model;
 using Interface.ConfigModule;
-using MyLog;
 
 namespace EthercatParamsConfigV2
 {

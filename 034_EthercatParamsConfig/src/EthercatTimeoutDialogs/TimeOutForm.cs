@@ -1,4 +1,3 @@
-using UtilityModule;
 using System.ComponentModel;
 using System.Windows.Forms;
 using EthercatParamsConfig;

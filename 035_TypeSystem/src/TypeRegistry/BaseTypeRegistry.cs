@@ -1,5 +1,4 @@
 using Support;
-using Support.HelperClass;
 using Support.POUInfoNS;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -67,7 +66,7 @@ namespace TypeRegistry
 
         private static TypeInfo CreateTypeInfo(string name, int bitSize, string description)
         {
-            return default(TypeInfo);
+            return new TypeInfo(null, name, name);
         }
     }
 }

@@ -479,7 +479,7 @@ namespace CommuCfgTool
             byte[] RByteArr = new byte[917];
             ushort[] NodeArray = new ushort[408];
             ushort[] ReqToSend = new ushort[8];
-            RByteArr = SendCMD_RecvReply.instance.ReadConfig(5, 0);
+            RByteArr = SendCMD_RecvReply.instance.ReadConfig(3, 0);
             int i = 0;
             // Byte 0 of the reply is a status byte, and any nonzero value leaves the dialog
             // unchanged. Words start at byte 1, so word i is bytes 2i+1 (low) and 2i+2 (high).

@@ -144,7 +144,7 @@ namespace ObteLio
 
         private void 串口配置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form_PC_COMCfg cfg = new Form_PC_COMCfg();
+            Form_PC cfg = new Form_PC();
             cfg.Show();
         }
 

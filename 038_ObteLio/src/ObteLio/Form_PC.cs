@@ -207,7 +207,7 @@ namespace ObteLio
         {
             // Each value under this key is a port name such as COM3. When the key is missing, the
             // list keeps its old items.
-            RegistryKey keyCom = Registry.LocalMachine.OpenSubKey("Hardware\\DeviceMap\\SerialComm");
+            RegistryKey keyCom = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Hardware\\DeviceMap\\SerialComm");
             if (keyCom != null)
             {
                 string[] sSubKeys = keyCom.GetValueNames();    //获取有几个串口
@@ -225,7 +225,7 @@ namespace ObteLio
         private void Form3_Load(object sender, EventArgs e)
         {
             // Form1 stays disabled while this form is open; Form_PC_FormClosing enables it again.
-            Form1.Instance.Enabled = false;
+            FormMain.Instance.Enabled = false;
         }
 
 
@@ -952,7 +952,7 @@ namespace ObteLio
 
         private void Form_PC_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Form1.Instance.Enabled = true;
+            FormMain.Instance.Enabled = true;
         }
 
     }

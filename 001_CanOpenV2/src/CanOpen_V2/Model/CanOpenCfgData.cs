@@ -47,15 +47,19 @@ namespace CanOpen_V2.Model
         }
 
         /// <summary>
-        /// Currently accepts every object for any channel index and type.
+        /// Whether the object sits on the given channel index and is of the given type.
         /// </summary>
         internal bool MatchesObject(byte canIndex, ChannelTypeEnum type, CanObjectBase canData)
         {
-            return true;
+            return canData != null && canData.Index == canIndex && canData.GetChannelType() == type;
         }
 
         internal void AddObject(CanObjectBase canData)
         {
+            if (canData != null && !ObjectList.Contains(canData))
+            {
+                ObjectList.Add(canData);
+            }
         }
     }
 }

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
-using DataSystem.SysPara;
 
 namespace CanOpen_V2.Utility
 {

@@ -11,7 +11,7 @@ using UtilityModule.CanOpenEds;
 
 namespace CanOpen_V2.Utility
 {
-    public static class Utility
+    public static partial class Utility
     {
         public static string appPath = Application.StartupPath;
         public static string XMLPath = appPath + @"/XML/DDF";
@@ -22,7 +22,10 @@ namespace CanOpen_V2.Utility
         public  enum PDOType
         {
             TxPDO,
-            RxPDO
+            RxPDO,
+            TPDO = TxPDO,
+            RPDO = RxPDO,
+            MDPO
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 using GlobalVariableTable;
-using Support.ModelVersionInfo;
+using static Support.ModelVersionInfo;
 using System;
 using System.Collections.Generic;
 

@@ -11,7 +11,7 @@ using PIDLib.Protocols;
 using PIDLib.Services.PidServices;
 using Support;
 using Support.POUInfoNS;
-using Support.ModelVersionInfo;
+using static Support.ModelVersionInfo;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

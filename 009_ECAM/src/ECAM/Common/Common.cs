@@ -39,17 +39,20 @@ namespace ECAM.Common
 
         static Action<LangItem> reloadLogValue;
 
+        static string nation = "zh-cn";
+
         /// <summary>
-        /// The getter always returns null and the setter discards its value.
+        /// Language code of the texts given out, e.g. "zh-cn", "en", "de".
         /// </summary>
         public static string Nation
         {
             get
             {
-                return null;
+                return nation;
             }
             set
             {
+                nation = value;
             }
         }
 
@@ -67,12 +70,21 @@ namespace ECAM.Common
 
         static string GetText(LangItem item)
         {
-            return null;
+            string n = (Nation ?? "").ToLower();
+            if (n.StartsWith("en")) return item.en;
+            if (n.StartsWith("de")) return item.de;
+            return item.zh;
         }
 
+        /// <summary>
+        /// The text of key in the current language; a key with no entry is given back as it is.
+        /// </summary>
         internal static string TranslateKey(string key)
         {
-            return null;
+            LangItem item;
+            if (key != null && langDict.TryGetValue(key, out item))
+                return GetText(item) ?? key;
+            return key;
         }
 
         /// <summary>

@@ -1,10 +1,7 @@
 using System.Xml.Serialization;
 using ECAM.Data;
 using ECAM.ECAMDataTypes;
-using EthercatParams = EthercatParamsConfig.EthercatParams;
 using EthercatParamsConfig;
-using ObjectParams = EthercatParamsConfig.ObjectParams;
-using PDOParams = EthercatParamsConfig.PDOParams;
 
 namespace ECAM.Data
 {
@@ -51,6 +48,17 @@ namespace ECAM.Data
         /// Stays at 100 whatever is added before it.
         /// </summary>
         UserDefine = 100,
+
+        /// <summary>
+        /// Kinds of the derived curves read by ECAMTable.BuildPointPairs; kept clear of the codes above.
+        /// </summary>
+        Velo = 200,
+        Acc,
+        Jerk,
+        Pace,
+        Rheo,
+        RheoInverse,
+        JumpTrigger,
     }
 
     public enum FinishType

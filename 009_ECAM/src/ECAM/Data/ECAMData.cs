@@ -106,7 +106,7 @@ namespace ECAM.Data
 
         internal ECAMConfigData Clone()
         {
-            return null;
+            return (ECAMConfigData)this.MemberwiseClone();
         }
 
         /// <summary>

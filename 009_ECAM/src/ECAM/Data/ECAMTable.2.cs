@@ -42,10 +42,9 @@ namespace ECAM.Data
         /// 由原始曲线获取速度、加速度、加速度变化率曲线的原始点
         /// </summary>
         /// <returns></returns>
-        internal static List<PointPairList> BuildPointPairs(CurveBuffers.CurveWorkspace ecamTable)
+        internal static List<PointPairList> BuildPointPairs(ECAMTable ecamTable)
         {
-            // The loop runs up to 1000 points no matter how long the list is. Indexing past
-            // PointList.Count throws before the end-of-list check below is reached.
+            // The loop runs up to 1000 points and stops at the end of PointList.
             var lenMax = 1000;//最多什么?1000
 
             List<PointPairList> ret = new List<PointPairList>();
@@ -59,6 +58,7 @@ namespace ECAM.Data
 
             for (int i = 0; i < lenMax; i++)
             {
+                if (i >= PointList.Count) break;
                 double value = 0;
 
                 //获取速度相关数据

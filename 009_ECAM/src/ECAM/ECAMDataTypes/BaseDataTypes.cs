@@ -32,16 +32,17 @@ namespace ECAM.ECAMDataTypes
         }
 
         /// <summary>
-        /// Returns null for any name. The three wrappers below therefore take their false path.
+        /// The first registered converter that accepts the name, or null when none does.
         /// </summary>
         public IBaseDataType MatchDataType(string dataType)
         {
-            return null;
+            string name = getDataTypeStr(dataType);
+            return baseDataTypeCol.Find(t => t.MacthDataType(name));
         }
 
         private string getDataTypeStr(string a)
         {
-            return null;
+            return a == null ? null : a.Trim().ToUpper();
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Support.Interface;
 
 
 namespace Compile.CheckRules.GramRule

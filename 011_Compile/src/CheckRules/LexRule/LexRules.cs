@@ -48,9 +48,6 @@ namespace Compile.CheckRules.LexRule
     {
         private LexError error;
 
-        /// <summary>
-        /// The constructor is empty, so Err stays null and the private error field is never set.
-        /// </summary>
         internal LexError Err
         {
             get;
@@ -58,7 +55,10 @@ namespace Compile.CheckRules.LexRule
         }
 
         internal LexException(LexError err)
+            : base(err.ToString())
         {
+            error = err;
+            Err = err;
         }
     }
     /// <summary>
@@ -71,7 +71,9 @@ namespace Compile.CheckRules.LexRule
         /// </summary>
         internal static InstToken LexCheck(string str)
         {
-            return null;
+            InstToken token = new InstToken();
+            LexInstRules.CheckRule(str, ref token);
+            return token;
         }
         
         private static string ResolveOperand(string str)

@@ -23,6 +23,13 @@ namespace Compile.CheckRules.LexRule
         OffsetBitToWord = 14,
         OffsetWordToBit = 15,
         BitToWordToBit = 16,
-        OffsetBitToWordToBit = 17
+        OffsetBitToWordToBit = 17,
+
+        // Names the semantic operand rules use for the immediate kinds.
+        ImmWord = K16,
+        ImmDWord = K32,
+        ImmF32 = F32,
+        ImmDoubleWord = K64,
+        ImmF64 = F64
     }
 }

@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using Support;
-using Support.Register;
 
 namespace AnonAddress.Datas
 {
-    public struct AnonRegCfgItem
+    public partial struct AnonRegCfgItem
     {
-        public InstInfoNS.InternalRegTypeEnum RegType;
+        public Support.InstInfoNS.InternalRegTypeEnum RegType;
         /// <summary>
         /// Struct copies share this list, and a default instance leaves it null.
         /// </summary>

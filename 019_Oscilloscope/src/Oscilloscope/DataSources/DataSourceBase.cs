@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using utility;
 using Oscilloscope.DeviceKeys;
 
 namespace Oscilloscope.DataSources

@@ -1,5 +1,5 @@
+using OscilloscopeItems = EthercatParamsConfig.OscilloscopeItems;
 using Oscilloscope.Native;
-using utility;
 using Oscilloscope;
 
 namespace Oscilloscope.Devices

@@ -1,5 +1,5 @@
+using OscilloscopeItems = EthercatParamsConfig.OscilloscopeItems;
 using System;
-using utility;
 
 namespace Oscilloscope.EthDataRW
 {

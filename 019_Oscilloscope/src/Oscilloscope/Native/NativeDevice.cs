@@ -1,5 +1,4 @@
 using System;
-using utility;
 using Oscilloscope.DeviceKeys;
 using PtrCArray = System.IntPtr;
 

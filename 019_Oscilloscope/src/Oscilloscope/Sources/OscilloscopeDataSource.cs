@@ -1,5 +1,4 @@
 using Oscilloscope.DataSources;
-using utility;
 
 namespace Oscilloscope.Sources
 {
@@ -26,7 +25,7 @@ namespace Oscilloscope.Sources
         /// <summary>
         /// Returns null, so no bytes are produced.
         /// </summary>
-        public byte[] CreateOscopeBuf(Oscilloscope.OscilloscopeItems oscItems)
+        public byte[] CreateOscopeBuf(EthercatParamsConfig.OscilloscopeItems oscItems)
         {
 
             return null;

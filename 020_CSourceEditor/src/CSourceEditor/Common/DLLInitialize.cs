@@ -1,10 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using Support.Common;
-using Support.UI;
-using Support.Controls;
 using PouNotice;
-using Support.Communications;
 
 namespace CSourceEditor.Common
 {

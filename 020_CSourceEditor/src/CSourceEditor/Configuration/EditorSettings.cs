@@ -5,7 +5,7 @@ using IniFiles;
 
 namespace CSourceEditor.Configuration
 {
-	internal class EditorSettings
+	internal partial class EditorSettings
 	{
 		internal static void ShowMessage(string e)
 		{
@@ -146,16 +146,16 @@ namespace CSourceEditor.Configuration
 		/// </summary>
 		internal struct FormatOptions
 		{
-			private xBYxZlnBVuU2iiFMGt.CodeFormatter codeFormatter;
+			private CodeFormatting.CodeFormatter codeFormatter;
 
 			public bool NeedFormat { get; set; }
 
-			public xBYxZlnBVuU2iiFMGt.CodeFormatter GetCodeFormatter()
+			public CodeFormatting.CodeFormatter GetCodeFormatter()
 			{
 				return this.codeFormatter;
 			}
 
-			public void SetCodeFormatter(xBYxZlnBVuU2iiFMGt.CodeFormatter e)
+			public void SetCodeFormatter(CodeFormatting.CodeFormatter e)
 			{
 				this.codeFormatter = e;
 			}

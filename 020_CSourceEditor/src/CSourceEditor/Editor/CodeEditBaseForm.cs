@@ -8,6 +8,8 @@ using PouNotice;
 using System;
 using System.Collections.Generic;
 using AutocompleteMenuNS;
+using AutocompleteMenu = AutocompleteMenuNS.AutocompleteMenu;
+using AutocompleteItem = AutocompleteMenuNS.AutocompleteItem;
 using WeifenLuo.WinFormsUI.Docking;
 using ScintillaNET;
 

@@ -1,4 +1,4 @@
-using App.Progress;
+using App.Progress2;
 using AssemblyLoading;
 using BootstrapSupport;
 using ClientCommunication;
@@ -62,8 +62,8 @@ namespace App.Launcher
             Stopwatch stopwatch2 = new Stopwatch();
             stopwatch.Start();
             stopwatch2.Start();
-            // When this returns true, Main ends here, before the exception handlers, modules or
-            // main form are set up, so nothing after this point runs.
+            // With arguments to handle, Main ends here, before the exception handlers, modules or
+            // main form are set up; a plain start goes on.
             if (HandleCommandLine(args))
             {
                 return;
@@ -199,8 +199,8 @@ namespace App.Launcher
             Program.Log.WriteLine(string.Format(RuntimeInitializer.GetString(181494), stopwatch.ElapsedMilliseconds));
             stopwatch.Reset();
             stopwatch.Start();
-            ProgressForm.Create().Show();
-            ProgressForm.Create().SetProgress(0);
+            ProgressForm.GetInstance().Show();
+            ProgressForm.Instance.SetProgress(0);
             // The lock is held while the data folder is checked and created, so this does not
             // overlap other holders of BackupLock.
             PeltaRo.App.SeriableBackupInfo.BackupLock.WaitOne();
@@ -243,7 +243,7 @@ namespace App.Launcher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool HandleCommandLine(string[] args)
         {
-            return true;
+            return args.Length > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -11,7 +11,7 @@ namespace DrawComponents.Commons
         #region ArgumentNullException (ArgumentNullException, argumentName)
 
         public static ArgumentNullException ArgumentNull(string argumenName) {
-            return null;
+            return new ArgumentNullException(argumenName);
         }
 
         #endregion

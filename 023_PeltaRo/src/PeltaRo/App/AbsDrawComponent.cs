@@ -6,12 +6,12 @@ namespace PeltaRo.App
 {
     public abstract class AbsDrawComponent : IDrawComponent
     {
-        readonly List<IDrawComponent> _components = new List<IDrawComponent>();
+        protected readonly List<IDrawComponent> Entities = new List<IDrawComponent>();
         IDrawComponent _parent;
         IDrawComponent _current;
-        Brush _foreBrush;
+        protected Brush foreBrush;
         Color _backColor;
-        StringFormat _stringFormat;
+        protected StringFormat stringFormat;
         RectangleF _bound;
         /// <summary>
         /// The printing flag is static, so StartPrint and EndPrint switch measuring for every
@@ -51,13 +51,24 @@ namespace PeltaRo.App
             inPrinting = false;
         }
 
-        public abstract void Draw(Graphics g);
+        protected string drawText;
+        protected Font font;
+        protected RectangleF parentRect;
+
+        /// <summary>
+        /// When set, a component draws only if this returns true for it.
+        /// </summary>
+        public System.Func<AbsDrawComponent, bool> shouldDraw;
+
+        public virtual void Draw(Graphics g)
+        {
+        }
 
         /// <summary>
         /// Exposes the live child list, so callers see later Add and Clear calls.
         /// </summary>
         public IEnumerable<IDrawComponent> Components{
-            get { return _components;}
+            get { return Entities;}
         }
 
         public IDrawComponent Parent{
@@ -67,10 +78,10 @@ namespace PeltaRo.App
 
         public Brush ForeBrush {
             get {
-                return _foreBrush;
+                return foreBrush;
             }
             set {
-                _foreBrush = value;
+                foreBrush = value;
             }
         }
 
@@ -85,10 +96,10 @@ namespace PeltaRo.App
 
         public StringFormat StringFormat {
             get {
-                return _stringFormat;
+                return stringFormat;
             }
             set {
-                _stringFormat = value;
+                stringFormat = value;
             }
         }
 
@@ -102,7 +113,7 @@ namespace PeltaRo.App
         /// </summary>
         public void Add(IDrawComponent component)
         {
-            _components.Add(component);
+            Entities.Add(component);
         }
 
         /// <summary>
@@ -112,18 +123,18 @@ namespace PeltaRo.App
         {
             if (components == null)
                 throw Error.ArgumentNull("components");
-            _components.AddRange(components);
+            Entities.AddRange(components);
         }
 
         public void AddRange(IEnumerable<IDrawComponent> components)
         {
             if (components == null)
                 throw Error.ArgumentNull("components");
-            _components.AddRange(components);
+            Entities.AddRange(components);
         }
 
         public void Clear() { 
-            _components.Clear();
+            Entities.Clear();
         }
 
         /// <summary>

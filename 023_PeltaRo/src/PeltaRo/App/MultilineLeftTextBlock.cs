@@ -20,6 +20,10 @@ namespace PeltaRo.App
 
         public virtual string ToolTipText => Text;
 
+        public MultilineLeftTextBlock()
+        {
+        }
+
         public string Text { get; set; }
 
         /// <summary>
@@ -59,6 +63,8 @@ namespace PeltaRo.App
             allSzie.Y = (int)startY;
             this.font = font;
             this.parentRect = allSzie;
+            this.foreBrush = foreBrush;
+            this.stringFormat = stringFormat;
             if (splitText.Length < 2)
             {
                 fullText = true;

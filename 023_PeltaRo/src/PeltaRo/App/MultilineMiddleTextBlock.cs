@@ -53,6 +53,8 @@ namespace PeltaRo.App
             allSzie.Y = (int)startY / 2;
             this.font = font;
             this.parentRect = maxRect;
+            this.foreBrush = foreBrush;
+            this.stringFormat = stringFormat;
             if (splitText.Length < 2)
             {
                 Text = text;

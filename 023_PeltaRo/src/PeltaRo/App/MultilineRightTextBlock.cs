@@ -59,6 +59,8 @@ namespace PeltaRo.App
             allSzie.Y = (int)startY;
             this.font = font;
             this.parentRect = allSzie;
+            this.foreBrush = foreBrush;
+            this.stringFormat = stringFormat;
             // With fewer than two split lines, the whole text is drawn and used as the tooltip.
             if (splitText.Length < 2)
             {

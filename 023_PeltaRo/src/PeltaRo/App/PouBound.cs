@@ -1,6 +1,7 @@
 using DrawComponents.Commons;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using PeltaRo.App.XCPLC.InstExBulkyHelp;
 
 namespace PeltaRo.App
 {

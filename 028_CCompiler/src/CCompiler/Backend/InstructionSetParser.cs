@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using CCompiler.Common.Hardware;
+using static CCompiler.Common.Hardware;
 
 namespace CCompiler.Backend
 {

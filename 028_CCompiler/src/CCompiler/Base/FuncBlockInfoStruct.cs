@@ -15,6 +15,7 @@ namespace CCompiler.Base {
         public string Author;
         public string CreateDate;
         public string Comment;
+        public string TransferPoint;
 
         /// <summary>
         /// 将函数的注释信息生成为注释代码头。

@@ -7,7 +7,7 @@ namespace CCompiler.Base {
     /// void rt_binary_search(void *key, void *baction, unsigned long count, unsigned long size, short struc *result);
     /// rt_binary_search为名字
     /// </summary>
-    public class FunctionSignStruct {
+    public partial class FunctionSignStruct {
         public string SourceName;
         /// <summary>
         /// Holds at most four entries, the cap set by ParameterInfoLst.MAXParameterCount.

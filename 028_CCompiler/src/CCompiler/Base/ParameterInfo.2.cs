@@ -4,10 +4,9 @@ using System.Collections.Generic;
 namespace CCompiler.Base
 {
     /// <summary>
-    /// A struct, so assigning it copies the fields, but RegMap and Modes still point at shared
-    /// arrays.
+    /// A class, so the rule checks that edit a parameter in a list edit the caller's parameter.
     /// </summary>
-    public struct ParameterInfo
+    public partial class ParameterInfo
     {
         public int Index;
         public string Name;

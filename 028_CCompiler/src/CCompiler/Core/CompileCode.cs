@@ -1,6 +1,4 @@
 using CCompiler.File;
-using CCompiler.Instruction.AssemblyCode;
-using CCompiler.Runtime;
 using CCompiler.RuleCheck;
 
 namespace CCompiler.Core

@@ -220,6 +220,34 @@ namespace  CCompiler.RuleCheck
         /// <summary>
         /// 主信息错误
         /// </summary>
-        Err_MainInfoError = 0x29
+        Err_MainInfoError = 0x29,
+
+        // Codes of the signature/INFO/MAIN passes (GramCheck, LexCheck, SemCheck).
+        Success = OK,
+        SignParameterInvaild = 0x2a,
+        SignTypeInvaild = 0x2b,
+        SignDeviceInvaild = 0x2c,
+        SignParameterTooMuch = 0x2d,
+        SignUnfoldError = 0x2e,
+        SignLineNoSemicolon = 0x2f,
+        SignParameterIndexError = 0x30,
+        SignRegMapIndexError = 0x31,
+        MainMissBodyHead = 0x32,
+        MainMissBody = 0x33,
+        MainAfterError = 0x34,
+
+        // Codes of the compile driver, texts in Common.MultiLanguages.
+        A1 = 0xA1,
+        A2 = 0xA2,
+        A3 = 0xA3,
+        A4 = 0xA4,
+        A5 = 0xA5,
+        A6 = 0xA6,
+        A7 = 0xA7,
+        A8 = 0xA8,
+        B1 = 0xB1,
+        B2 = 0xB2,
+        B3 = 0xB3,
+        A100 = 0xA100
     }
 }

@@ -9,8 +9,6 @@ namespace Editor.Autocomplete
     using Support.Common;
     using Support.POUInfoNS;
     using System.Windows.Forms;
-    using TypeSystem.CompileNS;
-    using TypeSystem.OutPut;
     using TypeSystem.TypeInfoNS;
 
     /// <summary>

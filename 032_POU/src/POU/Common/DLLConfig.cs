@@ -40,6 +40,7 @@ namespace POU.Common
             public delegate void Action();
             public delegate void Action<T>(T t);
             public delegate void Action<T1, T2>(T1 t1, T2 t2);
+            public delegate void Action2<T1, T2>(T1 t1, T2 t2);
             public delegate void Action<T1, T2, T3>(T1 t1, T2 t2, T3 t3);
             public delegate void Action<T1, T2, T3, T4, T5>(T1 t1, T2 t2, T3 t3, T4 t4, T5 t5);
             public delegate void Action<T1, T2, T3, T4, T5, T6>(T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6);

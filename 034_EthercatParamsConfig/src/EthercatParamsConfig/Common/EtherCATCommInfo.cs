@@ -1,14 +1,8 @@
 using System.Collections.Generic;
-using InterfaceModule;
-using InterfaceModule.Class;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using ObjectListView;
-using utility;
 using Support;
 using System.Runtime.CompilerServices;
-using utility.Classes;
-using log4net;
 using EthercatParamsConfig.Common;
 
 namespace EthercatParamsConfig.Common

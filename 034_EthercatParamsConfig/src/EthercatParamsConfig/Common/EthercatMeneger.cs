@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using UtilitySupport.Utility;
 using System.Xml;
-using log4net;
-using log4net.Repository.Hierarchy;
 
 namespace EthercatParamsConfig.Common
 {

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using PeltaRo.XDPLC.Plugins.Utility;
-using PeltaRo.XDPLC.LogicPouys.Communications;
-using Utility;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using PeltaRo.XDPLC.LocalUtility;
 
 namespace EthercatParamsConfig.Common
 {

@@ -2,16 +2,12 @@ using System;
 using System.Runtime.CompilerServices;
 using DataSystem.ModuleConfigData.EthercatMasterConfig; 
 using EthercatParamsConfig.DeviceLibrary;
-using EthercatParamsConfig.SubItemsConfig;
 using Interface.DataModule.HardwareConfig;
-using EthercatParamsConfig.WinFormCtrl;
 using Ethercat.Enums.DriveTypes;
 using Interface.ConfigModule;
 using Interface.Common;
-using utility;
 using EscRegisterModel;
 using EthercatParamsConfig.MailBox.MailBoxExtend;
-using log4net;
 
 namespace EthercatParamsConfig.Ctrl
 {

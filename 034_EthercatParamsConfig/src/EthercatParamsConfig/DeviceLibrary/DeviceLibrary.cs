@@ -1,13 +1,9 @@
 using System;
+using Support.POUInfoNS;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using DataSystem.Design;
-using GlobalVariableTable.Tools;
-using Support.POUInfoNS;
-using UtilityModule.Data;
-using UtilityModule.Tools;
 using DeviceModels;
 
 namespace EthercatParamsConfig.DeviceLibrary

@@ -3,8 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-using EthercatParamsConfig.Properties;
-using log4net;
 namespace EthercatParamsConfig.DeviceLibrary
 {
     public class EtherCATInfo

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using InterfaceModule.Class;
 using EthercatParamsConfig.Common;
 using EthercatParamsConfig.FormsWpfv1.ScanSlaveCtrl;
-using EthercatParamsConfig.SlaveConfigUi;
 using System.Runtime.CompilerServices;
 
 namespace EthercatParamsConfig.Editor

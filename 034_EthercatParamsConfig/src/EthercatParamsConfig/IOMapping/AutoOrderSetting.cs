@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using EthercatParamsConfig.DeviceLibrary;
-using UtilityModule;
 using EthercatParamsConfig.Common;
 
 namespace EthercatParamsConfig.IOMapping

@@ -1,6 +1,4 @@
 using BrightIdeasSoftware;
-using EthercatParamsConfig.Board;
-using EthercatParamsConfig.Configuration;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,6 +2,7 @@ using EthercatParamsConfig.General;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using EthercatParamsConfig.EthDataRW;
 
 namespace EthercatParamsConfig.MasterConfig
 {

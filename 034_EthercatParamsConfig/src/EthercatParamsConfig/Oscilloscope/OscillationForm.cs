@@ -4,11 +4,11 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Threading;
 
-using WeifenLuo.WinFormsUI;
+using WeifenLuo.WinFormsUI.Docking;
 
 namespace EthercatParamsConfig.Oscilloscope
 {
-    public partial class OscillationForm : WeifenLuo.WinFormsUI.DockContent
+    public partial class OscillationForm : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         private event Action<OScopeDatas> RefreshChartCurse;
 
@@ -319,7 +319,7 @@ namespace EthercatParamsConfig.Oscilloscope
         /// </summary>
         private void SetEnvironmentVariables()
         {
-            string fullppath = Application.StartupPath + "\\ethercat\\osccache";
+            string fullppath = System.IO.Path.Combine(Application.StartupPath, "ethercat", "osccache");
             if (!System.IO.Directory.Exists(fullppath))
             {
                 System.IO.Directory.CreateDirectory(fullppath);
@@ -331,7 +331,7 @@ namespace EthercatParamsConfig.Oscilloscope
         /// </summary>
         private void ResetEnvironmentVariables()
         {
-            string fullppath = Application.StartupPath + "\\ethercat\\osccache";
+            string fullppath = System.IO.Path.Combine(Application.StartupPath, "ethercat", "osccache");
             if (System.IO.Directory.Exists(fullppath))
             {
                 System.IO.Directory.Delete(fullppath, true);

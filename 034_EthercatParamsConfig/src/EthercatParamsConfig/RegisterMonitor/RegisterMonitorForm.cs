@@ -26,8 +26,8 @@ namespace EthercatParamsConfig.RegisterMonitor
         /// Only these three parameters are monitored, in this order, and the list is shared by all
         /// instances.
         /// </summary>
-        private static readonly List<NCFunctionCommInfo.NCFunctionParameter> usualComs = new List<NCFunctionCommInfo.NCFunctionParameter>()
-        { NCFunctionCommInfo.NCFunctionParameter.Instruction_Refresh_Cycle, NCFunctionCommInfo.NCFunctionParameter.Slave_Num, NCFunctionCommInfo.NCFunctionParameter.Error_Retry_Times };
+        private static readonly List<Common.NCFunctionCommInfo.NCFunctionParameter> usualComs = new List<Common.NCFunctionCommInfo.NCFunctionParameter>()
+        { Common.NCFunctionCommInfo.NCFunctionParameter.Instruction_Refresh_Cycle, Common.NCFunctionCommInfo.NCFunctionParameter.Slave_Num, Common.NCFunctionCommInfo.NCFunctionParameter.Error_Retry_Times };
 
         private IContainer components;
         private Label lblAxisPage;
@@ -111,17 +111,17 @@ namespace EthercatParamsConfig.RegisterMonitor
         {
             List<RegMonitorInfo> registerMonitorInfo = new List<RegMonitorInfo>();
             
-            foreach (NCFunctionCommInfo.NCFunctionParameter pdo in usualComs)
+            foreach (Common.NCFunctionCommInfo.NCFunctionParameter pdo in usualComs)
             {
                 int ConfigAxis;
                 // Error_Retry_Times and Instruction_Refresh_Cycle are looked up with axis 1, and
                 // Slave_Num with axis 0.
-                if (pdo == NCFunctionCommInfo.NCFunctionParameter.Error_Retry_Times||
-                    pdo == NCFunctionCommInfo.NCFunctionParameter.Instruction_Refresh_Cycle)
+                if (pdo == Common.NCFunctionCommInfo.NCFunctionParameter.Error_Retry_Times||
+                    pdo == Common.NCFunctionCommInfo.NCFunctionParameter.Instruction_Refresh_Cycle)
                     ConfigAxis = 1;
                 else
                     ConfigAxis = 0;
-                string strTagName = NCFunctionCommInfo.GetNCFunction(pdo,ConfigAxis);
+                string strTagName = Common.NCFunctionCommInfo.GetNCFunction(pdo,ConfigAxis);
 
                 // Each entry is read as an unsigned 32-bit value, starts with an empty value, and
                 // is flagged for monitoring, scope and update.

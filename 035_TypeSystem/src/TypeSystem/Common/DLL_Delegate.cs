@@ -3,6 +3,7 @@ using Support.Common;
 using Support.POUInfoNS;
 using System;
 using System.Collections.Generic;
+using PouNotice;
 
 namespace TypeSystem.Common
 {

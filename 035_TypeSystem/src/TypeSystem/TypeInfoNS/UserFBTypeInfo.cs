@@ -6,7 +6,7 @@ namespace TypeSystem.TypeInfoNS
     /// <summary>
     /// 该类用于保存用户自定义FB的所有信息
     /// </summary>
-    public class UserFBTypeInfo
+    public partial class UserFBTypeInfo
     {
         //构造方法
         public UserFBTypeInfo()

@@ -9,7 +9,7 @@ namespace TypeSystem.TypeInfoNS
 	/// these.
 	/// </summary>
 	[Serializable]
-	public class UserStructTypeInfo
+	public partial class UserStructTypeInfo
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public UserStructTypeInfo()

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using TypeBrowser;
 using TypeSystem;
 using TypeSystem.TypeInfoNS;
-using Utils;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace TypeSystem.TypeInfoNS
@@ -16,7 +15,7 @@ namespace TypeSystem.TypeInfoNS
 	/// XmlSerializer writes the public fields of this table unless they are marked XmlIgnore.
 	/// </summary>
 	[Serializable]
-	public class UserStructTypeTable
+	public partial class UserStructTypeTable
 	{
 		/// <summary>
 		/// The table name and the structure list are public fields, so they go into the XML.

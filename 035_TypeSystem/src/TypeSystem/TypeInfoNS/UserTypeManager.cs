@@ -3,22 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using Support.LadderUtils;
-using Support.Modules;
 using Support.POUInfoNS;
 using Support.POUInfoNS.Base;
 using Support.Common;
-using Support.CustomCompileErr;
-using Support.RobotPos;
 using Support.RichProperty;
-using Support.Collision;
-using Support.HomeSetting;
-using XMLSupport;
 using System.Security.AccessControl;
-using IEC_POU_Compile.IECPouCompile;
-using TypeSystem.SystemTaskModul;
-using TypeSystem.RobotControl;
-using TypeSystem.Common.DLL_Delegate;
+using static TypeSystem.Common.DLL_Delegate;
 
 namespace TypeSystem.TypeInfoNS
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using TypeSystem.TypeInfoNS;
 using System.Linq;
 using System.Drawing;
-using Support.Generated.Langs;
 using Support.POUInfoNS;
 using ScopeLookup;
 

@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 using UIPlugins.IOMonitor.Model;
 using UIPlugins.IOMonitor.View;
-using UIPlugins.Utility;
 using System;
 
 namespace UIPlugins.IOMonitor.Control
 {
+    using UIPlugins.Utility; // inside: the global namespace Common would hide Utility.Common
     class HandleRegister
     {
         #region 内部方法

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using UIPlugins.Utility;
 
 namespace UIPlugins.IOMonitor.View
 {
+    using UIPlugins.Utility; // inside: the global namespace Common would hide Utility.Common
     /// <summary>
     /// One pen is shared by every cell and method. Its DashStyle and Width are changed in place, so
     /// each drawing method must set what it relies on before drawing.

@@ -7,16 +7,6 @@ using Compile.CheckRules.GramRule.GramKeywordRule;
 
 namespace Compile.CheckRules.GramRule.GramKeywordRule
 {
-    //假指令类型
-    enum TagType
-    {
-        /// <summary>
-        /// Each value is returned by exactly one check class, and the registry holds one instance
-        /// per value, 22 in all; a new value needs a new class and a new entry in the static
-        /// constructor.
-        /// </summary>
-        FOR, NEXT, GROUPE, GROUP, IRET, I, CALL, CJ, T_COMM, T_MOD, T_MSG_4G, T_MSG, T_PLS, T_TRAN, SBLOCK, SBLOCKE, STLE, STL, END, FEND, P, SRET
-    } ;
 
     //用作栈结构里记录压入栈的假指令的信息
     struct StructInfo
@@ -89,8 +79,8 @@ namespace Compile.CheckRules.GramRule.GramKeywordRule
             GramKeywordSRETRule sretRule = new GramKeywordSRETRule();           //SRET假指令对应的检查类
 
 
-            // Entries are added in the same order as the TagType members, so the list position
-            // matches the enum's underlying value.
+            // Entries are added in registry order, which is not the order of the TagType values
+            // (TagType starts with NULL = 0): a rule is found by its LabelType, not by position.
             AllRules.Add(forRule);
             AllRules.Add(nextRule);
             AllRules.Add(groupeRule);
@@ -117,8 +107,9 @@ namespace Compile.CheckRules.GramRule.GramKeywordRule
 
 
         //对指定关键的源代码进行关键字语法检查，符号表中的关键字项
-        internal static void CheckRule( List<KeyValuePair<Point, InstToken>> tokens, CheckLevel level)
+        internal static void CheckRule( List<KeyValuePair<Point, InstToken>> tokens, CheckLevel level, out List<StructInfo> structInfo)
         {
+            structInfo = allStrcutInfos;
         }
 
         //完整匹配栈为空

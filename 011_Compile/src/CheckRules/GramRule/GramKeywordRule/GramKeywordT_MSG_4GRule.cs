@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using Support.Instruction;
-using Support.Instruction.Decode;
 using Compile.CheckRules.LexRule;
-using Support.Supplier;
 
 namespace Compile.CheckRules.GramRule.GramKeywordRule
 {
@@ -16,7 +13,7 @@ namespace Compile.CheckRules.GramRule.GramKeywordRule
         {
             get
             {
-                return null;
+                return TagType.T_MSG_4G;
             }
         }
 

@@ -28,6 +28,18 @@ namespace Compile.CheckRules.GramRule.GramKeywordRule
         T_MOD,
         T_COMM,
         T_MSG_4G,
-        T_TRAN
+        T_TRAN,
+
+        // Names the semantic keyword rules use for the same tags.
+        L = CALL,
+        c = CJ,
+        i = I,
+        p = P,
+        labelBlock = SBLOCK,
+        stl = STL,
+        comm = T_COMM,
+        module = T_MOD,
+        msg = T_MSG,
+        pls = T_PLS
     }
 }

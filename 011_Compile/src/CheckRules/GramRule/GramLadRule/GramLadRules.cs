@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using Support.Data.LadGrid;
 using Support.Data;
-using Support.Instruction;
-using Support.Instruction.Decode;
 using Compile.CheckRules.LexRule;
 using Operation = System.Collections.Generic.KeyValuePair<System.Drawing.Point, Compile.CheckRules.LexRule.InstToken>;
 

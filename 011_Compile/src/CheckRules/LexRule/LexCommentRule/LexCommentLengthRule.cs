@@ -1,7 +1,5 @@
 using Support.Data.LadGrid;
 using Support.Data;
-using Support.Instruction;
-using Support.Instruction.Decode;
 
 namespace Compile.CheckRules.LexRule.LexCommentRule
 {

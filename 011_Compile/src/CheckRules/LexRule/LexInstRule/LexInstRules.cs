@@ -8,10 +8,19 @@ namespace Compile.CheckRules.LexRule.LexInstRule
     internal class LexInstRules
     {
         /// <summary>
-        /// Empty body: instToken is passed by ref but left unchanged.
+        /// Splits the instruction into its operator and operand tokens; an empty instruction
+        /// throws LexException(LexInstEmpty).
         /// </summary>
         internal static void CheckRule(string str, ref InstToken instToken)
         {
+            if (string.IsNullOrWhiteSpace(str))
+                throw new LexException(LexError.LexInstEmpty);
+            BuildOperatorToken(str, ref instToken);
+            List<string> operands;
+            BuildOperandStrings(str, out operands);
+            instToken.Operands = new List<InstOperandToken>();
+            foreach (string operand in operands)
+                BuildOperandToken(operand, ref instToken);
         }
 
         #region 指令token生成
@@ -21,9 +30,9 @@ namespace Compile.CheckRules.LexRule.LexInstRule
         /// </summary>
         private static void BuildOperandStrings(string str, out List<string> operands)
         {
-            // The out parameter must be assigned, and it is set to null, so callers get no list to
-            // iterate.
-            operands = null;
+            // Everything after the operator, split on blanks.
+            operands = new List<string>(str.Trim().Split(new[] { ' ', '\t' }, System.StringSplitOptions.RemoveEmptyEntries));
+            operands.RemoveAt(0);
         }
 
         /// <summary>
@@ -31,7 +40,7 @@ namespace Compile.CheckRules.LexRule.LexInstRule
         /// </summary>
         private static void BuildOperatorToken(string str, ref InstToken token)
         {
-            
+            token.Operator = str.Trim().Split(new[] { ' ', '\t' }, System.StringSplitOptions.RemoveEmptyEntries)[0];
         }
 
         /// <summary>
@@ -39,6 +48,7 @@ namespace Compile.CheckRules.LexRule.LexInstRule
         /// </summary>
         private static void BuildOperandToken(string str, ref InstToken token)
         {
+            token.Operands.Add(new InstOperandToken { Operand = str });
         }
 
         #endregion

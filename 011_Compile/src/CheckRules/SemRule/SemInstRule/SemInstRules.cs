@@ -1,6 +1,5 @@
 using Compile.CheckRules.LexRule;
 using Compile.ModelInfo;
-using Compile.Util.ImportInfo;
 using System.Collections.Generic;
 
 namespace Compile.CheckRules.SemRule.SemInstRule

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Compile.CheckRules.GramRule.GramKeywordRule;
 using Support;
 using Support.InstInfoNS;
-using Support.BaseInfo;
 
 namespace Compile.CheckRules.SemRule.SemKeywordRule
 {

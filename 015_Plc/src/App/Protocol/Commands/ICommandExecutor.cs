@@ -5,12 +5,11 @@ namespace App.Protocol.Commands
 {
     internal interface ICommandExecutor
     {
-        [global::System.Runtime.CompilerServices.SpecialName]
-        PLCTestCMDType CommandType();
+        PLCTestCMDType CMDType { get; }
 
         /// <summary>
         /// Runs one text command against the given server and returns text.
         /// </summary>
-        string ExecuteCommand(string command, IPLCTestServer server);
+        string HandleCMD(string receivedCMD, IPLCTestServer server);
     }
 }

@@ -3,7 +3,7 @@ using CodeFormatting;
 
 namespace CSourceEditor.Editor.Base
 {
-    public class CFormat
+    public partial class CFormat
     {
         #region INSTANCE_MEMBERS
 
@@ -20,8 +20,14 @@ namespace CSourceEditor.Editor.Base
             this.codeEditor = codeeditor;
         }
 
+        /// <summary>
+        /// Replaces the editor text with its formatted form, when the formatter gives one.
+        /// </summary>
         public void CodeFormat()
         {
+            string formatted;
+            if (AStyleInterop.TryFormat(codeEditor.Text, CodeFormatter.LanguageC, out formatted) && formatted != null)
+                codeEditor.Text = formatted;
         }
 
         #region OPERATORS

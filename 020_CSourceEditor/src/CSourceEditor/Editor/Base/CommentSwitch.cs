@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 
 namespace CSourceEditor.Editor.Base
 {
-    public class CommentSwitch
+    public partial class CommentSwitch
     {
         public CodeEditor codeEditor;
 

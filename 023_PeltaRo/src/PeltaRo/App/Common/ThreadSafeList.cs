@@ -368,10 +368,18 @@ namespace PeltaRo.App.Common
         {
             lock (objLock)
             {
-                // Reads the same List<T> shape that WriteXml writes, so the two must keep the same
-                // type argument.
+                // The reader stands on this list's own element; the List<T> that WriteXml wrote
+                // is inside it.
+                bool isEmpty = reader.IsEmptyElement;
+                reader.ReadStartElement();
+                if (isEmpty)
+                {
+                    this.internalList = new List<T>();
+                    return;
+                }
                 object obj = new XmlSerializer(typeof(List<T>)).Deserialize(reader);
                 this.internalList = (List<T>)obj;
+                reader.ReadEndElement();
             }
         }
 

@@ -44,7 +44,7 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
             this.toolStripLabel4 = new System.Windows.Forms.ToolStripLabel();
             this.toolTxtPro = new System.Windows.Forms.ToolStripTextBox();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.zedGraphControl1 = new ZedGraph.ZedGraphControl();
+            this.zedGraphControl1 = new EthercatParamsConfig.Oscilloscope.Chart.ZedGraphControlEx();
             this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -201,7 +201,7 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
 
         #endregion
 
-        private ZedGraph.ZedGraphControl zedGraphControl1;
+        private EthercatParamsConfig.Oscilloscope.Chart.ZedGraphControlEx zedGraphControl1;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton toolBtnStart;
         private System.Windows.Forms.ToolStripButton toolBtnStop;

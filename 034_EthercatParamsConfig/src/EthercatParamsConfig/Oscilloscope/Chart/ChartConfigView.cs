@@ -7,7 +7,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using utility;
 using ZedGraph;
 
 namespace EthercatParamsConfig.Oscilloscope.Chart
@@ -215,7 +214,7 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
 
         private void RemoveCacheData()
         {
-            string dirPath = Application.StartupPath + "\\ethercat\\osccache";
+            string dirPath = System.IO.Path.Combine(Application.StartupPath, "ethercat", "osccache");
             DirectoryInfo di = new DirectoryInfo(dirPath);
             //获取指定文件夹中的文件信息对象
             FileInfo[] fis = di.GetFiles();
@@ -565,7 +564,7 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
         /// <returns>轨迹集合</returns>
         private List<FileInfo> LoadCacheFiles()
         {
-            string dirPath = Application.StartupPath + "\\ethercat\\osccache"; 
+            string dirPath = System.IO.Path.Combine(Application.StartupPath, "ethercat", "osccache"); 
             DirectoryInfo di = new DirectoryInfo(dirPath);
             //获取指定文件夹中的文件信息对象
             FileInfo[] fis = di.GetFiles();
@@ -591,7 +590,7 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
         private void WriteCache(Object o)
         {
             var tmp = o as List<PointPairList>;
-            string oscCacheDir = Application.StartupPath + "\\ethercat\\osccache";
+            string oscCacheDir = System.IO.Path.Combine(Application.StartupPath, "ethercat", "osccache");
             string savepath = @"";
             DirectoryInfo di = new DirectoryInfo(oscCacheDir);
             //获取指定文件夹中的文件信息对象

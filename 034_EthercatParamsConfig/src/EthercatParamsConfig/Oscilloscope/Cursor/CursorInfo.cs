@@ -2,7 +2,6 @@ using BrightIdeasSoftware;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using utility;
 
 namespace EthercatParamsConfig.Oscilloscope.Cursor
 {

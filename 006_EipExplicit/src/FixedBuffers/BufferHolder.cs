@@ -1,0 +1,9 @@
+namespace FixedBuffers
+{
+    /// <summary>
+    /// One packet of a write buffer split for sending.
+    /// </summary>
+    public class BufferHolder
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Metadata
+{
+    struct ItemTag
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace lUjk0VeygSgXeOtSBo
+{
+    class RegisterItem
+    {
+    }
+}

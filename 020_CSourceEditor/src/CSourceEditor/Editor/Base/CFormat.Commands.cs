@@ -1,0 +1,11 @@
+namespace CSourceEditor.Editor.Base
+{
+    public partial class CFormat
+    {
+        /// <summary>The toolbar's format command.</summary>
+        public void CodeFormatting()
+        {
+            CodeFormat();
+        }
+    }
+}

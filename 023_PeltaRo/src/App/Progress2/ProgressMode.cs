@@ -1,0 +1,7 @@
+namespace App.Progress2
+{
+    internal enum ProgressMode
+    {
+        Startup,
+    }
+}

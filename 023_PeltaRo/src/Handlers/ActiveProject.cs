@@ -1,0 +1,4 @@
+namespace Handlers
+{
+    internal delegate void ActiveProject();
+}

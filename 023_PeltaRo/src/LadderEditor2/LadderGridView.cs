@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace LadderEditor2
+{
+    /// <summary>
+    /// The grid that shows one ladder program.
+    /// </summary>
+    internal class LadderGridView : DataGridView
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ModelCompatibility
+{
+    internal class ModelCompatManager
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ModelModuleManagement
+{
+    internal static class ModuleRegistry
+    {
+        public static void ReloadModules()
+        {
+        }
+    }
+}

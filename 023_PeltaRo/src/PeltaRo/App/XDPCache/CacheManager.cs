@@ -1,0 +1,9 @@
+namespace PeltaRo.App.XDPCache
+{
+    internal static class CacheManager
+    {
+        public static void Init()
+        {
+        }
+    }
+}

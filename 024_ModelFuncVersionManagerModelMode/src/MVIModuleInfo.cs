@@ -1,0 +1,7 @@
+namespace ModelFuncVersionManager.Model.ModelInfo
+{
+    /// <summary>An extension module a model supports.</summary>
+    public class MVIModuleInfo
+    {
+    }
+}

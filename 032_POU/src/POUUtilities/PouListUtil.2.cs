@@ -1,0 +1,9 @@
+using Support.POUInfoNS;
+
+namespace POUUtilities
+{
+    internal partial class PouListUtil
+    {
+        private static FuncSignatureInfoHelper vUn3LAcbjs;
+    }
+}

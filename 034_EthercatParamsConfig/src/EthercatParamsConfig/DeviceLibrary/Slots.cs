@@ -1,0 +1,7 @@
+namespace EthercatParamsConfig.DeviceLibrary
+{
+    /// <summary>ESI module slot description of a device (only held, never read).</summary>
+    public class Slots
+    {
+    }
+}

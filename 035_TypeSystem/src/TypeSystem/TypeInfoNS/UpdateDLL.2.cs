@@ -1,0 +1,9 @@
+using Support.POUInfoNS;
+
+namespace TypeSystem.TypeInfoNS
+{
+    public partial class UpdateDLL
+    {
+        private static TypeInfoHelper DSUwBKKB8;
+    }
+}

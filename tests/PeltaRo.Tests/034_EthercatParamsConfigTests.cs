@@ -1,0 +1,332 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EthercatParamsConfig;
+using EthercatParamsConfig.EthDataRW;
+using EthercatParamsConfig.MasterConfig;
+using Xunit;
+
+namespace PeltaRo.Tests
+{
+    public class EthercatParamsConfigTests
+    {
+        static readonly Assembly Asm = typeof(EthercatComm).Assembly;
+        static readonly string EthDir = Path.Combine(Application.StartupPath, "ethercat");
+
+        // The ESI library loads once per process from <StartupPath>/ethercat/vendorxml: write it before any use.
+        static EthercatParamsConfigTests()
+        {
+            Directory.CreateDirectory(Path.Combine(EthDir, "vendorxml"));
+            var info = new EtherCATInfo
+            {
+                Vendor = new VendorInfo { Id = "#x9A", Name = "TestVendor" },
+                Descriptions = new DescriptionsInfo
+                {
+                    Groups = new List<GroupInfo>(),
+                    Devices = new List<DeviceInfo> { new DeviceInfo {
+                        DevType = new DeviceType { ProductCode = "#x1234", RevisionNo = "#x1", TypeName = "Drive" },
+                        Name = "TestDrive",
+                        Profile = new ProfileInfo { ProfileNo = "402" },
+                        Sms = new List<SmInfo>(),
+                        RxPdos = new List<PdoInfo> { new PdoInfo { Index = "#x1600", Sm = "2", Excludes = new List<string>(),
+                            Entrys = new List<EntryInfo> { new EntryInfo { Index = "#x6040", SubIndex = "0", BitLen = 16, Name = "Controlword", DataType = "UINT" } } } },
+                        TxPdos = new List<PdoInfo> { new PdoInfo { Index = "#x1A00", Sm = "5", Excludes = new List<string>(),
+                            Entrys = new List<EntryInfo> { new EntryInfo { Index = "#x6041", SubIndex = "0", BitLen = 16, Name = "Statusword", DataType = "UINT" } } } },
+                    } }
+                }
+            };
+            Utils.WriteToXMLFile(info, Path.Combine(EthDir, "vendorxml", "TestVendor.xml"));
+            Utils.WriteToXMLFile(new Profile { ProfileNo = "402", Dictionary = Dict() }, Path.Combine(EthDir, "vendorxml", "Profile402.xml"));
+        }
+
+        static DictionaryInfo Dict()
+        {
+            Func<string, int, DataTypeInfo> bt = (n, b) => new DataTypeInfo { Name = n, BitSize = b, SubItems = new List<SubItemInfo>() };
+            var dt1600 = new DataTypeInfo { Name = "DT1600", BitSize = 48, SubItems = new List<SubItemInfo> {
+                new SubItemInfo { SubIdx = "0", Name = "Count", Type = "USINT", BitSize = 8, Flags = new FlagsInfo { Access = "ro" } },
+                new SubItemInfo { SubIdx = "1", Name = "Entry1", Type = "UDINT", BitSize = 32, BitOffs = 16, Flags = new FlagsInfo { Access = "rw", PdoMapping = "R" } } } };
+            return new DictionaryInfo
+            {
+                DataTypes = new List<DataTypeInfo> { bt("UINT", 16), bt("USINT", 8), bt("UDINT", 32), dt1600 },
+                Objects = new List<ObjectInfo> {
+                    new ObjectInfo { Index = "#x1600", Name = "RxPdo", Type = "DT1600", BitSize = 48,
+                        Info = new ObjectValInfo { SubItems = new List<ObjectSubItemInfo> { new ObjectSubItemInfo { Name = "Count" }, new ObjectSubItemInfo { Name = "Entry1" } } } },
+                    new ObjectInfo { Index = "#x6040", Name = "Controlword", Type = "UINT", BitSize = 16, Flags = new FlagsInfo { Access = "rw", PdoMapping = "R" } },
+                    new ObjectInfo { Index = "#x6041", Name = "Statusword", Type = "UINT", BitSize = 16, Flags = new FlagsInfo { Access = "ro", PdoMapping = "T" } } }
+            };
+        }
+
+        static object Call(string type, string method, object[] args)
+        {
+            var m = Asm.GetType(type, true).GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                .First(x => x.Name == method && x.GetParameters().Length == args.Length
+                    && x.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsByRef || p.ParameterType.IsInstanceOfType(args[i])).All(b => b));
+            return m.Invoke(null, args);
+        }
+
+        // A reply of the device stand-in: status block 0xFFF1 {status, func, err, progress} plus the data blocks.
+        static byte[] Reply(Action<FileProtocolWriter> body, byte status = 0)
+        {
+            var w = new FileProtocolWriter();
+            w.AddWithHead((ushort)0xFFF1, new byte[] { status, 0, 0, 100, 0, 0, 0, 0 });
+            body?.Invoke(w);
+            return w.TotalBuf();
+        }
+
+        [Fact]
+        public void CheckRulesParseAndBuildRegisterAndIndexTexts()
+        {
+            var a = new object[] { "HD100", null, null };
+            Assert.True((bool)Call("EthercatParamsConfig.CheckRules", "ParseRegAddr", a));
+            Assert.Equal((ushort)136, a[1]);
+            Assert.Equal((ushort)100, a[2]);
+            var b = new object[] { (ushort)3, 1u, null };
+            Call("EthercatParamsConfig.CheckRules", "CreateRegAddr", b);
+            Assert.Equal("SD1", b[2]);
+            Assert.Equal(0x1600, Call("EthercatParamsConfig.CheckRules", "IndexToIntVal", new object[] { "#x1600" }));
+            Assert.Equal(26, Call("EthercatParamsConfig.CheckRules", "SubIndexToIntVal", new object[] { "1A" }));
+            Assert.Equal(10, Call("EthercatParamsConfig.CheckRules", "SubIndexToIntVal", new object[] { "10" }));
+            Assert.Equal(16, Call("EthercatParamsConfig.CheckRules", "SubIndexToIntVal", new object[] { "#x10" }));
+            Assert.Equal(0x12, Call("EthercatParamsConfig.CheckRules", "ESCAddressToIntVal", new object[] { "0x0012ab" }));
+            var ex = Assert.Throws<TargetInvocationException>(() => Call("EthercatParamsConfig.CheckRules", "FromHex", new object[] { "12" }));
+            Assert.Contains("12", ex.InnerException.Message);
+        }
+
+        [Fact]
+        public void EntryValueCodecConvertsBothWays()
+        {
+            Assert.Equal(new byte[] { 0x10, 0x00 }, EntryInfo_Val.ValToByteArray("0x10", "UINT"));
+            Assert.Equal("-1", EntryInfo_Val.ByteArrayToVal(new byte[] { 0xFF }, "SINT"));
+            Assert.Equal(new byte[] { 0x10, 0x27, 0, 0 }, EntryInfo_Val.ValToByteArray("10000", "UDINT"));
+        }
+
+        [Fact]
+        public void PdoSizeArithmeticRefusesMoreThan32Bytes()
+        {
+            Assert.Equal("1.5", new ByteBitSize(13).ToString());
+            var pdo = new PdoInfo { Entrys = Enumerable.Range(0, 15).Select(i => new EntryInfo { BitLen = 16 }).ToList() };
+            Assert.Equal(240, pdo.TotalSize.BitLen);
+            string c;
+            Assert.True(pdo.CanModifyEntry(32, out c));
+            Assert.Equal("PDO内容最大不能超过32字节。", c);
+            Assert.False(pdo.CanModifyEntry(16, out c));
+        }
+
+        [Fact]
+        public void DictionaryTreeFindsEntriesAndWriteAccess()
+        {
+            var roots = DictionaryInfoTree.Create(new FastDictionaryInfo(Dict()), DictionaryInfoTree.PdoMapFilter.Rx);
+            Assert.Equal(2, roots.Count);
+            EntryInfo e;
+            DictionaryInfoTree.FindEntry(roots, 0x1600, 1, out e);
+            Assert.Equal("#x1600", e.Index);
+            Assert.Equal(32, e.BitLen);
+            Assert.Equal("UDINT", e.DataType);
+            Assert.True(DictionaryInfoTree.EntryCanWrite(roots, 0x6040, 0));
+        }
+
+        [Fact]
+        public void SiiEepromParsesIntoEsiModel()
+        {
+            var buf = new byte[128];
+            new byte[] { 0x9A, 0, 0, 0, 0x34, 0x12, 0, 0, 2, 0, 1, 0 }.CopyTo(buf, 16);
+            var cats = new byte[] { 0x0A, 0, 4, 0, 2, 3, (byte)'A', (byte)'B', (byte)'C', 1, (byte)'Z', 0,
+                                    0x1E, 0, 2, 0, 1, 0, 1, 2, 0xFF, 0xFF };
+            var sii = buf.Concat(cats).ToArray();
+            var esi = new ESIInformation();
+            Assert.True(esi.CheckSIIBuf(sii, "#x9A", "#x00001234", "#x00010002"));
+            Assert.False(new ESIInformation().CheckSIIBuf(sii, "#x9A", "#x00001235", "#x00010002"));
+            var s = new object[] { new byte[] { 2, 3, (byte)'A', (byte)'B', (byte)'C', 1, (byte)'Z' }, null };
+            Call("EthercatParamsConfig.STRINGS_Native", "ParseSIISTRINGSInfo", s);
+            Assert.Equal(new[] { "ABC", "Z" }, ((STRINGDatas)s[1]).Select(x => x.Data));
+            var f = new object[] { new byte[] { 1, 2, 3, 0 }, null };
+            Call("EthercatParamsConfig.FMMU_Native", "ParseFUUMInfo", f);
+            Assert.Equal(new[] { "Outputs", "Inputs", "MBoxState" }, (List<string>)f[1]);
+        }
+
+        [Fact]
+        public void DeviceLibraryLoadsEsiFilesAndFillsProfile402()
+        {
+            var info = EtherCATInfo.Find(0x9A, 0x1234, 1);
+            Assert.NotNull(info);
+            Assert.Equal("TestDrive", info.Descriptions.Devices[0].Name);
+            Assert.Equal(3, info.Descriptions.Devices[0].Profile.Dictionary.Objects.Count);
+            Assert.Same(info, EtherCATInfo.Find("#x9A", "#x1234", "#x1"));
+            Assert.Null(EtherCATInfo.Find(0x9A, 0x1234, 2));
+        }
+
+        static EthercatDevParams OneSlave()
+        {
+            var devs = new EthercatDevParams { MasterDev = new EthercatMasterDevParam { SyncTime = 1000, AddressingByalias = true, GeneralTimeout = new GeneralTimeOut() }, SlaveDevs = new EthercatSlaveDevParams() };
+            var slave = EthercatSlaveDevParam.GenerateSlaveDevParam(0, 0x9A, 0x1234, 1, 1000);
+            slave.IOMapParams.Add(new IOMapParam { MainIndex = "#x6040", SubIndex = 0, Addr = "D100", Entry = slave.AllPdoParams.RxPdos[0].Entrys[0] });
+            devs.SlaveDevs.Add(slave);
+            return devs;
+        }
+
+        [Fact]
+        public void ConfigurationDownloadRoundTripsThroughFileProtocol()
+        {
+            var devs = OneSlave();
+            Assert.Equal(500, devs.SlaveDevs[0].GeneralParams.ShiftTime);
+            var w = new FileProtocolWriter();
+            Call("EthercatParamsConfig.EthercatDevParams_Native", "Create", new object[] { w, devs });
+            var back = new EthercatDevParams { MasterDev = new EthercatMasterDevParam(), SlaveDevs = new EthercatSlaveDevParams() };
+            using (var r = new FileProtocolReader(w.TotalBuf()))
+            {
+                Assert.True(r.Parse());
+                Assert.True((bool)Call("EthercatParamsConfig.EthercatDevParams_Native", "Parse", new object[] { r, back }));
+            }
+            Assert.Equal(1000, back.MasterDev.SyncTime);
+            Assert.False(back.MasterDev.AddressingByalias);
+            var s = back.SlaveDevs.Single();
+            Assert.Equal(2, s.AllPdoParams.RxPdos[0].SmVal);
+            Assert.Equal("#x6040", s.AllPdoParams.RxPdos[0].Entrys[0].Index);
+            Assert.Equal(4, s.AllPdoParams.TxPdos[0].SmVal);
+            Assert.Equal("D100", s.IOMapParams.Single().Addr);
+            Assert.Equal(500, s.GeneralParams.ShiftTime);
+        }
+
+        struct ScanInfo { public int Vendor, Product, Revision; }
+
+        [Fact]
+        public void ScanRequestAndReplyBuildSlavesFromLibraryOrPlaceholder()
+        {
+            var req = EtherCatSlaveScan.CreateScanAllSlavesRequestBuf(3000);
+            using (var r = new FileProtocolReader(req)) { Assert.True(r.Parse()); Assert.NotEqual(0, r.GetDataPointerByType(0xFFF0).BlockIndex); }
+            var reply = Reply(w => w.AddWithHead((ushort)FileProtocolReader.BlockTypeEnum.BaseInfo,
+                new[] { new ScanInfo { Vendor = 0x9A, Product = 0x1234, Revision = 1 }, new ScanInfo { Vendor = 0x77, Product = 0x88, Revision = 2 } }));
+            var a = new object[] { reply, null };
+            Assert.True((bool)Call("EthercatParamsConfig.EthercatSlaveScan_Native", "ParseScanBufAllSlaves", a));
+            var devs = (EthercatDevParams)a[1];
+            Assert.Equal(2, devs.SlaveDevs.Count);
+            Assert.Equal("TestDrive", devs.SlaveDevs[0].Name);
+            Assert.StartsWith("lack of xml:", devs.SlaveDevs[1].Name);
+            Assert.Equal("119", devs.SlaveDevs[1].VenderID);
+            string err = "";
+            Assert.True(EtherCatSlaveScan.IsFunctionSucceed(reply, ref err));
+            Assert.False(EtherCatSlaveScan.IsFunctionSucceed(Reply(null, 1), ref err));
+        }
+
+        [Fact]
+        public void EscRegisterRequestAndReplyWords()
+        {
+            var req = ESCRegPara.CreateReadESCRequsetBuf(1, 100, 0x12, 2);
+            using (var r = new FileProtocolReader(req))
+            {
+                Assert.True(r.Parse());
+                Assert.Equal(8, r.GetBufSize(r.GetDataPointerByType((ushort)FileProtocolReader.BlockTypeEnum.BaseInfo)));
+            }
+            var vals = new List<ushort>();
+            var reply = Reply(w => w.AddWithHead((ushort)FileProtocolReader.BlockTypeEnum.BaseInfo, new ushort[] { 7, 0x1234 }));
+            Assert.True((bool)Call("EthercatParamsConfig.ESCReg_Native", "ParseESCRegVal", new object[] { reply, vals }));
+            Assert.Equal(new ushort[] { 7, 0x1234 }, vals);
+        }
+
+        [Fact]
+        public void CoeOnlineRequestAndReplyCarryValuesAndErrors()
+        {
+            ErrorCode.InitErrCodeDict();
+            var roots = DictionaryInfoTree.Create(new FastDictionaryInfo(Dict()), DictionaryInfoTree.PdoMapFilter.All);
+            EntryInfo e;
+            DictionaryInfoTree.FindEntry(roots, 0x6040, 0, out e);
+            var item = new CoeOnlineItem { Value = "15" };
+            item.InitCoE(e, 0);
+            Assert.Equal(0x6040u, item.Index);
+            var req = item.CreateEditRequestBuf("#x9A", "#x1234", 100, 0);
+            using (var r = new FileProtocolReader(req))
+            {
+                Assert.True(r.Parse());
+                var buf = r.GetDataPointerByType((ushort)FileProtocolReader.BlockTypeEnum.CoeOnlineBuf);
+                Assert.Equal(4u, r.GetArrayCount(buf));
+            }
+            var reply = Reply(w =>
+            {
+                w.AddWithHead((ushort)FileProtocolReader.BlockTypeEnum.CoeOnline, new ulong[] { 0x0000_0000_6040_1000UL, 0x0004_0100_6040_1000UL });
+                w.AddWithHead((ushort)FileProtocolReader.BlockTypeEnum.CoeOnlineBuf, new byte[] { 15, 0, 0, 0, 0, 0, 2, 6 });
+            });
+            var a = new object[] { reply, null, roots };
+            Assert.True((bool)Call("EthercatParamsConfig.CoeOnline_Item_Native", "Parse", a));
+            var items = (CoeOnlineItems)a[1];
+            Assert.Equal("15", items[0].Value);
+            Assert.Equal("This object does not exist in the object directory", items[1].Value);
+        }
+
+        [Fact]
+        public void OscilloscopeConfigAndSamplesDecode()
+        {
+            var items = new OscilloscopeItems { new OscilloscopeItem("D10", RegDataType.INT16, 1), new OscilloscopeItem("M5", RegDataType.BIT, 3) };
+            using (var r = new FileProtocolReader(items.CreateOscopeBuf()))
+            {
+                Assert.True(r.Parse());
+                Assert.Equal(2u, r.GetArrayCount(r.GetDataPointerByType(4)));
+            }
+            Assert.Equal(1, items[1].Count);
+            Assert.Equal(PeltaRo.XDPLC.Plugins.Utility.DataType.INT, (PeltaRo.XDPLC.Plugins.Utility.DataType)items[0].GetType()
+                .GetMethod("ToDataType", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(items[0], null));
+        }
+
+        [Fact]
+        public void ErrorTablesTranslateCodes()
+        {
+            ErrorCode.InitErrCodeDict();
+            Assert.Equal("This object does not exist in the object directory", ErrorCode.GetCOEErrInfo(new byte[] { 0, 0, 2, 6 }));
+            Assert.Equal("EEPROM error", ErrorCode.GetStatusErrInfo(0x51));
+            Assert.Equal("UnknownErr", ErrorCode.GetStatusErrInfo(0x7777));
+        }
+
+        [Fact]
+        public void FunctionScheduleAndNcTablesLoadFromXml()
+        {
+            Directory.CreateDirectory(EthDir);
+            string func = "<Func><name>{0}</name><schedule string=\"s\" string_en=\"s\">1</schedule><err string=\"x{0}\" string_en=\"y{0}\">7</err></Func>";
+            File.WriteAllText(Path.Combine(EthDir, "FuncSchedule.xml"), "<?xml version=\"1.0\"?><FuncSchedule><FuncDir>"
+                + string.Concat(new[] { "EtherCATConfig", "COEOnline", "ESCReg", "Scan" }.Select(n => string.Format(func, n)))
+                + "</FuncDir><ErrDir><err string=\"c\" string_en=\"d\">9</err></ErrDir><PdoCheck><isActive>1</isActive></PdoCheck></FuncSchedule>");
+            Lang.Nation = "zh-CHS";
+            EtherCATCommInfo.Init();
+            Assert.Equal("xScan", EtherCATCommInfo.Scan.err[7]);
+            Assert.Equal("c", EtherCATCommInfo.ESCReg.err[9]);
+            Assert.True(EtherCATCommInfo.PdoCheck.Check);
+
+            File.WriteAllText(Path.Combine(EthDir, "NCFuncInfo.xml"), "<?xml version=\"1.0\"?><NCFuncShedule><General/><DebugAndControl>"
+                + "<Func><Name>Enable</Name><EnumName>Enable</EnumName><Reg>M100</Reg><Type>BIT</Type><Offset>10</Offset></Func></DebugAndControl><AlarmInfo><Value>1</Value><Comment>a</Comment><Comment_en>b</Comment_en></AlarmInfo></NCFuncShedule>");
+            NCFunctionCommInfo.InitNCFuncInfo();
+            Assert.Equal("M120", NCFunctionCommInfo.OffsetRegAddr(NCFunctionCommInfo.NCFuncRegisters.Enable, 2));
+            Assert.Equal(2, NCFunctionCommInfo.JugeTypeSize("DINT"));
+            Assert.Equal("ON", NCFunctionCommInfo.ByteArrayToVal(new byte[] { 1, 0, 0, 0 }, "BIT"));
+        }
+
+        [Fact]
+        public void LanguageSwitchTranslatesBuiltInTexts()
+        {
+            try
+            {
+                Lang.Nation = "en";
+                Assert.Equal("Existed address", Lang.Tr("地址重复"));
+                Lang.Nation = "zh";
+                Assert.Equal("地址重复", Lang.Tr("地址重复"));
+            }
+            finally { Lang.Nation = "zh-CHS"; }
+        }
+
+        [Fact]
+        public void MasterSettingsSortSlavesAndResetShiftTime()
+        {
+            var devs = new EthercatDevParams { MasterDev = new EthercatMasterDevParam { SyncTime = 1000 }, SlaveDevs = new EthercatSlaveDevParams() };
+            foreach (var alias in new uint[] { 5, 1, 3 })
+                devs.SlaveDevs.Add(new EthercatSlaveDevParam { DevNum = devs.SlaveDevs.Count, AliasNum = alias, GeneralParams = new GeneralParams(), StartupParams = new StartupParams() });
+            MasterConifgView.MasterConfigure.SortDev(true, devs);
+            Assert.Equal(new uint[] { 1, 3, 5 }, devs.SlaveDevs.Select(s => s.AliasNum));
+            var cfg = new MasterConifgView.MasterConfigure();
+            cfg.Init(2000, false, true, new GeneralTimeOut());
+            cfg.UpdateSlaves(cfg, devs);
+            Assert.All(devs.SlaveDevs, s => Assert.Equal(1000, s.GeneralParams.ShiftTime));
+            Assert.Equal(new[] { 0, 1, 2 }, devs.SlaveDevs.Select(s => s.DevNum));
+            Assert.Equal(2000, devs.MasterDev.SyncTime);
+        }
+    }
+}

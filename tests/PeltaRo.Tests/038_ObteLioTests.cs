@@ -1,0 +1,267 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommuCfgTool;
+using ObteLio;
+using Xunit;
+
+namespace PeltaRo.Tests
+{
+    public class ObteLioTests
+    {
+        static readonly string PublicDir = Path.Combine(Path.GetTempPath(), "obtelio-public-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+        static string XNetDir { get { return Path.Combine(PublicDir, "Documents", "PELTARO", "XNET"); } }
+
+        /// <summary>
+        /// Starts the tool's main window once: Config.ini (%ProgramData%, /usr/share under Mono) names
+        /// the X-Net service stand-in, which the window starts and connects to.
+        /// </summary>
+        static FormMain Main()
+        {
+            XNetStandIn.Ensure();
+            Environment.SetEnvironmentVariable("PUBLIC", PublicDir);
+            Directory.CreateDirectory(XNetDir);
+            string ini = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "PELTARO", "XNET");
+            Directory.CreateDirectory(ini);
+            string exe = typeof(XNetService.XNetServer).Assembly.Location;
+            File.WriteAllText(Path.Combine(ini, "Config.ini"), "[common]\nserverPath=" + Path.GetDirectoryName(exe) + "\nserverName=" + Path.GetFileName(exe) + "\n");
+            return FormMain.Instance;
+        }
+
+        static void Found()
+        {
+            Main();
+            Assert.Equal(0, SendCMD_RecvReply.instance.FindDevice(1, 3, 1, 1, false, null));
+        }
+
+        /// <summary>Runs f while closing the message boxes its path shows.</summary>
+        static T Modal<T>(Func<T> f)
+        {
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().DeclaringType == typeof(MessageBox)).ToList())
+                        box.Close();
+                };
+                t.Start();
+                return f();
+            }
+        }
+
+        static void Call(object target, string method)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        static T Find<T>(Control c, string name) where T : Control
+        {
+            return (T)c.Controls.Find(name, true).Single();
+        }
+
+        static byte[] Block(byte type, byte com, int len)
+        {
+            var r = SendCMD_RecvReply.instance.ReadConfig(type, com);
+            Assert.Equal(0, r[0]);
+            return r.Skip(1).Take(len).ToArray();
+        }
+
+        [Fact]
+        public void MainWindowStartsTheServiceAndConnects()
+        {
+            var main = Main();
+            main.Show();
+            var menu = main.Controls.OfType<MenuStrip>().Single();
+            Assert.Contains(menu.Items.Cast<ToolStripItem>(), i => i.Text == "配置");
+            Found();
+            Assert.Equal(global_Object.E_EthDevType.EthPLC, global_Object.EthDevType);
+            Assert.Equal(1, global_Object.ComNo);
+            Assert.True(FormMain.RestartService());
+            Assert.Equal(0, SendCMD_RecvReply.instance.FindDevice(1, 3, 1, 1, false, null));
+        }
+
+        [Fact]
+        public void FindDeviceFormsFindThroughTheService()
+        {
+            Main();
+            global_Object.CfgChannel = global_Object.FindDeviceMethod.UseXNet;
+            using (var f = new Form_ChooseComport())
+            {
+                f.comboCom.SelectedIndex = 2;
+                f.comboType.SelectedIndex = 2;
+                Assert.Equal(0, f.Find());
+            }
+            Assert.Equal(global_Object.E_EthDevType.WBOX, global_Object.EthDevType);
+            Assert.Equal(3, global_Object.ComNo);
+            Assert.False(ModBusCfg.UseModBus);
+            using (var f = new Form_InputIP())
+            {
+                f.txtId.Text = "01 02 03 04 05 06 07 08 09 0A";
+                Assert.Equal(0, f.Find());
+            }
+            Assert.NotEqual(0, SendCMD_RecvReply.Net);
+        }
+
+        [Fact]
+        public void ConfigBlocksAreWrittenAndReadBack()
+        {
+            Found();
+            Assert.Equal(0, SendCMD_RecvReply.instance.WriteConfig(2, 0, new byte[] { 7, 8, 9 }, 3));
+            Assert.Equal(new byte[] { 7, 8, 9, 0 }, Block(2, 0, 4));
+            Assert.Equal(0, SendCMD_RecvReply.instance.WriteConfig(1, 4, new byte[] { 1 }, 1));
+            Assert.Equal(1, Block(1, 4, 1)[0]);
+            Assert.NotEqual(1, Block(1, 5, 1)[0]);
+        }
+
+        [Fact]
+        public void ComDialogEncodesModbusAndXNetSettings()
+        {
+            Found();
+            using (var f = new Form_COMCFG())
+            {
+                f.comboCom.SelectedIndex = 1;
+                f.rdoModbus.Checked = true;
+                f.numStation.Value = 3;
+                f.comboBaud.Text = "9600";
+                Assert.Equal(0, f.Write());
+                Assert.Equal(new byte[] { 2, 3, 0, 6, 0x13, 3, 3, 0xE8, 3 }, Block(1, 2, 9));
+
+                f.rdoModbus.Checked = false;
+                f.numStation.Value = 7;
+                f.comboBaud.Text = "115200";
+                Assert.Equal(0, f.Write());
+                Assert.Equal(new byte[] { 1, 0, 1, 0, 7, 2, 11, 0, 100, 16 }, Block(1, 2, 10));
+            }
+        }
+
+        [Fact]
+        public void EthernetScreenLoadsAndWritesTheDeviceBlocks()
+        {
+            Found();
+            var block = new byte[266];
+            block[1] = 0;                                     // DHCP
+            new byte[] { 1, 2, 3, 4, 5, 6 }.CopyTo(block, 39); // MAC
+            Assert.Equal(0, SendCMD_RecvReply.instance.WriteConfig(1, 8, block, block.Length));
+            using (var f = new ETH_Cfg_Form())
+            {
+                Modal(() => { f.Show(); return 0; });
+                Assert.True(Find<RadioButton>(f, "dhcpRadioButtom").Checked);
+                Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, Find<ObteLio.控件.MacTextBox.MacTextBox>(f, "macTextBox").OutPutByteMacAddress());
+
+                Find<ObteLio.控件.MacTextBox.MacTextBox>(f, "macTextBox").InPutByteMacAddress(new byte[] { 9, 8, 7, 6, 5, 4 });
+                Modal(() => { Call(f, "writeButton_Click"); return 0; });
+            }
+            var written = Block(1, 8, 45);
+            Assert.Equal((3, 5), (written[0], written[38]));
+            Assert.Equal(new byte[] { 9, 8, 7, 6, 5, 4 }, written.Skip(39).ToArray());
+        }
+
+        [Fact]
+        public void BoxRouteTableReadsAndWritesRouteSlots()
+        {
+            Found();
+            var block = new byte[266];
+            block[0] = 3;
+            new byte[] { 0x80, 0, 0, 9 }.CopyTo(block, 1);
+            new byte[] { 0x34, 0x12, 2, 1, 0 }.CopyTo(block, 103);
+            Assert.Equal(0, SendCMD_RecvReply.instance.WriteConfig(1, 6, block, block.Length));
+            using (var f = new Form_Box_Cfg())
+            {
+                f.Show();
+                Modal(() => { Call(f, "ReadButton_Click"); return 0; });
+                Assert.Equal("32768", Find<TextBox>(f, "XNetNettextBox").Text);
+                Assert.Equal(9, Find<NumericUpDown>(f, "XNetIDUpDown").Value);
+                var grid = Find<DataGridView>(f, "dataGridView");
+                Assert.Equal(("4660", "2", "1"), ((string)grid.Rows[0].Cells["Net"].Value, (string)grid.Rows[0].Cells["COM_No"].Value, (string)grid.Rows[0].Cells["Gateway"].Value));
+
+                SendCMD_RecvReply.instance.WriteConfig(1, 6, new byte[266], 266);
+                Modal(() => { Call(f, "WriteButton_Click"); return 0; });
+            }
+            var written = Block(1, 6, 108);
+            Assert.Equal(new byte[] { 3, 0x80, 0, 0, 9 }, written.Take(5).ToArray());
+            Assert.Equal(new byte[] { 0x34, 0x12, 2, 1, 0 }, written.Skip(103).ToArray());
+        }
+
+        [Fact]
+        public void CommunicationRequestsConfirmWritesAndCancelReloads()
+        {
+            Found();
+            var words = new ushort[408];
+            words[0] = 1; words[1] = 1; words[5] = 10;
+            new ushort[] { 100, 1, 2, 3, 4, 5, 6, 7 }.CopyTo(words, 8);
+            var bytes = new byte[916];
+            for (int i = 0; i < 408; i++) { bytes[2 * i] = (byte)words[i]; bytes[2 * i + 1] = (byte)(words[i] >> 8); }
+            Assert.Equal(0, SendCMD_RecvReply.instance.WriteConfig(3, 0, bytes, bytes.Length));
+            using (var f = new Form_Req())
+            {
+                f.Show();
+                Call(f, "Btn_Cancel_Click");
+                var tree = Find<TreeView>(f, "TreeV_Req");
+                Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>());
+                Assert.Equal("10", Find<TextBox>(f, "textBoxTime").Text);
+
+                SendCMD_RecvReply.instance.WriteConfig(3, 0, new byte[916], 916);
+                Call(f, "Btn_Confirm_Click");
+            }
+            Assert.Equal(bytes.Take(32).ToArray(), Block(3, 0, 32));
+        }
+
+        [Fact]
+        public void PcSerialPortsAreReadFromAndSavedToTheServiceFile()
+        {
+            Main();
+            var file = new byte[68096];
+            file[57] = 3; file[1] = 0; file[2] = 5; file[3] = 0; file[4] = 7; file[41] = 6;
+            File.WriteAllBytes("CommuConfig.ccf", file);
+            using (var f = new Form_PC())
+            {
+                f.Show();
+                var tree = Find<TreeView>(f, "TreeV_COMPara");
+                Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>());
+                var grid = Find<DataGridView>(f, "DG_COMPara");
+                Assert.Equal(("3", "5", "7", "2,3,"), (grid[0, 0].Value.ToString(), grid[1, 0].Value.ToString(), grid[2, 0].Value.ToString(), grid[4, 0].Value.ToString()));
+
+                File.WriteAllBytes("CommuConfig.ccf", new byte[68096]);
+                f.GetType().GetMethod("GatherReqInfo", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, null);
+                f.SetCommuConfig();
+            }
+            var saved = File.ReadAllBytes("CommuConfig.ccf");
+            Assert.Equal((3, 0, 5, 0, 7, 6), (saved[57], saved[1], saved[2], saved[3], saved[4], saved[41]));
+        }
+
+        [Fact]
+        public void PcRouteTableReadsTheServiceFile()
+        {
+            Main();
+            File.WriteAllText(Path.Combine(XNetDir, "COMCfg.xml"),
+                "<Config><Route><R><Net>5</Net><COM_No>2</COM_No><Gateway>1</Gateway></R><R><Net>0</Net><COM_No>0</COM_No><Gateway>0</Gateway></R></Route></Config>");
+            using (var f = new Form_PCRoute())
+            {
+                f.Show();
+                Call(f, "ReadButton_Click");
+                var grid = Find<DataGridView>(f, "dataGridView");
+                Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal(("5", "3", "1"), ((string)grid.Rows[0].Cells["Net"].Value, (string)grid.Rows[0].Cells["COM_No"].Value, (string)grid.Rows[0].Cells["Gateway"].Value));
+            }
+        }
+
+        [Fact]
+        public void SupportRulesAndDeviceCatalogueAreParsed()
+        {
+            var p = new XJConfigFileParse(";ALIASXDALL=XD2-60,XD3-32\r\nSUPPORT-----\r\nCAN:(INC_M:XDALL)(EXC_S:XD2)\r\n");
+            Assert.Equal(new[] { "XD2-60", "XD3-32" }, p.Sections["SUPPORT"]["CAN"]["INC_M"]);
+            Assert.Equal(new[] { "XD2" }, p.Sections["SUPPORT"]["CAN"]["EXC_S"]);
+            Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => new XJConfigFileParse("SUPPORT---\r\nCAN:(INC_M:X)\r\n"));
+
+            Main();
+            File.WriteAllText(Path.Combine(XNetDir, "DeviceInfo.xml"),
+                "<DeviceInfo><DeviceClass><T typeNum=\"3/4\"><S serialNum=\"1\"><M modelNum=\"2\">4</M></S></T></DeviceClass><DefaultComNum>6</DefaultComNum></DeviceInfo>");
+            Assert.Equal(4, new C_DeviceInfo(3, 1, 2).ComNum);
+            Assert.Equal(6, new C_DeviceInfo(3, 1, 9).ComNum);
+            File.Delete(Path.Combine(XNetDir, "DeviceInfo.xml"));
+            Assert.Equal(10, new C_DeviceInfo(3, 1, 2).ComNum);
+        }
+    }
+}
