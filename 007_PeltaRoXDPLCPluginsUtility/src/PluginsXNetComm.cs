@@ -3,7 +3,7 @@ using XNetSocketClient;
 
 namespace PeltaRo.XDPLC.Plugins.Utility
 {
-    public class PluginsXNetComm : IComm
+    public partial class PluginsXNetComm : IComm
     {
         XNet m_xnet;
         XNetComm m_xnetcomm;

@@ -1,11 +1,6 @@
 using System.Windows.Forms;
-using CCompiler.Helper;
-using CCompiler.CSource;
-using CCompiler.VisualStudio;
-using FuncBlockModule.Common.DefineDelegate;
+using static FuncBlockModule.Common.DefineDelegate;
 using FuncBlockModule.UI.FormsManager;
-using Support.IO;
-using Support.Translation;
 
 /// <summary>
 /// Every helper here ignores its argument and returns the type's default, so each path or name

@@ -189,6 +189,7 @@ namespace BrightIdeasSoftware
     {
         public ObjectListView ListView { get; internal set; }
         public OLVListItem Item { get; internal set; }
+        public OLVListItem ListViewItem => Item;
         public object Model => Item?.RowObject;
         public int RowIndex { get; internal set; }
         public int DisplayIndex { get; internal set; }

@@ -45,8 +45,6 @@ namespace ScintillaNET
         /// <summary>Caret position (the end of the selection).</summary>
         public int CurrentPosition { get { return SelectionStart + SelectionLength; } }
 
-        public int TextLength { get { return Text.Length; } }
-
         public int ScrollWidth { get; set; }
 
         public IndentationGuides IndentationGuides { get; set; }
@@ -103,39 +101,16 @@ namespace ScintillaNET
             return line == starts.Count ? Text.Length : -1;
         }
 
-        /// <summary>End of the line's text, before its end-of-line characters.</summary>
-        public int GetLineEndPosition(int line)
+        /// <summary>Length of the selection in characters of Text (Mono's TextBox counts line breaks otherwise).</summary>
+        public override int SelectionLength
         {
-            string text = Text;
-            List<int> starts = LineStarts;
-            int end = line + 1 < starts.Count ? starts[line + 1] : text.Length;
-            while (end > starts[line] && (text[end - 1] == '\n' || text[end - 1] == '\r')) end--;
-            return end;
-        }
-
-        public void SetSelection(int caret, int anchor)
-        {
-            int start = Math.Min(caret, anchor);
-            Select(start, Math.Abs(caret - anchor));
+            get { return SelectedText.Length; }
+            set { base.SelectionLength = value; }
         }
 
         public void ReplaceSelection(string text)
         {
             SelectedText = text ?? "";
-        }
-
-        public void InsertText(int position, string text)
-        {
-            int caret = SelectionStart;
-            Select(position, 0);
-            SelectedText = text ?? "";
-            Select(caret <= position ? caret : caret + (text ?? "").Length, 0);
-        }
-
-        public void DeleteRange(int position, int length)
-        {
-            Select(position, length);
-            SelectedText = "";
         }
 
         public void GotoPosition(int position)

@@ -12,6 +12,10 @@ int SHGetSpecialFolderPath(void *hwnd, char *path, int csidl, int create)
     char buf[4096];
     if (path == NULL) return 0;
     switch (csidl) {
+    case 0x05: /* CSIDL_PERSONAL: the user's documents (the home folder, as Mono's SpecialFolder.Personal) */
+        base = getenv("HOME");
+        snprintf(buf, sizeof buf, "%s", base ? base : "/");
+        break;
     case 0x2e: /* CSIDL_COMMON_DOCUMENTS */
         base = getenv("PUBLIC");
         snprintf(buf, sizeof buf, "%s/Documents", base ? base : "/usr/share/Public");

@@ -102,6 +102,11 @@ namespace PeltaRo.Tests
         [Fact]
         public void ModelInfos_ReadTheDataSourceHandedToThem()
         {
+            // The program hands its data source over when it first uses the native bridge.
+            object context = TransInterop.NativeTransBridge.Context;
+            Assert.Same(context, typeof(ModelInfos).GetField("getFunc", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+            Assert.Null(ModelInfos.GetInsts());
+
             var source = new FakeSource();
             ModelInfos.SetGetDataFunc(source);
             Assert.Same(source.Insts, ModelInfos.GetInsts());

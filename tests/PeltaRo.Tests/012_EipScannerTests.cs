@@ -112,6 +112,15 @@ namespace PeltaRo.Tests
                 Assert.Equal(new object[] { vendors[0], vendors[0].DeviceName[0], vendors[0].DeviceName[1], vendors[1] }, Enumerable.Range(0, tree.GetItemCount()).Select(tree.GetModelObject).ToArray());
                 Assert.Equal("IO-1", tree.Items[1].Text);
                 Assert.Equal("IO-1 device", tree.Items[1].SubItems[1].Text);
+
+                // Double-clicking a device opens its dialog (modal; a timer closes it).
+                tree.SelectedObject = vendors[0].DeviceName[0];
+                DeviceGmk shown = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, a) => { shown = Application.OpenForms.OfType<DeviceGmk>().FirstOrDefault(); if (shown != null) { timer.Stop(); shown.Close(); } };
+                timer.Start();
+                typeof(EipDeviceLib).GetMethod("OnTreeDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { tree, null });
+                Assert.Equal("IO-1", shown.Text);
             }
             finally { form.Close(); Directory.Delete(dir, true); }
         }

@@ -141,6 +141,10 @@ namespace PeltaRo.Tests
             Assert.Equal(0x42, sent[7]);
 
             Assert.IsType<XNetworkConfig_Modbus>(XNetworkConfig.CreateForType(SupportNetType.Modbus, "COM3"));
+
+            var loaded = new XNetworkConfig_Free { ComNum = "COM2" };
+            loaded.LoadFromReader(rw);
+            Assert.Equal(("A", "B", (byte)10), (loaded.StartChar, loaded.StopChar, loaded.FrameTimeout));
         }
 
         [Fact]

@@ -17,6 +17,38 @@ namespace PeltaRo.Tests
     public class PeltaRoTests
     {
         [Fact]
+        public void MainShowsTheMainWindowAfterTheProgressWindowAndReturnsWhenItCloses()
+        {
+            Form seen = null;
+            bool progressOpenWithMain = true;
+            var watcher = new System.Threading.Thread(() =>
+            {
+                for (int i = 0; i < 600 && seen == null; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    var main = Application.OpenForms.OfType<Editor.MainForm>().FirstOrDefault();
+                    if (main != null && main.IsHandleCreated && main.Visible)
+                    {
+                        main.Invoke(new MethodInvoker(() =>
+                        {
+                            progressOpenWithMain = Application.OpenForms.OfType<global::App.Progress2.ProgressForm>().Any(f => f.Visible);
+                            seen = main;
+                            main.Close();
+                        }));
+                    }
+                }
+            });
+            var ui = new System.Threading.Thread(() => global::App.Launcher.Program.Main(new string[0]));
+            ui.SetApartmentState(System.Threading.ApartmentState.STA);
+            watcher.Start();
+            ui.Start();
+            Assert.True(ui.Join(60000), "Main did not return after the main window closed");
+            Assert.NotNull(seen);
+            Assert.False(progressOpenWithMain);
+            Assert.True(seen.IsDisposed);
+        }
+
+        [Fact]
         public void OperatorDescriptorParseSplitsInstructionAndParameters()
         {
             var d = OperatorDescriptor.Parse("LD X0");
@@ -24,6 +56,69 @@ namespace PeltaRo.Tests
             Assert.Equal("LD X0", d.Operator);
             Assert.Equal(new[] { "X0" }, d.Params);
             Assert.Equal("LD X0", d.ToString());
+        }
+
+        [Fact]
+        public void ProgressWindowClampsAndSteps()
+        {
+            var form = global::App.Progress2.ProgressForm.GetInstance();
+            var bar = form.Controls.OfType<ProgressBar>().Single();
+            form.SetStatus("stage", 150);
+            Assert.Equal(100, bar.Value);
+            form.SetProgress(-5);
+            Assert.Equal(0, bar.Value);
+            form.AdvanceBy(10);
+            Assert.Equal(10, bar.Value);
+            form.SetMaximum(5);
+            Assert.Equal(5, bar.Value);
+            form.Reset();
+            Assert.Equal(0, bar.Value);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void RegistryCommentEditorFillsTheBoxesAndWritesThemBackOnClose()
+        {
+            var comment = new PeltaRo.App.XCPLC.LadNodeComment { Index = 3, Comment = "start" };
+            var node = new PeltaRo.App.XCPLC.LadNode { RegComment = new List<PeltaRo.App.XCPLC.LadNodeComment> { comment }, IsEnable = true };
+            var editor = new RegistryComments.RegistryCommentEditor(new MachineControl.Workspace.ProjectWorkspace(), node);
+            var panel = editor.Controls[0].Controls[0];
+            var boxes = panel.Controls.OfType<TextBox>().ToList();
+            Assert.Equal("start", boxes[0].Text);
+            Assert.True(boxes[0].Enabled);
+            Assert.False(boxes[1].Enabled);
+            Assert.Equal("3", panel.Controls.OfType<Label>().First().Text);
+            editor.Show();
+            boxes[0].Text = "stop";
+            editor.Close();
+            Assert.Equal("stop", comment.Comment);
+            Assert.Equal(DialogResult.OK, editor.DialogResult);
+        }
+
+        [Fact]
+        public void XnetParamsEditorsOpenTheirChannels()
+        {
+            var fixIp = new PeltaRo.App.CommConfig.XnetFixIPParams { Ip = "10.0.0.7" };
+            var control = new PeltaRo.App.CommConfig.XnetFixIPControl();
+            control.InitForm(fixIp);
+            control.Controls.Find("ipControl", true).OfType<AddressInputs.AddressInputControl>().Single().IP = "127.0.0.1";
+            Assert.Same(fixIp, control.GetCommParams());
+            Assert.Equal("127.0.0.1", fixIp.Ip);
+            Assert.Null(fixIp.OpenConnection(true, out bool connected, out string error));
+            Assert.False(connected);
+            Assert.Null(error);
+            Assert.Equal("127.0.0.1", ((CommChannels.XnetRemoteCommMode)fixIp.CommMode).Ip);
+
+            var byId = new PeltaRo.App.CommConfig.XnetDevIDParams { ComNum = 2, DevId = "7" };
+            byId.OpenConnection(true, out connected, out error);
+            var idMode = (CommChannels.XnetDevIDCommMode)byId.CommMode;
+            Assert.Equal(2, idMode.ComNum);
+            Assert.Equal("7", idMode.DevId);
+
+            var typeControl = new PeltaRo.App.CommConfig.XnetDevTypeControl();
+            typeControl.LoadDeviceTypes(new List<Pairs.NameValuePair> { new Pairs.NameValuePair("XD5", "1"), new Pairs.NameValuePair("XL3", "2") });
+            var combo = typeControl.Controls.Find("cmbDevType", true).OfType<ComboBox>().Single();
+            Assert.Equal(new[] { "XD5", "XL3" }, combo.Items.Cast<object>().Select(o => o.ToString()).ToArray());
         }
 
         [Fact]

@@ -7,6 +7,10 @@ using System.Windows.Forms;
 using EthercatParamsConfig;
 using EthercatParamsConfig.EthDataRW;
 using EthercatParamsConfig.MasterConfig;
+using EthercatParamsConfig.EthercatConfig;
+using EthercatParamsConfig.COEOnline;
+using EthercatParamsConfig.Oscilloscope;
+using EthercatMasterStandIn;
 using Xunit;
 
 namespace PeltaRo.Tests
@@ -327,6 +331,148 @@ namespace PeltaRo.Tests
             Assert.All(devs.SlaveDevs, s => Assert.Equal(1000, s.GeneralParams.ShiftTime));
             Assert.Equal(new[] { 0, 1, 2 }, devs.SlaveDevs.Select(s => s.DevNum));
             Assert.Equal(2000, devs.MasterDev.SyncTime);
+        }
+        // ---- screens (shown under Xvfb, hooks backed by the EtherCAT master stand-in) ----
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        static object Invoke(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+        static EthercatMaster Master()
+        {
+            var m = new EthercatMaster();
+            var s = new Slave { VendorId = 0x9A, ProductCode = 0x1234, RevisionNo = 1 };
+            s.Esc[0x12] = 7;
+            s.Objects[Tuple.Create(0x6040, 0)] = new byte[] { 15, 0 };
+            m.Slaves.Add(s);
+            EthercatComm.Scan = r => new ResponseResult("", m.Handle(r));
+            EthercatComm.ESCRegComm = r => new ResponseResult("", m.Handle(r));
+            EthercatComm.COEComm = r => new ResponseResult("", m.Handle(r));
+            return m;
+        }
+
+        [Fact]
+        public void ConfigPanelScansBusReadsAliasAndPushesIOMapComments()
+        {
+            var master = Master();
+            var devs = OneSlave();
+            devs.MasterDev.IsAutoAddRegCommnet = true;
+            List<IOMappingAddrComment> got = null;
+            EthercatComm.SetIOMappingAddrComment = c => got = c;
+            using (var form = new Form())
+            {
+                var view = new EthercatConfigDevs_view { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Init(devs);
+                view.RefreshIOMap(devs);
+                var c = got.Single();
+                Assert.Equal((ushort)128, c.RegType);
+                Assert.Equal(100u, c.Offset);
+                Assert.Equal("Station ID:0,#x6040:0", c.Comment);
+
+                var tree = Field<EthercatDevTree_view>(view, "ethercatDevTree_view1");
+                EthercatDevParams scanned = null;
+                tree.ScanEvent += d => scanned = d;
+                Invoke(tree, "toolBtnScan_Click", null, EventArgs.Empty);
+                Assert.Equal("TestDrive", scanned.SlaveDevs.Single().Name);
+                Assert.Equal(7u, devs.SlaveDevs[0].AliasNum);
+                view.FormClosed();
+            }
+        }
+
+        [Fact]
+        public void SlaveSettingsPanelEditsReachTheModel()
+        {
+            var devs = OneSlave();
+            var second = EthercatSlaveDevParam.GenerateSlaveDevParam(1, 0x9A, 0x1234, 1, 1000);
+            devs.SlaveDevs.Add(second);
+            using (var form = new Form())
+            {
+                var view = new EthercatConfig_view { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.RefreshUI(second, devs);
+                // IO mapping: the assigned Rx entry gets the first free HD address
+                Assert.Equal("HD0", second.IOMapParams.Single().Addr);
+                Field<NumericUpDown>(view, "ShiftTime").Value = 250;
+                Assert.Equal(250, second.GeneralParams.ShiftTime);
+                var pdos = Field<CheckedListBox>(view, "Pdos");
+                pdos.SetItemChecked(1, true);   // the Tx PDO goes to SM3
+                Assert.Equal(3, second.AllPdoParams.TxPdos[0].SmVal);
+                view.RefreshUI(second, devs);
+                Assert.Equal(new[] { "HD0", "HD1" }, second.IOMapParams.Select(p => p.Addr));
+                view.StopThread();
+            }
+        }
+
+        [Fact]
+        public void CoeOnlineFormReadsObjectValuesFromTheMaster()
+        {
+            Master();
+            var slave = OneSlave().SlaveDevs[0];
+            using (var form = new COEOnlineForm())
+            {
+                form.Show();
+                form.RefreshUI(slave, 100, DictionaryInfoTree.PdoMapFilter.All);
+                var roots = Field<List<DictionaryInfoTree.ObjectNode>>(form, "m_roots");
+                var node = roots.First(r => r.IsMatchIndex(0x6040));
+                var item = new CoeOnlineItem();
+                item.InitCoE(node.ToEntryInfo_Val().Entry, 0);
+                var back = (CoeOnlineItems)Invoke(form, "MoniotrCOEItems", new CoeOnlineItems { item });
+                Assert.Equal("15", back.Single().Value);
+                form.StopTimer();
+            }
+        }
+
+        [Fact]
+        public void StartupEntryPickerFillsTheEntryAndValue()
+        {
+            var val = new EntryInfo_Val(new EntryInfo(), "");
+            using (var f = new EthercatParamsConfig.PdoDict.SelectPdoDictForm(new FastDictionaryInfo(Dict()), DictionaryInfoTree.PdoMapFilter.All, val, true, false))
+            {
+                f.Show();
+                var tree = Field<TreeView>(f, "Tree");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("#x6040"));
+                Field<TextBox>(f, "ValueBox").Text = "8";
+                Assert.True((bool)Invoke(f, "Apply"));
+            }
+            Assert.Equal("#x6040", val.Entry.Index);
+            Assert.Equal("8", val.Value);
+            var startups = new StartupParams { new StartupParam { Entry = val.Entry, Value = val.Value } };
+            using (var form = new EthercatParamsConfig.UIStartupParams.StartupParamsForm())
+            {
+                form.Show();
+                form.RefreshUI(new FastDictionaryInfo(Dict()), startups);
+                Assert.Equal(1, Field<BrightIdeasSoftware.ObjectListView>(form, "olv").GetItemCount());
+            }
+            Assert.Equal("#x6040:00", startups[0].IndexInfo);
+        }
+
+        [Fact]
+        public void MasterDialogKeepsSettingsOnClose()
+        {
+            var cfg = new MasterConifgView.MasterConfigure();
+            cfg.Init(1000, true, false, new GeneralTimeOut());
+            using (var dlg = new MasterConifgView(cfg, new List<string> { "TestDrive" }, new List<int> { 0 }))
+            {
+                dlg.Show();
+                Application.DoEvents();
+                Field<NumericUpDown>(dlg, "numSyncUnitCycle").Value = 2000;
+                Invoke(dlg, "MasterConifgView_FormClosing", dlg, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            }
+            Assert.Equal(2000, cfg.SyncTime);
+        }
+
+        [Fact]
+        public void OscilloscopeFormOpensAndHooksInterrupt()
+        {
+            EthercatComm.InterruptOscilloscope = null;
+            using (var form = new OscillationForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.NotNull(EthercatComm.InterruptOscilloscope);
+            }
         }
     }
 }

@@ -157,17 +157,16 @@ namespace PeltaRo.Tests
                 var box = new TextBoxContainsButton();
                 form.Controls.Add(box);
                 form.Show();
+                Application.DoEvents();
                 box.Init(m, ConfigDataTypeForm.VarScopeEnum.Global, null, "Type");
-                box.textBox1.Focus();
-                box.textBox1.Text = "M";
-                box.textBox1.SelectionStart = 1;
-                box.textBox1.Text = "M";
-                Assert.Equal("M", form.DataTypeName);
                 var menu = (PouNotice.AutocompleteMenu)typeof(TextBoxContainsButton)
                     .GetField("autocompleteMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
+                box.textBox1.AppendText("M");
+                Assert.Equal("M", form.DataTypeName);
                 box.textBox1.AppendText("y");
-                Assert.Equal(new[] { "MyT" }, menu.VisibleItems.Select(i => i.Text));
                 Assert.Equal("My", form.DataTypeName);
+                Assert.Equal(new[] { "MyT" }, menu.VisibleItems.Select(i => i.Text));
+                box.textBox1.SelectionStart = box.textBox1.Text.Length;
                 menu.Complete(menu.VisibleItems[0]);
                 Assert.Equal("MyT", box.BoxText);
                 Assert.Equal("MyT", form.DataTypeName);

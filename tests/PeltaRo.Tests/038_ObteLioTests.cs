@@ -36,7 +36,9 @@ namespace PeltaRo.Tests
             Assert.Equal(0, SendCMD_RecvReply.instance.FindDevice(1, 3, 1, 1, false, null));
         }
 
-        /// <summary>Runs f while closing the message boxes its path shows.</summary>
+        static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+
+        /// <summary>Runs f while closing the message boxes its path shows (their texts go to Shown).</summary>
         static T Modal<T>(Func<T> f)
         {
             using (var t = new Timer { Interval = 50 })
@@ -44,7 +46,10 @@ namespace PeltaRo.Tests
                 t.Tick += (s, e) =>
                 {
                     foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().DeclaringType == typeof(MessageBox)).ToList())
+                    {
+                        Shown.Add(box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) as string);
                         box.Close();
+                    }
                 };
                 t.Start();
                 return f();
@@ -78,7 +83,14 @@ namespace PeltaRo.Tests
             Found();
             Assert.Equal(global_Object.E_EthDevType.EthPLC, global_Object.EthDevType);
             Assert.Equal(1, global_Object.ComNo);
-            Assert.True(FormMain.RestartService());
+            // Under Mono a process listed by GetProcesses can exit before its name is read.
+            bool restarted = false;
+            for (int i = 0; i < 5 && !restarted; i++)
+            {
+                try { restarted = FormMain.RestartService(); }
+                catch (InvalidOperationException) { System.Threading.Thread.Sleep(200); }
+            }
+            Assert.True(restarted);
             Assert.Equal(0, SendCMD_RecvReply.instance.FindDevice(1, 3, 1, 1, false, null));
         }
 
@@ -102,11 +114,20 @@ namespace PeltaRo.Tests
                 Assert.Equal(0, f.Find());
             }
             Assert.NotEqual(0, SendCMD_RecvReply.Net);
+            SendCMD_RecvReply.instance.DelCOMPort();
+            Assert.Equal(250, global_Object.ComNo);
         }
 
         [Fact]
         public void ConfigBlocksAreWrittenAndReadBack()
         {
+            Main();
+            SendCMD_RecvReply.Net = 0;
+            Shown.Clear();
+            Assert.Equal(1, Modal(() => SendCMD_RecvReply.instance.ReadConfig(2, 0))[0]);
+            Assert.Equal(1, Modal(() => SendCMD_RecvReply.instance.WriteConfig(2, 0, new byte[] { 7 }, 1)));
+            Assert.Equal(new[] { "Please find device first! \n", "Please find device first! \n" }, Shown);
+
             Found();
             Assert.Equal(0, SendCMD_RecvReply.instance.WriteConfig(2, 0, new byte[] { 7, 8, 9 }, 3));
             Assert.Equal(new byte[] { 7, 8, 9, 0 }, Block(2, 0, 4));
@@ -215,6 +236,15 @@ namespace PeltaRo.Tests
             var file = new byte[68096];
             file[57] = 3; file[1] = 0; file[2] = 5; file[3] = 0; file[4] = 7; file[41] = 6;
             File.WriteAllBytes("CommuConfig.ccf", file);
+            EditPcSerialPorts();
+            var saved = File.ReadAllBytes("CommuConfig.ccf");
+            Assert.Equal((3, 0, 5, 0, 7, 6), (saved[57], saved[1], saved[2], saved[3], saved[4], saved[41]));
+        }
+
+        // Form_PC reads the file when its type initializes, so it is first named here, after the file is written.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void EditPcSerialPorts()
+        {
             using (var f = new Form_PC())
             {
                 f.Show();
@@ -223,12 +253,11 @@ namespace PeltaRo.Tests
                 var grid = Find<DataGridView>(f, "DG_COMPara");
                 Assert.Equal(("3", "5", "7", "2,3,"), (grid[0, 0].Value.ToString(), grid[1, 0].Value.ToString(), grid[2, 0].Value.ToString(), grid[4, 0].Value.ToString()));
 
+                // Save_Btn_Click does these two, then restarts the Windows service (ServiceController: not under Mono).
                 File.WriteAllBytes("CommuConfig.ccf", new byte[68096]);
                 f.GetType().GetMethod("GatherReqInfo", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, null);
                 f.SetCommuConfig();
             }
-            var saved = File.ReadAllBytes("CommuConfig.ccf");
-            Assert.Equal((3, 0, 5, 0, 7, 6), (saved[57], saved[1], saved[2], saved[3], saved[4], saved[41]));
         }
 
         [Fact]
@@ -245,6 +274,62 @@ namespace PeltaRo.Tests
                 Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal(("5", "3", "1"), ((string)grid.Rows[0].Cells["Net"].Value, (string)grid.Rows[0].Cells["COM_No"].Value, (string)grid.Rows[0].Cells["Gateway"].Value));
             }
+        }
+
+        /// <summary>A COMCfg.xml holding every node the PC and ABox screens read.</summary>
+        static string ComCfgXml(string essid)
+        {
+            return "<Config><ABoxInfo><WorkMode>LLWAP</WorkMode>" +
+                "<InterfaceInfo><LAN><IfDHCP>FALSE</IfDHCP><IP>192.168.1.2</IP><Mask>255.255.255.0</Mask></LAN>" +
+                "<WAN><IfDHCP>Static</IfDHCP><IP>10.0.0.2</IP><Mask>255.0.0.0</Mask><Gate>10.0.0.1</Gate></WAN></InterfaceInfo>" +
+                "<Wireless><Enable>TRUE</Enable><Mode>AP</Mode><APInfo><ESSID>" + essid + "</ESSID><Password>pw</Password></APInfo>" +
+                "<STAInfo><Channel>1</Channel><Encryption>WPA</Encryption><ESSID>sta</ESSID><Password>spw</Password></STAInfo></Wireless>" +
+                "<FRP><Enable>FALSE</Enable><ServerIP>1.2.3.4</ServerIP><ServerName>frp</ServerName><Token>t</Token><DevicePassword>d</DevicePassword></FRP>" +
+                "<VirtualSerial><Enable>FALSE</Enable><SerialNo>1</SerialNo><BaudRate>9600</BaudRate><DataBit>8</DataBit><CheckBit>None</CheckBit><StopBit>1</StopBit></VirtualSerial>" +
+                "<VPN><Enable>FALSE</Enable><StartIp>10.1.0.1</StartIp><EndIp>10.1.0.9</EndIp><VPNMask>255.255.255.0</VPNMask><VPNGate>10.1.0.254</VPNGate></VPN></ABoxInfo>" +
+                "<RemoteCfg><COM_No>137</COM_No><DispatchServerIP>167772161</DispatchServerIP><DispatchServerName>0</DispatchServerName>" +
+                "<SecurityLevel>1</SecurityLevel><Password>pw1</Password><RecverUserName>0</RecverUserName><RecverUserCmd>0</RecverUserCmd>" +
+                "<AvailableUserName><U>alice</U><U>0</U></AvailableUserName></RemoteCfg></Config>";
+        }
+
+        [Fact]
+        public void PcRemoteSettingsAreReadFromTheServiceFile()
+        {
+            Main();
+            File.WriteAllText(Path.Combine(XNetDir, "COMCfg.xml"), ComCfgXml("ap"));
+            using (var f = new Form_PC_Eth_Cfg())
+            {
+                f.Show();
+                Modal(() => { Call(f, "readButton_Click"); return 0; });
+                Assert.Equal(new[] { "alice" }, Find<DataGridView>(f, "UserNameListDataGridView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value));
+                Assert.Equal(10, Find<NumericUpDown>(f, "InternetComUpDown").Value);
+                Assert.Equal("10.0.0.1", Find<ObteLio.控件.IPTextBox.IPTextBox>(f, "dispatchIpTextBox").OutPutStrIPorMask());
+                Assert.Equal("", Find<TextBox>(f, "dphDNStextBox").Text);
+                Assert.Equal("pw1", Find<TextBox>(f, "PasswordTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void ABoxScreenReadsAndWritesItsXmlBlock()
+        {
+            Found();
+            File.WriteAllText(Path.Combine(XNetDir, "COMCfg.xml"), ComCfgXml("file"));
+            var xml = System.Text.Encoding.UTF8.GetBytes(ComCfgXml("device"));
+            Assert.Equal(0, SendCMD_RecvReply.instance.WriteConfig(6, 0, xml, xml.Length));
+            using (var f = new Form_ABoxEthCfg())
+            {
+                f.Show();
+                Modal(() => { Call(f, "ReadBtn_Click"); return 0; });
+                var essid = Find<TextBox>(f, "APESSIDTextBox");
+                Assert.Equal("device", essid.Text);
+                Assert.Equal("192.168.1.2", Find<ObteLio.控件.IPTextBox.IPTextBox>(f, "LAN_IpTextBox").OutPutStrIPorMask());
+                essid.Text = "edited";
+                Shown.Clear();
+                Modal(() => { Call(f, "WriteBtn_Click"); return 0; });
+                Assert.Equal(new[] { "Write success!" }, Shown);
+            }
+            var back = System.Text.Encoding.UTF8.GetString(SendCMD_RecvReply.instance.ReadConfig(6, 0).Skip(1).TakeWhile(b => b != 0).ToArray());
+            Assert.Contains("<APInfo><ESSID>edited</ESSID>", back);
         }
 
         [Fact]

@@ -9,9 +9,7 @@ namespace Support.Common
 	{
 		Decimal,	//10進数
 		Bin,		//2進数
-		/// <summary>
-		/// Value 2 is skipped, so NoSign is 4, Char 5, Float 6.
-		/// </summary>
+		Octal = 2,	//8進数 (the form's "Express octal" button)
 		Hex = 3,	//16進数
 		NoSign,		//符号なし
 		Char,		//char

@@ -7,6 +7,8 @@ using AxisConfig.Comm;
 
 namespace AxisForms
 {
+    using Config = AxisConfig.Config;
+
     internal class CommLogForm : Form
     {
         public List<string> LogMessages;

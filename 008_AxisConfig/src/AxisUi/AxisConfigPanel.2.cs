@@ -62,7 +62,7 @@ namespace AxisUi
         {
         }
 
-        private bool matchesShowStyle(string text, BaseDataType.ShowStyleEnum style)
+        private bool matchesShowStyle(string text, AxisConfig.BaseDataType.ShowStyleEnum style)
         {
             return true;
         }

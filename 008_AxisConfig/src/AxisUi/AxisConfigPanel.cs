@@ -9,6 +9,8 @@ using AxisNodes;
 
 namespace AxisUi
 {
+    using Config = AxisConfig.Config;
+
     partial class AxisConfigPanel : UserControl
     {
         public AxisConfig.Func<ConfigFunc, string, int> ValueGetter;

@@ -85,7 +85,7 @@ namespace GridEditor
         {
             get
             {
-                return null;
+                return grid;
             }
         }
 
@@ -96,9 +96,12 @@ namespace GridEditor
         {
             get
             {
-                return null;
+                return itemCombo;
             }
         }
+
+        /// <summary>The rows of the edited grid.</summary>
+        public DataGridViewRowCollection Rows => grid.Rows;
         #endregion
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace ListItems
             // Number of the item, taken from the tag set by the constructors.
             get
             {
-                return 0;
+                return (int)tag;
             }
         }
 
@@ -41,7 +41,7 @@ namespace ListItems
         {
             get
             {
-                return null;
+                return text;
             }
         }
         #endregion
@@ -72,7 +72,7 @@ namespace ListItems
         /// </summary>
         public override string ToString()
         {
-            return null;
+            return text;
         }
     }
 }

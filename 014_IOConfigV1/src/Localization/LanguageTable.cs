@@ -43,6 +43,7 @@ namespace Localization
         /// <param name="value"></param>
         private static void AddText(LanguageKey key, string value)
         {
+            textTable[key] = value;
         }
 
         /// <summary>
@@ -53,7 +54,7 @@ namespace Localization
         internal static string GetText(LanguageKey key)
         {
             // Looks up the translated text that was stored for the key.
-            return null;
+            return textTable.TryGetValue(key, out string text) ? text : null;
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Logging
         /// <summary>
         /// A named logger, so configuration can route these messages apart from other loggers.
         /// </summary>
-        private static log4net.ILog log = LogManager.GetLogger("DiagnosticLog");
+        private static log4net.ILog log = log4net.LogManager.GetLogger("DiagnosticLog");
 
         public static void LogText(string msg)
         {

@@ -2,10 +2,9 @@ using GlobalVariableTable.Manager.Compatible;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Support.SyntaxNS;
 using WeifenLuo.WinFormsUI.Docking;
-using Support.TipNS;
 using GlobalVariableTable;
+using GVT = GlobalVariableTable.GVT;
 using System.Runtime.CompilerServices;
 
 namespace GlobalVarTableEditor

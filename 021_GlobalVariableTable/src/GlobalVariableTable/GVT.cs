@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using Support;
-using Support.RubyLike;
 using Support.POUInfoNS;
 using WeifenLuo.WinFormsUI.Docking;
 using GlobalVariableTable.UI;
@@ -18,7 +17,7 @@ namespace GlobalVariableTable
     /// 最原始的GVT表实现
     /// </summary>
     [Serializable]
-    public class GVT
+    public partial class GVT
     {
         /// <summary>
         /// 全局变量表名

@@ -15,7 +15,7 @@ namespace GlobalVariableTable
     /// deserialization, so PendingGlobalVars and GetSystemRegCount must be set again afterwards.
     /// </summary>
     [Serializable]
-    public class GlobalVarTableManager : List<GVT>
+    public partial class GlobalVarTableManager : List<GVT>
     {
         #region 属性
 
@@ -324,8 +324,15 @@ namespace GlobalVariableTable
 
         private POUInfoNS.MonitorVarInfoStruct GetGvtMonitorInfo(POUInfoNS.DataInfo dataInfo, string addr, bool ok, bool checkType, bool checkArea, bool isCCode = false)  // 获取GVT中变量的信息，用来监控
         {
-
-            return null;
+            var monitor = new POUInfoNS.MonitorVarInfoStruct();
+            monitor.Reset();
+            monitor.Name = dataInfo.Name;
+            monitor.Address = addr;
+            POUInfoNS.IECBaseTypeEnum baseType;
+            string typeName = dataInfo.VarMap.Count > 0 ? dataInfo.VarMap[0].TypeName : null;
+            if (typeName != null && Enum.TryParse(typeName, true, out baseType))
+                monitor.DataType = baseType;
+            return monitor;
         }
 
         private void FillMonitorTypeInfo(POUInfoNS.DataTypeCacheStruct typeCache, bool ok, ref POUInfoNS.MonitorVarInfoStruct monitorInfo)
@@ -339,7 +346,9 @@ namespace GlobalVariableTable
 
         private POUInfoNS.RegInfoStruct GetRegInfo(POUInfoNS.DataMapInfo dataMap)
         {
-            return null;
+            if (dataMap == null)
+                return new POUInfoNS.RegInfoStruct { AddrString = "" };
+            return new POUInfoNS.RegInfoStruct { RegType = dataMap.RegType, Offset = dataMap.Offset, BitIndex = dataMap.BitIndex, AddrString = dataMap.ToString() };
         }
         #endregion
 
@@ -388,7 +397,17 @@ namespace GlobalVariableTable
 
         private POUInfoNS.VarInfoStruct GetGvtVarInfo(POUInfoNS.DataInfo dataInfo, string name, POUInfoNS.POUType pouType, POUInfoNS.POULanguage language)   // 根据GVT中的变量获取变量info
         {
-            return null;
+            var info = new POUInfoNS.VarInfoStruct();
+            info.Reset();
+            info.Name = name;
+            if (dataInfo.VarMap.Count > 0)
+            {
+                info.TypeName = dataInfo.VarMap[0].TypeName;
+                info.Comment = dataInfo.VarMap[0].Comment;
+            }
+            if (dataInfo.DataMap != null)
+                info.Address = dataInfo.DataMap.ToString();
+            return info;
         }
 
         private void FillVarTypeInfo(POUInfoNS.DataTypeCacheStruct typeCache, ref POUInfoNS.VarInfoStruct varInfo, POUInfoNS.POUType pouType, POUInfoNS.POULanguage language)
@@ -429,6 +448,9 @@ namespace GlobalVariableTable
         private bool GetVarCommentCore(string name, POUInfoNS.VarInfoStruct varInfo, out string comment)
         {
             comment = "";
+            if (varInfo == null)
+                return false;
+            comment = varInfo.Comment ?? "";
             return true;
         }
         #endregion
@@ -461,13 +483,40 @@ namespace GlobalVariableTable
         private bool FindGlobalVarInfo(string name, out POUInfoNS.DataInfo info, bool getForbid = false)  // 获取变量定义信息的基础函数
         {
             info = null;
+            if (string.IsNullOrEmpty(name))
+                return false;
+            // The variable is the part before a member access or an index: "a.b" and "a[1]" both look up "a".
+            int end = name.IndexOfAny(new[] { '.', '[' });
+            string varName = end < 0 ? name : name.Substring(0, end);
+            POUInfoNS.VarDataInfo varData;
+            if (!FindGlobalVar(varName, out varData))
+                return false;
+            info = new POUInfoNS.DataInfo { TableType = POUInfoNS.DataInfo.eTableType.GlobalTable, Name = name };
+            info.VarMap.Add(new POUInfoNS.VarInfoStruct { Name = varData.Name, TypeName = varData.DataType, Address = varData.Address, Comment = varData.Comment ?? "" });
+            if (end >= 0 && name[end] == '.')
+            {
+                info.MyType = POUInfoNS.DataTypeMYTYPE.Base;
+                info.DataType = new POUInfoNS.MemberInfoStruct { Name = name.Substring(end + 1), TypeName = varData.DataType, Comment = varData.Comment };
+            }
+            else
+            {
+                POUInfoNS.DataMapInfo map;
+                if (POUInfoNS.DataMapInfo.TryParse(varData.Address, out map))
+                    info.DataMap = map;
+            }
             return true;
         }
 
         private bool FindGlobalVar(string name, out POUInfoNS.VarDataInfo varData)
         {
             varData = null;
-            return true;
+            foreach (GVT table in this)
+            {
+                varData = table?.GlobalVars?.Find(v => v != null && string.Equals(v.Name, name, StringComparison.OrdinalIgnoreCase));
+                if (varData != null)
+                    return true;
+            }
+            return false;
         }
 
         private bool FindGlobalVarAndTable(string name, out GVT table, out POUInfoNS.VarDataInfo varData)
@@ -534,7 +583,15 @@ namespace GlobalVariableTable
             // initial value.
             baseType = POUInfoNS.IECBaseTypeEnum.DBYTEBIT;
             valueString = input;
-            return false;
+            // A constant is a global variable declared constant with a base type; its value is its initial value.
+            POUInfoNS.VarDataInfo varData;
+            POUInfoNS.IECBaseTypeEnum type;
+            if (!FindGlobalVar(VarExpConverter.InputExp2InnerExp(input, out _), out varData) || !varData.IsConstant
+                || varData.DataType == null || !Enum.TryParse(varData.DataType, true, out type))
+                return false;
+            baseType = type;
+            valueString = varData.InitValue;
+            return true;
         }
 
         public void WriteRegAreaVarIniValToPLC(UserTypeManager UserTypeModule)

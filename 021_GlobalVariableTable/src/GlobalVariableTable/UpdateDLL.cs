@@ -1,6 +1,5 @@
 using GlobalVariableTable.Serial;
 using Support.POUInfoNS;
-using Support.SyntaxNS;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -69,11 +68,37 @@ namespace GlobalVariableTable
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void MergeGlobalVars(List<VarDataInfo> varList, GlobalVarTableManager gvtModule)
         {
+            // Variables registered but not yet in a table are exported too, unless a table already has the name.
+            if (gvtModule.PendingGlobalVars == null)
+                return;
+            foreach (VarDataInfo v in gvtModule.PendingGlobalVars)
+            {
+                if (v != null && !varList.Exists(t => string.Equals(t.Name, v.Name, StringComparison.OrdinalIgnoreCase)))
+                    varList.Add(v);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void FillTypeInfos(List<VarDataInfo> varList, GlobalVarTableManager gvtModule, TypeSystem.TypeInfoNS.UserTypeManager typeModule)
         {
+            // One export entry per variable: its name, its type (as the type module spells it) and its register.
+            var infos = new List<Dll_GVLInfoStruct>();
+            foreach (VarDataInfo v in varList)
+            {
+                string typeName = v.DataType;
+                string realName;
+                if (typeName != null && typeModule.TryGetExistType(typeName, out realName))
+                    typeName = realName;
+                var entry = new Dll_GVLInfoStruct { Name = v.Name, TypeName = typeName };
+                DataMapInfo map;
+                if (DataMapInfo.TryParse(v.Address, out map))
+                {
+                    entry.RegType = (byte)map.RegType;
+                    entry.Offset = map.Offset;
+                }
+                infos.Add(entry);
+            }
+            gl_varInfos = infos.ToArray();
         }
 
         #endregion 实例 更新全局变量信息

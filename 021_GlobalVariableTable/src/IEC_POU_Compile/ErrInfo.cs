@@ -34,6 +34,3 @@ namespace IEC_POU_Compile
         }
     }
 }
-namespace IEC_POU_Compile.Common
-{
-}

@@ -106,6 +106,11 @@ namespace PouInfoOverrides
             return true;
         }
 
+        internal override bool IsSelectable()
+        {
+            return true;
+        }
+
         internal override bool IsDeletable()
         {
             return true;

@@ -54,6 +54,11 @@ namespace PouModel
 		[SpecialName]
 		internal abstract bool IsSelectable();
 
+		internal virtual bool IsDeletable()
+		{
+			return true;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		internal abstract bool IsEnabled();

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Support;
 using Support.POUInfoNS;
-using or4ITNVXma4xBFiyoR;
 using pyekC7IGrXycwWbnI4;
 using Startup;
 using wTwXNNX3qBF2JRQxDNK;
@@ -141,7 +140,7 @@ namespace Providers
 			PlatformHelpers.Initialize();
 			PlatformHelpers.Prepare();
 			// Bootstrap.Initialize is currently empty, so this call has no effect at present.
-			Bootstrap.Initialize();
+			Startup.Bootstrap.Initialize();
 			// Any change to these string indexes changes the text that is read.
 			ProgramInfoProvider.defaultName = PlatformHelpers.GetString(896);
 			// Entries are keyed by string; Dictionary.Add throws ArgumentException on a duplicate

@@ -32,9 +32,9 @@ namespace RegisterInit
         /// <summary>
         /// The two flags ask for the overrun check and the boundary check when the group is built.
         /// </summary>
-        internal static RegisterMap BuildRegisterGroup(UserTypeManager utm,                DataTypeCacheStruct dtc,                DataMapCacheStruct dmc,                 bool bCheckRunoutFlag,                bool bCheckBorderLine)
+        internal static RegisterGroup BuildRegisterGroup(UserTypeManager utm,                DataTypeCacheStruct dtc,                DataMapCacheStruct dmc,                 bool bCheckRunoutFlag,                bool bCheckBorderLine)
         {
-            return default(RegisterMap);
+            return default(RegisterGroup);
 			
         }
 

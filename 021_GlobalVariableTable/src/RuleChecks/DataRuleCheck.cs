@@ -7,7 +7,7 @@ namespace RuleChecks
 		/// <summary>
 		/// The body is empty, so both arguments are ignored and no check runs.
 		/// </summary>
-		public DataRuleCheck(POUInfoNS.DataInfo dataInfo, POUInfoNS.RuleCheckErrResult errResult)
+		public DataRuleCheck(Support.POUInfoNS.DataInfo dataInfo, Support.POUInfoNS.RuleCheckErrResult errResult)
 		{
 		}
 	}

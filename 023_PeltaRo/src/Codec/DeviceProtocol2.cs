@@ -19,5 +19,14 @@ namespace Codec
         /// Each instance gets its own zeroed GBOX table, so its lists start null.
         /// </summary>
         public GBOXParamAddrTblStruct ParamTable = new GBOXParamAddrTblStruct() { };
+
+        internal DeviceProtocol2()
+        {
+        }
+
+        internal DeviceProtocol2(SeriableGBOXDev dev) : base(dev.IPDev)
+        {
+            ParamTable = dev.GBOXParamTbl;
+        }
     }
 }

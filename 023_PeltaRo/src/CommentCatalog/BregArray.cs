@@ -25,6 +25,8 @@ namespace CommentCatalog
         /// </summary>
         internal static void LoadComments(ref List<PeltaRo.App.XCPLC.SeriableRegComment.RegComment> comments)
         {
+            if (comments == null)
+                comments = new List<PeltaRo.App.XCPLC.SeriableRegComment.RegComment>();
             // Runs 16 times, but the loop body never reads index, so each pass adds the same nine
             // patterns.
             for (int index = 0; index < 0x10; ++index)

@@ -3,7 +3,6 @@ using PeltaRo.App.WinForms;
 using Support.InstInfoNS;
 using PeltaRo.App.Common;
 using ScintillaNET;
-using PeltaRo.App.WinForms.PouMessageListPanel;
 using PeltaRo.App.XCPLC;
 using static PeltaRo.App.XCPLC.InstExBulkyHelp;
 

@@ -21,5 +21,33 @@ namespace LegacyApp
         {
             get { return StartupDir + "Data"; }
         }
+
+        /// <summary>
+        /// The file of the system register comments, in the data folder.
+        /// </summary>
+        public static string ReservedTextC()
+        {
+            return Path.Combine(DataDirectory, "SysRegComment.dat");
+        }
+
+        /// <summary>
+        /// Reads a serialized object from path into obj; false (obj unchanged) when the file is missing
+        /// or unreadable. showErr is for callers that report the failure themselves.
+        /// </summary>
+        public static bool TryReadRefObject(ref object obj, string path, bool showErr)
+        {
+            if (!File.Exists(path))
+                return false;
+            try
+            {
+                using (FileStream fs = File.OpenRead(path))
+                    obj = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(fs);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
     }
 }

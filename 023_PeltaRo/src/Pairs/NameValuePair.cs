@@ -1,5 +1,3 @@
-using PeltaRo.Device;
-
 namespace Pairs
 {
 	internal struct  NameValuePair
@@ -24,19 +22,26 @@ namespace Pairs
 		
 		
 		/// <summary>
-		/// Both constructors chain to this(), leaving Name and Value null.
+		/// Both constructors chain to this(), then keep the name and the value.
 		/// </summary>
 		public NameValuePair(string name, int value) : this()
 		{
+			Name = name;
+			Value = value;
 		}
 		
 		public NameValuePair(string name, string value) : this()
 		{
+			Name = name;
+			Value = value;
 		}
 
+		/// <summary>
+		/// A list shows the pair by its name.
+		/// </summary>
 		public override string ToString()
 		{
-			return null;
+			return Name;
 		}
 	}
 }

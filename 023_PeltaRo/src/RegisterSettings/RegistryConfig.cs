@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Diagnostics;
 using Support;
-using PeltaRo.App.ConstDef;
 using Support.RegIniValNS;
 namespace RegisterSettings
 {

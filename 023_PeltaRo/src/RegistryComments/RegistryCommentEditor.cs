@@ -26,6 +26,11 @@ namespace RegistryComments
 
 		private Panel commentPanel;
 
+		/// <summary>
+		/// The most operand comments one ladder node holds.
+		/// </summary>
+		private const int CommentFieldCount = 8;
+
 		public RegistryCommentEditor(ProjectWorkspace workspace, PeltaRo.App.XCPLC.LadNode node)
 		{
 			commentBoxes = new List<TextBox>();
@@ -160,6 +165,15 @@ namespace RegistryComments
 			commentPanel.AutoScroll = true;
 			componentResourceManager.ApplyResources(commentPanel, RuntimeSupport.RuntimeInitializer.GetString(25309));
 			commentPanel.Name = RuntimeSupport.RuntimeInitializer.GetString(25309);
+			commentGroupBox.Dock = DockStyle.Fill;
+			commentPanel.Dock = DockStyle.Fill;
+			// One caption and one box per operand comment, captions first, in panel order.
+			for (int i = 0; i < CommentFieldCount; i++)
+			{
+				commentPanel.Controls.Add(new Label { Location = new System.Drawing.Point(6, 8 + 28 * i), Size = new System.Drawing.Size(80, 20) });
+				commentPanel.Controls.Add(new TextBox { Location = new System.Drawing.Point(90, 6 + 28 * i), Size = new System.Drawing.Size(260, 20), Enabled = false });
+			}
+			ClientSize = new System.Drawing.Size(380, 250);
 			AutoScaleMode = AutoScaleMode.None;
 			componentResourceManager.ApplyResources(this, RuntimeSupport.RuntimeInitializer.GetString(9671));
 			Controls.Add(commentGroupBox);

@@ -18,6 +18,15 @@ namespace TboxDevices
 
 		public TBOXParamAddrTblStruct ParamTable;
 
+		internal TboxIpDevice()
+		{
+		}
+
+		internal TboxIpDevice(SeriableTBOXDev dev) : base(dev.IPDev)
+		{
+			ParamTable = dev.TBOXParamTbl;
+		}
+
 		/// <summary>
 		/// NonSerialized, so this is null after deserialization and must be rebuilt before it is
 		/// parsed.

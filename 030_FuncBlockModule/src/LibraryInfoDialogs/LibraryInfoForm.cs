@@ -8,7 +8,7 @@ namespace LibraryInfoDialogs
 	
 	internal partial class LibraryInfoForm : Form
 	{
-		public global::FuncBlockModule.Core.FunctionLibraryNS.LibraryInfo.CFuncLibInfo LibraryInfo;
+		public FunctionLibrary LibraryInfo;
 		private string originalName;
 		private IContainer components;
 		private Label labelName;
@@ -47,7 +47,9 @@ namespace LibraryInfoDialogs
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void ShowLibrary(FunctionLibrary library, bool readOnly)
 		{
-			if (library.Info != null)
+			LibraryInfo = library;
+			originalName = library?.Name;
+			if (library != null)
 			{
 				// The name comes from the library itself, the other fields from its Info.
 				textBoxName.Text = library.Name;
@@ -136,7 +138,7 @@ namespace LibraryInfoDialogs
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public new bool Validate()
 		{
-			var isNew = LibraryInfo.Info == null;
+			var isNew = LibraryInfo == null;
 			var noUsers = FuncBlockModule.GlobalInfo.My.CSConfig.Users.Count == 0;
 
 			var name = textBoxName.Text;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using CCompiler.Common.Hardware;
+using static CCompiler.Common.Hardware;
 using FuncBlockModule.Core.FunctionLibraryNS;
 using FuncBlockModule.Core.HeaderNS;
 using FuncBlockModule.Core.SourceNS.FuncBlockManager;

@@ -301,6 +301,6 @@ namespace RuleCheckEditor
         private CSourceEditor.UserBaseControl.ComboBoxWithTip comboBoxParamType;
         private System.Windows.Forms.TextBox textBoxDefaultValue;
         private CCompiler.Base.ParameterInfoLst parameterInfoList;
-        private GXHEQkvH7p6DSKI54U.EditMode editMode;
+        private EditMode editMode;
     }
 }

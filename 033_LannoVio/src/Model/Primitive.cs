@@ -7,7 +7,7 @@ namespace LannoVio.Model
     /// 图元类，最顶层抽象基类
     /// </summary>
     [Serializable]
-    public abstract class Primitive
+    public abstract partial class Primitive
     {
         /// <summary>
         /// Set only through the protected setter of Type, so only subclasses can change a
@@ -28,6 +28,9 @@ namespace LannoVio.Model
         /// <summary>
         /// 数据流向 （图元四周的[上下左右]数据流向）
         /// </summary>
+        /// <summary>Grid position (column, row) of the primitive; the chart keeps it equal to its key.</summary>
+        public System.Drawing.Point Position { get; set; }
+
         List<Directions> _dataStreamDirs;
 
         /// <summary>
@@ -87,12 +90,12 @@ namespace LannoVio.Model
     public class NodeStart :GraphicsNode
     {
         /// <summary>
-        /// nodeNum is not stored, so Num stays 0 and Type keeps its default until they are set
-        /// elsewhere.
+        /// Sets the kind and the step number.
         /// </summary>
         public NodeStart(int nodeNum)
         {
-           
+            Type = PrimitiveType.NodeStart;
+            Num = nodeNum;
         }
     }
 
@@ -100,11 +103,12 @@ namespace LannoVio.Model
     public class NodeCommon : GraphicsNode
     {
         /// <summary>
-        /// nodeNum is not stored; Num keeps its default value of 0.
+        /// Sets the kind and the step number.
         /// </summary>
         public NodeCommon(int nodeNum)
         {
-            
+            Type = PrimitiveType.NodeCommon;
+            Num = nodeNum;
         }
     }
 
@@ -112,11 +116,12 @@ namespace LannoVio.Model
     public class NodeCondition : GraphicsNode
     {
         /// <summary>
-        /// nodeNum is not stored; Num keeps its default value of 0.
+        /// Sets the kind and the step number.
         /// </summary>
         public NodeCondition(int nodeNum)
         {
-           
+            Type = PrimitiveType.NodeCondition;
+            Num = nodeNum;
         }
     }
 
@@ -124,11 +129,12 @@ namespace LannoVio.Model
     public class NodeJump : GraphicsNode
     {
         /// <summary>
-        /// nodeNum is not stored; Num keeps its default value of 0.
+        /// Sets the kind and the step number.
         /// </summary>
         public NodeJump(int nodeNum)
         {
-            
+            Type = PrimitiveType.NodeJump;
+            Num = nodeNum;
         }
     }
 
@@ -136,11 +142,16 @@ namespace LannoVio.Model
     public class NodeEnd : GraphicsNode
     {
         /// <summary>
-        /// Unlike the other nodes, the end node takes no number.
+        /// The end node is drawn without a number of its own; NodeEnd(int) records the step it ends.
         /// </summary>
         public NodeEnd()
         {
-           
+            Type = PrimitiveType.NodeEnd;
+        }
+
+        public NodeEnd(int nodeNum) : this()
+        {
+            Num = nodeNum;
         }
     }
     /// <summary>
@@ -151,7 +162,7 @@ namespace LannoVio.Model
     {
         public LineSelectEnterLeft()
         {
-           
+            Type = PrimitiveType.LineSelectEnterLeft;
         }
     }
     [Serializable]
@@ -159,7 +170,7 @@ namespace LannoVio.Model
     {
         public LineSelectEnterMiddle()
         {
-           
+            Type = PrimitiveType.LineSelectEnterMiddle;
         }
     }
     [Serializable]
@@ -167,7 +178,7 @@ namespace LannoVio.Model
     {
         public LineSelectEnterRight()
         {
-           
+            Type = PrimitiveType.LineSelectEnterRight;
         }
     }
     [Serializable]
@@ -175,7 +186,7 @@ namespace LannoVio.Model
     {
         public LineSelectExitLeft()
         {
-            
+            Type = PrimitiveType.LineSelectExitLeft;
         }
     }
     [Serializable]
@@ -183,7 +194,7 @@ namespace LannoVio.Model
     {
         public LineSelectExitMiddle()
         {
-            
+            Type = PrimitiveType.LineSelectExitMiddle;
         }
     }
     [Serializable]
@@ -191,7 +202,7 @@ namespace LannoVio.Model
     {
         public LineSelectExitRight()
         {
-           
+            Type = PrimitiveType.LineSelectExitRight;
         }
     }
     [Serializable]
@@ -199,7 +210,7 @@ namespace LannoVio.Model
     {
         public LineParallelEnterLeft()
         {
-           
+            Type = PrimitiveType.LineParallelEnterLeft;
         }
     }
     [Serializable]
@@ -207,7 +218,7 @@ namespace LannoVio.Model
     {
         public LineParallelEnterMiddle()
         {
-           
+            Type = PrimitiveType.LineParallelEnterMiddle;
         }
     }
     [Serializable]
@@ -215,7 +226,7 @@ namespace LannoVio.Model
     {
         public LineParallelEnterRight()
         {
-           
+            Type = PrimitiveType.LineParallelEnterRight;
         }
     }
     [Serializable]
@@ -223,7 +234,7 @@ namespace LannoVio.Model
     {
         public LineParallelExitLeft()
         {
-           
+            Type = PrimitiveType.LineParallelExitLeft;
         }
     }
     [Serializable]
@@ -231,7 +242,7 @@ namespace LannoVio.Model
     {
         public LineParallelExitMiddle()
         {
-           
+            Type = PrimitiveType.LineParallelExitMiddle;
         }
     }
     [Serializable]
@@ -239,7 +250,7 @@ namespace LannoVio.Model
     {
         public LineParallelExitRight()
         {
-            
+            Type = PrimitiveType.LineParallelExitRight;
         }
     }
     /// <summary>
@@ -249,11 +260,11 @@ namespace LannoVio.Model
     public class LineVerticalBar : GraphicsLine
     {
         /// <summary>
-        /// Type and DataStreamDirs stay at their defaults here.
+        /// Sets the kind; DataStreamDirs stays unset.
         /// </summary>
         public LineVerticalBar()
         {
-            
+            Type = PrimitiveType.LineVerticalBar;
         }
     }
     /// <summary>
@@ -263,11 +274,11 @@ namespace LannoVio.Model
     public class LineHorizontalBar : GraphicsLine
     {
         /// <summary>
-        /// Type and DataStreamDirs stay at their defaults here.
+        /// Sets the kind; DataStreamDirs stays unset.
         /// </summary>
         public LineHorizontalBar()
         {
-            
+            Type = PrimitiveType.LineHorizontalBar;
         }
     }
     /// <summary>
@@ -277,11 +288,11 @@ namespace LannoVio.Model
     public class LineDoubleBar : GraphicsLine
     {
         /// <summary>
-        /// Type and DataStreamDirs stay at their defaults here.
+        /// Sets the kind; DataStreamDirs stays unset.
         /// </summary>
         public LineDoubleBar()
         {
-          
+            Type = PrimitiveType.LineDoubleBar;
         }
     }
     #endregion

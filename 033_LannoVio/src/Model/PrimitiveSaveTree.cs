@@ -87,7 +87,9 @@ namespace LannoVio.Model
         /// <param name="type">类型</param>
         public PrimitiveSaveTree(int row, int column, PrimitiveType type)
         {
-           
+            RowIndex = row;
+            ColumnIndex = column;
+            PrimitiveType = type;
         }
 
 
@@ -101,7 +103,11 @@ namespace LannoVio.Model
         /// <param name="comment">注释</param>
         public PrimitiveSaveTree(int row, int column, PrimitiveType type, int num, string comment)
         {
-            
+            RowIndex = row;
+            ColumnIndex = column;
+            PrimitiveType = type;
+            PrimitiveNum = num;
+            PrimitiveComment = comment;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace LannoVio.SFC
     /// Editing core for one chart: it owns the element tree and undo history, relays node changes
     /// to the host through single-subscriber events, and runs save, open and compile.
     /// </summary>
-    public class SFCBlock
+    public partial class SFCBlock
     {
         #region 事件定义
 

@@ -7,10 +7,10 @@ using LannoVio.Control;
 using LannoVio.Control.Compile;
 using LannoVio.Model;
 using LannoVio.SFC;
-using LannoVio.Utility;
 
 namespace LannoVio.View
 {
+    using LannoVio.Utility; // inside: the global namespace Common would hide Utility.Common
     /// <summary>
     /// Grid operations for a chart view. A primitive's dictionary key is (column, row) and maps
     /// directly to DataGridView (ColumnIndex, RowIndex).
@@ -201,7 +201,7 @@ namespace LannoVio.View
                 // being enumerated.
                 foreach (var dp in deletePoints)
                 {
-                    HandlePrimitive.DeletePrimitive(dp, sfcBlock);
+                    Control.UIAction.HandlePrimitive.DeletePrimitive(dp, sfcBlock);
                 }
             }
 

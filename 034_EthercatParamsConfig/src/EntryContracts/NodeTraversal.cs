@@ -1,6 +1,10 @@
 using System.Collections.Generic;
 using DeviceModels;
 using EthercatParamsConfig.DeviceLibrary;
+using ObjectSubItemInfo = EthercatParamsConfig.ObjectSubItemInfo;
+using DataTypeInfo = EthercatParamsConfig.DataTypeInfo;
+using ObjectInfo = EthercatParamsConfig.ObjectInfo;
+using SubItemInfo = EthercatParamsConfig.SubItemInfo;
 
 namespace EntryContracts
 {

@@ -34,7 +34,7 @@ namespace EthercatParamsConfigV2
         /// and is not checked here.
         /// </summary>
         public string SubIndex;
-        public FlagsInfo Flag;
+        public EthercatParamsConfig.FlagsInfo Flag;
         public string DataType;
         /// <summary>
         /// BitSize is a signed int, and nothing here rejects zero or negative sizes.
@@ -57,7 +57,7 @@ namespace EthercatParamsConfigV2
         /// This method returns nothing, so any effect it has must land on this list's entries or on
         /// the list passed in.
         /// </summary>
-        public void ReuseDataType(List<DataTypeInfo> dataTypes)
+        public void ReuseDataType(List<EthercatParamsConfig.DataTypeInfo> dataTypes)
         {
         }
     }

@@ -3,7 +3,7 @@ using System;
 using System.Windows.Forms;
 using System.Timers;
 using Support.InstInfoNS;
-using GlobalVarTableManager = GlobalVariableTable.GlobalVarTableManager;
+using EthDataRW = EthercatParamsConfig.EthDataRW;
 using Support;
 using PeltaRo.XDPLC.Plugins.Utility;
 
@@ -13,7 +13,7 @@ namespace EthercatParamsConfigV2
     /// Static callbacks the host assigns before use; any left unset is null and throws when
     /// invoked.
     /// </summary>
-    public class EthercatComm
+    public partial class EthercatComm
     {
         /// <summary>
         /// Reads a configuration file by ID; the byte array is returned through an out parameter.
@@ -92,7 +92,6 @@ namespace EthercatParamsConfigV2
 
         public static EthercatParamsConfig.Common.Func<string, bool> CheckRegValid;
 
-        public static EthercatParamsConfig.Common.Func<GlobalVarTableManager> GetVarInfo;
 
         /// <summary>
         /// Register and unregister calls should be paired for each IRegComm so monitoring stops

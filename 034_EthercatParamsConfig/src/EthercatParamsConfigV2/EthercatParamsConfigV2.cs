@@ -5,6 +5,8 @@ using Interface;
 using Interface.ConfigModule;
 using DeviceLibrary = EthercatParamsConfig.DeviceLibrary;
 
+using EthDataRW = EthercatParamsConfig.EthDataRW;
+
 namespace EthercatParamsConfigV2
 {
     /// <summary>

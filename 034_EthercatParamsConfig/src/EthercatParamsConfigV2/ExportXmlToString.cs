@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using Interface;
 using Interface.ConfigModule;
 
+using EthDataRW = EthercatParamsConfig.EthDataRW;
+
 namespace EthercatParamsConfigV2
 {
     /// <summary>

@@ -5,9 +5,9 @@ namespace FileEntryProviding
     /// </summary>
     internal class FileEntryProvider : Ethercat.DevicesV1.IDeviceChannelV2
     {
-        public bool IsConnected
+        public bool IsConnected()
         {
-            get { return true; }
+            return true;
         }
 
         /// <summary>
@@ -18,15 +18,15 @@ namespace FileEntryProviding
             return true;
         }
 
-        public int ChannelCount
+        public int ChannelCount()
         {
-            get { return 0; }
+            return 0;
         }
 
         /// <summary>
         /// Returns null although the channel reports itself connected.
         /// </summary>
-        public uXgqAyB8VStce9PqT2G.ChannelDescriptor GetChannelDescriptor()
+        public uXgqAyB8VStce9PqT2G.ChannelDescriptor GetChannelInfo()
         {
             return null;
         }

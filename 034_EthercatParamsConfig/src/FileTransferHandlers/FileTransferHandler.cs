@@ -20,7 +20,7 @@ namespace FileTransferHandlers {
             return true;
         }
         
-        public ChannelDescriptor GetDescriptor() {
+        public uXgqAyB8VStce9PqT2G.ChannelDescriptor GetChannelInfo() {
             return null;
         }
         

@@ -8,3 +8,50 @@ namespace s6k3PdRpAu1fTBPZ7r4
 {
     public class MailBoxSettings { }
 }
+
+namespace EntryModels
+{
+    /// <summary>Description of a device channel (IDeviceChannel).</summary>
+    public class ChannelInfo { }
+}
+
+namespace uXgqAyB8VStce9PqT2G
+{
+    public class ChannelDescriptor { }
+}
+
+namespace tyYr3iWjQC7j4HOLvw
+{
+    public class IndexData { }
+}
+
+namespace EthercatRequestBuilders
+{
+    public class EthercatRequestBuilder { }
+}
+
+namespace EthercatDeviceRequests
+{
+    public class EthercatRequestBuilder { }
+}
+
+namespace EthercatResponseParsing
+{
+    public class EthercatResponseParser { }
+}
+
+namespace EthercatResponseParsers
+{
+    public class EthercatResponseParser { }
+}
+
+namespace ConfigErrors
+{
+    /// <summary>Why a configuration step failed (ConfigException).</summary>
+    public enum FailureReason { None }
+}
+
+namespace ConfigErrors2
+{
+    public class ErrorInfo { }
+}

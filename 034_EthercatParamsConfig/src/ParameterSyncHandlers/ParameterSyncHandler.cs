@@ -19,7 +19,7 @@ namespace ParameterSyncHandlers {
             return true;
         }
         
-        public ChannelDescriptor GetDescriptor() {
+        public uXgqAyB8VStce9PqT2G.ChannelDescriptor GetChannelInfo() {
             return null;
         }
         

@@ -15,6 +15,8 @@ namespace RegisterMonitor
         /// below is static.
         /// </summary>
         private static object syncRoot;
+        // Shared queue of monitor lists, created by the static constructor.
+        private static Queue<List<RegMonitorInfo>> ILNUOQUMCe;
         /// <summary>
         /// Static, so at most one monitoring run is tracked across all open monitor forms.
         /// </summary>

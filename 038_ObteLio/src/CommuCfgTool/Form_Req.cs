@@ -497,7 +497,7 @@ namespace CommuCfgTool
             }
              InitReqInfo(ReqToSend, NodeArray);
 
-             textBoxTime.Text = tmpReqBuf[5].ToString();
+             textBoxTime.Text = ReqToSend[5].ToString();
         }
 
        

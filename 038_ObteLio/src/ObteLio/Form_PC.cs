@@ -40,7 +40,7 @@ namespace ObteLio
         /// SetCommuConfig therefore lands on the first byte of each record.
         /// </summary>
         private int XNetOffect;
-        private Byte[] COM_CFG_TBL = new Byte[(256 * 256) + 2048];
+        private Byte[] COM_CFG_TBL = new Byte[256 * 266];
         private Byte[] TmpBuf = new Byte[(256 * 256) + 2048];
         private Byte[] TmpWriteBuf = new Byte[(256 * 256) + 2048 + 1411];
 

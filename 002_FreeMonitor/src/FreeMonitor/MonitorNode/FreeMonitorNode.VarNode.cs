@@ -1,12 +1,9 @@
 namespace FreeMonitor.MonitorNode
 {
     using FreeMonitor;
-    using FreeMonitor.ExecuteCompiler;
-    using FreeMonitor.Other;
     using Support.Common;
     using Support.InstInfoNS;
     using Support.POUInfoNS;
-    using Support.PouValInfoNS;
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
@@ -47,6 +44,9 @@ namespace FreeMonitor.MonitorNode
         /// XmlIgnore'd and must be rebuilt after loading.
         /// </summary>
         public FreeMonitorNodeInfo NodeInfo;
+        /// <summary>The display state the window edits (ShowStyle) is the saved NodeInfo.</summary>
+        [XmlIgnore]
+        public FreeMonitorNodeInfo MonitorStruct => NodeInfo;
         private string errorText;
 
         [MethodImpl(MethodImplOptions.NoInlining)]

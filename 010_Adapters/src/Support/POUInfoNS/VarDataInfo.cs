@@ -5,22 +5,18 @@ namespace Support.POUInfoNS
     using System.Runtime.InteropServices;
     using Support.InstInfoNS;
 
-    /// <summary>Group of a global variable table.</summary>
-    public enum GVTClassify
+    /// <summary>Group of a global variable table (null: no group).</summary>
+    [Serializable]
+    public class GVTClassify
     {
-        GVT_UNKNOWN = -1,
-        GTV_DEFAULT,
-        GTV_SYS,
-        GTV_EIP,
-        GTV_PID,
+        public string Name;
     }
 
-    /// <summary>Sub-group of a system variable table.</summary>
-    public enum SYSGVTClassify
+    /// <summary>Sub-group of a system variable table (null: none).</summary>
+    [Serializable]
+    public class SYSGVTClassify
     {
-        None,
-        Axis,
-        Comm,
+        public string Name;
     }
 
     /// <summary>One variable of a variable table (global table or POU interface).</summary>
@@ -50,6 +46,32 @@ namespace Support.POUInfoNS
         public int Offset;
         /// <summary>Bit number inside the register for bit access, -1 for whole registers.</summary>
         public int BitIndex = -1;
+
+        /// <summary>Parses a register address such as "D100", "HD5" or "D100.3" (kind letters, decimal offset, optional bit).</summary>
+        public static bool TryParse(string address, out DataMapInfo map)
+        {
+            map = null;
+            if (string.IsNullOrEmpty(address))
+                return false;
+            string text = address.Trim().TrimStart('%');
+            int i = 0;
+            while (i < text.Length && char.IsLetter(text[i]))
+                i++;
+            InternalRegTypeEnum regType;
+            if (i == 0 || i == text.Length || !Enum.TryParse(text.Substring(0, i), true, out regType) || !Enum.IsDefined(typeof(InternalRegTypeEnum), regType) || regType == InternalRegTypeEnum.None)
+                return false;
+            string[] parts = text.Substring(i).Split('.');
+            int offset, bit = -1;
+            if (parts.Length > 2 || !int.TryParse(parts[0], out offset) || (parts.Length == 2 && !int.TryParse(parts[1], out bit)))
+                return false;
+            map = new DataMapInfo { RegType = regType, Offset = offset, BitIndex = bit };
+            return true;
+        }
+
+        public override string ToString()
+        {
+            return RegType.ToString() + Offset + (BitIndex >= 0 ? "." + BitIndex : "");
+        }
     }
 
     /// <summary>Register address of a variable as used by the monitor and the communication.</summary>
@@ -111,11 +133,11 @@ namespace Support.POUInfoNS
         }
     }
 
-    /// <summary>How a data item is reached: Base = directly by its register; Member = through a struct/FB member path.</summary>
+    /// <summary>Kind of a data item's type: Var = a plain or array variable reached by its register; Base = an FB or STRUCT, reached through its members.</summary>
     public enum DataTypeMYTYPE
     {
+        Var,
         Base,
-        Member,
     }
 
     /// <summary>Resolved data item of a variable expression.</summary>
@@ -138,13 +160,21 @@ namespace Support.POUInfoNS
         public MemberInfoStruct DataType;
         public DataTypeCacheStruct TypeCache;
         public bool ExtraDataParseOK = true;
-        public DataTypeMYTYPE MyType = DataTypeMYTYPE.Base;
+        public DataTypeMYTYPE MyType = DataTypeMYTYPE.Var;
         /// <summary>Item this one stands for (alias / array element); null when it is itself real.</summary>
         public DataInfo RealDataInfo;
 
+        /// <summary>A data item for an expression typed by the user; a register address ("D100") gets its register at once.</summary>
         public static DataInfo CreateTempMonitor(eTableType tableType, string expression)
         {
-            return new DataInfo { TableType = tableType, Name = expression };
+            var info = new DataInfo { TableType = tableType, Name = expression };
+            DataMapInfo map;
+            if (DataMapInfo.TryParse(expression, out map))
+            {
+                info.DataMap = map;
+                info.VarMap.Add(new VarInfoStruct { Name = expression, Address = map.ToString(), TypeName = map.BitIndex >= 0 ? "BOOL" : "INT", Comment = "" });
+            }
+            return info;
         }
 
         public DataTypeMYTYPE GetMYTYPE()
@@ -152,9 +182,12 @@ namespace Support.POUInfoNS
             return MyType;
         }
 
+        /// <summary>The item that holds the data: the one this stands for, itself when it has a register, else null.</summary>
         public DataInfo GetRealDataInfo()
         {
-            return RealDataInfo ?? this;
+            if (RealDataInfo != null)
+                return RealDataInfo;
+            return DataMap != null ? this : null;
         }
     }
 
@@ -213,6 +246,33 @@ namespace Support.POUInfoNS
                 }
             }
             return false;
+        }
+    }
+
+    /// <summary>Register map of a variable as cached by the compiler: one row per member.</summary>
+    [Serializable]
+    public class DataMapCacheStruct
+    {
+        public DataMapInfo Value;
+        public DataMapCacheStruct Next;
+    }
+
+    /// <summary>Turns a variable expression as typed ("a.b'comment", "a[1]") into the inner expression the tables use.</summary>
+    public static class VarExpConverter
+    {
+        /// <summary>Returns the part before the first quote, trimmed; varExp gets the part after it ("" when none).</summary>
+        public static string InputExp2InnerExp(string input, out string varExp)
+        {
+            varExp = "";
+            if (input == null)
+                return null;
+            int q = input.IndexOf('\'');
+            if (q >= 0)
+            {
+                varExp = input.Substring(q + 1);
+                input = input.Substring(0, q);
+            }
+            return input.Trim();
         }
     }
 

@@ -48,7 +48,7 @@ namespace IO.Common
         /// <summary>
         /// 取得多语言
         /// </summary>
-        public static UtilityModule.CommonConfig.Func<string, string> GetMultiLanguage;
+        public static UtilityModule.CommonConfig.Func<string, string> GetMultiLanguage = s => s;
         #endregion
         #endregion
     }

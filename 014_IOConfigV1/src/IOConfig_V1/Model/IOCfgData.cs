@@ -55,6 +55,21 @@ namespace IOConfig_V1.Model
         /// </summary>
         public ushort InputFilter = new ushort();
 
+        /// <summary>The control's names for the maps: DI/DO are InputMap/OutputMap, AI/AO the analog channels.</summary>
+        public short[] DI { get { return InputMap; } set { InputMap = value; } }
+        public short[] DO { get { return OutputMap; } set { OutputMap = value; } }
+        public short[] AI = new short[8];
+        public short[] AO = new short[8];
+
+        /// <summary>Per I/O model (index model-1) the property code of each channel.</summary>
+        public class PropMap
+        {
+            public short[][] InvertMap = new short[16][];
+        }
+
+        public PropMap iPropDI = new PropMap();
+        public PropMap iPropDO = new PropMap();
+
         #endregion
 
         #region Ctor

@@ -2,9 +2,7 @@ using GlobalVariableTable.Manager.Compatible;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Support.SyntaxNS;
 using System.Resources;
-using Support.StructNS;
 using AnonAddress;
 
 namespace GlobalVariableTable.Serial

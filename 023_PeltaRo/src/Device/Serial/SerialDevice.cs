@@ -1,13 +1,11 @@
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using PeltaRo.Device;
 using PeltaRo.App.Common;
 using System.Timers;
 using System.Net.NetworkInformation;
 using System.Diagnostics;
 using System.Management;
-using PeltaRo.Compile1;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace AxisConfiguration.AxisCfg
 {
-    public class AxisConfigInfo
+    public partial class AxisConfigInfo
     {
         /// <summary>
         ///     轴配置
@@ -14,7 +14,7 @@ namespace AxisConfiguration.AxisCfg
     /// <summary>
     ///     单轴配置
     /// </summary>
-    public class SingleAxisConfigInfo
+    public partial class SingleAxisConfigInfo
     {
         /// <summary>
         ///     是否使用
@@ -154,15 +154,15 @@ namespace AxisConfiguration.AxisCfg
         /// </summary>
         public string Name
         {
-            // Maps the PDO direction to its display label; any value other than TxPDO or RxPDO
+            // Maps the PDO direction to its display label; any value other than Tx or Rx
             // yields an empty string, not a fallback name.
             get
             {
                 switch (Type)
                 {
-                    case PdoType.TxPDO:
+                    case PdoType.Tx:
                         return "Tx PDO";
-                    case PdoType.RxPDO:
+                    case PdoType.Rx:
                         return "Rx PDO";
                     default:
                         return string.Empty;

@@ -1,18 +1,10 @@
 using AxisConfigController;
-using AxisConfiguration.AxisCfg.PLC;
-using AxisConfiguration.AxisCfg.PresetInfo;
-using AxisConfiguration.CfgData;
 using AxisConfiguration.Properties;
-using AxisConfigController.ConfigForm;
-using AxisConfigController.Comm;
-using AxisConfigController.PDOMap;
 using DataSystem;
-using Teldatra.ControlCard.IppInterface;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Support.InstInfoNS;
-using DataSystem.com.delta.db2000.cs.rtdb;
 
 namespace AxisConfiguration.Comm
 {
@@ -65,7 +57,7 @@ namespace AxisConfiguration.Comm
         /// <summary>
         /// 由構型名稱回傳種類 , string 名稱, AxisRegType axisRegType
         /// </summary>
-        public static Common.Func<string, AxisConfigController.AxisCfg.AxisRegType> GetAxisRegType;
+        public static Common.Func<string, AxisConfig.AxisRegType> GetAxisRegType;
 
         /// <summary>
         /// (在設備端)新增必需的變數, out string ErrLog

@@ -12,6 +12,9 @@ using AxisConfiguration.AxisCfg;
 
 namespace AxisConfiguration.Control
 {
+    using Config = AxisConfig.Config;
+    using DropDownItem = AxisConfig.DropDownItem;
+
     /// <summary>
     /// Shows either a whole Config or a single axis as name/value rows in an ObjectListView, with
     /// editing done through editors created per cell.
@@ -59,6 +62,23 @@ namespace AxisConfiguration.Control
 
         public AttributesControl()
         {
+        }
+
+        private AxisConfigInfo dataModel;
+
+        /// <summary>Called when the user changes an attribute value.</summary>
+        internal EventHandler lIn4CJ6ph;
+
+        /// <summary>Shows the attributes of a configuration.</summary>
+        internal void SetDataModel(AxisConfigInfo model)
+        {
+            dataModel = model;
+        }
+
+        /// <summary>Lets go of the configuration shown.</summary>
+        internal void rgx4BMkKh()
+        {
+            dataModel = null;
         }
 
         private void InitializeListView()

@@ -7,11 +7,13 @@ using AxisConfigController.AxisCfg;
 using AxisConfigController.BaseDataTypes;
 using AxisConfigController.Common;
 using System.Runtime.CompilerServices;
-using AxisConfigUi;
+using AxisUi;
 using AxisConfiguration.Common;
 
 namespace AxisConfiguration.Dialogs
 {
+    using Config = AxisConfig.Config;
+
     /// <summary>
     /// Data download dialog.
     /// </summary>
@@ -100,7 +102,7 @@ namespace AxisConfiguration.Dialogs
             _commandList.Add(txtValue2.Text);
             _commandList.Add(txtValue3.Text);
             // The list is positional: boxes 1 to 3, three fillers, box 4, 111 fillers, boxes 5 to
-            // 8, then 24 fillers, 145 entries in all.
+            // 8, then 24 fillers, 146 entries in all.
             _commandList.Add(UAutKnjNC.gONti1uTP);
             _commandList.Add(UAutKnjNC.gONti1uTP);
             _commandList.Add(UAutKnjNC.gONti1uTP);

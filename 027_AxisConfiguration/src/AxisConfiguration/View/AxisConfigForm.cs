@@ -13,12 +13,14 @@ using BrightIdeasSoftware;
 using WeifenLuo.WinFormsUI.Docking;
 using AxisConfiguration.Dialogs;
 using AxisConfigController.BaseDataTypes;
-using AxisConfigUi;
+using AxisUi;
 using Timer = System.Windows.Forms.Timer;
 using System.Runtime.CompilerServices;
 
 namespace AxisConfiguration.View
 {
+    using Config = AxisConfig.Config;
+
     public partial class AxisConfigForm : DockContent
     {
         private AxisConfigInfo _axisConfig;
@@ -123,7 +125,7 @@ namespace AxisConfiguration.View
                 rowObject.D2lViWOjd(e.ListViewItem.SubItems[2].Text);
                 rowObject.OvcVihEUl(e.ListViewItem.SubItems[3].Text);
 
-                olvPdoUnits.ooDeFOnYV(e.RowObject);
+                olvPdoUnits.RefreshObject(e.RowObject);
             }
         }
 

@@ -5,7 +5,7 @@ namespace FuncBlockModule.Common
 	/// <summary>
 	/// Holds no state; only a default constructor is defined.
 	/// </summary>
-	public class DefineDelegate
+	public partial class DefineDelegate
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DefineDelegate()

@@ -11,7 +11,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using CCompiler.Common;
 
 using Support;
-using Support.FunctionNS;
 using Support.POUInfoNS;
 using Support.Serial;
 using Support.TaskNS;
@@ -72,7 +71,7 @@ namespace FuncBlockModule.Common
         public static DefineDelegate.Action<string> DeleteDirecory;
         public static DefineDelegate.Func<byte[], string> Encrypt;
         public static DefineDelegate.Func<string, byte[]> Decrypt;
-        public static DefineDelegate.Func<string, int, int> DecideVersion;
+        public static DefineDelegate.Func<int, string, int> DecideVersion;
         public static DefineDelegate.Action<FunctionModule> CheckLad;
         public static DefineDelegate.Action<char[,], int, Dll_InstInfoStruct[]> CFuncEdit;
         public static DefineDelegate.Func<bool, string> CheckNameAsTCmd;
@@ -151,7 +150,7 @@ namespace FuncBlockModule.Common
             AddObjToCache = new DefineDelegate.Action<string>( CHelper.AddObjToCache );
             WriteAllBytesForce = new DefineDelegate.Action<string, byte[]>( CHelper.WriteAllBytesForce );
             DeleteDirecory = new DefineDelegate.Action<string>( CHelper.DeleteDirecory );
-            DecideVersion = new DefineDelegate.Func<string, int, int>( FMVersion.DecideVersion );
+            DecideVersion = new DefineDelegate.Func<int, string, int>( FMVersion.DecideVersion );
             // Opens the C function editor as a modal dialog. A null cell array stays null;
             // otherwise it is copied into a new list.
             CFuncEdit = new DefineDelegate.Action<char[,], int, Dll_InstInfoStruct[]>(

@@ -8,7 +8,6 @@ using System.IO;
 
 using Support;
 using Support.Serial;
-using Support.FunctionNS;
 
 using FuncBlockModule.Common.ExceptionLogProcessing;
 using FuncBlockModule.Core.FunctionLibraryNS;

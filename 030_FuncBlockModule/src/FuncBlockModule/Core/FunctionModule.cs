@@ -3,14 +3,11 @@
 using System.Collections.Generic;
 
 using Support;
-using Support.FunctionNS;
 using Support.Serial;
 
 using CCompiler.Core;
 using CCompiler.Common;
-using CCompiler.Hardware;
 using CCompiler.File;
-using CCompiler.Common.ErrorLogProcessing;
 
 using FuncBlockModule.Common;
 using FuncBlockModule.Core.HeaderNS;
@@ -22,7 +19,6 @@ using FuncBlockModule.Common.ExceptionLogProcessing;
 using FuncBlockModule.UI.ProjectTreeNode;
 
 using IEC_POU_Compile;
-using CCompiler.Core.Link;
 using Support.TaskNS;
 using FuncBlockModule.UI.UIManager;
 

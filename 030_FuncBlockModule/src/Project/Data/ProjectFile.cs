@@ -1,5 +1,4 @@
 using FuncBlockModule.Common;
-using Support.IO;
 
 namespace Project.Data
 {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using CCompiler.Base;
-using Support.IO;
 
 namespace Project.Model
 {

@@ -1,8 +1,6 @@
 using System;
-using FuncBlockModule.Common.DefineDelegate;
+using static FuncBlockModule.Common.DefineDelegate;
 using FuncBlockModule.Common;
-using Support.IO;
-using Support.Helper;
 using CCompiler.Base;
 using Project.Model;
 using Project.Data;
@@ -16,7 +14,7 @@ namespace Project.Storage
 	internal class FileStorage {
 		static Folder root;
 		static object syncRoot;
-		static Action<ProjectFile> fileCallback;
+		static DefineDelegate.Action<ProjectFile> fileCallback;
 
 		static FileStorage()
 		{

@@ -238,6 +238,7 @@ namespace LannoVio.Control.Compile
         {
             //初始化节点可用词典
             dicAvailable = new Dictionary<Point, NodeConnections>();
+            dicElementDic = sfcNodeDic;
             // The order matters: the available map and begin nodes must exist before
             // FullPointSearch, which fills re, the per-direction connect modes used later.
             AvailableDicInit(sfcNodeDic.ToList());
@@ -275,9 +276,9 @@ namespace LannoVio.Control.Compile
             Dictionary<Point, SFCTreeNode> nodeDic = new Dictionary<Point, SFCTreeNode>();
             foreach (var node in element)
             {
-                if (node.Value.Type == (Int32)PrimitiveType.AddJump2 ||
-                    node.Value.Type == (Int32)PrimitiveType.AddJump3
-                    || node.Value.Type == (Int32)PrimitiveType.AddJump4)
+                if (node.Value.Type == PrimitiveType.AddJump2 ||
+                    node.Value.Type == PrimitiveType.AddJump3
+                    || node.Value.Type == PrimitiveType.AddJump4)
                 {
                     JumpPrimitive primitive = node.Value as JumpPrimitive;
                     if (primitive != null)
@@ -291,7 +292,7 @@ namespace LannoVio.Control.Compile
                         {
                             if (cAnnounce.Equals(xy.Value.Position.ToString()))
                             {
-                                if (primitive.Type == (Int32)PrimitiveType.AddJump2)
+                                if (primitive.Type == PrimitiveType.AddJump2)
                                 {
                                     primitive.CAnnounce = xy.Value.Position.ToString();
                                 }
@@ -320,7 +321,7 @@ namespace LannoVio.Control.Compile
 
                     node.Value.IsFull = true;
                     nodeDic[node.Key] = node.Value.ConstructTreeNode();
-                    if (node.Value.Type == (Int32)PrimitiveType.StartStep)
+                    if (node.Value.Type == PrimitiveType.StartStep)
                     {
                         nodeDic[node.Key].Type = SFCNodeType.Start;
                         nodeDic[node.Key].Layer = 1;
@@ -329,31 +330,31 @@ namespace LannoVio.Control.Compile
                         re[1].NodeLayers.Add(node.Key, nodeDic[node.Key].Layer);
                         nodeDic[node.Key].NodeExistence[Directions.UP] = true;
                     }
-                    if (node.Value.Type == (Int32)PrimitiveType.EndStep)
+                    if (node.Value.Type == PrimitiveType.EndStep)
                     {
                         nodeDic[node.Key].Type = SFCNodeType.End;
                     }
-                    if (node.Value.Type == (Int32)PrimitiveType.MiddleStep)
+                    if (node.Value.Type == PrimitiveType.MiddleStep)
                     {
                         nodeDic[node.Key].Type = SFCNodeType.Step;
                     }
-                    if (node.Value.Type == (Int32)PrimitiveType.PauseStep)
+                    if (node.Value.Type == PrimitiveType.PauseStep)
                     {
                         nodeDic[node.Key].Type = SFCNodeType.PauseStep;
                     }
-                    if (node.Value.Type == (Int32)PrimitiveType.JumpStep)
+                    if (node.Value.Type == PrimitiveType.JumpStep)
                     {
                         nodeDic[node.Key].Type = SFCNodeType.JumpStep;
                     }
-                    if (node.Value.Type == (Int32)PrimitiveType.ReturnStep)
+                    if (node.Value.Type == PrimitiveType.ReturnStep)
                     {
                         nodeDic[node.Key].Type = SFCNodeType.ReturnStep;
                     }
-                    if (node.Value.Type == (Int32)PrimitiveType.ReplaceStep)
+                    if (node.Value.Type == PrimitiveType.ReplaceStep)
                     {
                         nodeDic[node.Key].Type =  SFCNodeType.ReplaceStep;
                     }
-                    if (node.Value.Type == (Int32)PrimitiveType.ScanStep)
+                    if (node.Value.Type == PrimitiveType.ScanStep)
                     {
                         nodeDic[node.Key].Type = SFCNodeType.ScanStep;
                     }
@@ -368,13 +369,13 @@ namespace LannoVio.Control.Compile
 
                         node.Value.IsFull = true;
                         nodeDic[node.Key] = node.Value.ConstructTreeNode();
-                        if (node.Value.Type == (Int32)PrimitiveType.JoinTransfer
-                            || node.Value.Type == (Int32)PrimitiveType.JoinSynchronism)
+                        if (node.Value.Type == PrimitiveType.JoinTransfer
+                            || node.Value.Type == PrimitiveType.JoinSynchronism)
                         {
                             nodeDic[node.Key].Type = SFCNodeType.Transfer;
                         }
-                        if (node.Value.Type == (Int32)PrimitiveType.OutTransfer
-                            || node.Value.Type == (Int32)PrimitiveType.OutSynchronism)
+                        if (node.Value.Type == PrimitiveType.OutTransfer
+                            || node.Value.Type == PrimitiveType.OutSynchronism)
                         {
                             nodeDic[node.Key].Type = SFCNodeType.Transfer;
                         }
@@ -385,7 +386,7 @@ namespace LannoVio.Control.Compile
                         {
                             #region  SelectionTransfer
                             nodeDic[node.Key] = new SFCTreeNode();
-                            if (node.Value.Type == (Int32)PrimitiveType.JoinAlterSelection)
+                            if (node.Value.Type == PrimitiveType.JoinAlterSelection)
                             {
                                 nodeDic[node.Key].Type = SFCNodeType.AlterSelection;
                             }
@@ -399,8 +400,8 @@ namespace LannoVio.Control.Compile
                             if (node.Value.Type.ToString().Contains("TransferPassBack"))
                             {
                                 #region PassBack
-                                if (node.Value.Type.Equals((Int32)PrimitiveType.AddTransferPassBack)
-                                    || node.Value.Type.Equals((Int32)PrimitiveType.MoveTransferPassBack))
+                                if (node.Value.Type.Equals(PrimitiveType.AddTransferPassBack)
+                                    || node.Value.Type.Equals(PrimitiveType.MoveTransferPassBack))
                                 {
                                     // Add and Move pass-back primitives are editing aids and make
                                     // no tree node.
@@ -422,7 +423,7 @@ namespace LannoVio.Control.Compile
                                         nodeDic[primitive.MiddlePoint].OverBackNodes = new List<Point>();
                                     }
                                     nodeDic[primitive.MiddlePoint].OverBackNodes.Add(primitive.BackPoint);
-                                    if (primitive.Type == 32)
+                                    if ((int)primitive.Type == 32)
                                     {
                                         if (nodeDic.ContainsKey(primitive.OutPoint))
                                         { 
@@ -484,15 +485,15 @@ namespace LannoVio.Control.Compile
             dicBeginNodes = new Dictionary<Point, List<Point>>();
             foreach (var element in elements)
             {
-                if (element.Value.Type == (int)PrimitiveType.StartStep
-                    || element.Value.Type == (int)PrimitiveType.MiddleStep
-                    || element.Value.Type == (int)PrimitiveType.OutTransfer
-                    || element.Value.Type == (int)PrimitiveType.OutAlterSelection
-                    || element.Value.Type == (int)PrimitiveType.OutSynchronism
-                    || element.Value.Type == (int)PrimitiveType.JumpStep
-                    || element.Value.Type == (int)PrimitiveType.ReturnStep
-                    || element.Value.Type == (int)PrimitiveType.ReplaceStep
-                    || element.Value.Type == (int)PrimitiveType.ScanStep)
+                if (element.Value.Type == PrimitiveType.StartStep
+                    || element.Value.Type == PrimitiveType.MiddleStep
+                    || element.Value.Type == PrimitiveType.OutTransfer
+                    || element.Value.Type == PrimitiveType.OutAlterSelection
+                    || element.Value.Type == PrimitiveType.OutSynchronism
+                    || element.Value.Type == PrimitiveType.JumpStep
+                    || element.Value.Type == PrimitiveType.ReturnStep
+                    || element.Value.Type == PrimitiveType.ReplaceStep
+                    || element.Value.Type == PrimitiveType.ScanStep)
                 {
                     dicBeginNodes.Add(element.Key, Linked(element.Key));
                 }

@@ -16,7 +16,7 @@ namespace LannoVio.Control.Compile
     /// 同时节点也要记录自己的类型，在编译过程中某些控件不参与编译，
     /// 例如多个控件互相连接构成一个整体呗视为一个节点。
     /// </summary>
-    public class SFCTreeNode
+    public partial class SFCTreeNode
     {
         /// <summary>
         /// 本节点和父节点以及节点间相连接的类型。

@@ -5,9 +5,9 @@ using System.Drawing;
 using LannoVio.Model;
 using LannoVio.View;
 using LannoVio.SFC;
-using LannoVio.Utility;
 namespace LannoVio.Control.UIAction
 {
+    using LannoVio.Utility; // inside: the global namespace Common would hide Utility.Common
     class HandlePrimitive
     {
         #region "分发"

@@ -149,8 +149,20 @@ namespace EthercatParamsConfig.DeviceLibrary
 
 		public ProfileInfo Profile;
 
+		[XmlIgnore]
+		public List<PdoInfo> RxPdoInfo;
+
+		[XmlIgnore]
+		public List<PdoInfo> TxPdoInfo;
+
 		public Module()
 		{
+		}
+
+		public void InitPdos()
+		{
+			RxPdoInfo = PdoInfoInit.Init(RxPdos, false);
+			TxPdoInfo = PdoInfoInit.Init(TxPdos, true);
 		}
 	}
 	public class ModuleType

@@ -195,5 +195,34 @@ namespace EthercatParamsConfig.DeviceLibrary
         /// 只有Module时
         /// </summary>
         public Slots Slots;
+
+        [XmlIgnore]
+        public List<PdoInfo> RxPdoInfo;
+
+        [XmlIgnore]
+        public List<PdoInfo> TxPdoInfo;
+
+        /// <summary>
+        /// 整理映射: Tx标记, 未分配SM的映射不可分配(0), 其余按Rx 1/Tx 8 分配
+        /// </summary>
+        public void InitPdos()
+        {
+            RxPdoInfo = PdoInfoInit.Init(RxPdos, false);
+            TxPdoInfo = PdoInfoInit.Init(TxPdos, true);
+        }
+    }
+
+    internal static class PdoInfoInit
+    {
+        internal static List<PdoInfo> Init(List<PdoInfo> pdos, bool tx)
+        {
+            List<PdoInfo> list = pdos == null ? new List<PdoInfo>() : pdos;
+            list.ForEach(p =>
+            {
+                p.Istx = tx;
+                p.Assign = String.IsNullOrEmpty(p.Sm) ? 0 : (tx ? 8 : 1);
+            });
+            return list;
+        }
     }
 }

@@ -123,18 +123,14 @@ namespace EthercatParamsConfig.RegisterMonitor
                     ConfigAxis = 0;
                 string strTagName = Common.NCFunctionCommInfo.GetNCFunction(pdo,ConfigAxis);
 
-                // Each entry is read as an unsigned 32-bit value, starts with an empty value, and
-                // is flagged for monitoring, scope and update.
+                // Each entry is read as an unsigned 32-bit value (two words) and starts with an
+                // empty monitor value.
                 RegMonitorInfo reg = new RegMonitorInfo
                 {
-                    Name = strTagName,
-                    DataType = CfgConstant.strUInt32,
-                    Value = string.Empty,
-                    FormatType = string.Empty,
-                    Monitor = true,
-                    Scope = true,
-                    Updated = true
-
+                    RegName = strTagName,
+                    DataType = DataType.UDINT,
+                    WordCount = 2,
+                    MoniValue = string.Empty
                 };
                 registerMonitorInfo.Add(reg);
             }

@@ -1,5 +1,4 @@
 using DataSystem;
-using PIDLib.Respositories.PIDVarRespositories;
 using System.Drawing;
 using System.Collections.Generic;
 using PIDLib.Devices.ModbusPeltaRo.Data;

@@ -6,6 +6,10 @@ namespace PIDLib.Services.PidServices
     public enum ChannelMonitorPidVarType
     {
         PidVar,
-        Register
+        Register,
+        /// <summary>
+        /// The PID's active (process) value.
+        /// </summary>
+        ActiveValue
     }
 }

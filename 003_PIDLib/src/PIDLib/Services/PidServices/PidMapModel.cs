@@ -1,6 +1,4 @@
-using DataSystem.ConfigData;
 using DataSystem.ModuleConfigData;
-using PIDLib.Respositories.PIDVarRespositories;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 

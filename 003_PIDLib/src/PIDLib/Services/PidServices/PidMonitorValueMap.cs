@@ -1,5 +1,4 @@
 using PIDLib.Devices.ModbusPeltaRo.Data;
-using PIDLib.Respositories.PIDVarRespositories;
 using Support.InstInfoNS;
 using Support.POUInfoNS;
 using System.Xml.Serialization;

@@ -1,6 +1,4 @@
-using DataSystem.ConfigData;
 using DataSystem.ModuleConfigData;
-using PIDLib.Respositories.PIDVarRespositories;
 using System.Xml.Serialization;
 
 namespace PIDLib.Services.PidServices

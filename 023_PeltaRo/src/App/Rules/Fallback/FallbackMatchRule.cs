@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using PeltaRo.App.XCPLC;
 using PeltaRo.App;
-using GlobalVariableTableListLib;
 using LadderPrimitives;
 using LadderCore;
 using LadderEditor2;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using PeltaRo.App.XCPLC;
-using ELFReader;
 
 namespace PeltaRo.App.CommConfig
 {

@@ -1,6 +1,5 @@
 using Support;
 using System;
-using ELFReader;
 using System.Net.NetworkInformation;
 using PeltaRo.App.XCPLC;
 

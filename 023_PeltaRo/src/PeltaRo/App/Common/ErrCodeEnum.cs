@@ -598,6 +598,18 @@ namespace PeltaRo.App.Common
         ChangeAxisConfigCountErr,
         ChangeAxisGroupConfigCountErr,
         ChangeAxisGroupKinematicTypeErr,
-        LastErr
+        LastErr,
+        // Names the project's files use for success (the same value as OK).
+        NoErr = OK,
+        None = OK,
+        SUCCESS = OK,
+        // Project-file and device-transfer errors.
+        SYS_VersionError = 1800,
+        SYS_SerializeError,
+        AccessFileFailed,
+        ProjectNotFound,
+        CmdErrID_RwControlData = 1850,
+        CmdErrID_CompareAndRetId,
+        CmdErrID_StartSynSubscribeData,
     }
 }

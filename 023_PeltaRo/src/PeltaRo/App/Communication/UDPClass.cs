@@ -5,7 +5,6 @@ using System.Net;
 using System.Windows.Forms;
 using PeltaRo.App.Common;
 using System.Timers;
-using POU.Base.DataWarehouse;
 
 namespace PeltaRo.App.Communication
 {

@@ -9,8 +9,6 @@ using System.Timers;
 using PeltaRo.App.WinForms;
 using PeltaRo.App.Common;
 using PeltaRo.XDPLC.Plugins.Utility;
-using PeltaRo.XDPLC.Plugins.Utility.ExternInterface;
-using PeltaRo.XDPLC.Plugins.DebugToolLib;
 
 
 

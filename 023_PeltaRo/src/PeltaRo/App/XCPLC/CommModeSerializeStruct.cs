@@ -1,10 +1,6 @@
-using Support.LayoutManager;
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using XCPLC.Support;
-using XDPPro.Support;
-using static PeltaRo.XCP.Common.XCPUtility;
 
 namespace PeltaRo.App.XCPLC
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PeltaRo.App.Common;
+using DeviceModel;
 
 
 namespace PeltaRo.App.XCPLC

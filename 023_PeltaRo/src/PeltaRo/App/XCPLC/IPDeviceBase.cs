@@ -63,6 +63,16 @@ namespace PeltaRo.App.XCPLC
         {
         }
 
+        /// <summary>Takes the saved device data (from a project's device list).</summary>
+        internal IPDeviceBase(SeriableIPDev dev)
+        {
+            GUID = dev.GUID;
+            DeviceName = dev.DeviceName;
+            DeviceType = dev.DeviceType;
+            Comment = dev.Comment;
+            ParamTbl = dev.ParamTbl;
+        }
+
         internal struct DeviceEndpoint
         {
             public IPEndPoint Endpoint;

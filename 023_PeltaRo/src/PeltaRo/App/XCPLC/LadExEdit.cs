@@ -2,8 +2,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.Collections.Generic;
 using PeltaRo.App.WinForms;
-using PeltaRo.App.WinForms.PouMessageListPanel;
-using static PeltaRo.App.XCPLC.XMLRead_ProjectFileH;
 using static PeltaRo.App.XCPLC.InstExBulkyHelp;   
 using System.Runtime.Serialization.Json;
 

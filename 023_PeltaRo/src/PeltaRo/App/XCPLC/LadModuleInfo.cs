@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Support.Graph;
 using Support.LadNodeNS;
-using Support.LayoutManager;
 using PeltaRo.App.Common;
 using PeltaRo.App.Communication;
 using PeltaRo.App.WinForms;

@@ -1,5 +1,4 @@
 using System;
-using XDPPro.Support;
 
 namespace PeltaRo.App.XCPLC
 {

@@ -1,5 +1,4 @@
 using System;
-using static PeltaRo.App.XDPLC.API_XDPLC;
 using Support.InstInfoNS;
 
 namespace PeltaRo.App.XCPLC

@@ -1,19 +1,9 @@
 using System;
 using System.Xml.Serialization;
-using XCPLC.Dialogs.UDP;
-using XCPLC.Support;
 using PeltaRo.App.Common;
 using PeltaRo.App.ConvertXCPFile;
-using PeltaRo.App.Dll;
 using PeltaRo.App.WinForms;
-using PeltaRo.XCP.Common;
-using PeltaRo.XCP.Comm;
-using PeltaRo.XCP.Comm.Model;
-using PeltaRo.XCP.Comm.Model.Lora;
-using PeltaRo.XCP.Comm.Model.Lora.GBOX;
-using PeltaRo.XCP.Comm.Model.Lora.TBOX;
 using XNetSocketClient;
-using static PeltaRo.XCP.Communication.CommunicationProtocol.GBOX.GBOX_CMD;
 using PeltaRo.App.XCPLC.SequenceBlock;
 
 namespace PeltaRo.App.XCPLC

@@ -36,27 +36,26 @@ namespace PeltaRo.App.XCPLC
 
 				// TBOX devices are always added before GBOX devices, so the result keeps that
 				// order.
-				foreach (var v in TBOXDevs)
+				for (int i = 0; i < TBOXDevs.Count; i++)
 				{
-					// The loop variable's fields are assigned, so the element type is a reference
-					// type and these changes alter the list entries themselves.
+					// The elements are structs: the changed copy is written back into the list.
+					var v = TBOXDevs[i];
 					if (bIgnoreUID)
 					{
-						v.RemoteIPEP = null;
-						v.LocalIPEP = null;
-						v.ParamAddrTbl.DeviceID = new byte[] { 0xF0, 0xF0, 0xF0, 0xF0 };
+						v.IPDev.ParamTbl.DeviceID = new byte[] { 0xF0, 0xF0, 0xF0, 0xF0 };
+						TBOXDevs[i] = v;
 					}
-					ret.Add(new XCPLC(v));
+					ret.Add(new TboxDevices.TboxIpDevice(v));
 				}
-				foreach (var v in GBOXDevs)
+				for (int i = 0; i < GBOXDevs.Count; i++)
 				{
+					var v = GBOXDevs[i];
 					if (bIgnoreUID)
 					{
-						v.RemoteIPEP = null;
-						v.LocalIPEP = null;
-						v.ParamAddrTbl.DeviceID = new byte[] { 0xF0, 0xF0, 0xF0, 0xF0 };
+						v.IPDev.ParamTbl.DeviceID = new byte[] { 0xF0, 0xF0, 0xF0, 0xF0 };
+						GBOXDevs[i] = v;
 					}
-					ret.Add(new GBOX(v));
+					ret.Add(new Codec.DeviceProtocol2(v));
 				}
 
 				IPDevices = ret;

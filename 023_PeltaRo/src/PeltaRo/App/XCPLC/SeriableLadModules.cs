@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using PeltaRo.App.WinForms;
-using PeltaRo.App.WinForms.PouMessageListPanel;
-using static PeltaRo.App.XCPLC.if_lib.STLToLadConverter;
 using PeltaRo.App.Common;
 using System.Windows;
-using PeltaRo.App.WinForms.LocalResource;
 
 namespace PeltaRo.App.XCPLC
 {

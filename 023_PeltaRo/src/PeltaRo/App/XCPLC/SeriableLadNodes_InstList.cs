@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Support;
-using PeltaRo.App.ConstDef;
 using log4net;
 using PeltaRo.App.Common;
-using SupportModule.SupportUI;
 namespace PeltaRo.App.XCPLC
 {
 	[Serializable]

@@ -42,7 +42,7 @@ namespace PeltaRo.App.XCPLC
             sysRegCommDict = new Dictionary<string, string>();
             // RegComments must be non-null after LoadComments, otherwise ForEach throws inside the
             // static constructor.
-            tempRegComment.RegComments.ForEach(rc => { });
+            tempRegComment.RegComments.ForEach(rc => { sysRegCommDict[rc.RegName] = rc.Comment; });
         }
 
         internal void FixSysRegComments(ProjectWorkspace mPLC)
@@ -51,22 +51,22 @@ namespace PeltaRo.App.XCPLC
 
         ErrCodeEnum MergeUserRegCommentAndSysRegComment(ProjectWorkspace mPLC, Dictionary<string, string> dict)
         {
-            return null;
+            return ErrCodeEnum.NoErr;
         }
 
         ErrCodeEnum CheckPassword(ProjectWorkspace a, string b, bool c)
         {
-            return null;
+            return ErrCodeEnum.NoErr;
         }
 
         internal ErrCodeEnum CheckSysRegComments(ProjectWorkspace a, bool b)
         {
-            return null;
+            return ErrCodeEnum.NoErr;
         }
 
         internal ErrCodeEnum LoadSysRegComments(ProjectWorkspace a, bool b)
         {
-            return null;
+            return ErrCodeEnum.NoErr;
         }
 
         internal static void InitSysRegComment(ProjectWorkspace mPLC)
@@ -91,12 +91,12 @@ namespace PeltaRo.App.XCPLC
 
         internal ErrCodeEnum LoadTargets(bool a)
         {
-            return null;
+            return ErrCodeEnum.NoErr;
         }
 
         internal ErrCodeEnum SaveTargets(bool a)
         {
-            return null;
+            return ErrCodeEnum.NoErr;
         }
     }
 }

@@ -210,7 +210,7 @@ namespace AxisConfiguration.Control.ConfigControl
                 }
                 else
                 {
-                    if (string.IsNullOrEmpty(errText))
+                    if (string.IsNullOrEmpty(errDevice))
                     {
                         CurrentConfigInfo.StationNo = ConfigFunc.GetPortNoBySelectText(portComboBox.Text, out errText);
                     }

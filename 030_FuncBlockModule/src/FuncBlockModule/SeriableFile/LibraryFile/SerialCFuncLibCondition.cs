@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
 using FuncBlockModule.Core.FunctionLibraryNS;
+using LibraryInfo = FuncBlockModule.Core.FunctionLibraryNS.LibraryInfo;
 
 namespace FuncBlockModule.SeriableFile.LibraryFile
 {

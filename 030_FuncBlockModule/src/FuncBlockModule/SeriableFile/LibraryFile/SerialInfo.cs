@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.CompilerServices;
 using FuncBlockModule.Core.FunctionLibraryNS;
+using LibraryInfo = FuncBlockModule.Core.FunctionLibraryNS.LibraryInfo;
 
 namespace FuncBlockModule.SeriableFile.LibraryFile
 {

@@ -10,6 +10,10 @@ namespace PIDLib.Devices.ModbusPeltaRo.Data
         /// </summary>
         None,
         High,
-        Low
+        Low,
+        /// <summary>
+        /// The value of a counter/timer current-value register (the default of a monitored PID value).
+        /// </summary>
+        CV
     }
 }

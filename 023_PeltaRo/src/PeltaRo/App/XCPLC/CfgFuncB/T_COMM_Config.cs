@@ -122,14 +122,14 @@ namespace PeltaRo.App.XCPLC.CfgFuncB
         internal override void Attach(MachineControl.Workspace.ProjectWorkspace mPLC)
         {
         }
-        internal T_COMM_ConfigBlock(MachineControl.Workspace.ProjectWorkspace mPLC, String mOperand) : base(InstInfo.InstTypeNS.T_COMM, mPLC, mOperand)
+        internal T_COMM_ConfigBlock(MachineControl.Workspace.ProjectWorkspace mPLC, String mOperand) : base(ConfigInstTypeEnum.T_COMM, mPLC, mOperand)
         {
             // Every block is created with its own FreeCommInfo that points back to it, so the info
             // never exists without an owning block.
             FreeCommInfo = new FreeCommInfo(this);
         }
 
-        internal T_COMM_ConfigBlock() : base(InstInfo.InstTypeNS.T_COMM)
+        internal T_COMM_ConfigBlock() : base(ConfigInstTypeEnum.T_COMM)
         {
             FreeCommInfo = new FreeCommInfo(this);
         }
@@ -148,7 +148,7 @@ namespace PeltaRo.App.XCPLC.CfgFuncB
         internal override FuncBlockModule.Core.SourceNS.TempFuncBlockManager.TempFuncBlock CreateTempBlock()
         {
            
-            return new FuncBlockModule.Core.SourceNS.TempFuncBlockManager.TempFuncBlock(true,null);
+            return new FuncBlockModule.Core.SourceNS.TempFuncBlockManager.TempFuncBlock(null, null, null, null);
         }
 
      

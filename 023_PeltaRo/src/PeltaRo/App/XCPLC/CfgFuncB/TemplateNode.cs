@@ -1,5 +1,4 @@
 using System;
-using XCPLC;
 
 namespace PeltaRo.App.XCPLC.CfgFuncB
 {

@@ -9,7 +9,7 @@ namespace FuncBlockModule.Core.SourceNS.FuncBlockManager
     /// A List that keeps FuncBlocks unique and sorted by CompareTo. Only Add is guarded; Insert and
     /// AddRange are not.
     /// </summary>
-    public class FuncBlockArrayList : List<FuncBlock>
+    public partial class FuncBlockArrayList : List<FuncBlock>
     {
         /// <summary>
         /// 将一个对象在集合中添加一个对象

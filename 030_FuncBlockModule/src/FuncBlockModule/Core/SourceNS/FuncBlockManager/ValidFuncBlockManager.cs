@@ -1,5 +1,4 @@
 using FuncBlockModule.Core.SourceNS.TempFuncBlockManager;
-using MCP239OSPU;
 using System.Collections.Generic;
 
 

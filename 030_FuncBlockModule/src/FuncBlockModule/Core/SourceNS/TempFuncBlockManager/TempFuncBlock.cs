@@ -1,4 +1,4 @@
-using FuncBlockModule.Common.DefineDelegate;
+using static FuncBlockModule.Common.DefineDelegate;
 using System;
 
 namespace FuncBlockModule.Core.SourceNS.TempFuncBlockManager
@@ -20,9 +20,12 @@ namespace FuncBlockModule.Core.SourceNS.TempFuncBlockManager
         //方法名
         public string FuncBlockName;
 
+        // 关联的内部函数名称
+        private string _mLinkInstName;
+
         internal string GetLinkInstName()
         {
-            return null;
+            return _mLinkInstName;
         }
 
         internal UInt16 GetBlockId()
@@ -43,6 +46,9 @@ namespace FuncBlockModule.Core.SourceNS.TempFuncBlockManager
 
         public TempFuncBlock(string mPartFuncBlockName, string CRC, string mLinkInstName, DelegateGetString mfunc)
         {
+            FuncBlockName = mPartFuncBlockName;
+            _CRC = CRC;
+            _mLinkInstName = mLinkInstName;
             _FuncGetFuncSB = mfunc;
         }
 

@@ -1,6 +1,4 @@
-using DefineProvider;
-using FuncBlockModule.Common.DefineDelegate;
-using FuncBlockModule.FuncionCompile;
+using static FuncBlockModule.Common.DefineDelegate;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,16 +2,9 @@ namespace FuncBlockModule.UI.Editor.EditorForm;
 
 using FuncBlockModule.Core.HeaderNS;
 using CCompiler;
-using Controls.Docking;
 using CSourceEditor.Editor;
-using CSourceEditor.Interface;
-using CWarningManager;
-using FuncBlockModule.BaseForms;
-using FuncBlockModule.Configs;
 using FuncBlockModule.Core;
 using FuncBlockModule.Core.FunctionLibraryNS;
-using FuncBlockModule.FuncBlockException;
-using FuncBlockModule.UI.Docking;
 using FuncBlockModule.UI.FormsManager;
 using System.Windows.Forms;
 

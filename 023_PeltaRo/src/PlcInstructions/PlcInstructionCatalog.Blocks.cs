@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using PeltaRo.App.XCPLC;
+using ValueRecords;
+
+/// <summary>A data block of an instruction's parameter (ladder rules and the instruction catalogue).</summary>
+internal class DataBlock
+{
+}
+
+namespace MftF6bKXo1C0sfxk7bw
+{
+    /// <summary>Reads the data blocks and value records an instruction parameter carries.</summary>
+    internal static class ParamExtensions
+    {
+        internal static void Tql4tuMoOt(this Param param, out List<DataBlock> blocks)
+        {
+            blocks = new List<DataBlock>();
+        }
+
+        internal static void Tql4tuMoOt(this Param param, out List<ValueRecord> records)
+        {
+            records = new List<ValueRecord>();
+        }
+    }
+}

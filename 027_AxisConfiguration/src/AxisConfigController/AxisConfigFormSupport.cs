@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using AxisConfiguration.AxisCfg;
+
+namespace AxisConfigController.AxisCfg
+{
+    /// <summary>How a parameter value maps onto a register: value texts to register texts, and the register address.</summary>
+    public class ConfigParamMapping
+    {
+        public Dictionary<string, string> eGkW1LJnd = new Dictionary<string, string>();
+        public uint Mappingaddress;
+    }
+
+    public enum ConfigRegModuleType
+    {
+        NOUSE,
+        AXISCFG
+    }
+
+    /// <summary>A configuration register: the module it belongs to, its address and its initial value text.</summary>
+    public class ConfigRegData
+    {
+        public ConfigRegModuleType ModuleType;
+        public uint ConfigAddress;
+        public string initialvalue;
+    }
+
+    /// <summary>Error state of a slave: its global error bits and the configuration unit addresses.</summary>
+    public class SlaveConfigState
+    {
+        public uint iGlobalErrorBits;
+        public List<ushort> ConfigUnitAddress = new List<ushort>();
+    }
+
+    public partial class ConfigCatalogue
+    {
+        public List<ConfigRegData> MSrypwwaQ = new List<ConfigRegData>();
+        public Dictionary<int, SlaveConfigState> BU0Hu8pYY = new Dictionary<int, SlaveConfigState>();
+        /// <summary>Name of the device the catalogue was read for.</summary>
+        public string tSGyujG8E;
+    }
+
+    public static partial class AxisConfigMgr
+    {
+        /// <summary>Id of the target controller.</summary>
+        public static int BSMfU5TfR;
+        /// <summary>Unit kind whose configuration cell is greyed out.</summary>
+        public const int nhY0NVrrt = 1;
+
+        public static BaseDataTypes.BaseDataTypes GetBaseDataTypes() => new BaseDataTypes.BaseDataTypes();
+
+        /// <summary>Whether the PDO data of an axis is there.</summary>
+        public static bool xSRq4xcZE(object pdo) => pdo != null;
+
+        /// <summary>Whether any global error bit is set.</summary>
+        public static bool S7FZOO7ga(uint errorBits) => errorBits != 0;
+
+        /// <summary>Value of a parameter (its address: unit in the high word, item in the low word).</summary>
+        public static uint YPbjdIID9(AxisConfig.Config config) => (config.ConfigUnitAddress << 16) | (uint)(config.ConfigItemAddress & 0xFFFF);
+
+        /// <summary>Initial value of a register.</summary>
+        public static uint YPbjdIID9(ConfigRegData reg) => jqm9JsDky(reg.initialvalue);
+
+        /// <summary>Register value of a text (0x-hex or decimal; 0 when none).</summary>
+        public static uint jqm9JsDky(string text)
+        {
+            if (string.IsNullOrEmpty(text)) return 0;
+            if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+                return uint.TryParse(text.Substring(2), NumberStyles.HexNumber, null, out uint h) ? h : 0;
+            return uint.TryParse(text, out uint d) ? d : 0;
+        }
+
+        public static ushort KSHkApxe2(string text) => (ushort)jqm9JsDky(text);
+
+        public static string fpx2pOXyQ(uint value) => value.ToString(CultureInfo.InvariantCulture);
+
+        public static string dXpkWL9ga(ushort value) => value.ToString(CultureInfo.InvariantCulture);
+
+        /// <summary>Applies a parameter mapping to a register value (no mapping rule is known here: the value stays).</summary>
+        public static void CalculateByParamMapping(ref uint value, ConfigParamMapping mapping)
+        {
+        }
+
+        public static void CalculateByParamMapping(ref ushort value, ConfigParamMapping mapping)
+        {
+        }
+    }
+
+    [Flags]
+    public enum StorageMode
+    {
+        LocalXml = 1,
+        Memory = 2
+    }
+
+    public enum UploadFileType
+    {
+        Single
+    }
+
+    public enum IsRealtimeUpload
+    {
+        Realtime
+    }
+
+    /// <summary>The axis configuration stored for the page.</summary>
+    public class CurrentAxisConfigInfo
+    {
+        public static readonly CurrentAxisConfigInfo Singleton = new CurrentAxisConfigInfo();
+
+        public AxisConfigInfo Stored { get; private set; }
+
+        /// <summary>Keeps the configuration.</summary>
+        public bool lMarXC8DB(AxisConfigInfo config, StorageMode mode)
+        {
+            Stored = config;
+            return config != null;
+        }
+
+        /// <summary>Writes a register value to the target.</summary>
+        public void MvI0pBflb(int targetId, int address, string value, ConfigCatalogue catalogue)
+        {
+            ConfigRegData reg = catalogue.MSrypwwaQ.Find(r => r.ConfigAddress == (uint)address);
+            if (reg != null) reg.initialvalue = value;
+        }
+
+        /// <summary>Whether a download to the target is running.</summary>
+        public bool LE0NmoIEW() => false;
+    }
+
+    /// <summary>Saving and loading of the axis configuration file.</summary>
+    public static class FileManager
+    {
+        static AxisConfigInfo saved;
+
+        public static void JzprG9IhC(UploadFileType type, AxisConfigInfo config) => saved = config;
+
+        public static bool NAWqYHa4f(out AxisConfigInfo config)
+        {
+            config = saved;
+            return config != null;
+        }
+    }
+
+    /// <summary>Upload of named parameters to the target.</summary>
+    public class JgLvqXRR8
+    {
+        readonly List<SingleAxisConfigInfo> axes = new List<SingleAxisConfigInfo>();
+
+        public JgLvqXRR8(int targetId, string name, IsRealtimeUpload mode)
+        {
+        }
+
+        public void NrJfmLVgw(ConfigCatalogue catalogue, SingleAxisConfigInfo axis, List<string> device, AxisConfigInfo config) => axes.Add(axis);
+
+        public void K7GfqpAGw() => axes.Clear();
+    }
+
+    /// <summary>The device whose attributes the page shows.</summary>
+    public static class ObjAttributes
+    {
+        public static List<string> Device { get; private set; }
+
+        public static void ILwocnudg(List<string> device) => Device = device;
+    }
+
+    /// <summary>Error flags of the controller, by error code.</summary>
+    public static class OI3oHJ5dS
+    {
+        public static bool[] s52ojMEtE = new bool[0x10000];
+    }
+
+    /// <summary>A PDO unit of the axis page: its addresses, tool tip and configuration items.</summary>
+    public class PdoUnitInfo
+    {
+        public string BoROtrwcM;
+        public string UnitChAddress;
+        public uint UnitSubAddress;
+        public List<uint> ConfigItemList = new List<uint>();
+        public string rShdXeccU;
+        public int Kind;
+        public string Name;
+        public string Value;
+        public string Unit;
+
+        public void XMrViSKqx(string text) => Name = text;
+        public void D2lViWOjd(string text) => Value = text;
+        public void OvcVihEUl(string text) => Unit = text;
+        public int uET0Brr15() => Kind;
+    }
+}
+
+namespace AxisConfiguration.Ctrl
+{
+    /// <summary>Controller of the axis configuration page.</summary>
+    public class AxisConfigCtrl : IDisposable
+    {
+        public void Dispose()
+        {
+        }
+    }
+}
+
+namespace AxisConfiguration.AxisCfg
+{
+    public partial class AxisConfigInfo
+    {
+        string singleName;
+        bool hasChange;
+
+        internal List<SingleAxisConfigInfo> SingleAxisCfg = new List<SingleAxisConfigInfo>();
+        internal SingleNetConfigInfo SingleNetCfg = new SingleNetConfigInfo();
+        internal List<AxisConfigController.AxisCfg.PdoUnitInfo> pdoUnitList = new List<AxisConfigController.AxisCfg.PdoUnitInfo>();
+
+        internal SingleAxisConfigInfo this[int index] => SingleAxisCfg[index];
+
+        /// <summary>Builds the PDO units of the first axis from the PDO configuration.</summary>
+        internal void pUZqA8DeC(Dictionary<int, List<PdoBaseInfo>> pdoConfig)
+        {
+            pdoUnitList = new List<AxisConfigController.AxisCfg.PdoUnitInfo>();
+            if (pdoConfig != null)
+                foreach (KeyValuePair<int, List<PdoBaseInfo>> entry in pdoConfig)
+                    pdoUnitList.Add(new AxisConfigController.AxisCfg.PdoUnitInfo { UnitChAddress = entry.Key.ToString(), UnitSubAddress = (uint)entry.Key });
+            if (SingleAxisCfg.Count > 0) SingleAxisCfg[0].PdoInfo.PdoUnitList = pdoUnitList;
+        }
+
+        internal void pUZqA8DeC() => pUZqA8DeC(null);
+
+        internal void Setname(string name) => singleName = name;
+        internal string Singlename() => singleName;
+        internal bool HasChange() => hasChange;
+        internal void Ishaschange(bool value) => hasChange = value;
+
+        /// <summary>Value text of a configuration name.</summary>
+        internal object QE3TaK0fF(string name) => pdoUnitList.Find(u => u.Name == name)?.Value;
+
+        internal List<string> JDRy1uTjk() => pdoUnitList.ConvertAll(u => u.UnitChAddress);
+
+        /// <summary>Takes the units of the first axis as the page's units.</summary>
+        internal void lpZyCm02H()
+        {
+            if (SingleAxisCfg.Count > 0 && SingleAxisCfg[0].PdoInfo.PdoUnitList != null) pdoUnitList = SingleAxisCfg[0].PdoInfo.PdoUnitList;
+        }
+    }
+
+    public class SingleNetConfigInfo
+    {
+        internal int Slaveid;
+    }
+
+    public class PdoUnitListInfo
+    {
+        internal List<AxisConfigController.AxisCfg.PdoUnitInfo> PdoUnitList = new List<AxisConfigController.AxisCfg.PdoUnitInfo>();
+    }
+
+    public partial class SingleAxisConfigInfo
+    {
+        internal object Pdo;
+        internal List<string> Device = new List<string>();
+        internal string devicename;
+        internal PdoUnitListInfo PdoInfo = new PdoUnitListInfo();
+
+        /// <summary>Name of the axis' configuration rows.</summary>
+        internal string rUWBH036U() => AxisName;
+    }
+}

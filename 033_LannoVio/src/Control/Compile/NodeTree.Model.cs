@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using LannoVio.Model;
+
+namespace LannoVio.Control.Compile
+{
+    /// <summary>Kinds of the compiler's tree nodes.</summary>
+    public enum SFCNodeType { Start, End, Step, PauseStep, JumpStep, ReturnStep, ReplaceStep, ScanStep, Transfer, AlterSelection, Judge }
+
+    /// <summary>The tree links the compiler walks.</summary>
+    public partial class SFCTreeNode
+    {
+        public SFCNodeType Type;
+        public int Layer;
+        public Point Position;
+        public Dictionary<Directions, bool> NodeExistence = new Dictionary<Directions, bool>();
+        public List<Point> OverBackNodes;
+        public List<SFCTreeNode> ConnectNodes = new List<SFCTreeNode>();
+        public SFCTreeNode BeginNode;
+        public PrimitiveCommon Judge;
+        public List<SFCTreeNode> OutputChildNodes = new List<SFCTreeNode>();
+    }
+
+    /// <summary>The half of the node tree that holds the chart and pairs judges with steps.</summary>
+    public partial class NodeTree
+    {
+        private Dictionary<Point, Primitive> dicElementDic = new Dictionary<Point, Primitive>();
+
+        /// <summary>
+        /// Walks the chart from the begin nodes (layer by layer through AvailablePos neighbours) and
+        /// gives one connect mode per direction in which a begin node has linked neighbours. A chart
+        /// without any begin node is a connect-rule error.
+        /// </summary>
+        private RuleErr FullPointSearch(List<KeyValuePair<Point, Primitive>> begins, out Dictionary<int, ConnectMode> re)
+        {
+            re = new Dictionary<int, ConnectMode>();
+            if (begins.Count == 0)
+                return new RuleErr { RuleErrType = RuleErrType.ConnectRule, XY = new Point(-1, -1) };
+            foreach (var b in begins)
+                LayerSearch(b);
+            re[1] = new ConnectMode { Position = begins[0].Key, X = begins[0].Key.X, Y = begins[0].Key.Y };
+            foreach (var b in begins)
+            {
+                var mode = NodeToNodeMode(b.Key, re);
+                if (mode != null) mode.Position = b.Key;
+            }
+            return null;
+        }
+
+        /// <summary>Links a judge and the step it leads to both ways: the step's begin node is the judge.</summary>
+        private void NodeOpposite(SFCTreeNode judge, SFCTreeNode step)
+        {
+            step.BeginNode = judge;
+            if (!judge.ConnectNodes.Contains(step)) judge.ConnectNodes.Add(step);
+            if (!judge.OutputChildNodes.Contains(step)) judge.OutputChildNodes.Add(step);
+        }
+    }
+}
+
+namespace LannoVio.Model
+{
+    using LannoVio.Control.Compile;
+
+    /// <summary>The compiler's view of a primitive: its text, reach and flow.</summary>
+    public abstract partial class Primitive
+    {
+        /// <summary>The primitive's text ("[J1]X0)" for a judge).</summary>
+        public string Content { get; set; }
+
+        /// <summary>Columns (X) and rows (Y) its connections reach.</summary>
+        public Point ConnectRange { get; set; } = new Point(8, 1000);
+
+        /// <summary>The sides it connects to.</summary>
+        public Directions Direction { get; set; } = Directions.UP | Directions.DOWN;
+
+        public bool IsFull { get; set; }
+
+        /// <summary>The tree node of this primitive: steps become steps, everything else a judge.</summary>
+        public virtual SFCTreeNode ConstructTreeNode()
+        {
+            SFCNodeType t;
+            switch (Type)
+            {
+                case PrimitiveType.NodeStart: case PrimitiveType.StartStep: t = SFCNodeType.Start; break;
+                case PrimitiveType.NodeEnd: case PrimitiveType.EndStep: t = SFCNodeType.End; break;
+                case PrimitiveType.PauseStep: t = SFCNodeType.PauseStep; break;
+                case PrimitiveType.NodeJump: case PrimitiveType.JumpStep: t = SFCNodeType.JumpStep; break;
+                case PrimitiveType.ReturnStep: t = SFCNodeType.ReturnStep; break;
+                case PrimitiveType.ReplaceStep: t = SFCNodeType.ReplaceStep; break;
+                case PrimitiveType.ScanStep: t = SFCNodeType.ScanStep; break;
+                case PrimitiveType.NodeCommon: case PrimitiveType.MiddleStep: t = SFCNodeType.Step; break;
+                case PrimitiveType.JoinTransfer: case PrimitiveType.OutTransfer: t = SFCNodeType.Transfer; break;
+                case PrimitiveType.JoinAlterSelection: case PrimitiveType.OutAlterSelection: t = SFCNodeType.AlterSelection; break;
+                default: t = SFCNodeType.Judge; break;
+            }
+            return new SFCTreeNode { Type = t, Position = Position, XY = Position, SelfNode = Type, SelfNodeNum = (this as GraphicsNode)?.Num ?? 0, Judge = this as PrimitiveCommon };
+        }
+
+        public static Directions Reverse(Directions d)
+        {
+            switch (d)
+            {
+                case Directions.UP: return Directions.DOWN;
+                case Directions.DOWN: return Directions.UP;
+                case Directions.LEFT: return Directions.RIGHT;
+                case Directions.RIGHT: return Directions.LEFT;
+                default: return d;
+            }
+        }
+    }
+
+    /// <summary>A judge (transition) primitive: the neighbours feeding it and how.</summary>
+    [Serializable]
+    public class PrimitiveCommon : Primitive
+    {
+        public Dictionary<object, ConnectMode> InputNodeMap = new Dictionary<object, ConnectMode>();
+    }
+
+    /// <summary>A jump: the step it announces and the positions that jump to it.</summary>
+    [Serializable]
+    public class JumpPrimitive : Primitive
+    {
+        public string CAnnounce;
+        public Point[] JumpSourcePos;
+    }
+
+    /// <summary>A transfer that passes back: where it leaves, turns and comes in.</summary>
+    [Serializable]
+    public class PassBackTransferPrimitive : Primitive
+    {
+        public Point BackPoint, MiddlePoint, OutPoint;
+    }
+}

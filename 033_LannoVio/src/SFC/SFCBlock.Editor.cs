@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Xml.Serialization;
+using LannoVio.Control.Compile;
+using LannoVio.Model;
+
+namespace LannoVio.SFC
+{
+    /// <summary>The block's members under the names the editor calls them by.</summary>
+    public partial class SFCBlock
+    {
+        internal void PrimitiveDelete(string key) => RaisePrimitiveDelete(key);
+
+        internal void PrimitiveShow(string key) => RaisePrimitiveShow(key);
+
+        internal void PrimitiveNumChange(string oldKey, string newKey) => UpdateNodeKey(oldKey, newKey);
+
+        internal OperateHistory OperateHistory => GetHistory();
+
+        /// <summary>The next number for a step (S) or condition (J): the host's, else one past the chart's highest.</summary>
+        internal int GetNodeNum(bool isStep)
+        {
+            string kind = isStep ? "S" : "J";
+            if (GetNodeNumFunction != null)
+                return GetNodeNumFunction(kind);
+            int max = 0;
+            PrimitiveTree?.ForEachAllNode(n => { if ((n is NodeCondition) == !isStep && !(n is NodeJump) && !(n is NodeEnd)) max = Math.Max(max, n.Num); });
+            return max + 1;
+        }
+
+        /// <summary>The host's comment of a step tag ("S3"), or null when the host gives none.</summary>
+        internal Func<string, string> GetNodeComment => nodeCommentGetter == null ? null : (Func<string, string>)(key => nodeCommentGetter(key, out string _));
+
+        /// <summary>Which of the named steps are active (set by the host for the monitor overlay).</summary>
+        public Func<List<string>, Dictionary<string, bool>> GetProcessMonitor;
+
+        /// <summary>Checks the chart's figure; the result (or "no error") is what the grid paints.</summary>
+        internal void CheckRule()
+        {
+            if (PrimitiveTree == null) return;
+            PrimitiveTree.Err = new LannoVio.Control.Compile.RuleCheck().CheckPrimitiveFigure(this, PrimitiveTree.PrimitiveDic)
+                ?? new RuleErr { XY = new System.Drawing.Point(-1, -1), RuleErrType = RuleErrType.Unknow };
+        }
+    }
+
+    /// <summary>A chart saved and opened whole in binary form.</summary>
+    public class BinaryModule
+    {
+        public PrimitiveTree PrimitiveTree { get; private set; }
+
+        public bool SaveFile(string path, PrimitiveTree tree)
+        {
+            try
+            {
+                using (var fs = File.Create(path)) new BinaryFormatter().Serialize(fs, tree);
+                return true;
+            }
+            catch (Exception) { return false; }
+        }
+
+        public bool OpenFile(string path)
+        {
+            try
+            {
+                using (var fs = File.OpenRead(path)) PrimitiveTree = (PrimitiveTree)new BinaryFormatter().Deserialize(fs);
+                return PrimitiveTree != null;
+            }
+            catch (Exception) { return false; }
+        }
+    }
+}
+
+namespace LannoVio.Data.Xml
+{
+    using LannoVio.SFC;
+
+    /// <summary>Charts saved as XML: per block the list of its primitives (row, column, kind, number, comment).</summary>
+    public class XmlModule
+    {
+        static readonly XmlSerializer serializer = new XmlSerializer(typeof(List<List<PrimitiveSaveTree>>));
+
+        public bool SaveFile(string path, List<SFCBlock> blocks)
+        {
+            try
+            {
+                var data = blocks.Select(b => b.PrimitiveTree.PrimitiveDic.Select(kv => kv.Value is GraphicsNode n
+                    ? new PrimitiveSaveTree(kv.Key.Y, kv.Key.X, kv.Value.Type, n.Num, n.Comment)
+                    : new PrimitiveSaveTree(kv.Key.Y, kv.Key.X, kv.Value.Type)).ToList()).ToList();
+                using (var w = File.CreateText(path)) serializer.Serialize(w, data);
+                return true;
+            }
+            catch (Exception) { return false; }
+        }
+
+        public bool OpenFile(string path, out List<SFCBlock> blocks)
+        {
+            blocks = null;
+            try
+            {
+                List<List<PrimitiveSaveTree>> data;
+                using (var r = File.OpenText(path)) data = (List<List<PrimitiveSaveTree>>)serializer.Deserialize(r);
+                blocks = data.Select(list =>
+                {
+                    var tree = new PrimitiveTree();
+                    foreach (var t in list)
+                        tree.PrimitiveDic[new System.Drawing.Point(t.ColumnIndex, t.RowIndex)] = Create(t);
+                    return new SFCBlock { PrimitiveTree = tree };
+                }).ToList();
+                return true;
+            }
+            catch (Exception) { return false; }
+        }
+
+        /// <summary>The primitive class of the same name as the saved kind.</summary>
+        static Primitive Create(PrimitiveSaveTree t)
+        {
+            Type type = typeof(Primitive).Assembly.GetType("LannoVio.Model." + t.PrimitiveType, true);
+            if (!typeof(GraphicsNode).IsAssignableFrom(type))
+                return (Primitive)Activator.CreateInstance(type);
+            var n = (GraphicsNode)Activator.CreateInstance(type, t.PrimitiveNum);
+            n.Comment = t.PrimitiveComment;
+            return n;
+        }
+    }
+}

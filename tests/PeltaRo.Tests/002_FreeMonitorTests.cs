@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using FreeMonitor;
+using FreeMonitor.MonitorNode;
+using Support.Common;
+using Support.InstInfoNS;
+using Xunit;
+
+namespace PeltaRo.Tests
+{
+    public class FreeMonitorTests
+    {
+        static void Click(Form f, string name) => ((ToolStripItem)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).PerformClick();
+
+        [Fact]
+        public void WindowGoesOnlineShowsHostValuesAndSwitchesStyle()
+        {
+            var timer = new List<bool>();
+            FreeMonitorComm.TimerControl = timer.Add;
+            FreeMonitorComm.GetVal = (r, s) => new MonitorValStatus { IsOK = true, Val = "5", ValBytes = r.RegNo == 100 ? new byte[] { 10, 0 } : null };
+            FreeMonitorComm.GetComment = (t, n) => t + n.ToString();
+            try
+            {
+                var mgr = new FreeMonitorManager();
+                mgr.GetInfo(0).UpdateNodes(0, new List<FreeMonitorNode> { new RegFreeMonitorNode("D100"), new RegFreeMonitorNode("M8") });
+                using (var f = mgr.GetForm(@"C:\p\Demo.xdp", 0))
+                {
+                    f.Show();
+                    Assert.Equal("Demo", f.Text);
+                    Assert.Equal("监控窗口", f.TabText);
+                    Assert.False(mgr.GetInfo(0).IsHidden);
+
+                    Click(f, "startOnlineBtn");
+                    Assert.True(f.IsOnline);
+                    Assert.Equal(new[] { true }, timer);
+                    var nodes = mgr.GetInfo(0).FreeMoniList;
+                    Assert.Equal(new[] { "10", "5" }, nodes.Select(n => n.GetValue()));
+                    Assert.Equal("10", f.TreeList.Items[0].SubItems[1].Text);
+
+                    f.TreeList.SelectedObjects = new[] { nodes[0] };
+                    Click(f, "changeExpressToHexToolStripMenuItem");
+                    Assert.Equal(ShowValStyleEnum.Hex, nodes[0].NodeInfo.ShowStyle);
+                    Assert.Equal(ShowValStyleEnum.Decimal, nodes[1].NodeInfo.ShowStyle);
+                    Assert.Equal("A", f.TreeList.Items[0].SubItems[1].Text);
+
+                    Click(f, "alwaysGetCommentToolStripMenuItem");
+                    Assert.Equal("D100", f.TreeList.Items[0].SubItems[3].Text);
+                    Click(f, "changeHideStyleBtn");
+                    Assert.False(f.TreeList.StyleColumn.IsVisible);
+                    Click(f, "isAllVisibleBtn");
+                    Assert.True(f.TreeList.StyleColumn.IsVisible);
+
+                    Click(f, "stopOnlineBtn");
+                    Assert.False(f.IsOnline);
+                    Assert.Equal(new[] { true, false }, timer);
+                }
+            }
+            finally { FreeMonitorComm.TimerControl = null; FreeMonitorComm.GetVal = null; FreeMonitorComm.GetComment = null; }
+        }
+
+        [Fact]
+        public void InfoAppliesStyleCollectsAndResetsWithoutForm()
+        {
+            var info = new FreeMoniInfo { FreeMoniList = new FreeMonitorNodes() };
+            Assert.True(info.IsHidden);
+            Assert.False(info.IsExistForm);
+            FreeMonitorNode a = new RegFreeMonitorNode("D1"), b = new RegFreeMonitorNode("D2");
+            info.UpdateNodes(0, new List<FreeMonitorNode> { a, b, new RegFreeMonitorNode("D1") });
+            Assert.Equal(2, info.FreeMoniList.Count);                 // duplicate skipped
+            info.ApplyStyle(new List<FreeMonitorNode> { a, b }, ShowValStyleEnum.Bin);
+            Assert.All(info.FreeMoniList, n => Assert.Equal(ShowValStyleEnum.Bin, n.NodeInfo.ShowStyle));
+            info.CollectNodes(new List<FreeMonitorNode> { a });
+            Assert.Same(b, info.FreeMoniList.Single());
+            info.Reset();
+            Assert.Empty(info.FreeMoniList);
+        }
+
+        [Fact]
+        public void SameEntryNeedsSameRegisterNumberAndName()
+        {
+            var a = new FreeMoniStruct { MoniComm = new MonitorRegStruct { RegType = InternalRegTypeEnum.D, RegNo = 100, VarName = "x" } };
+            var b = a;
+            Assert.True(a.IsSame(b));
+            b.MoniComm.RegNo = 101;
+            Assert.False(a.IsSame(b));
+            b = a; b.MoniComm.VarName = "y";
+            Assert.False(a.IsSame(b));
+            b = a; b.MoniComm.RegType = InternalRegTypeEnum.HD;
+            Assert.False(a.IsSame(b));
+        }
+
+        [Fact]
+        public void NodesSaveToXmlAndComeBack()
+        {
+            var list = new List<FreeMonitorNode> { new RegFreeMonitorNode("D100") { Index = 1 }, new VarFreeMonitorNode("speed") };
+            var ser = new XmlSerializer(typeof(List<FreeMonitorNode>));
+            var sw = new StringWriter();
+            ser.Serialize(sw, list);
+            Assert.Contains("xsi:type=\"RegFreeMonitorNode\"", sw.ToString());
+            var back = (List<FreeMonitorNode>)ser.Deserialize(new StringReader(sw.ToString()));
+            Assert.IsType<RegFreeMonitorNode>(back[0]);
+            Assert.Equal(1, back[0].Index);
+            Assert.Equal("D100", back[0].NodeInfo.Val);
+            Assert.True(back[1].NodeInfo.IsVarNode);
+            Assert.False(back[1].IsReg);
+        }
+
+        [Fact]
+        public void RefreshValueFormatsHostBytesAndWritesBitsThroughHook()
+        {
+            byte[] bytes = null;
+            MonitorRegStruct written = default;
+            FreeMonitorComm.GetVal = (r, s) => new MonitorValStatus { IsOK = true, Val = "5", ValBytes = bytes };
+            FreeMonitorComm.SetBitOfRegCoil = (r, on) => { written = r; return on; };
+            try
+            {
+                var d = new RegFreeMonitorNode("D0");
+                d.RefreshValue();
+                Assert.Equal("5", d.GetValue());
+                bytes = new byte[] { 0xFF, 0xFF };
+                d.RefreshValue();
+                Assert.Equal("-1", d.GetValue());
+                var expect = new Dictionary<ShowValStyleEnum, string> { { ShowValStyleEnum.NoSign, "65535" }, { ShowValStyleEnum.Octal, "177777" }, { ShowValStyleEnum.Hex, "FFFF" } };
+                foreach (var kv in expect) { d.ApplyShowStyle(kv.Key); d.RefreshValue(); Assert.Equal(kv.Value, d.GetValue()); }
+                bytes = BitConverter.GetBytes(1.5f);
+                d.ApplyShowStyle(ShowValStyleEnum.Float); d.RefreshValue();
+                Assert.Equal(1.5f.ToString(), d.GetValue());
+
+                Assert.False(d.SetValue("1"));                      // word register: no bit write
+                var m = new RegFreeMonitorNode("M8");
+                Assert.True(m.SetValue("ON"));
+                Assert.Equal(InternalRegTypeEnum.M, written.RegType);
+                Assert.Equal(8, written.RegNo);
+                Assert.True(new RegFreeMonitorNode("Q7").IsErr);
+            }
+            finally { FreeMonitorComm.GetVal = null; FreeMonitorComm.SetBitOfRegCoil = null; }
+        }
+    }
+}

@@ -1,0 +1,149 @@
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using AxisConfiguration.AxisCfg;
+using AxisConfiguration.Control.ConfigControl;
+using AxisConfiguration.Dialogs;
+using AxisConfiguration.View;
+using AxisConfigMgr = AxisConfigController.AxisCfg.AxisConfigMgr;
+using AxisCtl = AxisConfigController.AxisCfg;
+using BrightIdeasSoftware;
+using Xunit;
+
+namespace PeltaRo.Tests
+{
+    public class AxisConfigurationTests
+    {
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static void SetPorts()
+        {
+            ConfigFunc.DeviceConfigInfoList.Clear();
+            ConfigFunc.DeviceConfigInfoList.Add(new PortConfigInfo { PortNo = 1, PortName = "ECAT1" });
+            ConfigFunc.DeviceConfigInfoList.Add(new PortConfigInfo { PortNo = 100, PortName = "LAN1", IsLan = true });
+            ConfigFunc.AdvanceDeviceConfigInfoList.Clear();
+            ConfigFunc.AdvanceDeviceConfigInfoList.Add(new PortConfigInfo { PortNo = 100, PortName = "LAN1", IsLan = true });
+            ConfigFunc.MainDicData.Clear();
+            ConfigFunc.MainDicData[2] = new AxisMainData { SyncError = 5, CycOffsetStart = 7 };
+        }
+
+        [Fact]
+        public void AdvancedConfigPanelShowsAxisSettingsAndStoresEdits()
+        {
+            SetPorts();
+            using (var form = new Form())
+            {
+                var panel = new AdvancedConfigControl { Dock = DockStyle.Fill };
+                form.Controls.Add(panel);
+                form.Show();
+                var axis = new SingleAxisConfigInfo { NodeId = 2, StationNo = 1, AxisName = "Axis2", AxisTypeName = "X" };
+                panel.InitData(axis);
+                panel.RefreshPortComboBox();
+                Assert.True(panel.DataToUi(false));
+                Assert.Equal("ECAT1", Field<ComboBox>(panel, "portComboBox").Text);
+                Assert.Equal("5", Field<TextBox>(panel, "syncErrTextBox").Text);
+                Assert.Equal(2m, Field<NumericUpDown>(panel, "axisNoNumericUpDown").Value);
+
+                Field<TextBox>(panel, "syncErrTextBox").Text = "abc";
+                Field<TextBox>(panel, "CycOffsetStartTextBox").Text = "";
+                Field<RadioButton>(panel, "RadianRadioButton").Checked = true;
+                Field<ComboBox>(panel, "lanPortComboBox").Text = "LAN1";
+                Field<ComboBox>(panel, "portComboBox").Text = "";
+                // only the LAN port is valid: it is stored, and the result still reports the failed EtherCAT check
+                Assert.False(panel.UiToData(out string err));
+                Assert.Equal("", err);
+                Assert.Equal(1000, ConfigFunc.MainDicData[2].SyncError);
+                Assert.Equal(0, ConfigFunc.MainDicData[2].CycOffsetStart);
+                Assert.True(ConfigFunc.MainDicData[2].IsRadian);
+                Assert.Equal((ushort)100, axis.StationNo);
+                Assert.True(ConfigFunc.MainDicData[2].IsAdvance);
+                Assert.Equal((ushort)2, axis.NodeId);
+
+                Assert.False(panel.IsExistErr());
+                ConfigFunc.MainDicData[2].IsConnect = true;
+                ConfigFunc.MainDicData[2].State = AxisState.Moving;
+                Assert.True(panel.IsExistErr());
+
+                // no advanced device table: the settings cannot be shown
+                ConfigFunc.AdvanceDeviceConfigInfoList.Clear();
+                Assert.False(panel.DataToUi(false));
+            }
+        }
+
+        static AxisConfig.Config Cfg(string unit, double low, double high) =>
+            new AxisConfig.Config { ConfigUnitType = "PdoZone.ConfigCmdUnit_Zone.ConfigUnitType." + unit, unitLowOrderBound = low, unitHighOrderBound = high };
+
+        [Fact]
+        public void ConfigEditDialogChecksValuesByUnitTypeAndQueuesCommands()
+        {
+            // not disposed: its Dispose waits on a worker that invokes the (closed) form
+            var dialog = new ConfigEditDialog(null, new List<string>(), "1", "f.txt");
+            System.GC.SuppressFinalize(dialog);
+            {
+                var validate = typeof(ConfigEditDialog).GetMethod("ValidateInput", BindingFlags.NonPublic | BindingFlags.Instance);
+                var box = new TextBox();
+                bool Check(string text, AxisConfig.Config cfg) { box.Text = text; return (bool)validate.Invoke(dialog, new object[] { box, cfg, null }); }
+                Assert.False(Check("70000", Cfg("U16", 0, 65535)));
+                Assert.True(Check("65535", Cfg("U16_2", 0, 65535)));
+                Assert.False(Check("-1", Cfg("I32", 0, 10)));
+                Assert.True(Check("0A1F", Cfg("HEX", 0, 0)));
+                Assert.False(Check("0A1", Cfg("HEX", 0, 0)));
+                Assert.False(Check("0G", Cfg("HEX", 0, 0)));
+                Assert.True(Check("0.5", Cfg("Q15", -1, 1)));
+                Assert.False(Check("2", Cfg("Q24", -1, 1)));
+                Assert.False(Check("1", Cfg("F32", 0, 10)));
+
+                AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Clear();
+                for (int i = 0; i < 127; i++) AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Add(Cfg("U16", 0, 100));
+                for (int i = 1; i <= 8; i++) Field<TextBox>(dialog, "txtValue" + i).Text = (i * 10).ToString();
+                typeof(ConfigEditDialog).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, null });
+                var queue = Field<Queue<List<string>>>(dialog, "_resultQueue");
+                List<string> commands = Assert.Single(queue);
+                Assert.Equal(146, commands.Count);
+                Assert.Equal("10", commands[0]);
+                Assert.Equal("40", commands[6]);
+                Assert.Equal("50", commands[118]);
+                Assert.Equal("80", commands[121]);
+            }
+        }
+
+        [Fact]
+        public void ModelHelpersNameProbesAndPdos()
+        {
+            Assert.Equal("Probe_1", new ProbeBaseData { ProbeIndex = 0 }.GetDisplayName());
+            Assert.Equal("Pdo名称:Tx", new PdoMapInfo { Type = PdoType.Tx }.PDOName);
+            Assert.Equal("Tx PDO", new PdoRoot { Type = PdoType.Tx }.Name);
+            Assert.Equal("Rx PDO", new PdoRoot { Type = PdoType.Rx }.Name);
+        }
+    
+        [Fact]
+        public void AxisConfigPageListsPdoUnitsAndSavesConfiguration()
+        {
+            var catalogue = AxisConfigMgr.ziNfyQxaj;
+            catalogue.ZHhyImbjJ.Clear();
+            foreach (uint unit in new uint[] { 1, 2 })
+                for (int item = 0; item < 14; item++) catalogue.ZHhyImbjJ.Add(new AxisConfig.Config { ConfigUnitAddress = unit, ConfigItemAddress = item });
+            catalogue.BU0Hu8pYY[0] = new AxisCtl.SlaveConfigState { iGlobalErrorBits = 1 };
+            catalogue.BU0Hu8pYY[0].ConfigUnitAddress.Add(1);
+
+            var model = new AxisConfigInfo { SingleAxisConfigs = new List<SingleAxisConfigInfo>() };
+            model.SingleAxisCfg.Add(new SingleAxisConfigInfo { AxisName = "Axis0" });
+            var pdo = new Dictionary<int, List<PdoBaseInfo>> { { 1, new List<PdoBaseInfo>() }, { 2, new List<PdoBaseInfo>() } };
+            using (var page = new AxisConfigForm())
+            {
+                page.Show();
+                page.Init(model, pdo);
+                var list = Field<ObjectListView>(page, "olvPdoUnits");
+                Assert.Equal(2, list.Items.Count);
+                Assert.Equal("2", list.GetItem(1).SubItems[0].Text);
+                Assert.Equal(14, model.pdoUnitList[0].ConfigItemList.Count);
+
+                model.Ishaschange(true);
+                Field<ToolStripButton>(page, "tsbSave").PerformClick();
+                Assert.Same(model, AxisCtl.CurrentAxisConfigInfo.Singleton.Stored);
+                Assert.False(model.HasChange());
+            }
+        }
+    }
+}

@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LannoVio.Control.UIAction;
+using LannoVio.Model;
+using LannoVio.SFC;
+using LannoVio.View;
+using Xunit;
+
+namespace PeltaRo.Tests
+{
+    public class LannoVioTests
+    {
+        static SFCView NewView(Form host, SFCBlock block)
+        {
+            var view = new SFCView { Dock = DockStyle.Fill };
+            host.Size = new Size(900, 600);
+            host.Controls.Add(view);
+            host.Show();
+            view.SFCBlock = block;
+            return view;
+        }
+
+        static void Select(SFCView view, params Point[] cells)
+        {
+            view.DGV.ClearSelection();
+            foreach (var p in cells) view.DGV[p.X, p.Y].Selected = true;
+        }
+
+        static SFCBlock Block(params (int x, int y, Primitive p)[] items)
+        {
+            var b = new SFCBlock { PrimitiveTree = new PrimitiveTree() };
+            foreach (var i in items) b.PrimitiveTree.PrimitiveDic[new Point(i.x, i.y)] = i.p;
+            return b;
+        }
+
+        [Fact]
+        public void DeleteRowShiftsChartUpAndReportsDeletedStep()
+        {
+            var deleted = new List<string>();
+            var block = Block((0, 1, new NodeStart(1)), (0, 2, new NodeCommon(2)), (0, 3, new NodeCommon(3)));
+            block.PrimitiveDeleteEvent += deleted.Add;
+            using (var host = new Form())
+            {
+                var view = NewView(host, block);
+                Assert.True(view.DGV.RowCount >= 81);
+                Select(view, new Point(0, 2));
+                view.Act(() => ActionEnv.IsDeleteRow_manual = true);
+                var dic = block.PrimitiveTree.PrimitiveDic;
+                Assert.Equal(new[] { new Point(0, 1), new Point(0, 2) }, dic.Keys.OrderBy(p => p.Y));
+                Assert.Equal(3, ((GraphicsNode)dic[new Point(0, 2)]).Num);
+                Assert.Equal(new[] { "S2" }, deleted);
+
+                Select(view, new Point(0, 1));
+                view.Act(() => ActionEnv.IsInsertRow_manual = true);
+                Assert.Equal(new[] { new Point(0, 2), new Point(0, 3) }, dic.Keys.OrderBy(p => p.Y));
+            }
+        }
+
+        [Fact]
+        public void DrawingStepsAndParallelBranchCreatesNumberedNodes()
+        {
+            var block = Block();
+            using (var host = new Form())
+            {
+                var view = NewView(host, block);
+                Select(view, new Point(2, 0));
+                view.Act(() => ActionEnv.IsDrawStartNode_manual = true);
+                var dic = block.PrimitiveTree.PrimitiveDic;
+                Assert.Equal(PrimitiveType.NodeStart, dic[new Point(2, 0)].Type);
+                Assert.Equal(1, ((GraphicsNode)dic[new Point(2, 0)]).Num);
+
+                Select(view, new Point(1, 2), new Point(2, 2), new Point(3, 2));
+                view.Act(() => ActionEnv.IsDrawParallelEnter_manual = true);
+                Assert.Equal(new[] { PrimitiveType.LineParallelEnterLeft, PrimitiveType.LineParallelEnterMiddle, PrimitiveType.LineParallelEnterRight },
+                    new[] { 1, 2, 3 }.Select(x => dic[new Point(x, 2)].Type).ToArray());
+                Assert.All(new[] { 1, 2, 3 }, x => Assert.Equal(PrimitiveType.NodeCommon, dic[new Point(x, 3)].Type));
+                Assert.Equal(new[] { 2, 3, 4 }, new[] { 1, 2, 3 }.Select(x => ((GraphicsNode)dic[new Point(x, 3)]).Num));
+                Assert.True(view.DGV[3, 3].Selected);
+
+                // A branch over one cell is refused with its message (closed here) and draws nothing.
+                int before = dic.Count;
+                var t = new Timer { Interval = 100 };
+                var seen = new List<string>();
+                t.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != host && f.Visible).ToList())
+                    {
+                        seen.AddRange(f.Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Text).Append(f.Text));
+                        f.Close();
+                    }
+                };
+                t.Start();
+                Select(view, new Point(5, 5));
+                view.Act(() => ActionEnv.IsDrawSelectEnter_manual = true);
+                t.Dispose();
+                Assert.Equal(before, dic.Count);
+                Assert.True(seen.Count > 0, "message shown");
+                Assert.Equal("", string.Join("|", seen));
+            }
+        }
+
+        [Fact]
+        public void ClickShowsStepLadderAndDoubleClickRenumbers()
+        {
+            var shown = new List<string>();
+            var renamed = new List<string>();
+            var block = Block((0, 0, new NodeStart(1)), (0, 1, new NodeCondition(4)));
+            block.PrimitiveShowEvent += shown.Add;
+            block.RefreshNotifyEvent += () => renamed.Add("refresh");
+            using (var host = new Form())
+            {
+                var view = NewView(host, block);
+                Select(view, new Point(0, 1));
+                view.Act(() => ActionEnv.IsClickCell_manual = true);
+                Assert.Equal(new[] { "J4" }, shown);
+
+                var t = new Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    var d = Application.OpenForms.OfType<NodeInfoDialog>().FirstOrDefault();
+                    if (d == null) return;
+                    t.Stop();
+                    d.numBox.Value = 7;
+                    d.okBtn.PerformClick();
+                };
+                t.Start();
+                view.Act(() => ActionEnv.IsDoubleClickCell_manual = true);
+                t.Dispose();
+                Assert.Equal(7, ((GraphicsNode)block.PrimitiveTree.PrimitiveDic[new Point(0, 1)]).Num);
+                Assert.Equal(new[] { "refresh" }, renamed);
+                Assert.True(block.PrimitiveTree.GetKeyByTag("J7", Point.Empty, out Point key));
+                Assert.Equal(new Point(0, 1), key);
+            }
+        }
+
+        [Fact]
+        public void PaintingDrawsStepBoxLineAndNumber()
+        {
+            using (var bmp = new Bitmap(120, 70))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                new Painting(new CellProperty(), 1).Draw(new NodeStart(3), g, false, false);
+                Assert.NotEqual(Color.White.ToArgb(), bmp.GetPixel(30, 17).ToArgb());     // top edge of the box
+                Assert.NotEqual(Color.White.ToArgb(), bmp.GetPixel(40, 65).ToArgb());     // line below the box
+                Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(5, 5).ToArgb());
+                int dark = 0;
+                for (int x = 62; x < 100; x++) for (int y = 17; y < 52; y++) if (bmp.GetPixel(x, y).GetBrightness() < 0.5f) dark++;
+                Assert.True(dark > 10, "text S3 beside the box");
+            }
+        }
+
+        [Fact]
+        public void UndoRedoAndCopyPasteThroughKeys()
+        {
+            var copies = new List<string>();
+            var block = Block();
+            block.CopyLadModuleEvent += k => true;
+            block.PasteLadModuleEvent += (string k, out string r) => { copies.Add(k); r = null; };
+            using (var host = new Form())
+            {
+                var view = NewView(host, block);
+                Select(view, new Point(0, 0));
+                view.Act(() => ActionEnv.IsDrawStartNode_manual = true);
+                var key = new Point(0, 0);
+                Assert.True(block.PrimitiveTree.PrimitiveDic.ContainsKey(key));
+
+                Keys(view, ActionEnvFlag.Z);
+                Assert.Empty(block.PrimitiveTree.PrimitiveDic);
+                Keys(view, ActionEnvFlag.Y);
+                Assert.Equal(PrimitiveType.NodeStart, block.PrimitiveTree.PrimitiveDic[key].Type);
+
+                Select(view, key);
+                Keys(view, ActionEnvFlag.C);
+                Select(view, new Point(4, 0));
+                view.DGV.CurrentCell = view.DGV[4, 0];
+                Keys(view, ActionEnvFlag.V);
+                var pasted = (GraphicsNode)block.PrimitiveTree.PrimitiveDic[new Point(4, 0)];
+                Assert.Equal(2, pasted.Num);
+                Assert.Equal(new[] { "S1,S2" }, copies);
+            }
+        }
+
+        enum ActionEnvFlag { C, V, Z, Y }
+
+        static void Keys(SFCView view, ActionEnvFlag k)
+        {
+            ActionEnv.IsCtrlDown_auto = true;
+            if (k == ActionEnvFlag.C) ActionEnv.IsCDown_auto = true;
+            if (k == ActionEnvFlag.V) ActionEnv.IsVDown_auto = true;
+            if (k == ActionEnvFlag.Z) ActionEnv.IsZDown_auto = true;
+            if (k == ActionEnvFlag.Y) ActionEnv.IsYDown_auto = true;
+            Assert.Equal("Ctrl+" + k, ActionEnv.GetState());
+            UIAction.Action(view);
+            ActionEnv.InitAutoState();
+        }
+
+        [Fact]
+        public void MonitorOverlayAndSaveOpenKeepTheChart()
+        {
+            var block = Block((0, 0, new NodeStart(1)), (0, 1, new NodeCondition(1)), (0, 2, new NodeCommon(2)));
+            block.GetProcessMonitor = ns => ns.ToDictionary(n => n, n => n == "S1");
+            UIAction.MonitorProcess(block);
+            Assert.Equal(new Dictionary<Point, bool> { { new Point(0, 0), true }, { new Point(0, 2), false } }, block.PrimitiveTree.Monitor);
+
+            foreach (bool xml in new[] { true, false })
+            {
+                string path = Path.GetTempFileName();
+                Assert.True(block.Save(path, xml));
+                var back = new SFCBlock();
+                Assert.True(back.Open(path, xml));
+                var dic = back.PrimitiveTree.PrimitiveDic;
+                Assert.Equal(3, dic.Count);
+                Assert.Equal(PrimitiveType.NodeCondition, dic[new Point(0, 1)].Type);
+                Assert.Equal(2, ((GraphicsNode)dic[new Point(0, 2)]).Num);
+            }
+            block.PrimitiveTree.Ladder = true;
+            Assert.False(block.Save(Path.GetTempFileName(), true));
+        }
+
+        [Fact]
+        public void CompileReachesTheNodeTree()
+        {
+            Assert.Null(new LannoVio.Control.Compile.Compile().TransformToProcessCode(null));
+            var block = Block((0, 0, new NodeStart(1)), (0, 1, new NodeCondition(1)), (0, 2, new NodeCommon(2)));
+            var err = block.Compile(out string code);
+            // The editor's steps are no begin nodes of the tree builder: the chart is refused.
+            Assert.Null(code);
+            Assert.Equal(LannoVio.Control.Compile.RuleErrType.ConnectRule, err.RuleErrType);
+        }
+
+        [Fact]
+        public void BlockGettersUsePositionKeys()
+        {
+            var block = Block((1, 2, new NodeStart(1)));
+            Assert.Equal(new[] { new Point(1, 2).ToString() }, block.Nodes);
+            Assert.Equal(new Point(1, 2), block.GetNodePosition(new Point(1, 2).ToString()));
+            Assert.Equal(new Point(1, 2).ToString(), block.GetNode(new Point(1, 2)));
+            Assert.True(block.ChangeTag(new Point(0, 0), "S1", "S5"));
+            Assert.False(block.ChangeTag(new Point(0, 0), "S9", "S5"));
+        }
+    }
+}
