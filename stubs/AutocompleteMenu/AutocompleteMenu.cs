@@ -32,7 +32,6 @@ namespace AutocompleteMenuNS
         public event EventHandler AutoItemClick;
         /// <summary>Raised after the chosen item's text went into the target.</summary>
         public event EventHandler AfterCompletion;
-        public event EventHandler<SelectedEventArgs> Selected;
 
         public AutocompleteMenu(Control target)
         {
@@ -80,7 +79,6 @@ namespace AutocompleteMenuNS
                 box.Select(start, caret - start + box.SelectionLength);
                 box.SelectedText = item.Text ?? "";
             }
-            Selected?.Invoke(this, new SelectedEventArgs(item));
             dropDown.Close();
             AfterCompletion?.Invoke(this, EventArgs.Empty);
         }

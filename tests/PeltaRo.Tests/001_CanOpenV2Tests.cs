@@ -88,6 +88,7 @@ namespace PeltaRo.Tests
                 view.RefreshView();
 
                 var tree = Field<TreeListView>(view, "treeListView");
+                Assert.NotNull(Field<ToolStripButton>(view, "expandAllButton").Image);
                 // sorted by the default-value column (which shows the value text): 0x0004 before 0x0191
                 Assert.Equal(2, tree.Items.Count);
                 Assert.Equal("0x1018", tree.GetItem(0).SubItems[1].Text);

@@ -194,6 +194,29 @@ namespace PeltaRo.Tests
             Assert.Equal("Move", back.Groups[0].NameStr);
             Assert.Equal("MOV", back.Groups[0].Insts[0].NameStr);
             Assert.Equal("MOV S D", back.Groups[0].Insts[0].Operator);
+
+            // A sequence block keeps its items through the XmlInclude tree, down to the config blocks.
+            var block = new PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock
+            {
+                Index = 2,
+                Items = new List<PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock.UserBlockItem>
+                {
+                    new PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock.CommonInstSBlockItem { Comment = "c", Item = new PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock.BaseCommonInstItem { InstList = "LD X0" } },
+                    new PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock.FreqConvSBlockItem { FreqConv = new FreqConvConfig { StationNUM = 3 } },
+                    new PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock.FreeCommsSBlockItem { FreeComms = new T_COMM_ConfigBlock() },
+                }
+            };
+            var bser = new XmlSerializer(typeof(PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock));
+            sw = new StringWriter();
+            bser.Serialize(sw, block);
+            var bback = (PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock)bser.Deserialize(new StringReader(sw.ToString()));
+            Assert.Equal(2, bback.Index);
+            var inst = Assert.IsType<PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock.CommonInstSBlockItem>(bback.Items[0]);
+            Assert.Equal("LD X0", Assert.IsType<PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock.BaseCommonInstItem>(inst.Item).InstList);
+            Assert.Equal(3, Assert.IsType<PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock.FreqConvSBlockItem>(bback.Items[1]).FreqConv.StationNUM);
+            var comm = Assert.IsType<PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock.FreeCommsSBlockItem>(bback.Items[2]).FreeComms;
+            Assert.Equal(ConfigInstTypeEnum.T_COMM, comm.InstType);
+            Assert.Equal(block.Items.OfType<PeltaRo.App.XCPLC.SequenceBlock.SequenceBlock.FreeCommsSBlockItem>().First().FreeComms.FreeCommInfo.GUID, comm.FreeCommInfo.GUID);
         }
     }
 }

@@ -64,6 +64,8 @@ namespace PeltaRo.Tests
         public void DrawingStepsAndParallelBranchCreatesNumberedNodes()
         {
             var block = Block();
+            var added = new List<string>();
+            block.PrimitiveAddEvent += added.Add;
             using (var host = new Form())
             {
                 var view = NewView(host, block);
@@ -80,6 +82,7 @@ namespace PeltaRo.Tests
                 Assert.All(new[] { 1, 2, 3 }, x => Assert.Equal(PrimitiveType.NodeCommon, dic[new Point(x, 3)].Type));
                 Assert.Equal(new[] { 2, 3, 4 }, new[] { 1, 2, 3 }.Select(x => ((GraphicsNode)dic[new Point(x, 3)]).Num));
                 Assert.True(view.DGV[3, 3].Selected);
+                Assert.Equal(new[] { "S1", "S2", "S3", "S4" }, added);
 
                 // A branch over one cell is refused with its message (closed here) and draws nothing.
                 int before = dic.Count;
@@ -98,8 +101,7 @@ namespace PeltaRo.Tests
                 view.Act(() => ActionEnv.IsDrawSelectEnter_manual = true);
                 t.Dispose();
                 Assert.Equal(before, dic.Count);
-                Assert.True(seen.Count > 0, "message shown");
-                Assert.Equal("", string.Join("|", seen));
+                Assert.Contains("OK", seen);                          // the message box came up
             }
         }
 

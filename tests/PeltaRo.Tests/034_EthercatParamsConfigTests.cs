@@ -474,5 +474,24 @@ namespace PeltaRo.Tests
                 Assert.NotNull(EthercatComm.InterruptOscilloscope);
             }
         }
+        [Fact]
+        public void EscRegisterViewerShowsReadWords()
+        {
+            File.WriteAllText(Path.Combine(EthDir, "ESCRegister.xml"), "<?xml version=\"1.0\"?><ESCRegFile><ESCRegisterAvailability>"
+                + "<Entry><Address>0x0012</Address><Length>2</Length><Description>Configured Station Alias</Description><RegDescription /></Entry>"
+                + "</ESCRegisterAvailability></ESCRegFile>");
+            var esc = new ESCRegData();
+            esc.GenerateList();
+            var alias = esc.entryList.Single(e => e.Description == "Configured Station Alias");
+            using (var form = new Form())
+            {
+                var view = new EthercatParamsConfig.ESCRegisters.OlvReg { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.RefreshUI(esc);
+                view.RefreshUI(alias.Address, new List<ushort> { 7 });
+            }
+            Assert.Equal(7, (int)alias.Value);
+        }
     }
 }

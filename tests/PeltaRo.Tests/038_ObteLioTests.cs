@@ -83,7 +83,9 @@ namespace PeltaRo.Tests
             Found();
             Assert.Equal(global_Object.E_EthDevType.EthPLC, global_Object.EthDevType);
             Assert.Equal(1, global_Object.ComNo);
-            // Under Mono a process listed by GetProcesses can exit before its name is read.
+            // The service program the window started finds the port taken (the stand-in of this
+            // run) and ends; under Mono a process listed by GetProcesses can exit before its name is read.
+            System.Threading.Thread.Sleep(3000);
             bool restarted = false;
             for (int i = 0; i < 5 && !restarted; i++)
             {

@@ -59,7 +59,7 @@ namespace DockedViews
             set { }
         }
 
-        public void ApplyViewChange(WIpeSXCSl6nuyalpNy.QZJEsxAMORvh45disq.ThemeColors colors)
+        public void ApplyViewChange(WIpeSXCSl6nuyalpNy.AppEnvironment.ThemeColors colors)
         {
         }
 

@@ -4,7 +4,7 @@ using Support.InstInfoNS;
 using PeltaRo.App.Common;
 using ScintillaNET;
 using PeltaRo.App.XCPLC;
-using static PeltaRo.App.XCPLC.InstExBulkyHelp;
+using PeltaRo.App.XCPLC.InstExBulkyHelp;
 
 namespace LadderOperands
 {

@@ -1,3 +1,6 @@
+using XEZ6BoQzXrrIxiHRm9Y;
+using EUUwJ07fv0QOco9locs;
+
 namespace ModuleSpecs
 {
     /// <summary>

@@ -2,6 +2,7 @@ namespace PlcControl
 {
     using System.Collections;
     using PeltaRo.App.Common;
+    using YuvjuiSARXuPfDStZrY;
 
     /// <summary>
     /// Controller communication. Every operation except ApplyPlcSettings returns an ErrCodeEnum

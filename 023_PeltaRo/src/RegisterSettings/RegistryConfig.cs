@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Diagnostics;
 using Support;
 using Support.RegIniValNS;
+using InstInfoNS = Support.InstInfoNS;
 namespace RegisterSettings
 {
 	/// <summary>

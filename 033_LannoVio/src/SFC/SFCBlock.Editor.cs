@@ -37,6 +37,21 @@ namespace LannoVio.SFC
         /// <summary>Which of the named steps are active (set by the host for the monitor overlay).</summary>
         public Func<List<string>, Dictionary<string, bool>> GetProcessMonitor;
 
+        /// <summary>Tags ("S1", "J2") of the start, common and condition steps of the chart.</summary>
+        internal HashSet<string> NodeTags()
+        {
+            var tags = new HashSet<string>();
+            PrimitiveTree?.ForEachAllNode(n => { if (n is NodeStart || n is NodeCommon || n is NodeCondition) tags.Add(PrimitiveTree.GetTag(n)); });
+            return tags;
+        }
+
+        /// <summary>Tells the host (PrimitiveAddEvent) of each step tag the last edit added.</summary>
+        internal void RaiseAddedNodes(HashSet<string> before)
+        {
+            foreach (var tag in NodeTags())
+                if (!before.Contains(tag)) RaisePrimitiveAdd(tag);
+        }
+
         /// <summary>Checks the chart's figure; the result (or "no error") is what the grid paints.</summary>
         internal void CheckRule()
         {

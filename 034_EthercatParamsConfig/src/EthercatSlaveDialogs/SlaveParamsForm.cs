@@ -35,11 +35,11 @@ namespace EthercatSlaveDialogs
 		/// Both subscribe and unsubscribe methods have empty bodies, so a handler passed in is
 		/// neither stored nor ever invoked.
 		/// </summary>
-		public void AddConfigChanged(Action<EthercatDevParamsConfigV1> a)
+		public void AddConfigChanged(System.Action<EthercatDevParamsConfigV1> a)
 		{
 		}
 
-		public void RemoveConfigChanged(Action<EthercatDevParamsConfigV1> a)
+		public void RemoveConfigChanged(System.Action<EthercatDevParamsConfigV1> a)
 		{
 		}
 
@@ -216,7 +216,7 @@ namespace EthercatSlaveDialogs
 		/// </summary>
 		public static List<TaggedValue> Entries;
 
-		private Action<EthercatDevParamsConfigV1> addDevDetailConfigerEvent;
+		private System.Action<EthercatDevParamsConfigV1> addDevDetailConfigerEvent;
 
 		private int locationID;
 

@@ -145,7 +145,7 @@ namespace Firmware.Transfer
 		/// </summary>
 		static PlcTransferSession()
 		{
-			RetryTimes = WIpeSXCSl6nuyalpNy.QZJEsxAMORvh45disq.ServerConfig.RetryTimes;
+			RetryTimes = WIpeSXCSl6nuyalpNy.AppEnvironment.ServerConfig.RetryTimes;
 			transferTexts = UiMessages.TransferTexts;
 			registerTexts = UiMessages.RegisterTexts;
 		}

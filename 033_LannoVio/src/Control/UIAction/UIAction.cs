@@ -38,6 +38,7 @@ namespace LannoVio.Control.UIAction
             // The state string picks the case below; an unknown string matches nothing, so
             // isOperate stays false and no history entry is made.
             string act = ActionEnv.GetState();
+            var tagsBefore = view.SFCBlock.NodeTags();
             bool isOperate = false;
 
             switch (act)
@@ -157,6 +158,7 @@ namespace LannoVio.Control.UIAction
                 // A snapshot is taken only when a handler reports a change, so clicks and copies
                 // add no undo steps.
                 view.SFCBlock.OperateHistory.OperateDic(view.SFCBlock.PrimitiveTree.PrimitiveDic);
+                view.SFCBlock.RaiseAddedNodes(tagsBefore);
             }
 
             // The state is reset before the rule check, so the same action is not repeated on the

@@ -10,6 +10,7 @@ using MachineControl.Workspace;
 using LadderEditor2;
 using LadderOperands;
 using ReportPrinting;
+using Qwfy39cqqdHxCUmks5R;
 
 namespace PeltaRo.App.WinForms
 {

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using PeltaRo.App.Common;
-using PeltaRo.XCP.Comm;
 
 namespace PeltaRo.App.XCPLC
 {

@@ -2,7 +2,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.Collections.Generic;
 using PeltaRo.App.WinForms;
-using static PeltaRo.App.XCPLC.InstExBulkyHelp;   
+using PeltaRo.App.XCPLC.InstExBulkyHelp;   
 using System.Runtime.Serialization.Json;
 
 namespace PeltaRo.App.XCPLC

@@ -7,7 +7,6 @@ using PeltaRo.App.Communication;
 using PeltaRo.App.WinForms;
 using PeltaRo.App.XCPLC.SequenceBlock;
 using PeltaRo.App.XDPLC;
-using PeltaRo.Support.DataPanel;
 
 namespace PeltaRo.App.XCPLC
 {

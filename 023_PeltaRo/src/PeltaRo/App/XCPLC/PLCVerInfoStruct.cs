@@ -1,5 +1,4 @@
 using System;
-using PeltaRo.XCP.Common;
 
 namespace PeltaRo.App.XCPLC
 {

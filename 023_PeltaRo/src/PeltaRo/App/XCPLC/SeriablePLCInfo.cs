@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using Support;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
-using PeltaRo.Device.Comm;
 using System.Net.Sockets;
-using PeltaRo.Device.PLC.Jilin;
-using PeltaRo.Device.PLC;
 using PeltaRo.App.Common;
 namespace PeltaRo.App.XCPLC
 {

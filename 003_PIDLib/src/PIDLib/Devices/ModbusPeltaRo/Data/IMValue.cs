@@ -38,6 +38,15 @@ namespace PIDLib.Devices.ModbusPeltaRo.Data
 
         IEnumerable<MProperty> GetModbusAttribute();
 
+        /// <summary>How input text for the value is read.</summary>
+        ModbusPeltaRoDataType propertyDataType { get; }
+
+        /// <summary>The range the value may take.</summary>
+        DataRange dataRange { get; }
+
+        /// <summary>The values it may choose from (empty: any value in range).</summary>
+        IEnumerable<EnumValue> enums { get; }
+
         void AddListener(IFieldListener fieldListener, string propertyName = null);
 
         void RemoveListener(IFieldListener listener, string propertyName = null);

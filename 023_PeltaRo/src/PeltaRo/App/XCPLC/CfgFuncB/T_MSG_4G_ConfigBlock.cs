@@ -37,7 +37,7 @@ namespace PeltaRo.App.XCPLC.CfgFuncB
         /// The parameterless constructor is needed for deserialisation and is bound to the T_MSG_4G
         /// instruction type.
         /// </summary>
-        internal T_MSG_4G_ConfigBlock() : base(InstInfo.InstTypeNS.T_MSG_4G)
+        internal T_MSG_4G_ConfigBlock() : base(ConfigInstTypeEnum.T_MSG_4G)
         {
         }
 
@@ -51,7 +51,7 @@ namespace PeltaRo.App.XCPLC.CfgFuncB
         /// <summary>
         /// This constructor ties the block to a project workspace and operand.
         /// </summary>
-        internal T_MSG_4G_ConfigBlock(MachineControl.Workspace.ProjectWorkspace mPLC, String mOperand) : base(InstInfo.InstTypeNS.T_MSG_4G, mPLC, mOperand)
+        internal T_MSG_4G_ConfigBlock(MachineControl.Workspace.ProjectWorkspace mPLC, String mOperand) : base(ConfigInstTypeEnum.T_MSG_4G, mPLC, mOperand)
         {
         }
 

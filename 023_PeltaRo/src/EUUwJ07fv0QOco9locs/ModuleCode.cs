@@ -1,0 +1,8 @@
+namespace EUUwJ07fv0QOco9locs
+{
+    /// <summary>How a module is supplied with power (IModuleSpec.PowerSupplyMethod).</summary>
+    internal enum ModuleCode
+    {
+        None,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Qwfy39cqqdHxCUmks5R
+{
+    /// <summary>Display settings applied to the ladder views and the instruction list.</summary>
+    internal class RenderSettings
+    {
+    }
+}

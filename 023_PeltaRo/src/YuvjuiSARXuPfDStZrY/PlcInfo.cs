@@ -1,0 +1,7 @@
+namespace YuvjuiSARXuPfDStZrY
+{
+    /// <summary>What a PLC reports about itself (IPlcController.GetPlcInfo).</summary>
+    internal class PlcInfo
+    {
+    }
+}
