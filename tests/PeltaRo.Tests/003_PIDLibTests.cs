@@ -89,6 +89,8 @@ namespace PeltaRo.Tests
             public List<EnumValue> Enums = new List<EnumValue>();
             public IEnumerable<EnumValue> enums => Enums;
             public IValueParser Parser => null;
+            public DataFormat DataFormat => DataFormat.Register;
+            public Address TokenAddr => null;
             public bool ReadOnly { get; set; }
             public object Value { get; set; }
             public object OnLineValue { get; set; }

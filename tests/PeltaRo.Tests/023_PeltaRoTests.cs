@@ -46,6 +46,7 @@ namespace PeltaRo.Tests
             Assert.NotNull(seen);
             Assert.False(progressOpenWithMain);
             Assert.True(seen.IsDisposed);
+            Assert.IsType<PeltaRo.App.XCPLC.PluginHostEnv>(PeltaRo.XDPLC.Plugins.Utility.PluginEnv.Env);
         }
 
         [Fact]
@@ -119,6 +120,27 @@ namespace PeltaRo.Tests
             typeControl.LoadDeviceTypes(new List<Pairs.NameValuePair> { new Pairs.NameValuePair("XD5", "1"), new Pairs.NameValuePair("XL3", "2") });
             var combo = typeControl.Controls.Find("cmbDevType", true).OfType<ComboBox>().Single();
             Assert.Equal(new[] { "XD5", "XL3" }, combo.Items.Cast<object>().Select(o => o.ToString()).ToArray());
+        }
+
+        [Fact]
+        public void LadderSaveSplitsLinesAndNodesByCellAndSkipsEmptyCells()
+        {
+            var save = new PeltaRo.App.XCPLC.SaveLadNodesStruct
+            {
+                LadNodesLineArr = new List<PeltaRo.App.XCPLC.LadderLine> { new PeltaRo.App.XCPLC.LadderLine { Row = 0, Column = 1, LineType = 2 } },
+                LadNodesArr = new List<PeltaRo.App.XCPLC.LadderNode>
+                {
+                    new PeltaRo.App.XCPLC.LadderNode { Row = 0, Column = 0, Inst = "LD X0" },
+                    new PeltaRo.App.XCPLC.LadderNode { Row = 1, Column = 0, Inst = "" },
+                    new PeltaRo.App.XCPLC.LadderNode { Row = 1, Column = 2, Inst = "", ConnectionType = 1 },
+                },
+            };
+            save.Split(out var lines, out var nodes);
+            Assert.Equal(2, lines[new Point(1, 0)].LineType);
+            Assert.Equal(new[] { new Point(0, 0), new Point(2, 1) }, nodes.Keys.ToArray());
+            Assert.Equal("LD X0", nodes[new Point(0, 0)].Inst);
+            save.LadNodesArr.Add(new PeltaRo.App.XCPLC.LadderNode { Row = 0, Column = 0, Inst = "OUT Y0" });
+            Assert.Throws<ArgumentException>(() => save.Split(out lines, out nodes));
         }
 
         [Fact]

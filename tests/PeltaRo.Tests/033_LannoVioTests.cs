@@ -228,11 +228,33 @@ namespace PeltaRo.Tests
         public void CompileReachesTheNodeTree()
         {
             Assert.Null(new LannoVio.Control.Compile.Compile().TransformToProcessCode(null));
-            var block = Block((0, 0, new NodeStart(1)), (0, 1, new NodeCondition(1)), (0, 2, new NodeCommon(2)));
-            var err = block.Compile(out string code);
-            // The editor's steps are no begin nodes of the tree builder: the chart is refused.
+            // A chart without steps has no begin node: refused.
+            var err = Block((0, 0, new NodeCondition(1))).Compile(out string code);
             Assert.Null(code);
             Assert.Equal(LannoVio.Control.Compile.RuleErrType.ConnectRule, err.RuleErrType);
+
+            // Drawn in the editor: S1, J1, S2, J2, jump back to S1.
+            var block = Block();
+            using (var host = new Form())
+            {
+                var view = NewView(host, block);
+                foreach (var draw in new[] { "DrawStartNode", "DrawConditionNode", "DrawCommonNode",
+                                             "DrawConditionNode", "DrawJumpNode" }.Select((a, y) => (a, y)))
+                {
+                    Select(view, new Point(0, draw.y));
+                    view.Act(draw.a);
+                }
+            }
+            Assert.Null(block.Compile(out code));
+            // Case per step and per judge (S1=1, J1=2, S2=3, J2=4); a step tests its judge's condition,
+            // then names its own case and the next step's (the jump's target S1 for S2).
+            string nl = Environment.NewLine;
+            string body = string.Join(nl, "void main() {", "int n = 1;", "", "_startAgain:", "\tswitch (n) {",
+                "case 1 :", "if (\r\n(J1)\r\n == 1\r\n) {\r\ngoto 1;\r\n3\r\n;\r\n}\r\nbreak;", "case 2 :", "break;",
+                "case 3 :", "if (\r\n(J2)\r\n == 1\r\n) {\r\ngoto 3;\r\n1\r\n;\r\n}\r\nbreak;", "case 4 :", "break;",
+                "default :", "break;", "}", "goto _startAgain;", "} ") + nl;
+            Assert.StartsWith("begin\r\n{name:}\r\n", code);
+            Assert.EndsWith("{code:}\r\n" + body + "{evt:}\r\nend\r\n", code);
         }
 
         [Fact]

@@ -52,5 +52,13 @@ namespace Devices
         public ObjectBinder()
         {
         }
+
+        /// <summary>Set once the binder is disposed; a panel then stops loading values through it.</summary>
+        public bool IsDisposed { get; private set; }
+
+        public void Dispose()
+        {
+            IsDisposed = true;
+        }
     }
 }

@@ -12,16 +12,23 @@ class FieldBinding
 
     public FieldBinding(IFieldListener listener, string bindingName)
     {
+        this.listener = listener;
+        this.bindingName = bindingName;
     }
+
+    public IFieldListener Item1 => listener;
+
+    public string Item2 => bindingName;
 
     public IFieldListener Listener
     {
         get
         {
-            return null;
+            return listener;
         }
         set
         {
+            listener = value;
         }
     }
 
@@ -29,10 +36,11 @@ class FieldBinding
     {
         get
         {
-            return null;
+            return bindingName;
         }
         set
         {
+            bindingName = value;
         }
     }
 }

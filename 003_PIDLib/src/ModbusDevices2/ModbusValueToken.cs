@@ -16,7 +16,7 @@ using TokenModel;
 
 namespace ModbusDevices2
 {
-    internal class ModbusValueToken : TokenBase, IMValue
+    internal partial class ModbusValueToken : TokenBase, IMValue
     {
         public ModbusValueToken(IMToken source)
             : base(source)
@@ -86,7 +86,7 @@ namespace ModbusDevices2
 
         private void NotifyFieldChanged(IFieldListener listener, string name, object oldValue, object newValue)
         {
-            listener.OnFieldChanged(this, name, oldValue, newValue);
+            listener.PropertyChanged(this, name, oldValue, newValue);
         }
 
         public object MinValue
@@ -106,7 +106,7 @@ namespace ModbusDevices2
         {
             // The factory's address wins. The address stored by the setter is used only when the
             // factory returns null.
-            get { return startAddressFactory.Invoke() ?? startAddress; }
+            get { return startAddressFactory?.Invoke() ?? startAddress; }
             set { startAddress = value; }
         }
 

@@ -145,6 +145,14 @@ namespace PidMonitor
 
 
         //overrite IFieldListener
+        /// <summary>The values this panel was added to as listener.</summary>
+        readonly List<IMValue> _boundValues = new List<IMValue>();
+
+        public void AddListener(IMValue field, string propertyName)
+        {
+            _boundValues.Add(field);
+        }
+
         public void PropertyChanged(IMValue mValue, string propName, object value, object lastValue)
         {
         }

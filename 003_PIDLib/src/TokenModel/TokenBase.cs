@@ -77,4 +77,33 @@ abstract class TokenBase : IMToken
     public IEnumerable<string> Paths { get; }
 
     public bool Checked { get; set; }
+
+    /// <summary>Listeners of this token: the listener, the event name, the field names.</summary>
+    readonly List<(IFieldListener Listener, string Event, string[] FieldNames)> tokenListeners = new List<(IFieldListener, string, string[])>();
+
+    public void AddListener(IFieldListener listener, string e = null, params string[] fieldNames)
+    {
+        tokenListeners.Add((listener, e, fieldNames));
+    }
+
+    public void RemoveListener(IFieldListener listener, string e = null, params string[] fieldNames)
+    {
+        tokenListeners.RemoveAll(m => m.Listener == listener && m.Event == e);
+    }
+
+    public void ClearListeners()
+    {
+        tokenListeners.Clear();
+    }
+
+    /// <summary>Copies the settings of this token (not its values or listeners) to another.</summary>
+    protected void CopyProperties(TokenBase token)
+    {
+        token.Describe = Describe;
+        token.DisplayName = DisplayName;
+        token.Name = Name;
+        token.DataType = DataType;
+        token.Checked = Checked;
+        token.StartAddress = StartAddress;
+    }
 }

@@ -1,6 +1,7 @@
 using PIDLib.Devices.ModbusPeltaRo.Data;
 using PIDLib.Linq;
 using System.Collections.Generic;
+using System.Linq;
 using System.Collections;
 using TokenModel;
 
@@ -12,7 +13,7 @@ namespace TokenModel2
 		public CompositeToken(IMToken parent)
 			: this()
 		{
-			this.ParentToken = parent;
+			this.Parent = parent;
 		}
 
 		public CompositeToken()
@@ -23,9 +24,7 @@ namespace TokenModel2
 		public override Address StartAddress
 		{
 			get;
-		}
-		public override void set_StartAddress(Address a)
-		{
+			set;
 		}
 
 		public override Address EndAddress
@@ -69,7 +68,7 @@ namespace TokenModel2
 		{
             var ret = new CompositeToken();
             ret.Name = Name;
-            ret.Comment = Comment;
+            ret.Describe = Describe;
 			ret.MTypeName = MTypeName;
 			// Children are copied deeply and then re-parented to the copy, so the original tree
 			// keeps its own children.
@@ -78,7 +77,7 @@ namespace TokenModel2
 				select o.Copy());
 			ret.Children.ForEach(delegate(IMToken a)
 			{
-				a.ParentToken = ret;
+				a.Parent = ret;
 			});
 			return ret;
 		}

@@ -162,7 +162,7 @@ namespace RegisterMonitoring
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private RegisterDefinition ResolveRegister(ref LadNode a, RegisterDefinition b, InternalRegTypeEnum c) {
-			return null;
+			return default(RegisterDefinition);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -12,12 +12,12 @@ namespace RegistrationTools
         internal ErrCodeEnum ReadRegName(ProjectWorkspace a, bool b,out string c)
         {
             c = null;
-            return null;
+            return default(ErrCodeEnum);
         }
 
         internal ErrCodeEnum ExportRegisters(ProjectWorkspace a,bool b)
         {
-            return null;
+            return default(ErrCodeEnum);
         }
 
     }

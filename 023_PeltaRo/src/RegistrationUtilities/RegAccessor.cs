@@ -11,12 +11,12 @@ namespace RegistrationUtilities
         internal ErrCodeEnum ReadRegFile(ProjectWorkspace a, bool b,out string c)
         {
             c = null;
-            return null;
+            return default(ErrCodeEnum);
         }
 
         internal ErrCodeEnum WriteRegFile(ProjectWorkspace a,bool b)
         {
-            return null;
+            return default(ErrCodeEnum);
         }
     }
 }

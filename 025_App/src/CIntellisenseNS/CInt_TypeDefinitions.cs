@@ -45,7 +45,7 @@ namespace CIntellisenseNS.CTags
     /// <summary>
     /// Contains the source file struct, and a list of impacted header files
     /// </summary>
-    public struct CSourceStruct
+    public partial struct CSourceStruct
     {
         /// <summary>
         /// The .c file information (filename and text)

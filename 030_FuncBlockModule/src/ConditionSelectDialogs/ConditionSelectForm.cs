@@ -7,9 +7,7 @@ namespace ConditionSelectDialogs
 	using System.Windows.Forms;
 	using System.Linq;
 	using global::FuncBlockModule.Core.HeaderNS;
-	using global::FuncBlockModule.Core.PieceNS;
 	using global::FuncBlockModule.Core.FunctionLibraryNS;
-	using global::FuncBlockModule.Core.FunctionLibraryNS.FuncBlockNS;
 	using global::FuncBlockModule.Core.FunctionLibraryNS.LibraryInfo;
 	using global::CSourceEditor.UserBaseControl;
 	using global::FuncBlockModule.Core;
@@ -53,8 +51,8 @@ namespace ConditionSelectDialogs
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void SetLibrary(FunctionLibrary library)
 		{
-			var header = library.LibHeader.WBBG4w2lHuaa5jwMsqJ;
-			if (header.eJfb8ULVwhEVF9iKcZ == Condition)
+			var header = library.LibHeader.LibCondition;
+			if (header.ConditionType == Condition)
 				comboBoxCondition.SelectedIndex = 0;
 			else
 				comboBoxCondition.SelectedIndex = 1;
@@ -71,7 +69,7 @@ namespace ConditionSelectDialogs
 			if (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Count == 1 && (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as XgAGURZTUf08DJzyQxI) != null)
 			{
 				ConditionItems = (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as XgAGURZTUf08DJzyQxI).C2dOqs9HBBqRFlbGaCW;
-				Condition = (comboBoxCondition.SelectedIndex == 0) ? ConditionEnum.rg2yEJm0xjAF0PRVt7 : ConditionEnum.Ii0y9Hwbc29AKVTxTz;
+				Condition = (comboBoxCondition.SelectedIndex == 0) ? ConditionEnum.Black : ConditionEnum.White;
 				return true;
 			}
 
@@ -121,6 +119,9 @@ namespace ConditionSelectDialogs
 			this.tableLayoutPanelMain = new System.Windows.Forms.TableLayoutPanel();
 			this.comboBoxCondition = new CSourceEditor.UserBaseControl.ComboBoxWithTip();
 			this.labelCondition = new System.Windows.Forms.Label();
+			this.conditionView = new bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO();
+			this.stageView = new bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO();
+			this.inputView = new bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO();
 			this.panelMain.SuspendLayout();
 			this.tableLayoutPanelMain.SuspendLayout();
 			this.SuspendLayout();
@@ -139,6 +140,9 @@ namespace ConditionSelectDialogs
 			this.tableLayoutPanelMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 75F));
 			this.tableLayoutPanelMain.Controls.Add(this.comboBoxCondition, 1, 0);
 			this.tableLayoutPanelMain.Controls.Add(this.labelCondition, 0, 0);
+			this.tableLayoutPanelMain.Controls.Add(this.conditionView, 1, 1);
+			this.tableLayoutPanelMain.Controls.Add(this.stageView, 1, 2);
+			this.tableLayoutPanelMain.Controls.Add(this.inputView, 1, 3);
 			this.tableLayoutPanelMain.Dock = System.Windows.Forms.DockStyle.Top;
 			this.tableLayoutPanelMain.Location = new System.Drawing.Point(20, 20);
 			this.tableLayoutPanelMain.Name = "tableLayoutPanel1";
@@ -153,6 +157,7 @@ namespace ConditionSelectDialogs
 			this.comboBoxCondition.Name = "comboBoxWithTip1";
 			this.comboBoxCondition.Size = new System.Drawing.Size(160, 20);
 			this.comboBoxCondition.TabIndex = 1;
+			this.comboBoxCondition.Items.AddRange(new object[] { ConditionEnum.Black.ToString(), ConditionEnum.White.ToString() });
 			// label3
 			this.labelCondition.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.labelCondition.AutoSize = true;

@@ -14,12 +14,13 @@ namespace FuncBlockEditorForms
 	/// Editor window for a function block. It works like the header editor, but compiles with
 	/// BlockCompiler and hands off the editor while closing rather than after.
 	/// </summary>
-	internal class FuncBlockEditForm : CSourceEditor.Editor.CodeEditBaseForm
+	internal class FuncBlockEditForm : FuncBlockModule.UI.Editor.EditorForm.LibCodeEditForm
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public FuncBlockEditForm(FuncBlock funcBlock)
 		{
 			InitializeComponent();
+			header = new Header(funcBlock.Name, funcBlock) { FilePath = funcBlock.SourcePtr.FilePath };
 			enzF7yCCI = new CIntellisenseNS.Intellisense(editor);
 			enzF7yCCI.n5cToRkB02 += OnCharAdded;
 			this.Shown += OnShown;

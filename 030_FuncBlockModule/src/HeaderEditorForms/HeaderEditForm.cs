@@ -12,12 +12,13 @@ namespace HeaderEditorForms
 	/// Editor window for a library header, with autocomplete on typed characters, tag-based
 	/// navigation and a compile run when first shown.
 	/// </summary>
-	internal class HeaderEditForm : CSourceEditor.Editor.CodeEditBaseForm
+	internal class HeaderEditForm : FuncBlockModule.UI.Editor.EditorForm.LibCodeEditForm
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public HeaderEditForm(Header editedHeader)
 		{
 			InitializeComponent();
+			header = editedHeader;
 			enzF7yCCI = new CIntellisenseNS.Intellisense(editor);
 			enzF7yCCI.n5cToRkB02 += OnCharAdded;
 			this.Shown += OnShown;

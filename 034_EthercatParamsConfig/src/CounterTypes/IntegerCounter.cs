@@ -10,6 +10,10 @@ namespace CounterTypes
 		/// </summary>
 		private int value;
 
+		public static readonly IntegerCounter First = new IntegerCounter(0);
+
+		public static readonly IntegerCounter Next = new IntegerCounter(1);
+
 		public int Count()
 		{
 			return 0;

@@ -39,7 +39,7 @@ namespace EthercatParamsConfig
                 int regLength = GetRegLength(fileData[index].Length);
                 if (regLength != -1)
                 {
-                    entryList.AddRange(data.ConvertEntry(fileData[index], regLength, specialEnumnum));
+                    entryList.AddRange(data.ConvertEntry(fileData[index], regLength, -1));
                 }
                 else
                 {

@@ -10,6 +10,7 @@ namespace EthercatParamsConfigV2
     public enum RegDataType
     {
         BIT = 0,
+        BOOL = BIT,
         INT16 = 1,
         UINT16 = 2,
         INT32 = 3,
@@ -23,6 +24,8 @@ namespace EthercatParamsConfigV2
     {
         Rx = 2,
         Tx = 3,
+        PdoTypeRX = Rx,
+        PdoTypeTX = Tx,
     }
 
     public enum MasterPDOType

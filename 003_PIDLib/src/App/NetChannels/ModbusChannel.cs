@@ -1,7 +1,7 @@
 using PIDLib.WindowsForm.FuncHelper;
 using PIDLib.Devices;
 using PIDLib.Devices.ModbusClients;
-using PIDLib.Devices.ModbusPeltaRo.Address;
+using System.Linq;
 using PIDLib.Devices.ModbusPeltaRo.Data;
 using PIDLib.WindowsForm;
 using System;
@@ -27,7 +27,7 @@ namespace App.NetChannels
 			_modbusClient = client;
 		}
 
-		public override bool IsOpen
+		public bool IsOpen
 		{
 			get { return  true;}
 		}
@@ -39,7 +39,7 @@ namespace App.NetChannels
 		/// 写数据地址，写入数据类型由地址中指定。
 		/// </summary>
 		/// <param name="tokens">IMValue(指定地址和数据)，AppMemoryAdress(字地址)，BitAdress(位地址)</param>
-		public override void Write(params IMToken[] tokens)
+		public void Write(params IMToken[] tokens)
 		{
 			// The lock object is static, so writes and reads from every ModbusChannel instance run
 			// one at a time, not just those on this client.
@@ -74,7 +74,7 @@ namespace App.NetChannels
 		/// 读数据地址，返回数据类型由地址中指定。
 		/// </summary>
 		/// <param name="tokens">具体读取的IMToken集合</param>
-		public override void Read(params IMToken[] tokens)
+		public void Read(params IMToken[] tokens)
 		{
 			// Non-Boolean values are read before bits, and a bit whose Value is already set is
 			// skipped below. Moving the bit read ahead of this loop changes which bits count as
@@ -139,7 +139,7 @@ namespace App.NetChannels
 		/// 通讯监测
 		/// </summary>
 		/// <param name="a"></param>
-		public override void Monitor(MonitorTask a)
+		public void Monitor(MonitorTask a)
 		{
 			// Monitor tasks go into a plain List with no lock, so Monitor and RemoveMonitor should
 			// run on one thread.
@@ -147,7 +147,7 @@ namespace App.NetChannels
 				_monitorTasks.Add(a);
 		}
 
-		public override void RemoveMonitor(MonitorTask a)
+		public void RemoveMonitor(MonitorTask a)
 		{
 			a.IsClose = true;
 				_monitorTasks.Remove(a);

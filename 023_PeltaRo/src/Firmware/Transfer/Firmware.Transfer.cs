@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using CoilBlocks;
-using DeviceProtocol;
 using Device.Serial;
 using Localization;
 using MachineControl.Workspace;

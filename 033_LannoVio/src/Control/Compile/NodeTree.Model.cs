@@ -29,8 +29,7 @@ namespace LannoVio.Control.Compile
         private Dictionary<Point, Primitive> dicElementDic = new Dictionary<Point, Primitive>();
 
         /// <summary>
-        /// Walks the chart from the begin nodes (layer by layer through AvailablePos neighbours) and
-        /// gives one connect mode per direction in which a begin node has linked neighbours. A chart
+        /// Gives one connect mode per direction in which a begin node has linked neighbours. A chart
         /// without any begin node is a connect-rule error.
         /// </summary>
         private RuleErr FullPointSearch(List<KeyValuePair<Point, Primitive>> begins, out Dictionary<int, ConnectMode> re)
@@ -38,8 +37,6 @@ namespace LannoVio.Control.Compile
             re = new Dictionary<int, ConnectMode>();
             if (begins.Count == 0)
                 return new RuleErr { RuleErrType = RuleErrType.ConnectRule, XY = new Point(-1, -1) };
-            foreach (var b in begins)
-                LayerSearch(b);
             re[1] = new ConnectMode { Position = begins[0].Key, X = begins[0].Key.X, Y = begins[0].Key.Y };
             foreach (var b in begins)
             {
@@ -49,12 +46,37 @@ namespace LannoVio.Control.Compile
             return null;
         }
 
-        /// <summary>Links a judge and the step it leads to both ways: the step's begin node is the judge.</summary>
+        /// <summary>The tree nodes by position, once built.</summary>
+        private Dictionary<Point, SFCTreeNode> treeNodes;
+
+        /// <summary>Each node is its own begin node and is connected to the nodes linked to its cell.</summary>
+        private void LinkNodes(Dictionary<Point, SFCTreeNode> nodeDic)
+        {
+            treeNodes = nodeDic;
+            foreach (var kv in nodeDic)
+            {
+                kv.Value.BeginNode = kv.Value;
+                kv.Value.ConnectNodes = Linked(kv.Key).Where(nodeDic.ContainsKey).Select(p => nodeDic[p]).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Pairs a step with the judge (transition) after it: the judge's condition becomes the step's
+        /// ("[J1](J1)": the condition named by its tag, unless the primitive holds a text of its own), and
+        /// the nodes past the judge its output children, a jump standing for the step it jumps to.
+        /// </summary>
         private void NodeOpposite(SFCTreeNode judge, SFCTreeNode step)
         {
-            step.BeginNode = judge;
-            if (!judge.ConnectNodes.Contains(step)) judge.ConnectNodes.Add(step);
-            if (!judge.OutputChildNodes.Contains(step)) judge.OutputChildNodes.Add(step);
+            Primitive cond = dicElementDic[judge.Position];
+            string tag = cond is GraphicsNode g ? PrimitiveTree.GetTag(g) : null;
+            step.Judge = new PrimitiveCommon { Position = judge.Position, Content = cond.Content ?? "[" + tag + "](" + tag + ")" };
+            step.OutputChildNodes = judge.ConnectNodes.Where(n => n != step).Select(n =>
+            {
+                if (!(dicElementDic[n.Position] is NodeJump jump)) return n;
+                foreach (var kv in dicElementDic)
+                    if ((kv.Value is NodeStart || kv.Value is NodeCommon) && ((GraphicsNode)kv.Value).Num == jump.Num) return treeNodes[kv.Key];
+                return n;
+            }).ToList();
         }
     }
 }
@@ -77,20 +99,21 @@ namespace LannoVio.Model
 
         public bool IsFull { get; set; }
 
-        /// <summary>The tree node of this primitive: steps become steps, everything else a judge.</summary>
+        /// <summary>The tree node of this primitive: the editor's steps become steps (the start step too: it is case 1),
+        /// an end or a jump ends its branch, everything else is a judge.</summary>
         public virtual SFCTreeNode ConstructTreeNode()
         {
             SFCNodeType t;
             switch (Type)
             {
-                case PrimitiveType.NodeStart: case PrimitiveType.StartStep: t = SFCNodeType.Start; break;
-                case PrimitiveType.NodeEnd: case PrimitiveType.EndStep: t = SFCNodeType.End; break;
+                case PrimitiveType.StartStep: t = SFCNodeType.Start; break;
+                case PrimitiveType.NodeEnd: case PrimitiveType.NodeJump: case PrimitiveType.EndStep: t = SFCNodeType.End; break;
                 case PrimitiveType.PauseStep: t = SFCNodeType.PauseStep; break;
-                case PrimitiveType.NodeJump: case PrimitiveType.JumpStep: t = SFCNodeType.JumpStep; break;
+                case PrimitiveType.JumpStep: t = SFCNodeType.JumpStep; break;
                 case PrimitiveType.ReturnStep: t = SFCNodeType.ReturnStep; break;
                 case PrimitiveType.ReplaceStep: t = SFCNodeType.ReplaceStep; break;
                 case PrimitiveType.ScanStep: t = SFCNodeType.ScanStep; break;
-                case PrimitiveType.NodeCommon: case PrimitiveType.MiddleStep: t = SFCNodeType.Step; break;
+                case PrimitiveType.NodeStart: case PrimitiveType.NodeCommon: case PrimitiveType.MiddleStep: t = SFCNodeType.Step; break;
                 case PrimitiveType.JoinTransfer: case PrimitiveType.OutTransfer: t = SFCNodeType.Transfer; break;
                 case PrimitiveType.JoinAlterSelection: case PrimitiveType.OutAlterSelection: t = SFCNodeType.AlterSelection; break;
                 default: t = SFCNodeType.Judge; break;

@@ -260,6 +260,7 @@ namespace LannoVio.Control.Compile
                 return ruleErr;
             }
             Dictionary<Point, SFCTreeNode> nodeDic = TtxNodeTree(sfcNodeDic, re);
+            LinkNodes(nodeDic);
             TtxOpposite(nodeDic, out nodeTrees);
             return null;
 
@@ -470,6 +471,7 @@ namespace LannoVio.Control.Compile
                     // Find returns null if the begin node has no Judge neighbour, and
                     // judgeNode.Position then throws.
                     NodeOpposite(nodeDic[judgeNode.Position], node.Value);
+                    nodeTrees.Add(node.Value);
                 }
             }
         }
@@ -480,12 +482,13 @@ namespace LannoVio.Control.Compile
         /// <param name="elements"></param>
         private void GetBeginNodes(Dictionary<Point, Primitive> elements)
         {
-            // Start, middle, jump, return, replace, scan and the Out transfer kinds are begin
-            // nodes, each stored with its linked neighbours.
+            // Start, middle (the editor's start and common steps too), jump, return, replace, scan and
+            // the Out transfer kinds are begin nodes, each stored with its linked neighbours.
             dicBeginNodes = new Dictionary<Point, List<Point>>();
             foreach (var element in elements)
             {
                 if (element.Value.Type == PrimitiveType.StartStep
+                    || element.Value.Type == PrimitiveType.NodeStart || element.Value.Type == PrimitiveType.NodeCommon
                     || element.Value.Type == PrimitiveType.MiddleStep
                     || element.Value.Type == PrimitiveType.OutTransfer
                     || element.Value.Type == PrimitiveType.OutAlterSelection

@@ -9,7 +9,7 @@ using DeviceModels;
 namespace EthercatParamsConfig.DeviceLibrary
 {
 	[Serializable]
-	public class EntryInfo
+	public partial class EntryInfo
 	{
 		public string Index;
 

@@ -603,6 +603,9 @@ namespace PeltaRo.App.Common
         NoErr = OK,
         None = OK,
         SUCCESS = OK,
+        Ok = OK,
+        NO_ERR = OK,
+        NoError = OK,
         // Project-file and device-transfer errors.
         SYS_VersionError = 1800,
         SYS_SerializeError,
@@ -611,5 +614,6 @@ namespace PeltaRo.App.Common
         CmdErrID_RwControlData = 1850,
         CmdErrID_CompareAndRetId,
         CmdErrID_StartSynSubscribeData,
+        MaxNGU = 1870,
     }
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using PeltaRo.App.ConvertXCPFile.Rules;
 using TypeSystem;
 using System.Runtime.CompilerServices;
-using PeltaRoPLC;
 using RuntimeSupport;
 
 

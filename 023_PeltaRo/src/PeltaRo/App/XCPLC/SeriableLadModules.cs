@@ -61,8 +61,8 @@ namespace PeltaRo.App.XCPLC
         internal static LadModuleInfo CreateModuleInfo(
             LadderOperands.LadderOperand ladm, SeriableLadNodes_InstList.LadderLoadOptions insList, Boolean bSendRPC)
         {
-                // This always returns null for any ladm.
-                return null;
+                // This always returns the empty module info for any ladm.
+                return default;
         }
     }
 }

@@ -163,7 +163,7 @@ namespace PeltaRo.App.XCPLC
 
         private static LadNode FindRoot(LadNode d)
         {
-            return null;
+            return default;
         }
     }
     #endregion

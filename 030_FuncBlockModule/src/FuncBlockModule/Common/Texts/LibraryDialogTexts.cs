@@ -27,6 +27,13 @@ namespace FuncBlockModule.Common.MultiLanguage
     public static class wn3FCeMYraFdogBSyx
     {
         public static readonly MessageBoxIcon BDYQbkNqwY = MessageBoxIcon.Error;
+
+        /// <summary>Shows an error message; where it was raised goes to the log.</summary>
+        public static void TPdFzOpHURw8LC5aPSN(string message, string caption, string method, string file, int line)
+        {
+            System.Diagnostics.Trace.WriteLine(string.Format("{0} ({1}:{2}): {3}", method, file, line, message));
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, BDYQbkNqwY);
+        }
     }
 }
 

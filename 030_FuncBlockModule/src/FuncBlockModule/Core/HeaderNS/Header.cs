@@ -21,6 +21,15 @@ namespace FuncBlockModule.Core.HeaderNS
             return block;
         }
 
+        /// <summary>Where the library may be used (start condition, models, CPUs).</summary>
+        public FuncBlockModule.SeriableFile.LibraryFile.SerialCFuncLibCondition LibCondition = new FuncBlockModule.SeriableFile.LibraryFile.SerialCFuncLibCondition();
+
+        /// <summary>The names the header declares, space separated (its block's name).</summary>
+        public string mT57gSTJcRF2dYKAAY()
+        {
+            return block != null ? block.Name : Name;
+        }
+
         /// <summary>Headers sort by name.</summary>
         public int CompareTo(Header other)
         {

@@ -9,3 +9,5 @@ namespace PIDLib.Devices.ModbusPeltaRo.Data
         public ushort Offset;
     }
 }
+
+namespace PIDLib.Devices.ModbusPeltaRo.Addresses { }

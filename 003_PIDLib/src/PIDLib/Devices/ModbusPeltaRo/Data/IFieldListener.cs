@@ -6,5 +6,8 @@ namespace PIDLib.Devices.ModbusPeltaRo.Data
     public interface IFieldListener
     {
         void PropertyChanged(IMValue field, string propertyName, object oValue, object nValue);
+
+        /// <summary>Told of a field (and property name) this listener has been added to.</summary>
+        void AddListener(IMValue field, string propertyName);
     }
 }

@@ -10,6 +10,12 @@ namespace PIDLib.Devices.ModbusPeltaRo.Data
     {
         IValueParser Parser { get; }
 
+        /// <summary>Bit or registers.</summary>
+        DataFormat DataFormat { get; }
+
+        /// <summary>Area and offset of the value in the controller.</summary>
+        Address TokenAddr { get; }
+
         bool ReadOnly { get; set; }
 
         /// <summary>

@@ -14,5 +14,14 @@ namespace PIDLib.Devices.ModbusPeltaRo.Data
         }
         public string Name { get; set; }
         public string Value { get; set; }
+
+        public MProperty()
+        {
+        }
+
+        /// <summary>Register the property goes to (e.g. IR370).</summary>
+        public string Address { get; set; }
+        public string DataType { get; set; }
+        public string StringValue { get; set; }
     }
 }

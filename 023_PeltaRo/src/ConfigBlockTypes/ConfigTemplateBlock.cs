@@ -1,0 +1,7 @@
+namespace ConfigBlockTypes
+{
+    /// <summary>A template configuration block (MainForms.MainForm edits one).</summary>
+    public class ConfigTemplateBlock
+    {
+    }
+}

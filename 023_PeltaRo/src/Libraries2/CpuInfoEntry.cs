@@ -1,0 +1,7 @@
+namespace Libraries2
+{
+    /// <summary>A CPU a POU library can be imported for (PouImporter's filter).</summary>
+    internal class CpuInfoEntry
+    {
+    }
+}

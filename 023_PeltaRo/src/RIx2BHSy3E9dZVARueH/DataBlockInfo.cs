@@ -1,0 +1,7 @@
+namespace RIx2BHSy3E9dZVARueH
+{
+    /// <summary>The data block a PLC transfer session works on (PlcTransferSession.Session).</summary>
+    internal class DataBlockInfo
+    {
+    }
+}

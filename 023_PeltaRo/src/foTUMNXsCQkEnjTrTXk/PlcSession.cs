@@ -1,0 +1,7 @@
+namespace foTUMNXsCQkEnjTrTXk
+{
+    /// <summary>The state of a PLC transfer session (PlcTransferSession.GetStatus).</summary>
+    internal class PlcSession
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace CIntellisenseNS.CTags
+{
+    public partial struct CSourceStruct
+    {
+        /// <summary>Go-to-definition is on.</summary>
+        public static bool NavigationEnabled = true;
+
+        public static bool JOBfdsWc9CTb0iBres()
+        {
+            return NavigationEnabled;
+        }
+    }
+}

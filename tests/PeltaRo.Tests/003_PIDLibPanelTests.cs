@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using App.NetChannels;
+using PIDLib.Devices;
+using PIDLib.Devices.ModbusClients;
+using PIDLib.Devices.ModbusPeltaRo.Data;
+using PIDLib.Devices.ModbusPeltaRo.Data.DataTypeParsers;
+using Support.InstInfoNS;
+using Xunit;
+
+namespace PeltaRo.Tests
+{
+    public class PIDLibPanelTests
+    {
+        /// <summary>A one-register word parser of made-up values.</summary>
+        class WordParser : IValueParser
+        {
+            public Type MapType => typeof(ushort);
+            public object MinValue => ushort.MinValue;
+            public object MaxValue => ushort.MaxValue;
+            public object DeafultValue => (ushort)0;
+            public int RegisterLength => 1;
+            public bool TryParse(string inputVal, out object val) { val = ushort.Parse(inputVal); return true; }
+            public object ToBuffer(IMValue mVal) => new[] { Convert.ToUInt16(mVal.Value) };
+            public object ToValue(IMValue mVal, object buffer, int bufferIndex) => ((ushort[])buffer)[bufferIndex];
+            public bool IsGe(object val, object minVal, bool contains = true) => true;
+            public bool IsLow(object val, object maxVal, bool contains = true) => true;
+        }
+
+        /// <summary>A made-up PLC value: a coil or a word register.</summary>
+        class Val : IMBit
+        {
+            public Val(InternalRegTypeEnum area, ushort offset, DataFormat format, object value = null)
+            {
+                TokenAddr = new Address { AreaType = area, Offset = offset };
+                DataFormat = format;
+                Value = value;
+            }
+            public DataFormat DataFormat { get; }
+            public Address TokenAddr { get; }
+            public IValueParser Parser => new WordParser();
+            public object Value { get; set; }
+            public object OnLineValue { get; set; }
+            public IEnumerable<IMValue> Values { get { yield return this; } }
+            public ModbusPeltaRoDataType propertyDataType => default(ModbusPeltaRoDataType);
+            public DataRange dataRange => null;
+            public IEnumerable<EnumValue> enums => new EnumValue[0];
+            public bool ReadOnly { get; set; }
+            public object DefaultValue { get; set; }
+            public string VaildRemark { get; set; }
+            public object MinValue { get; set; }
+            public object MaxValue { get; set; }
+            public IEnumerable<MProperty> GetModbusAttribute() => new MProperty[0];
+            public void AddListener(IFieldListener fieldListener, string propertyName = null) { }
+            public void RemoveListener(IFieldListener listener, string propertyName = null) { }
+            public void ClearListeners() { }
+            public string Id => "";
+            public IMToken Parent { get; set; }
+            public string Describe { get; set; }
+            public string DisplayName { get; set; }
+            public string Name { get; set; }
+            public Address StartAddress => TokenAddr;
+            public Address EndAddress => TokenAddr;
+            public ushort ShortAddress => TokenAddr.Offset;
+            public Support.POUInfoNS.IECBaseTypeEnum? DataType { get; set; }
+            public IEnumerable<IMToken> Tokens => new IMToken[0];
+            public IMToken Copy() => this;
+            public IEnumerable<string> Paths => new string[0];
+            public string Path => "";
+            public bool Checked { get; set; }
+        }
+
+        [Fact]
+        public void ModbusChannelWritesAndReadsBitsAndWordsOnThePlc()
+        {
+            using (var plc = new ModbusDevice.ModbusDevice())
+            {
+                var channel = new ModbusChannel(new ModbusTcpClient("127.0.0.1", plc.Port));
+                channel.Write(new Val(InternalRegTypeEnum.M, 10, DataFormat.Boolean, true),
+                    new Val(InternalRegTypeEnum.M, 12, DataFormat.Boolean, true),
+                    new Val(InternalRegTypeEnum.M, 11, DataFormat.Boolean, false),
+                    new Val(InternalRegTypeEnum.D, 100, DataFormat.Register, 1234));
+                Assert.True(plc.Coil((byte)InternalRegTypeEnum.M, 10));
+                Assert.False(plc.Coil((byte)InternalRegTypeEnum.M, 11));
+                Assert.True(plc.Coil((byte)InternalRegTypeEnum.M, 12));
+                Assert.Equal(1234, plc.Register((byte)InternalRegTypeEnum.D, 100));
+                Assert.Equal(0, plc.Register((byte)InternalRegTypeEnum.M, 100));
+
+                var bit = new Val(InternalRegTypeEnum.M, 12, DataFormat.Boolean);
+                var parsedBit = new Val(InternalRegTypeEnum.M, 10, DataFormat.Boolean, false);
+                var word = new Val(InternalRegTypeEnum.D, 100, DataFormat.Register);
+                channel.Read(bit, parsedBit, word);
+                Assert.Equal(true, bit.Value);
+                Assert.Equal(false, parsedBit.Value);
+                Assert.Equal((ushort)1234, word.Value);
+
+                var task = new MonitorTask { IsClose = true, OnMonitor = t => { } };
+                channel.Monitor(task);
+                Assert.False(task.IsClose);
+                channel.RemoveMonitor(task);
+                Assert.True(task.IsClose);
+                Assert.Null(task.OnMonitor);
+            }
+        }
+        [Fact]
+        public void CompositeTokenFindsChildrenAndCopiesTheTreeDeeply()
+        {
+            var leaf = new TokenModel2.CompositeToken { Name = "a", Children = new List<IMToken>() };
+            var root = new TokenModel2.CompositeToken { Name = "pid", Describe = "loop", MTypeName = "PID", Children = new List<IMToken> { leaf } };
+            leaf.Parent = root;
+            Assert.Same(leaf, root.FindChild("a"));
+            Assert.Same(leaf, root["a"]);
+            Assert.Null(root.FindChild("b"));
+
+            var copy = (TokenModel2.CompositeToken)root.Copy();
+            Assert.Equal("pid", copy.Name);
+            Assert.Equal("loop", copy.Describe);
+            Assert.Equal("PID", copy.MTypeName);
+            var child = Assert.Single(copy.Children);
+            Assert.NotSame(leaf, child);
+            Assert.Equal("a", child.Name);
+            Assert.Same(copy, child.Parent);
+            Assert.Same(root, leaf.Parent);
+        }
+        [Fact]
+        public void ModbusValueTokenNotifiesListenersAndListsItsModbusAttributes()
+        {
+            var value = new ModbusDevices2.ModbusValueToken { Name = "SV", DataType = ModbusDevices2.DataType.U16, ByteCount = "2" };
+            value.Schema.EngineeringUnit = "3";
+            var root = new TokenModel2.CompositeToken { Children = new List<IMToken> { value } };
+            Assert.Same(value, Assert.Single(root.Values));
+
+            var seen = new List<string>();
+            var listener = new FieldListener((f, name, o, n) => seen.Add(name + ":" + o + "->" + n));
+            value.AddListener(listener, "Value");
+            value.AddListener(listener, "Value");
+            value.Value = (ushort)7;
+            Assert.Equal(new[] { "Value:->7" }, seen);
+            Assert.Equal((IMValue)value, Assert.Single(listener.Fields).Field);
+            value.RemoveListener(listener, "Value");
+            value.Value = (ushort)8;
+            Assert.Single(seen);
+
+            Assert.Equal(new[] { "IR370", "IR378", "IR382", "IR404", "IR406", "IR410", "IR412", "IR414", "IR444", "IR418", "IR422",
+                "IR426", "IR430", "IR434", "IR438", "IR442", "IR446", "IR448", "IR450", "IR452" },
+                value.GetModbusAttribute().Select(m => m.Address));
+            var attrs = value.GetModbusAttribute().ToDictionary(m => m.Address);
+            Assert.Equal("2", attrs["IR378"].StringValue);
+            Assert.Equal("3", attrs["IR414"].StringValue);
+            value.Schema.DataMode = ModbusDevices2.DataMode.区域模式;
+            Assert.Equal(25, value.GetModbusAttribute().Count());
+        }
+    }
+}
