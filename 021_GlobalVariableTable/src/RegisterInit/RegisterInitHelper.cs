@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using TypeSystem;
 using Support;
 using Support.POUInfoNS;
-using Support.RegIniValNS;
+using PeltaRo.App.WinForms;
 using TypeSystem.TypeInfoNS;
 
 namespace RegisterInit

@@ -5,6 +5,7 @@ using ValueRecords;
 /// <summary>A data block of an instruction's parameter (ladder rules and the instruction catalogue).</summary>
 internal class DataBlock
 {
+    public LadderPrimitives.FReferenceType Type;
 }
 
 namespace MftF6bKXo1C0sfxk7bw

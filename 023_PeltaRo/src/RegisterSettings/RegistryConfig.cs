@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Diagnostics;
 using Support;
-using Support.RegIniValNS;
+using PeltaRo.App.WinForms;
 using InstInfoNS = Support.InstInfoNS;
 namespace RegisterSettings
 {

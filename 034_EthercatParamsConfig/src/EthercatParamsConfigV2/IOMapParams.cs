@@ -9,7 +9,7 @@ namespace EthercatParamsConfigV2
     /// <summary>
     /// IO映射参数
     /// </summary>
-    public class IOMapParam
+    public partial class IOMapParam
     {
         /// <summary>
         /// 主索引

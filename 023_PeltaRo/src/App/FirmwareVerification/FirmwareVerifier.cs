@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using YuvjuiSARXuPfDStZrY;
-using IeVJqAA3GFU16UerIY0;
-using Native;
+using NativeBuffers;
 using PlcControl;
 using LinkedPairs;
 using PlcCore;

@@ -5,5 +5,7 @@ namespace MachineControl.Workspace
     /// </summary>
     internal class ProjectWorkspace
     {
+        /// <summary>Runs readers of the project's variables one at a time.</summary>
+        public readonly VariableManager variableManager = new VariableManager();
     }
 }

@@ -79,6 +79,8 @@ namespace EthercatParamsConfig.DeviceLibrary
 	{
 		public EntryInfo Entry;
 
+		public string NameVal;
+
 		public string Value;
 		internal EntryInfo_Val(EntryInfo entry, string value)
 		{

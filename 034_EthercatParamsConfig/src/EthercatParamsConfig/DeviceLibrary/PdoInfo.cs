@@ -21,6 +21,10 @@ namespace EthercatParamsConfig.DeviceLibrary
 
         public string Name;
 
+        /// <summary>Sync text and direction ("Input"/"OutPut") as the V2 save data keeps them.</summary>
+        public string Sync;
+        public string Type;
+
         [XmlElement("Exclude")]
         public List<string> ExcludePdos = new List<string>();
 

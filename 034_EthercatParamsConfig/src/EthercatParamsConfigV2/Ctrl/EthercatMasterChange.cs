@@ -4,7 +4,6 @@ using System.Linq;
 using DataSystem.ModuleConfigData.EthercatMasterConfig;
 using EthercatParamsConfig.DeviceLibrary;
 using EthercatParamsConfigV2.Data.Zone;
-using EthercatParamsConfigV2.Extension;
 using System.Runtime.CompilerServices;
 using EthercatParamsConfigV2.Data.Module;
 

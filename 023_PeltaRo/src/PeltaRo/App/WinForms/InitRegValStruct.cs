@@ -3,7 +3,7 @@ using System;
 namespace PeltaRo.App.WinForms
 {
     using StringSplitArr = System.Text.RegularExpressions.Regex;
-    using Lo6dy0WeknThcZUSxg8;
+    using PlcAccess;
     using Support.InstInfoNS;
 
     [Serializable]

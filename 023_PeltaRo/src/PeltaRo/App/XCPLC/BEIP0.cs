@@ -54,14 +54,14 @@ namespace PeltaRo.App.XCPLC
             get {
                 // Both properties build the same host name from the shared instance value, so
                 // SERVER_IP and SERVER_DOMAIN_NAME are always equal.
-                return "connect." + ( AAfVmn2baPynCQZiUG1.VSwaOfRieLM70siA3bc.Instance.TpPJDV5CyeSD3gEumdQ );
+                return "connect." + ( PeltaRo.XDPLC.Plugins.Utility.PluginEnv.Config.ServerName );
             }
         }
 
         public static string SERVER_DOMAIN_NAME
         {
             get {
-                return "connect." + ( AAfVmn2baPynCQZiUG1.VSwaOfRieLM70siA3bc.Instance.TpPJDV5CyeSD3gEumdQ );
+                return "connect." + ( PeltaRo.XDPLC.Plugins.Utility.PluginEnv.Config.ServerName );
             }
         }
 
@@ -82,6 +82,32 @@ namespace PeltaRo.App.XCPLC
             {
                 this.session = session;
             }
+
+            // The SLP block (config type 4, no port) over the program's X-Net link.
+            public void Config_Read(byte[] buf)
+            {
+                XNetGlobal.Instance.ConfigNetworkType_Read(4, false, 0, buf);
+            }
+
+            public void Config_Write(byte[] buf)
+            {
+                XNetGlobal.Instance.ConfigNetworkType_Write(4, false, 0, buf);
+            }
+        }
+
+        internal void ReadConfig(Firmware.Transfer.PlcTransferSession session)
+        {
+            byte[] buf = new byte[XNetConfig_SLP.TOTAL_LEN];
+            new ConfigStorageAccess(session).Config_Read(buf);
+            XNetConfig_SLP.FromBuf(buf, out EnableRemote, out RemoteCommNum, out SaveMode, out UserName, out UserPsw, out DevPsw, out EnableUsers, out ServerIP, out ServerDomainName);
+        }
+
+        internal void WriteConfig(Firmware.Transfer.PlcTransferSession session)
+        {
+            // Nothing is written when no save mode is selected.
+            if (SaveMode == 0)
+                return;
+            new ConfigStorageAccess(session).Config_Write(XNetConfig_SLP.ToBuf(EnableRemote, RemoteCommNum, SaveMode, UserName, UserPsw, DevPsw, EnableUsers, ServerIP, ServerDomainName));
         }
     }
 
@@ -104,12 +130,12 @@ namespace PeltaRo.App.XCPLC
         {
             // Passes a null accessor straight through; what happens with it is decided by
             // XNet_SLP_Config.
-            this.Data_SLP.WriteConfig(null);
+            this.Data_SLP.ReadConfig(null);
         }
 
         internal void Save()
         {
-            this.Data_SLP.ReadConfig(null);
+            this.Data_SLP.WriteConfig(null);
         }
     }
 }

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using DataSystem.ModuleConfigData.EthercatMasterConfig;
+using EthercatParamsConfig.DeviceLibrary;
+using EthercatParamsConfigV2.Ctrl;
+using EthercatParamsConfigV2.Data.Zone;
+using Xunit;
+
+namespace PeltaRo.Tests
+{
+    public class EthercatMasterSaveTests
+    {
+        static PdoInfo Pdo(uint index, string type, string entryIndex)
+        {
+            var e = new EntryInfo { Index = entryIndex, SubIndex = "0", BitLen = 16, Name = "e", DataType = "UINT", MaxVal = "100" };
+            e.Val.Add(new EntryInfo_Val { NameVal = "On", Value = "1" });
+            var p = new PdoInfo { Index = index, Name = "P" + index, Sync = "2", Type = type };
+            p.Entrys.Add(e);
+            return p;
+        }
+
+        static EthercatMasterSaveDataV2 MasterV2()
+        {
+            var slave = new ECatSlaveSaveData { Order = 3, NameID = 7, Name = "Drive" };
+            slave.GeneralInfoSave.VenderID = 0x9A;
+            slave.GeneralInfoSave.ProductCode = 0x1234;
+            slave.GeneralInfoSave.TypeName = "ABC";
+            slave.GeneralInfo.Entrys.Add(new EntryInfo { Index = "#x6040", SubIndex = "0", BitLen = 16, Name = "Control" });
+            slave.GeneralInfo.Pdos.Add(Pdo(0x1A00, "OutPut", "#x6041"));
+            slave.GeneralInfo.Pdos.Add(Pdo(0x1600, "Input", "#x6040"));
+            slave.StartUps.Add(new StartUpV2 { Override = true, SdoIndex = 0x6060, SdoSubIndex = 0, Data = 8, Length = 1 });
+            slave.IOMaps.Add(new IOMap { Name = "Ctl", DataName = "D100", BitSize = 16, Offset = 4, DataType = 2, UnmappedArry = new[] { 1, 2, 3 }, GetAssign = true });
+            var v2 = new EthercatMasterSaveDataV2 { CycleTimeUS = 1000, Priority = 2 };
+            v2.EtherCatSlaves.Add(slave);
+            return v2;
+        }
+
+        [Fact]
+        public void MasterSave2ToSave1_CopiesMasterAndEachSlave()
+        {
+            var v1 = new EthercatMasterSaveData();
+            new EthercatMasterChange().MasterSave2ToSave1(MasterV2(), v1);
+
+            Assert.Equal(1000u, v1.m_uCycleTime);
+            Assert.Equal(2, v1.m_iPriority);
+            var s = Assert.Single(v1.m_EtherCatSave);
+            Assert.Equal(3, s.m_Index);
+            Assert.Equal(0x9Au, s.m_uVenderID);
+            Assert.Equal(0x1234u, s.m_uProductCode);
+            Assert.Equal("ABC", s.m_Info.TypeName);
+
+            Assert.Equal(0x6060u, Assert.Single(s.m_StartUpSave).m_uSdoIndex);
+            Assert.True(Assert.Single(s.m_slaveStartUpV2).Override);
+
+            var io = Assert.Single(s.m_IOMapData);
+            Assert.Equal(3u, io.m_uUnmappedSize);
+            Assert.Equal(16u, io.m_uMinBitSize);
+            Assert.True(io.m_bSmAssign);
+            Assert.Same(io.m_btArrUnmapped, Assert.Single(s.IO).UnmappedArry);
+            Assert.Equal("D100", s.IO[0].DataName);
+
+            Assert.Equal("#x6040", Assert.Single(s.m_EntrySave).Index);
+            // Rx comes from the "Input" PDO, Tx from "OutPut", each with its entries and named values.
+            var rx = Assert.Single(s.PdosTypeRx);
+            Assert.Equal(0x1600u, rx.Index);
+            Assert.Equal("#x6040", Assert.Single(rx.Entrys).Index);
+            Assert.Equal("On", Assert.Single(rx.Entrys[0].ValItems).NameVal);
+            Assert.Equal(0x1A00u, Assert.Single(s.PdosTypeTx).Index);
+            Assert.Equal("100", s.PdosTypeTx[0].Entrys[0].MaxVal);
+        }
+
+        [Fact]
+        public void MasterSave2ToSave1_SlaveWithoutOutputPdo_Throws()
+        {
+            var v2 = MasterV2();
+            v2.EtherCatSlaves[0].GeneralInfo.Pdos.RemoveAll(p => p.Type == "OutPut");
+            Assert.Throws<NullReferenceException>(() => new EthercatMasterChange().MasterSave2ToSave1(v2, new EthercatMasterSaveData()));
+        }
+    }
+}
