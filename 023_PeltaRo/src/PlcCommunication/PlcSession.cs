@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using PeltaRo.App.Common;
 using PeltaRo.App.XCPLC;
+using PlcAccess;
 
 namespace PlcCommunication
 {

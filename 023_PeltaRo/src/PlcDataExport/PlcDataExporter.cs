@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using PeltaRo.App.XCPLC;
-using Lo6dy0WeknThcZUSxg8;
+using PlcAccess;
 using EfSoyTqMXEVn6W9nXxV;
 
 namespace PlcDataExport

@@ -615,5 +615,10 @@ namespace PeltaRo.App.Common
         CmdErrID_CompareAndRetId,
         CmdErrID_StartSynSubscribeData,
         MaxNGU = 1870,
+        // Library loading (LibraryManagerForm).
+        LIB_LOAD_FAIL = 1880,
+        // PlcSession (unsupported reads, SetPassword).
+        UNSUPPORTED_FEATURE,
+        UNKNOWN,
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PeltaRo.App.XCPLC;
-using Lo6dy0WeknThcZUSxg8;
+using PlcAccess;
 
 namespace PeltaRo.App.WinForms
 {

@@ -67,7 +67,7 @@ namespace PeltaRo.App.WinForms
         /// <summary>
         /// 出厂配置
         /// </summary>
-        public InstOutErr instOut = null;
+        public InstOutErr instOut = default;
 
         /// <summary>
         /// 存放该指令的所有引用即备份地址统计情况

@@ -31,6 +31,11 @@ namespace PeltaRo.App.XCPLC
         /// 输入输出
         /// </summary>
         [XmlEnum(Name = "InOut")]
-        InOut
+        InOut,
+        /// <summary>
+        /// 线圈
+        /// </summary>
+        [XmlEnum(Name = "Elec")]
+        Elec
     }
 }

@@ -1,0 +1,13 @@
+// Base form of the PLC data exporter (shell from PlcDataExporter's overrides).
+using System.Windows.Forms;
+using PeltaRo.App.XCPLC;
+
+namespace EfSoyTqMXEVn6W9nXxV {
+	internal abstract class PlcDataExportBase : Form {
+		protected abstract string GetConfigParam();
+
+		protected abstract AdvRegConfig GetSourceData();
+
+		protected abstract void PLCDataToTempDataEnding();
+	}
+}
