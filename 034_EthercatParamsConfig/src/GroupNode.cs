@@ -1,5 +1,4 @@
 using ConfigModel;
-using EthercatParamsConfig;
 using EthercatParamsConfig.DeviceLibrary;
 using ParamItemModel;
 using System;

@@ -1,7 +1,7 @@
 using ConfigModel;
-using EthercatParamsConfig;
 using EthercatParamsConfig.DeviceLibrary;
 using System;
+using System.Collections.Generic;
 
 /// <summary>
 /// Tree node for one module, identified by module ID.
@@ -10,6 +10,7 @@ internal class ModuleNode : ConfigNode
 {
     public string Name;
     public Module Module;
+    public List<VENpoUdyQdxDPiQKEih.EtherCATDeviceNode> Entries;
 
     public ModuleNode(Module a, string c)
     {
@@ -35,6 +36,12 @@ internal class ModuleNode : ConfigNode
     public override string Key()
     {
         return ("Module ID: " + this.Module.cVyyT3U8Koo);
+    }
+
+    /// <summary>Sets the entries shown under the module.</summary>
+    internal void T9U8BdRB2X(List<VENpoUdyQdxDPiQKEih.EtherCATDeviceNode> a)
+    {
+        this.Entries = a;
     }
 
     public override bool Matches(object a)

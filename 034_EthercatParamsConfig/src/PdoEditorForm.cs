@@ -1,6 +1,8 @@
 using DeviceModels;
 using EthercatParamsConfig;
 using EthercatParamsConfig.DeviceLibrary;
+using PdoInfo = EthercatParamsConfig.DeviceLibrary.PdoInfo;
+using ObjectInfo = EthercatParamsConfig.DeviceLibrary.EntryInfo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,6 @@
 using BrightIdeasSoftware;
 using EthercatParamsConfig;
-using EthercatParamsConfig.DeviceLibrary;
+using ObjectInfo = EthercatParamsConfig.PdoInfo;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -88,7 +88,7 @@ internal partial class PdoEntryListControl : UserControl
         ObjectInfo info = a as ObjectInfo;
         if (info != null)
         {
-            return ("0x" + info.Index.ToString("x4"));
+            return ("0x" + CheckRules.IndexToIntVal(info.Index).ToString("x4"));
         }
         return "";
     }

@@ -1,6 +1,5 @@
 using Config;
 using EthercatParamsConfig;
-using EthercatParamsConfig.DeviceLibrary;
 using LrteTYRaeE7tU10RLiC.u7yoFARSgQ3Zc3AjI6O;
 using PdoEditorForms;
 using PdoPickerForms;

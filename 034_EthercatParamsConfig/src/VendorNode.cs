@@ -1,5 +1,4 @@
 using ConfigModel;
-using EthercatParamsConfig;
 using EthercatParamsConfig.DeviceLibrary;
 using ParamItemModel;
 using System;
@@ -184,6 +183,17 @@ internal class VendorNode : ConfigNode
     public override string ToString()
     {
         return ("Product code: " + this.Vendor.GroupPhysicsPoYaCode);
+    }
+
+    /// <summary>
+    /// Lists the group's devices under the vendor record of their product code.
+    /// </summary>
+    private static void FXPmKZ1R0n(GroupInfo a, VendorInfo c)
+    {
+        foreach (DeviceInfo info in a.DeviceInfoItemList)
+        {
+            info.XfnbM051BD(c.sV6Zfxit8s, c);
+        }
     }
 
     private bool AcceptsAll(ConfigNode a)

@@ -371,7 +371,12 @@ namespace BrightIdeasSoftware
         {
             if (!suppressCheck && e.Item is OLVListItem item)
             {
-                CheckStatePutter?.Invoke(item.RowObject, item.Checked ? CheckState.Checked : CheckState.Unchecked);
+                if (CheckStatePutter != null)
+                {
+                    // The putter returns the state to show (e.g. Unchecked when it refuses the check).
+                    bool shown = CheckStatePutter(item.RowObject, item.Checked ? CheckState.Checked : CheckState.Unchecked) == CheckState.Checked;
+                    if (shown != item.Checked) { suppressCheck = true; item.Checked = shown; suppressCheck = false; }
+                }
                 if (item.ListView == this) FormatItem(item);
             }
             base.OnItemChecked(e);

@@ -11,12 +11,112 @@ using PIDLib.Devices.ModbusPeltaRo.Data.DataTypeParsers;
 using PidEvents;
 using ValidationRules;
 using System.Collections.Generic;
+using PeltaRo.XDPLC.Plugins.Utility;
 using Xunit;
 
 namespace PeltaRo.Tests
 {
     public class PIDLibTests
     {
+        static ModbusDevices2.ModbusValueToken Reg(ushort offset, ModbusDevices2.DataType type = ModbusDevices2.DataType.U16)
+        {
+            return new ModbusDevices2.ModbusValueToken { StartAddress = new Address { AreaType = InternalRegTypeEnum.D, Offset = offset }, DataType = type };
+        }
+
+        static TokenModel2.CompositeToken Obj(params IMToken[] children)
+        {
+            return new TokenModel2.CompositeToken { Children = children.ToList() };
+        }
+
+        static RegMonitorInfo Read(string name, short word)
+        {
+            return new RegMonitorInfo { RegName = name, DataType = DataType.INT, WordCount = 1, Value = System.BitConverter.GetBytes(word) };
+        }
+
+        [Fact]
+        public void PidRegistersGoToThePollerAndReadValuesComeBackIntoTheModel()
+        {
+            var kp = Reg(100);
+            var pv = Reg(200, ModbusDevices2.DataType.FLOAT);
+            pv.OnLineValue = (ushort)0xFFFF;
+            var output = Reg(300);
+            var state = Reg(400, ModbusDevices2.DataType.FLOAT);
+            var model = new PidModel(Obj(kp), Obj(state), Obj(pv), Obj(output), null);
+            IRegComm comm = new RegCommPidConfig(model);
+
+            // the host poller: gather, read the PLC, hand the values back
+            List<RegMonitorInfo> regs = comm.GatherRegs();
+            Assert.Equal(new[] { "D100", "D200", "D200", "D300", "D400" }, regs.Select(r => r.RegName));
+            Assert.All(regs, r => Assert.Equal(1, r.WordCount));
+            Assert.Equal(new byte[] { 0, 0 }, regs[1].Value);
+            Assert.Equal(new byte[] { 0xFF, 0xFF }, regs[2].Value);
+            Assert.True(comm.IsMonitor);
+            var read = new List<RegMonitorInfo> { Read("D100", 7), Read("D200", 1), Read("D300", -2), Read("D400", 0), Read("D401", 5) };
+            comm.PutMoniVals(read);
+
+            var config = (BaseCommPidConfig)comm;
+            Assert.Same(read, config.GetLastRegMonotorInfoList());
+            Assert.True(config.UpdateMoniVals());
+            Assert.Equal(7, kp.OnLineValue);
+            Assert.Equal((ushort)0xFFFF, pv.OnLineValue);   // D201 not read: kept
+            Assert.Equal(-2, output.OnLineValue);
+            Assert.Equal((ushort)5, state.OnLineValue);     // second word of the two
+        }
+
+        [Fact]
+        public void PidMonitorSnapshotIsIgnoredWhenUnloadedOrTwoZeroWords()
+        {
+            var kp = Reg(100);
+            var pv = Reg(200, ModbusDevices2.DataType.FLOAT);
+            var output = Reg(300);
+            var model = new PidModel(Obj(), Obj(), Obj(pv), Obj(output), null);
+            var config = new RegCommPidConfig(model);
+            Assert.False(config.UpdateMoniVals());          // nothing put yet
+
+            config.PutMoniVals(new List<RegMonitorInfo> { Read("D200", 0), Read("D201", 0), Read("D300", 9) });
+            Assert.False(config.UpdateMoniVals());
+            Assert.Null(output.OnLineValue);                // stopped before it
+
+            config.PutMoniVals(new List<RegMonitorInfo> { Read("D300", 9) });
+            model.MaybeLoaded = false;
+            Assert.False(config.UpdateMoniVals());
+            Assert.Null(output.OnLineValue);
+        }
+
+        [Fact]
+        public void PidModelListsItsPartsAndColoursItsMonitorChannels()
+        {
+            var cfg = Reg(100);
+            var outp = Reg(300);
+            var inSame = Reg(300);
+            var inOther = Reg(201);
+            var dbg = Reg(400, ModbusDevices2.DataType.FLOAT);
+            outp.Checked = inSame.Checked = true;
+            var model = new PidModel(Obj(cfg), Obj(dbg), Obj(inSame, inOther), Obj(outp), null) { Name = "PID1" };
+            Assert.Equal(new IMValue[] { cfg, inSame, inOther, outp, dbg }, model.GetMValueList());
+            Assert.Equal(new IMToken[] { cfg, inSame, inOther, outp, dbg }, model.GetMTokenList());
+            Assert.Equal(4, model.GetMonitorStateValues().Count(v => (int)v.Value == 0));
+
+            var tree = DataSystem.OperationDataManager.theOnly().MonitorViewInfo.MonitorTreeView.ChannelMonitorList;
+            tree.AddRange(Enumerable.Range(0, 20).Select(i => new ChannelMonitorPidVar()));
+            try
+            {
+                List<ChannelMonitorPidVar> vars = model.GetMonitorPidVars();
+                Assert.Equal(new IMValue[] { outp, inOther, dbg }, vars.Select(v => v.PidVar.Value));   // inSame: same register as outp
+                Assert.Equal(new[] { "Output", "Input", "Debug" }, vars.Select(v => v.PidVar.SourceVarName));
+                Assert.All(vars, v => Assert.Equal(System.Drawing.Color.Blue, v.MDinfo.ToColor()));   // 20 % 19 colours
+
+                List<IMValue> curves = model.GetMonitorPidValues().ToList();
+                Assert.Equal(3, curves.Count);
+                ((IMValue)curves[0]).OnLineValue = (ushort)3;
+                Assert.Equal((ushort)3, outp.OnLineValue);
+            }
+            finally
+            {
+                tree.Clear();
+            }
+        }
+
         public interface IPidThing { }
         public interface IPidOther { }
         public class PidThing : IPidThing, IPidOther { }

@@ -76,5 +76,39 @@ namespace PeltaRo.Tests
             v2.EtherCatSlaves[0].GeneralInfo.Pdos.RemoveAll(p => p.Type == "OutPut");
             Assert.Throws<NullReferenceException>(() => new EthercatMasterChange().MasterSave2ToSave1(v2, new EthercatMasterSaveData()));
         }
+
+        // Job 30: save data -> cfg, V2 (EthercatDevParamsConfigV2) and V1 (EthercatDevParamsConfigV1).
+        [Fact]
+        public void Save2ToCfg_BuildsSlavesFromSave()
+        {
+            var cfg = (EthercatParamsConfigV2.EthercatDevParamsConfigV2)new EthercatMasterSaveToCfg().Save2ToCfg(MasterV2(), null);
+            Assert.Equal(1000, cfg.MasterDev.SyncTime);
+            var s = Assert.Single(cfg.SlaveDevs);
+            Assert.Equal(3, s.DevNum);
+            Assert.Equal("Drive", s.Name);
+            Assert.Equal("0x9A", s.VenderID);
+            Assert.Equal("#x00001234", s.ProductCode);
+            var su = Assert.Single(s.StartupParams);
+            Assert.Equal("#x6060", su.Entry.Index);
+            Assert.Equal("8", su.Value);
+            var io = Assert.Single(s.IOMapParams);
+            Assert.Equal("D100", io.DataName);
+            Assert.Equal(4, io.Offset);
+            Assert.True(io.Assign);
+            Assert.Equal("#x6040", Assert.Single(Assert.Single(s.AllPdoParams.RxPdos).Entrys).Index);
+            Assert.Equal(0x1A00u, Assert.Single(s.AllPdoParams.TxPdos).Index);
+            Assert.True(s.AllPdoParams.TxPdos[0].IsTx());
+
+            var cfg1 = (EthercatParamsConfig.EthercatDevParamsConfigV1)new EthercatParamsConfig.Ctrl.EthercatMasterSaveToCfg().Save2ToCfg(MasterV2(), null);
+            var s1 = Assert.Single(cfg1.SlaveDevs);
+            Assert.Equal(3, s1.DevNum);
+            Assert.Equal("Drive", s1.Name);
+            Assert.Equal("#x0000009A", s1.VenderID);
+
+            var back = new ECatSlaveSaveData();
+            new EthercatParamsConfig.Ctrl.EthercatMasterSaveToCfg().SlaveBaseV2(back, s1);
+            Assert.Equal(0x1234u, back.GeneralInfoSave.ProductCode);
+            Assert.Equal(3, back.Order);
+        }
     }
 }

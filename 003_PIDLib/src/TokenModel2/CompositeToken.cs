@@ -57,6 +57,13 @@ namespace TokenModel2
 				return this.FindChild(name);
 			}
 		}
+		public IMValue this[int index]
+		{
+			get
+			{
+				return (IMValue)this.Children[index];
+			}
+		}
 		/// <summary>
 		/// A missing name yields null, while a child of another type throws on the cast.
 		/// </summary>

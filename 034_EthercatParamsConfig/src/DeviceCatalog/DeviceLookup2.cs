@@ -1,7 +1,5 @@
 using EthercatParamsConfig.DeviceLibrary;
 using EthercatParamsConfigV2;
-using EthercatParamsConfigV2.Data.Device;
-using EthercatParamsConfigV2.Extension;
 using EditSessions;
 using System;
 using System.Collections.Generic;

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using EthercatParamsConfig.DeviceLibrary;
 using ConfigModel;
-using knNPOUR7BMjekqrsaXc;
-using Sd4oqER5Q4DFJMPsZJx;
 using ParamItemModel;
-using QgCBnMRb1UCW6NXvLtL;
 
 namespace DeviceLookup
 {

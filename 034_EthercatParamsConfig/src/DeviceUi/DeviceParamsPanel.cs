@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
-using EthercatConfigView;
-using EthercatSlaveConfig;
-using BinaryFileClass;
+using EthercatParamsConfig.EthercatConfig;
+using ConfigModel;
 using Support;
-using EthercatCfg.cECATUI.Component.DevicePDO;
 using Support.InstInfoNS;
 using EthercatParamsConfig.Common;
 using EthercatParamsConfigV2;
@@ -119,9 +117,9 @@ namespace DeviceUi
 
 		private SplitContainer splitContainer;
 
-		private EthercatConfigPanel configPanel;
+		private EthercatDevTree_view configPanel;
 
-		private SlaveConfigPanel slavePanel;
+		private EthercatConfig_view slavePanel;
 
 		private EthercatDevParamsConfigV2 devParams;
 

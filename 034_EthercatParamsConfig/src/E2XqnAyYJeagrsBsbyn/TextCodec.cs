@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Benny9HhJonOnwFlAI;
-using bWQx25ymcDXGLxfXA2J;
-using DXlVI1y70L1m6bhAngH;
 
 namespace E2XqnAyYJeagrsBsbyn
 {

@@ -52,11 +52,11 @@ namespace EthercatConfigUi
                 ss.Value = 32768;
                 // Registers.Add on a dictionary throws if the key is already present, so this
                 // relies on the removal above having cleared it.
-                this.allConfigs.SlaveDevParams.Registers.Add(ss.Param, ss.Value);
+                this.allConfigs.SlaveDevs.Registers.Add(ss.Param, ss.Value);
                 // An existing alias comment is kept rather than overwritten.
-                if (!this.allConfigs.SlaveDevParams.RegComments.ContainsKey(EthercatSlaveDevParam.AliasParam))
+                if (!this.allConfigs.SlaveDevs.RegComments.ContainsKey(EthercatSlaveDevParam.AliasParam))
                 {
-                    this.allConfigs.SlaveDevParams.RegComments.Add(EthercatSlaveDevParam.AliasParam, regComment);
+                    this.allConfigs.SlaveDevs.RegComments.Add(EthercatSlaveDevParam.AliasParam, regComment);
                 }
             }
         }
@@ -74,7 +74,7 @@ namespace EthercatConfigUi
         private void SliderValueChanged(int selectedValue)
         {
             // Stores the raw slider position without range checks.
-            this.allConfigs.SlaveDevParams.SliderValue = selectedValue;
+            this.allConfigs.SlaveDevs.SliderValue = selectedValue;
         }
     }
 }

@@ -55,9 +55,9 @@ namespace EthercatConfigUi
             this.suppliers = suppliers;
             this.slaveMaxPdoCnt = slaveMaxPdoCnt;
             this.allConfigs = allConfigs;
-            // SlaveParams is captured once here; code that later reads allConfigs.SlaveDevParams
+            // SlaveParams is captured once here; code that later reads allConfigs.SlaveDevs
             // gets the same object only while nothing replaces that property.
-            this.SlaveParams = this.allConfigs.SlaveDevParams;
+            this.SlaveParams = this.allConfigs.SlaveDevs;
 
             // InitializeComponent must run before any control is touched below, or every control
             // field is still null.
@@ -81,14 +81,14 @@ namespace EthercatConfigUi
             this.chkRepeatRxPdo.Checked = this.uiData.TimeoutSetting.RepeatRxPdo;
             this.chkWaitPreop.Checked = this.uiData.TimeoutSetting.WaitPreop;
             /*启动参数*/
-            this.rdoAutoReset.Checked = this.allConfigs.SlaveDevParams.PowerOnReset == EthercatPowerOnReset.Auto;
+            this.rdoAutoReset.Checked = this.allConfigs.SlaveDevs.PowerOnReset == EthercatPowerOnReset.Auto;
             // The two radio buttons are set as opposites so exactly one startup mode shows as
             // selected.
             this.rdoManualReset.Checked = !this.rdoAutoReset.Checked;
             // Sorting descending on "has a non-empty value" lists entries with text first and
             // empty ones after; OrderByDescending is stable, so each group keeps its dictionary
             // order.
-            foreach (var item in this.allConfigs.SlaveDevParams.XmlComments.OrderByDescending(p => !string.IsNullOrEmpty(p.Value.Value)))
+            foreach (var item in this.allConfigs.SlaveDevs.XmlComments.OrderByDescending(p => !string.IsNullOrEmpty(p.Value.Value)))
             {
                 //别名不参与维护
                 if (item.Key == EthercatSlaveDevParam.AliasParam)

@@ -8,7 +8,7 @@ namespace EthercatParamsConfig
     /// 全部映射参数的集合
     /// </summary>
     [Serializable]
-    public class AllPdoParams
+    public partial class AllPdoParams
     {
         /// <summary>
         /// 接收映射参数集合

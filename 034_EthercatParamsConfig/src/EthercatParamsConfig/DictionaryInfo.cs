@@ -200,7 +200,7 @@ namespace EthercatParamsConfig
         public ObjectValInfo Info;
     }
 
-    public class SmInfo
+    public partial class SmInfo
     {
         [XmlAttribute("MinSize")]
         public Int32 MinSize;
@@ -224,7 +224,7 @@ namespace EthercatParamsConfig
         public String Name;
     }
 
-    public class PdoInfo
+    public partial class PdoInfo
     {
         [XmlAttribute("Mandatory")]
         public Int32 Mandatory;

@@ -144,7 +144,7 @@ namespace EthercatParamsConfig
     /// 表示批量设置的时间
     /// </summary>
     [Serializable]
-    public class GeneralTimeOut
+    public partial class GeneralTimeOut
     {
         /// <summary>
         /// 参数下载超时时间
@@ -175,7 +175,7 @@ namespace EthercatParamsConfig
     /// 总线从站集合
     /// </summary>
     [Serializable]
-    public class EthercatSlaveDevParams : List<EthercatSlaveDevParam>
+    public partial class EthercatSlaveDevParams : List<EthercatSlaveDevParam>
     {
     }
 

@@ -6,7 +6,7 @@ using EthercatParamsConfig.DeviceLibrary;
 namespace EthercatParamsConfig
 {
     [Serializable]
-    public class PdoParams : List<PdoInfo>
+    public partial class PdoParams : List<PdoInfo>
     {
         /// <summary>
         /// An empty list, ready to be filled with mapping entries.

@@ -9,7 +9,7 @@ namespace EthercatParamsConfig
     /// position in this list serves as an SM index elsewhere.
     /// </summary>
     [Serializable]
-    public class SmParams : List<SmInfo>
+    public partial class SmParams : List<SmInfo>
     {
         public SmParams() : base() { }
         public SmParams(IEnumerable<SmInfo> collection) : base(collection) { }

@@ -378,9 +378,9 @@ namespace EthercatParamsConfigV2
 
             // The status entry counts as present if the Tx mapping holds subindex 3 of either
             // 0x9007 or 0x9601.
-            var ff = slaveDev.GetTxPDOmappingsObject().ModuleList.Where(d => d.ModuleValue.Index == 0x9007 && d.ModuleValue.SubIndex == 3);
+            var ff = slaveDev.GetTxPDOmappingsObject().ModuleList.Where(d => d.ModuleValue.Index == 0x9007 && d.ModuleValue.SubIndex == "3");
 
-            var newst = slaveDev.GetTxPDOmappingsObject().ModuleList.Where(d => d.ModuleValue.Index == 0x9601 && d.ModuleValue.SubIndex == 3);
+            var newst = slaveDev.GetTxPDOmappingsObject().ModuleList.Where(d => d.ModuleValue.Index == 0x9601 && d.ModuleValue.SubIndex == "3");
 
             return ff.Count() > 0 || newst.Count() > 0;
         }

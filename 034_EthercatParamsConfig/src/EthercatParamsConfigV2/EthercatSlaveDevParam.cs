@@ -7,7 +7,7 @@ using EthercatParamsConfig.DeviceLibrary;
 namespace EthercatParamsConfigV2;
 
 [Serializable]
-public class EthercatSlaveDevParam
+public partial class EthercatSlaveDevParam
 {
 	public int DevNum;
 

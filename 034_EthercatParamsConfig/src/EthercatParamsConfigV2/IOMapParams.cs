@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using EthercatParamsConfig.DeviceLibrary;
 
@@ -35,6 +36,57 @@ namespace EthercatParamsConfigV2
     /// </summary>
     public class IOMapParams : List<IOMapParam>
     {
+        public IOMapParams()
+        {
+        }
+
+        /// <summary>
+        /// The IO map of a device: one item per entry of its assigned PDOs.
+        /// </summary>
+        public IOMapParams(DeviceInfo info, AllPdoParams allPdoParams, ushort stationId, uint startOffset)
+        {
+            AddAssignedEntries(allPdoParams, startOffset);
+        }
+
+        /// <summary>
+        /// The IO map of a module: one item per entry of its assigned PDOs.
+        /// </summary>
+        public IOMapParams(Module info, AllPdoParams allPdoParams, ushort stationId, uint startOffset)
+        {
+            AddAssignedEntries(allPdoParams, startOffset);
+        }
+
+        // Assigned PDOs as AllPdoParams sets them: Rx 1, Tx 4. Entries of index 0 are padding and get no item.
+        // Offset is the entry's bit offset in its direction's process image, counted from startOffset.
+        void AddAssignedEntries(AllPdoParams allPdoParams, uint startOffset)
+        {
+            uint rxOffset = startOffset;
+            uint txOffset = startOffset;
+            foreach (PdoInfo pdo in allPdoParams.RxPdos.FindAll(p => p.Assign == 1).Concat(allPdoParams.TxPdos.FindAll(p => p.Assign == 4)))
+            {
+                bool input = pdo.IsTx();
+                foreach (EntryInfo e in pdo.Entrys)
+                {
+                    uint offset = input ? txOffset : rxOffset;
+                    if (input) txOffset += (uint)e.BitLen; else rxOffset += (uint)e.BitLen;
+                    if (e.Index == null || CheckRules.FromHexUintDec(e.Index) == 0)
+                    {
+                        continue;
+                    }
+                    Add(new IOMapParam
+                    {
+                        MainIndex = e.Index,
+                        SubIndex = e.SubIndex == null ? 0 : (int)CheckRules.FromHexUintDec(e.SubIndex),
+                        Entry = e,
+                        Name = e.Name,
+                        BitSize = (ushort)e.BitLen,
+                        Offset = (ushort)offset,
+                        Direction = input
+                    });
+                }
+            }
+        }
+
         /// <summary>
         /// Returns true for every input, so callers always see a duplicate name.
         /// </summary>

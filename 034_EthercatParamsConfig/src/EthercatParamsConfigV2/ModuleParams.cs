@@ -10,6 +10,35 @@ namespace EthercatParamsConfigV2
     [Serializable]
     public class ModuleParams : List<ModuleParam>
     {
+        public ModuleParams()
+        {
+        }
+
+        /// <summary>
+        /// Modules of a slave built straight from a device description: none is selected yet.
+        /// </summary>
+        public ModuleParams(DeviceInfo info, IOMapParams ioMapParams)
+        {
+        }
+
+        /// <summary>
+        /// The module chosen for a slave: its ident with the device's product code and revision
+        /// (no module when the ident is empty).
+        /// </summary>
+        public ModuleParams(string moduleIdent, string productCode, string revisionNo)
+        {
+            if (String.IsNullOrEmpty(moduleIdent))
+            {
+                return;
+            }
+            Add(new ModuleParam
+            {
+                Ident = (int)CheckRules.FromHexUintDec(moduleIdent),
+                ProductCode = productCode,
+                RevisionNo = revisionNo
+            });
+        }
+
         /// <summary>
         /// Returns null instead of collecting the modules' PDO parameters.
         /// </summary>

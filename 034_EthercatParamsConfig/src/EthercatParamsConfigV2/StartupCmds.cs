@@ -116,5 +116,23 @@ namespace EthercatParamsConfigV2
         public IOMapConfigParam()
         {
         }
+
+        /// <summary>
+        /// A copy of a device's default settings (the defaults above when the device has none).
+        /// </summary>
+        public IOMapConfigParam(IOMapConfigParam source)
+        {
+            if (source == null)
+            {
+                return;
+            }
+            wordRegName = source.wordRegName;
+            wordRegOffset = source.wordRegOffset;
+            bitRegName = source.bitRegName;
+            bitRegOffset = source.bitRegOffset;
+            selectMethod = source.selectMethod;
+            interval = source.interval;
+            selectedRowIndex = source.selectedRowIndex;
+        }
     }
 }

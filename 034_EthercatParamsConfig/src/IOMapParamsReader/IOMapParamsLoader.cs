@@ -36,9 +36,9 @@ namespace IOMapParamsReader
         /// Yields null for any single parameter; a caller adding the result to a list would add
         /// null.
         /// </summary>
-        private static IOMapParam_Native CreateInit_Native_Single(EthercatParamsConfig.IOMapParam param)
+        private static EthercatParamsConfig.IOMapParam_Native CreateInit_Native_Single(EthercatParamsConfig.IOMapParam param)
         {
-            IOMapParam_Native ret = null;
+            EthercatParamsConfig.IOMapParam_Native ret = default;
             return ret;
         }
     }

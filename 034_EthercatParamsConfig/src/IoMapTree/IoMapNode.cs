@@ -2,9 +2,9 @@ using EthercatParamsConfigV2;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-namespace IOMapTree
+namespace IoMapTree
 {
-    internal class IoMapNode
+    internal partial class IoMapNode
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static List<IoMapNode> BuildTree(IOMapParams ioMapParams)
@@ -29,15 +29,6 @@ namespace IOMapTree
         /// </summary>
         private static EditSessions.ModuleRegistry registry = new EditSessions.ModuleRegistry();
 
-        /// <summary>
-        /// Each node wraps one IOMapParam and links to its Parent and Children.
-        /// </summary>
-        internal IOMapParam Param;
-
         internal string DisplayName;
-
-        internal IoMapNode Parent;
-
-        internal List<IoMapNode> Children;
     }
 }

@@ -10,7 +10,7 @@ namespace IoMapTree
     /// A node in the IO-map tree, holding its parameter, its name and links to its parent and
     /// children.
     /// </summary>
-    class IoMapNode
+    partial class IoMapNode
     {
         private static HandlerRegistry handlerRegistry;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Benny9HhJonOnwFlAI;
-using mUJV8jXNGjhdyxnDfJ;
 using EthercatParamsConfig;
 using SlaveSession;
 

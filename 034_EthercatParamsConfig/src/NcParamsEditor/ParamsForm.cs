@@ -13,9 +13,9 @@ namespace NcParamsEditor
     /// </summary>
     internal class ParamsForm : Form
     {
-        private SingleAxisParam axisParam;
+        private SingleAxis axisParam;
         private RegisterMonitor.RegisterMonitorForm monitorForm;
-        private SingleAxisParam.NCRegMonitor regMonitor;
+        private MultiAxisControl.NCRegMonitor regMonitor;
         private RegisterMonitor.RegisterMonitorForm.RegisterCommunicator communicator;
         /// <summary>
         /// Parameter tables being edited. They are handed back through ParamsApplied rather than

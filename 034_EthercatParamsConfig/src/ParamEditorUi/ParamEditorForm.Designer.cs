@@ -2,7 +2,7 @@ namespace ParamEditorUi
 {
     internal class ParamEditorForm : System.Windows.Forms.Form
     {
-        private y8M3pCBunEYJSEnscL1.ParamTreeNode currentTreeNode;
+        private ConfigModel.ParamNode currentTreeNode;
 
         private ParamItemModel.DeviceNode currentDevice;
 

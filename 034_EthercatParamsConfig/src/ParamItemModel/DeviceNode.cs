@@ -1,7 +1,6 @@
 namespace ParamItemModel
 {
     using ConfigModel;
-    using EthercatParamsConfig;
     using EthercatParamsConfig.DeviceLibrary;
     using System;
     using System.Collections.Generic;
@@ -39,6 +38,17 @@ namespace ParamItemModel
                 return (this.Device.sV6Zfxit8s + this.Description).Equals((a as DeviceNode).Device.sV6Zfxit8s + (a as DeviceNode).Description);
             }
             return false;
+        }
+
+        /// <summary>
+        /// Adds this node to the list when the filter accepts its device.
+        /// </summary>
+        internal void S0jbU51wYD(Predicate<DeviceInfo> a, List<ConfigNode> c)
+        {
+            if (a(this.Device))
+            {
+                c.Add(this);
+            }
         }
 
         /// <summary>

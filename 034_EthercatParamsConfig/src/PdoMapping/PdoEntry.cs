@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using EthercatParamsConfig;
-using efnLlGIGTJX4ghW7hQ6;
-using PXO0iCI5Bu0XrJUT35Y;
-using KtGSjXIhLqHxKPxyqnB;
-using PRN7PSMDejC3Gjdy0pS;
 
 namespace PdoMapping
 {

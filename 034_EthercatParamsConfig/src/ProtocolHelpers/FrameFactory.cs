@@ -1,6 +1,4 @@
 using mok1uB3YF5HyuGEhfjD;
-using c5JyvqIA32qetoc4OM2;
-using G8Ss7WdyBxtENn6sZ4;
 
 namespace ProtocolHelpers
 {

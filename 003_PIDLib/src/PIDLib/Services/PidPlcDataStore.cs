@@ -16,7 +16,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using utility;
 
 namespace PIDLib.Services {
     /// <summary>

@@ -2,12 +2,10 @@ using System;
 using System.Runtime.CompilerServices;
 using DataSystem.ModuleConfigData.EthercatMasterConfig; 
 using EthercatParamsConfig.DeviceLibrary;
-using Interface.DataModule.HardwareConfig;
 using Ethercat.Enums.DriveTypes;
 using Interface.ConfigModule;
 using Interface.Common;
 using EscRegisterModel;
-using EthercatParamsConfig.MailBox.MailBoxExtend;
 
 namespace EthercatParamsConfig.Ctrl
 {
@@ -51,51 +49,51 @@ namespace EthercatParamsConfig.Ctrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ICfgData Save1ToCfg(ISaveData srcData,ICfgData desCfg)
         {
-            return null;
+            // Old-form save: each slave is built from its ESI file by its ids (a "lack of xml" placeholder
+            // when none is loaded), then takes the saved identity.
+            EthercatMasterSaveData save = srcData as EthercatMasterSaveData;
+            if (save == null)
+            {
+                return null;
+            }
+            EthercatDevParamsConfigV1 cfg = desCfg as EthercatDevParamsConfigV1 ?? new EthercatDevParamsConfigV1();
+            if (cfg.MasterDev == null)
+            {
+                cfg.MasterDev = new EthercatMasterDevParam();
+            }
+            cfg.MasterDev.SyncTime = (int)save.m_uCycleTime;
+            cfg.SlaveDevs = new EthercatSlaveDevParams();
+            foreach (EthercatSlaveDevSaveData vSlave in save.m_EtherCatSave)
+            {
+                EthercatSlaveDevParam devSlave = EthercatSlaveDevParam.GenerateSlaveDevParam(vSlave.m_Index, (int)vSlave.m_uVenderID,
+                    (int)vSlave.m_uProductCode, (int)vSlave.m_uRevisionNo, cfg.MasterDev.SyncTime);
+                Slave1Change(devSlave, vSlave);
+                Module1Change(devSlave, vSlave);
+                cfg.SlaveDevs.Add(devSlave);
+            }
+            return cfg;
         }
 
         //首站从界面拿数据(重载)
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Slave1Change(EthercatSlaveDevParam devSlave, EthercatSlaveDevSaveData vSlave)
         {
-            // Device identity fields come from the saved record one by one; the alias and
-            // auto-increment address go into the EEPROM data, not the device root.
-            devSlave.DevGroup = vSlave.Group;
-            devSlave.DevName = vSlave.Name;
-            devSlave.DevType = vSlave.Type;
-            devSlave.DevStaAddr = vSlave.StaAddr;
-            devSlave.EeproConfigData.DevAutoIncAddr = vSlave.AutoIncAddr;
-            devSlave.DevSumInFo.VendorID = vSlave.VendorID;
-            devSlave.DevSumInFo.ProductCode = vSlave.ProductCode;
-            devSlave.DevSumInFo.RevisionNo = vSlave.RevisionNo;
-            devSlave.EeproConfigData.DevAlias = vSlave.Alias;
-            devSlave.DevSumInFo.EepVersionNo = vSlave.EepVersionNo;
+            // Device identity fields come from the saved record one by one (ids as "#x" hex text, as the ESI
+            // files give them); group, type, auto-increment address and EEPROM version have no place here.
+            devSlave.DevNum = vSlave.m_Index;
+            devSlave.Name = vSlave.m_sName;
+            devSlave.VenderID = "#x" + vSlave.m_uVenderID.ToString("X8");
+            devSlave.ProductCode = "#x" + vSlave.m_uProductCode.ToString("X8");
+            devSlave.RevisionNo = "#x" + vSlave.m_uRevisionNo.ToString("X8");
+            devSlave.AliasNum = vSlave.m_bnLabIDAlias;
         }
       
         //首站从界面拿数据(重载)
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Module1Change(EthercatSlaveDevParam devSlave, EthercatSlaveDevSaveData vSlave)
         {
-            //通用基本信息
-            devSlave.GeneralInfoData.Description = vSlave.Description;
-            devSlave.GeneralInfoData.GroupType = vSlave.GroupType;
-            devSlave.GeneralInfoData.Vendor = vSlave.Vendor;
-            devSlave.GeneralInfoData.VendorId = vSlave.VendorId;
-            // Convert.ToInt32 on the saved value throws on text that is not a whole number or is
-            // out of int range, and a null string gives 0.
-            devSlave.GeneralInfoData.PhysAddr = Convert.ToInt32(vSlave.PhysAddr);
-            //启动邮箱
-            devSlave.SlaveTreeNodes.Add(AppSupport.GetObjectByName("Ethercat.Enums.DriveTypes.DriveKindV1.StartMailboxRecv") as EthercatSlaveTreeNode);
-            // The same node object is both added and included; keep the two calls in this order so
-            // the tree gets the node before it is marked as included.
-            devSlave.SlaveTreeNodes.Include(AppSupport.GetObjectByName("Ethercat.Enums.DriveTypes.DriveKindV1.StartMailboxRecv") as EthercatSlaveTreeNode);
-
-            // Each mailbox size and address goes through Convert.ToUInt32, so a negative or
-            // non-numeric saved value throws here rather than being stored.
-            devSlave.DevICMapData.RxMailboxOutByte=Convert.ToUInt32(vSlave.RxMailboxOutByte);
-            devSlave.DevICMapData.RxMailboxStaAddr=Convert.ToUInt32(vSlave.RxMailboxStaAddr);
-            devSlave.DevICMapData.TxMailboxInByte=Convert.ToUInt32(vSlave.TxMailboxInByte);
-            devSlave.DevICMapData.TxMailboxStaAddr=Convert.ToUInt32(vSlave.TxMailboxStaAddr);
+            // General info (description, group, vendor, physical address), the start-mailbox tree node and the
+            // mailbox sizes have no place in this slave model or in the save data: nothing to copy.
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -111,7 +109,28 @@ namespace EthercatParamsConfig.Ctrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ICfgData Save2ToCfg(ISaveData srcData,ICfgData desCfg)
         {
-            return null;
+            // V2 save: as Save1ToCfg, with the identity of each ECatSlaveSaveData.
+            EthercatMasterSaveDataV2 save = srcData as EthercatMasterSaveDataV2;
+            if (save == null)
+            {
+                return null;
+            }
+            EthercatDevParamsConfigV1 cfg = desCfg as EthercatDevParamsConfigV1 ?? new EthercatDevParamsConfigV1();
+            if (cfg.MasterDev == null)
+            {
+                cfg.MasterDev = new EthercatMasterDevParam();
+            }
+            cfg.MasterDev.SyncTime = (int)save.CycleTimeUS;
+            cfg.SlaveDevs = new EthercatSlaveDevParams();
+            foreach (ECatSlaveSaveData vSlave in save.EtherCatSlaves)
+            {
+                EthercatSlaveDevParam devSlave = EthercatSlaveDevParam.GenerateSlaveDevParam(vSlave.Order, (int)vSlave.GeneralInfoSave.VenderID,
+                    (int)vSlave.GeneralInfoSave.ProductCode, (int)vSlave.GeneralInfoSave.RevisionNo, cfg.MasterDev.SyncTime);
+                Slave2Change(devSlave, vSlave);
+                Module2Change(devSlave, vSlave);
+                cfg.SlaveDevs.Add(devSlave);
+            }
+            return cfg;
         }
 
         //首站从界面拿数据
@@ -120,39 +139,20 @@ namespace EthercatParamsConfig.Ctrl
         {
             // Same field copy as Slave1Change, but reading from the ECatSlaveSaveData form of the
             // saved record.
-            devSlave.DevGroup=vSlave.Group;
-            devSlave.DevName=vSlave.Name;
-            devSlave.DevType=vSlave.Type;
-            devSlave.DevStaAddr=vSlave.StaAddr;
-            devSlave.EeproConfigData.DevAutoIncAddr=vSlave.AutoIncAddr;
-            devSlave.DevSumInFo.VendorID=vSlave.VendorID;
-            devSlave.DevSumInFo.ProductCode=vSlave.ProductCode;
-            devSlave.DevSumInFo.RevisionNo=vSlave.RevisionNo;
-            devSlave.EeproConfigData.DevAlias=vSlave.Alias;
-            devSlave.DevSumInFo.EepVersionNo=vSlave.EepVersionNo;
+            devSlave.DevNum = vSlave.Order;
+            devSlave.Name = vSlave.Name;
+            devSlave.VenderID = "#x" + vSlave.GeneralInfoSave.VenderID.ToString("X8");
+            devSlave.ProductCode = "#x" + vSlave.GeneralInfoSave.ProductCode.ToString("X8");
+            devSlave.RevisionNo = "#x" + vSlave.GeneralInfoSave.RevisionNo.ToString("X8");
+            devSlave.AliasNum = vSlave.GeneralInfoSave.NodeAlias;
         }
 
         //首站从界面拿数据
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Module2Change(EthercatSlaveDevParam devSlave, ECatSlaveSaveData vSlave)
         {
-            //通用基本信息
-            devSlave.GeneralInfoData.Description = vSlave.Description;
-            devSlave.GeneralInfoData.GroupType = vSlave.GroupType;
-            devSlave.GeneralInfoData.Vendor = vSlave.Vendor;
-            devSlave.GeneralInfoData.VendorId = vSlave.VendorId;
-            devSlave.GeneralInfoData.PhysAddr = Convert.ToInt32(vSlave.PhysAddr);
-            //启动邮箱
-            devSlave.SlaveTreeNodes.Add(AppSupport.GetObjectByName("Ethercat.Enums.DriveTypes.DriveKindV1.StartMailboxRecv") as EthercatSlaveTreeNode);
-            devSlave.SlaveTreeNodes.Include(AppSupport.GetObjectByName("Ethercat.Enums.DriveTypes.DriveKindV1.StartMailboxRecv") as EthercatSlaveTreeNode);
-
-            // Here the saved values are assigned directly with no conversion, unlike
-            // Module1Change.
-            devSlave.DevICMapData.RxMailboxOutByte = vSlave.RxMailboxOutByte;
-            devSlave.DevICMapData.RxMailboxStaAddr = vSlave.RxMailboxStaAddr;
-            // The transmit mailbox input size is taken from the saved TxMailboxOutByte field.
-            devSlave.DevICMapData.TxMailboxInByte = vSlave.TxMailboxOutByte;
-            devSlave.DevICMapData.TxMailboxStaAddr = vSlave.TxMailboxStaAddr;
+            // General info (description, group, vendor, physical address), the start-mailbox tree node and the
+            // mailbox sizes have no place in this slave model or in the save data: nothing to copy.
         }
 
         //首站基本信息保存到配置函数
@@ -160,31 +160,21 @@ namespace EthercatParamsConfig.Ctrl
         public void SlaveBaseV2(ECatSlaveSaveData vSlave,EthercatSlaveDevParam devSlave)
         {
             // Reverse of Slave2Change: every identity field is copied from the device back into
-            // the saved record.
-            vSlave.Name=devSlave.DevName;
-            vSlave.Group=devSlave.DevGroup;
-            vSlave.Type=devSlave.DevType;
-            vSlave.StaAddr=devSlave.DevStaAddr;
-            vSlave.AutoIncAddr=devSlave.EeproConfigData.DevAutoIncAddr;
-            vSlave.VendorID=devSlave.DevSumInFo.VendorID;
-            vSlave.ProductCode=devSlave.DevSumInFo.ProductCode;
-            vSlave.RevisionNo=devSlave.DevSumInFo.RevisionNo;
-            vSlave.Alias=devSlave.EeproConfigData.DevAlias;
-            vSlave.EepVersionNo=devSlave.DevSumInFo.EepVersionNo;
+            // the saved record (ids read as "#x" hex or decimal text).
+            vSlave.Name = devSlave.Name;
+            vSlave.Order = devSlave.DevNum;
+            vSlave.GeneralInfoSave.VenderID = DeviceLibrary.CheckRules.FromHexUintDec(devSlave.VenderID);
+            vSlave.GeneralInfoSave.ProductCode = DeviceLibrary.CheckRules.FromHexUintDec(devSlave.ProductCode);
+            vSlave.GeneralInfoSave.RevisionNo = DeviceLibrary.CheckRules.FromHexUintDec(devSlave.RevisionNo);
+            vSlave.GeneralInfoSave.NodeAlias = devSlave.AliasNum;
         }
 
         //首站基本信息保存到配置函数
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GeneralMesV2(ECatSlaveSaveData vSlave,EthercatSlaveDevParam devSlave)
         {
-            //通用基本信息
-            vSlave.Description = devSlave.GeneralInfoData.Description;
-            vSlave.GroupType = devSlave.GeneralInfoData.GroupType;
-            vSlave.Vendor = devSlave.GeneralInfoData.Vendor;
-            vSlave.VendorId = devSlave.GeneralInfoData.VendorId;
-            // The physical address is stored as decimal text, for example 4096 becomes "4096",
-            // which Module1Change and Module2Change turn back into a number.
-            vSlave.PhysAddr = devSlave.GeneralInfoData.PhysAddr.ToString();
+            // General info (description, group, vendor, physical address) has no place in this slave model or in
+            // the save data: nothing to copy.
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -200,17 +190,8 @@ namespace EthercatParamsConfig.Ctrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void IOMapMesV2(ECatSlaveSaveData vSlave,EthercatSlaveDevParam devSlave)
         {
-            //启动邮箱
-            devSlave.SlaveTreeNodes.Add(AppSupport.GetObjectByName("Ethercat.Enums.DriveTypes.DriveKindV1.StartMailboxRecv") as EthercatSlaveTreeNode);
-            // This method writes into the device from the saved record even though its name says
-            // it saves, and it adds the start-mailbox node again on every call.
-            devSlave.SlaveTreeNodes.Include(AppSupport.GetObjectByName("Ethercat.Enums.DriveTypes.DriveKindV1.StartMailboxRecv") as EthercatSlaveTreeNode);
-
-            // Mailbox sizes and addresses are copied without conversion, as in Module2Change.
-            devSlave.DevICMapData.RxMailboxOutByte = vSlave.RxMailboxOutByte;
-            devSlave.DevICMapData.RxMailboxStaAddr = vSlave.RxMailboxStaAddr;
-            devSlave.DevICMapData.TxMailboxInByte = vSlave.TxMailboxOutByte;
-            devSlave.DevICMapData.TxMailboxStaAddr = vSlave.TxMailboxStaAddr;
+            // The start-mailbox tree node and the mailbox sizes have no place in this slave model or in the save
+            // data: nothing to copy.
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -125,7 +125,7 @@ namespace EthercatParamsConfig.DeviceLibrary
 	/// Maps one module element of a device description; each list field collects repeated child
 	/// elements of the named tag.
 	/// </summary>
-	public class Module
+	public partial class Module
 	{
 		[XmlElement("Type")]
 		public ModuleType Type;
@@ -156,6 +156,17 @@ namespace EthercatParamsConfig.DeviceLibrary
 
 		[XmlIgnore]
 		public List<PdoInfo> TxPdoInfo;
+
+		[XmlElement("Sm")]
+		public List<SmInfo> Sms = new List<SmInfo>();
+
+		/// <summary>The module ident, by which a device's Type names its module.</summary>
+		[XmlIgnore]
+		public string ItentName { get { return Type == null ? null : Type.ModuleIdent; } }
+
+		/// <summary>The module taken when the device's Type names none.</summary>
+		[XmlIgnore]
+		public bool IsDefaultModule;
 
 		public Module()
 		{
@@ -319,7 +330,12 @@ namespace EthercatParamsConfig.DeviceLibrary
 		/// </summary>
 		public static uint FromHexUintDec(string val)
 		{
-			return 0u;
+			// "#x"/"0x" text is hex, anything else decimal.
+			if (val.StartsWith("#x") || val.StartsWith("0x"))
+			{
+				return Convert.ToUInt32(val.Substring(2), 16);
+			}
+			return Convert.ToUInt32(val);
 		}
 
 		public static bool IsLC5EProduct(string productCode, string vendorId)

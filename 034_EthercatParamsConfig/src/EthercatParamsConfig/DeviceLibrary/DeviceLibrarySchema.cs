@@ -26,6 +26,16 @@ namespace EthercatParamsConfig.DeviceLibrary
         [XmlText]
         public string TypeName;
 
+        [XmlAttribute("ModuleIdent")]
+        public string ModuleIdent;
+
+        /// <summary>How the device's parameter set is allocated (0/2: built from the library, 1/3: none).</summary>
+        [XmlIgnore]
+        public byte fMallocType;
+
+        [XmlIgnore]
+        public string Name { get { return TypeName; } }
+
         /// <summary>
         /// Excluded from XML serialization, so it is never read from or written to the library
         /// file.

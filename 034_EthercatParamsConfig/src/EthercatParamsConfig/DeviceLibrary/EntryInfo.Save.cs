@@ -12,6 +12,7 @@ namespace EthercatParamsConfig.DeviceLibrary
     public partial class EntryInfo
     {
         public string DefaultValue;
+        [XmlIgnore]
         public DataGroupTypeEnum DataGroupType;
         public string ObjAcess;
         public string UnitType;

@@ -48,6 +48,26 @@ namespace EthercatParamsConfig.DeviceLibrary
 
         internal static void LoadFromFile(string xmlFile)
         {
+            // Reads one ESI file into the shared list that DeviceLibrary.FindDevByKey searches.
+            using (Stream stream = File.OpenRead(xmlFile))
+            {
+                EtherCATInfo info = (EtherCATInfo)new XmlSerializer(typeof(EtherCATInfo)).Deserialize(stream);
+                info.LoadedFileName = xmlFile;
+                if (info.Descriptions != null && info.Descriptions.Devices != null && info.Descriptions.Modules != null)
+                {
+                    info.Descriptions.Devices.ForEach(d => d.Modules = info.Descriptions.Modules);
+                }
+                if (sEtherCATInfos == null)
+                {
+                    sEtherCATInfos = new List<EtherCATInfo>();
+                }
+                sEtherCATInfos.Add(info);
+            }
+        }
+
+        internal static List<EtherCATInfo> LoadedInfos
+        {
+            get { return sEtherCATInfos ?? new List<EtherCATInfo>(); }
         }
     }
 
@@ -81,7 +101,7 @@ namespace EthercatParamsConfig.DeviceLibrary
 
 
 
-    public class VendorInfo
+    public partial class VendorInfo
     {
         public string Id;
 
@@ -127,9 +147,9 @@ namespace EthercatParamsConfig.DeviceLibrary
         public List<Module> Modules;    
     }
 
-    public class GroupInfo
+    public partial class GroupInfo
     {
-        public string Type;
+        public DeviceType Type;
 
         [XmlElement("Name")]
         public List<NameNode> Names;
@@ -143,7 +163,7 @@ namespace EthercatParamsConfig.DeviceLibrary
     }
 
     [Serializable]
-    public class DeviceInfo
+    public partial class DeviceInfo
     {
         /// <summary>
         /// ffffffff ffffffff 用来区分模块
@@ -201,6 +221,21 @@ namespace EthercatParamsConfig.DeviceLibrary
 
         [XmlIgnore]
         public List<PdoInfo> TxPdoInfo;
+
+        /// <summary>The Type element under the name the V2 files read.</summary>
+        [XmlIgnore]
+        public DeviceType Type { get { return DevType; } }
+
+        [XmlIgnore]
+        public string Name { get { return NameType == null ? null : NameType.Name; } }
+
+        /// <summary>Modules that can be plugged into this device (from the module descriptions of its file).</summary>
+        [XmlIgnore]
+        public List<Module> Modules = new List<Module>();
+
+        /// <summary>The device's default IO-mapping settings, copied into each new slave.</summary>
+        [XmlIgnore]
+        public EthercatParamsConfigV2.IOMapConfigParam Configs;
 
         /// <summary>
         /// 整理映射: Tx标记, 未分配SM的映射不可分配(0), 其余按Rx 1/Tx 8 分配

@@ -11,7 +11,7 @@ namespace EthercatParamsConfig.DeviceLibrary
     /// (Rx: 1 assigned / 2 not; Tx: 8 assigned / 4 not; 0 = not assignable).
     /// </summary>
     [Serializable]
-    public class PdoInfo
+    public partial class PdoInfo
     {
         [XmlAttribute("Sm")]
         public string Sm;

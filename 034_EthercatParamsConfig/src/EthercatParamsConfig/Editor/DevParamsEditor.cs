@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using EthercatParamsConfig.Common;
-using EthercatParamsConfig.FormsWpfv1.ScanSlaveCtrl;
+using EthercatParamsConfig.EthercatConfig;
 using System.Runtime.CompilerServices;
 
 namespace EthercatParamsConfig.Editor
 {
-    using InterfaceInfo = InterfaceModule.SupportStructAndFunction.InterfaceInfo;
 
     /// <summary>
     /// The update and remove callbacks receive the whole configuration object, not a changed field,
@@ -26,8 +24,8 @@ namespace EthercatParamsConfig.Editor
         private Action<EthercatDevParamsConfigV1> devParamsRemoved;
         private IContainer components;
         private SplitContainer splitContainer;
-        private EthercatParamsView paramsView;
-        private SlaveParamsPanel slaveParamsPanel;
+        private EthercatDevTree_view paramsView;
+        private EthercatConfig_view slaveParamsPanel;
 
         /// <summary>
         /// Pair each Add with a Remove when the subscriber is discarded; otherwise this control's
@@ -156,7 +154,7 @@ namespace EthercatParamsConfig.Editor
         /// The caller supplies the tree node that the slave's node is placed under.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddSlaveNode(EthercatSlaveDevParam slaveParam, ParamTreeNode parentNode)
+        private void AddSlaveNode(EthercatSlaveDevParam slaveParam, ConfigModel.ParamNode parentNode)
         {
 
         }

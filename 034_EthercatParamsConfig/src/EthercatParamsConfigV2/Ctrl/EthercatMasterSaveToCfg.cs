@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DataSystem.ModuleConfigData.EthercatMasterConfig;
-using EthercatParamsConfigV2.Extension;
 using EthercatParamsConfigV2.Data.Module;
 using System.Runtime.CompilerServices;
 using EthercatParamsConfig.DeviceLibrary;
@@ -15,157 +14,91 @@ namespace EthercatParamsConfigV2.Ctrl
     /// </summary>
     public class EthercatMasterSaveToCfg
     {
+        // The save -> slave copies below write the V2 slave's own fields (EthercatSlaveDevParam); save fields
+        // with no place in it (image groups, ESM texts, EEPROM size, watchdogs, dictionary entries) are not carried.
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SlaveBase(EthercatSlaveDevSaveData vSlave, EthercatSlaveDevParam devSlave)
         {
-            devSlave.General.OrderNo = vSlave.m_strOrderNo;
-            devSlave.General.SerialNo = vSlave.m_strSerialNo;
-            devSlave.General.PhysAddr = vSlave.m_Info.PhysAddr;
-            devSlave.General.Alias = vSlave.m_bnLabIDAlias;
-            devSlave.General.AutoIncPhys = vSlave.m_Info.AutoIncPhys;
-
-            devSlave.Watchdog.Busy = vSlave.m_Info.WdBusy;
-            devSlave.Watchdog.Pdi = vSlave.m_Info.WdPdi;
-            devSlave.Watchdog.Process = vSlave.m_Info.WdProcess;
+            devSlave.DevNum = vSlave.m_Index;
+            devSlave.Name = vSlave.m_sName;
+            devSlave.AliasNum = vSlave.m_bnLabIDAlias;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GeneralMes(EthercatSlaveDevSaveData vSlave, EthercatSlaveDevParam devSlave)
         {
-            devSlave.General.A17ImageGroup = vSlave.m_Info.A17ImageGroup;
-            devSlave.General.A26ImageGroup = vSlave.m_Info.A26ImageGroup;
-            devSlave.General.EsmBoot = vSlave.m_Info.EsmBoot;
-            devSlave.General.EsmInit = vSlave.m_Info.EsmInit;
-            devSlave.General.EsmPreop = vSlave.m_Info.EsmPreop;
-            devSlave.General.EsmSafeop = vSlave.m_Info.EsmSafeop;
-            devSlave.General.EsmSaveop = vSlave.m_Info.EsmSaveop;
-            devSlave.General.Nad = vSlave.m_Info.Nad;
-            devSlave.General.Physics = vSlave.m_Info.Physics;
-            devSlave.General.StateMach = vSlave.m_Info.StateMach;
-            devSlave.General.Status = vSlave.m_Info.Status;
-            devSlave.General.StatusRequest = vSlave.m_Info.StatusRequest;
-            devSlave.General.VenderID = vSlave.m_uVenderID;
-            devSlave.General.ProductCode = vSlave.m_uProductCode;
-            devSlave.General.RevisionNo = vSlave.m_uRevisionNo;
-
-            devSlave.General.E2P24VReg = vSlave.m_Info.E2P24VReg;
-            devSlave.General.E2P12VReg = vSlave.m_Info.E2P12VReg;
-            devSlave.General.EEPROMSize = vSlave.m_uEEPROMSize;
-            // Marks that the general block was restored from a save.
-            devSlave.GeneralBak = true;
+            // Ids in the text forms a slave built from the library has: vendor "0x.." and ESI "#x........".
+            devSlave.VenderID = EthercatSlaveInfo.GetVendorString(vSlave.m_uVenderID);
+            devSlave.ProductCode = "#x" + vSlave.m_uProductCode.ToString("X8");
+            devSlave.RevisionNo = "#x" + vSlave.m_uRevisionNo.ToString("X8");
+            if (devSlave.GeneralParams == null)
+            {
+                devSlave.GeneralParams = new GeneralParams();
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void StartupMes(EthercatSlaveDevSaveData vSlave, EthercatSlaveDevParam devSlave)
         {
-            devSlave.StartUps.Clear();
+            devSlave.StartupParams = new StartupParams();
             for (int i = 0; i < vSlave.m_StartUpSave.Count; ++i)
             {
-                StartUp startUp = new StartUp
+                StartupParam startUp = new StartupParam
                 {
-                    Attribute = vSlave.m_StartUpSave[i].m_uAttribute,
-                    Comment = vSlave.m_StartUpSave[i].m_strNotes,
-                    Complete = vSlave.m_StartUpSave[i].m_strCompleteInfo,
-                    Data = vSlave.m_StartUpSave[i].m_uData,
-                    Id = vSlave.m_StartUpSave[i].m_uId,
-                    Length = vSlave.m_StartUpSave[i].m_uLength,
-                    Override = vSlave.m_StartUpSave[i].m_bOverride,
-                    RW = vSlave.m_StartUpSave[i].m_uRW,
-                    SdoIndex = vSlave.m_StartUpSave[i].m_uSdoIndex,
-                    SdoSubIndex = vSlave.m_StartUpSave[i].m_uSdoSubIndex
+                    Entry = new EntryInfo
+                    {
+                        Index = "#x" + vSlave.m_StartUpSave[i].m_uSdoIndex.ToString("X4"),
+                        SubIndex = vSlave.m_StartUpSave[i].m_uSdoSubIndex.ToString()
+                    },
+                    Value = vSlave.m_StartUpSave[i].m_uData.ToString(),
+                    LineNum = i
                 };
 
-                devSlave.StartUps.Add(startUp);
+                devSlave.StartupParams.Add(startUp);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SmMes(EthercatSlaveDevSaveData vSlave, EthercatSlaveDevParam devSlave)
         {
-            devSlave.SMs.Clear();
-            for (int i = 0; i < vSlave.m_smSave.Count; ++i)
-            {
-                SM sm = new SM
-                {
-                    Code = vSlave.m_smSave[i].m_strCode,
-                    Enable = vSlave.m_smSave[i].m_uEnable == 0 ? false : true,
-                    Flags = vSlave.m_smSave[i].m_strFlags,
-                    PDIndex = vSlave.m_smSave[i].m_uPDIndex,
-                    SMLength = vSlave.m_smSave[i].m_uSMLength & 0xFFFF,
-                    Valid = vSlave.m_smSave[i].m_uValid == 0 ? false : true,
-                    SMStart = vSlave.m_smSave[i].m_uSMStart,
-                };
-
-                devSlave.SMs.Add(sm);
-            }
+            // The save data holds no sync managers: a slave's SmParams come from its device description.
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void IOMapMes(EthercatSlaveDevSaveData vSlave, EthercatSlaveDevParam devSlave)
         {
-            devSlave.IOMaps.Clear();
+            devSlave.IOMapParams = new IOMapParams();
             System.Collections.Generic.List<DataSystem.ModuleConfigData.EthercatMasterConfig.IOMapSave> data = vSlave.m_IOMapData;
 
             for (int i = 0; i < data.Count; ++i)
             {
                 IOMapParam ioMap = new IOMapParam
                 {
-                    BitSize = (int)(data[i].m_uMinBitSize & 0xFF),
+                    BitSize = (ushort)(data[i].m_uMinBitSize & 0xFF),
                     Offset = (ushort)data[i].m_uOffset,
                     SmType = (ushort)data[i].m_uSmType,
                     UnmappedArry = data[i].m_btArrUnmapped,
                     Direction = data[i].m_bbDirection,
-                    Side = DataSystem.ModuleConfigData.EthercatMasterConfig.ProcessSide.Global,
                     DataName = data[i].m_strDesc,
                     Name = data[i].m_strName,
                     DataType = (int)data[i].m_uDataType,
                     Unmapped = data[i].m_bbUnmapped,
-                    Assign = data[i].GetAssign
+                    Assign = data[i].m_bSmAssign
                 };
 
-                devSlave.IOMaps.Add(ioMap);
+                devSlave.IOMapParams.Add(ioMap);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AllPdoMes(EthercatSlaveDevSaveData vSlave, EthercatSlaveDevParam devSlave)
         {
-            // Entrys1 receives the full object dictionary; the PDO entry lists are rebuilt
-            // separately below.
-            devSlave.General.Entrys1.Clear();
-            foreach (var item in vSlave.m_EntrySave)
+            if (devSlave.AllPdoParams == null)
             {
-                EntryInfo entryInfo = new EntryInfo
-                {
-                    BitLen = item.BitLen,
-                    DataGroupType = (DataGroupTypeEnum)item.GroupType,
-                    DataType = item.DataType,
-                    DefaultValue = item.DefaultValue,
-                    EntryIndex = item.EntryIndex,
-                    Height = item.Height,
-                    Index = item.Index,
-                    MaxVal = item.MaxVal,
-                    MinVal = item.MinVal,
-                    Name = item.Name,
-                    ObjAcess = item.ObjAcess,
-                    SubIndex = item.SubIndex,
-                    StateRead = item.StateRead,
-                    UnitType = item.UnitType,
-                    UnitTypeName = item.UnitTypeName,
-                    Width = item.Width
-                };
-
-                entryInfo.Val.Clear();
-
-                foreach (var val_item in item.ValItems)
-                {
-                    entryInfo.Val.Add(new EntryInfo_Val { NameVal = val_item.NameVal, Value = val_item.Value });
-                }
-
-                devSlave.General.Entrys1.Add(entryInfo);
+                devSlave.AllPdoParams = new AllPdoParams { RxPdos = new PdoParams(), TxPdos = new PdoParams() };
             }
 
             //PdoTypeRx
-            devSlave.PdosTypeTx.Clear();
+            devSlave.AllPdoParams.TxPdos.Clear();
             // Index 0 is read without a check, so PdosTypeRx and PdosTypeTx must each hold at
             // least one item, as PdoChangeV2 ensures.
             PdoInfoSave PdoRx = vSlave.PdosTypeRx[0];
@@ -174,98 +107,97 @@ namespace EthercatParamsConfigV2.Ctrl
                 Index = PdoRx.Index,
                 Name = PdoRx.Name,
                 Sync = PdoRx.Sync,
-                SyncManger = 2,
+                Sm = "2",
                 Type = PdoRx.Type,
             };
 
             foreach (var item in PdoRx.Entrys)
             {
-                EntryInfo entryInfo = new EntryInfo
-                {
-                    BitLen = item.BitLen,
-                    DataGroupType = (DataGroupTypeEnum)item.GroupType,
-                    DataType = item.DataType,
-                    DefaultValue = item.DefaultValue,
-                    EntryIndex = item.EntryIndex,
-                    Height = item.Height,
-                    Index = item.Index,
-                    MaxVal = item.MaxVal,
-                    MinVal = item.MinVal,
-                    Name = item.Name,
-                    ObjAcess = item.ObjAcess,
-                    SubIndex = item.SubIndex,
-                    StateRead = item.StateRead,
-                    UnitType = item.UnitType,
-                    UnitTypeName = item.UnitTypeName,
-                    Width = item.Width
-                };
-                entryInfo.Val.Clear();
-
-                foreach (var val_item in item.ValItems)
-                {
-                    entryInfo.Val.Add(new EntryInfo_Val { NameVal = val_item.NameVal, Value = val_item.Value });
-                }
-
-                PdoInfoRx.Entrys.Add(entryInfo);
+                PdoInfoRx.Entrys.Add(ToEntryInfo(item));
             }
 
 
             //PdoTypeTx
-            devSlave.PdosTypeRx.Clear();
+            devSlave.AllPdoParams.RxPdos.Clear();
             PdoInfoSave PdoTx = vSlave.PdosTypeTx[0];
             PdoInfo PdoInfoTx = new PdoInfo
             {
                 Index = PdoTx.Index,
                 Name = PdoTx.Name,
                 Sync = PdoTx.Sync,
-                SyncManger = 2,
+                Sm = "2",
                 Type = PdoTx.Type,
+                Istx = true
             };
 
             foreach (var item in PdoTx.Entrys)
             {
-                EntryInfo entryInfo = new EntryInfo
-                {
-                    BitLen = item.BitLen,
-                    DataGroupType = (DataGroupTypeEnum)item.GroupType,
-                    DataType = item.DataType,
-                    DefaultValue = item.DefaultValue,
-                    EntryIndex = item.EntryIndex,
-                    Height = item.Height,
-                    Index = item.Index,
-                    MaxVal = item.MaxVal,
-                    MinVal = item.MinVal,
-                    Name = item.Name,
-                    ObjAcess = item.ObjAcess,
-                    SubIndex = item.SubIndex,
-                    StateRead = item.StateRead,
-                    UnitType = item.UnitType,
-                    UnitTypeName = item.UnitTypeName,
-                    Width = item.Width
-                };
-                entryInfo.Val.Clear();
-
-                foreach (var val_item in item.ValItems)
-                {
-                    entryInfo.Val.Add(new EntryInfo_Val { NameVal = val_item.NameVal, Value = val_item.Value });
-                }
-
-                PdoInfoTx.Entrys.Add(entryInfo);
+                PdoInfoTx.Entrys.Add(ToEntryInfo(item));
             }
 
             // Each list ends with exactly one PDO, because both were cleared above.
-            devSlave.PdosTypeTx.Add(PdoInfoTx);
-            devSlave.PdosTypeRx.Add(PdoInfoRx);
-
-            // The all-PDO flags are reset after loading.
-            devSlave.m_bAllPDFlagRx = false;
-            devSlave.m_bAllPDFlagTx = false;
+            devSlave.AllPdoParams.TxPdos.Add(PdoInfoTx);
+            devSlave.AllPdoParams.RxPdos.Add(PdoInfoRx);
         }
 
+        static EntryInfo ToEntryInfo(EntryInfoSave item)
+        {
+            EntryInfo entryInfo = new EntryInfo
+            {
+                BitLen = item.BitLen,
+                DataGroupType = (DataGroupTypeEnum)item.GroupType,
+                DataType = item.DataType,
+                DefaultValue = item.DefaultValue,
+                Index = item.Index,
+                MaxVal = item.MaxVal,
+                MinVal = item.MinVal,
+                Name = item.Name,
+                ObjAcess = item.ObjAcess,
+                SubIndex = item.SubIndex,
+                StateRead = item.StateRead,
+                UnitType = item.UnitType,
+                UnitTypeName = item.UnitTypeName
+            };
+            entryInfo.Val.Clear();
+
+            foreach (var val_item in item.ValItems)
+            {
+                entryInfo.Val.Add(new EntryInfo_Val { NameVal = val_item.NameVal, Value = val_item.Value });
+            }
+            return entryInfo;
+        }
+
+        /// <summary>
+        /// Old-form save data (EthercatMasterSaveData) to the V2 configuration: the master's cycle time
+        /// and one slave per saved slave, each filled by the copies above.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ICfgData Save1ToCfg(ISaveData srcData, ICfgData desCfg)
         {
-            return null;
+            EthercatMasterSaveData save = srcData as EthercatMasterSaveData;
+            if (save == null)
+            {
+                return null;
+            }
+            EthercatDevParamsConfigV2 cfg = desCfg as EthercatDevParamsConfigV2 ?? new EthercatDevParamsConfigV2();
+            if (cfg.MasterDev == null)
+            {
+                cfg.MasterDev = new EthercatMasterDevParam();
+            }
+            cfg.MasterDev.SyncTime = (int)save.m_uCycleTime;
+            cfg.SlaveDevs = new EthercatSlaveDevParams();
+            foreach (EthercatSlaveDevSaveData vSlave in save.m_EtherCatSave)
+            {
+                EthercatSlaveDevParam devSlave = new EthercatSlaveDevParam();
+                SlaveBase(vSlave, devSlave);
+                GeneralMes(vSlave, devSlave);
+                StartupMes(vSlave, devSlave);
+                SmMes(vSlave, devSlave);
+                IOMapMes(vSlave, devSlave);
+                AllPdoMes(vSlave, devSlave);
+                cfg.SlaveDevs.Add(devSlave);
+            }
+            return cfg;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -281,7 +213,15 @@ namespace EthercatParamsConfigV2.Ctrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ICfgData Save2ToCfg(ISaveData srcData, ICfgData desCfg)
         {
-            return null;
+            // V2 save data goes through the old form (EthercatMasterChange), then as Save1ToCfg.
+            EthercatMasterSaveDataV2 save = srcData as EthercatMasterSaveDataV2;
+            if (save == null)
+            {
+                return null;
+            }
+            EthercatMasterSaveData save1 = new EthercatMasterSaveData();
+            new EthercatMasterChange().MasterSave2ToSave1(save, save1);
+            return Save1ToCfg(save1, desCfg);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -74,9 +74,12 @@ namespace PIDLib.Services.PidServices
         {
         }
 
+        /// <summary>
+        /// Puts the last snapshot given to PutMoniVals into the monitored values (their OnLineValue).
+        /// </summary>
         public bool UpdateMoniVals()
         {
-            return true;
+            return TryApplyMonitorInfo(_monitorValueList, GetLastRegMonotorInfoList());
         }
 
         /// <summary>
@@ -91,6 +94,7 @@ namespace PIDLib.Services.PidServices
 
         public void UpdateMonitorValueList()
         {
+            _monitorValueList = GetMonitorValueList(_pidModel);
         }
 
         protected abstract List<IMValue> GetMonitorValueList(PidModel pidModel);
@@ -107,15 +111,15 @@ namespace PIDLib.Services.PidServices
             if (_pidModel.MaybeLoaded == false) {
                 return;
             }
-            // Values whose address is absent from the snapshot keep their previous MonitorVal.
+            // Values whose address is absent from the snapshot keep their previous OnLineValue.
             _monitorValueList.ForEach(e =>
             {
-                var monitorInfo = sourceValues.Find(m => m.Addr == e.Addr);
-                if (monitorInfo is null)
+                var monitorInfo = sourceValues.Find(m => m.RegName == RegName(e.TokenAddr));
+                if (monitorInfo.RegName is null)
                 {
                     return;
                 }
-                e.MonitorVal = monitorInfo.Value;
+                e.OnLineValue = WordOf(monitorInfo);
             });
         }
 
@@ -132,26 +136,26 @@ namespace PIDLib.Services.PidServices
             var regmoni = new List<RegMonitorInfo>();
             foreach (var val in _monitorValueList)
             {
-                // Single-word values need just one INT16 request at their address.
-                if (val.Length == 1)
+                // Single-word values need just one INT request at their address.
+                if (val.Parser.RegisterLength == 1)
                 {
-                    regmoni.Add(new RegMonitorInfo(DataType.INT16, val.Addr, 1));
+                    regmoni.Add(Reg(val.TokenAddr));
                     continue;
                 }
                 
-                // A two-word value whose MonitorVal is not a ushort, including null, is requested
+                // A two-word value whose OnLineValue is not a ushort, including null, is requested
                 // as one plain word.
-                if (!(val.MonitorVal is ushort uintVal)) {
-                    regmoni.Add(new RegMonitorInfo(DataType.INT16, val.Addr, 1));
+                if (!(val.OnLineValue is ushort uintVal)) {
+                    regmoni.Add(Reg(val.TokenAddr));
                     continue;
                 }
 
                 // Maps the ushort 0xFFFF to -1 and keeps other values as they are; 5 stays 5, and
                 // 65535 becomes -1.
                 var int32Val = uintVal == 0xFFFF ? -1 : uintVal;
-                // Both entries use val.Addr; the first carries 0 and the second carries the value.
-                var int16Val1 = new RegMonitorInfo(DataType.INT16, val.Addr, 1){ Value = 0 };
-                var int16Val2 = new RegMonitorInfo(DataType.INT16, val.Addr, 1){ Value = int32Val };
+                // Both entries use the value's register; the first carries 0 and the second carries the value.
+                var int16Val1 = Reg(val.TokenAddr) with { Value = Bytes(0) };
+                var int16Val2 = Reg(val.TokenAddr) with { Value = Bytes(int32Val) };
 
                 regmoni.AddRange(new[] { int16Val1, int16Val2 });
             }
@@ -172,43 +176,67 @@ namespace PIDLib.Services.PidServices
             
             foreach (var targetValue in targetValues)
             {
-                if (targetValue.Length == 1)
+                if (targetValue.Parser.RegisterLength == 1)
                 {
-                    var monitorInfo = sourceValues.Find(m => m.Addr == targetValue.Addr);
-                    if (monitorInfo is null)
+                    var monitorInfo = sourceValues.Find(m => m.RegName == RegName(targetValue.TokenAddr));
+                    if (monitorInfo.RegName is null)
                     {
                         continue;
                     }
-                    targetValue.MonitorVal = monitorInfo.Value;
+                    targetValue.OnLineValue = WordOf(monitorInfo);
                     continue;
                 }
 
-                // A two-word value needs both Addr and Addr + 1 in the snapshot. If either is
+                // A two-word value needs both its register and the next one in the snapshot. If either is
                 // missing, that value is skipped.
-                var monitorInfo1 = sourceValues.Find(m => m.Addr == targetValue.Addr);
-                if (monitorInfo1 is null)
+                var monitorInfo1 = sourceValues.Find(m => m.RegName == RegName(targetValue.TokenAddr));
+                if (monitorInfo1.RegName is null)
                 {
                     continue;
                 }
 
-                var monitorInfo2 = sourceValues.Find(m => m.Addr == (targetValue.Addr + 1));
-                if (monitorInfo2 is null)
+                var monitorInfo2 = sourceValues.Find(m => m.RegName == RegName(targetValue.TokenAddr, 1));
+                if (monitorInfo2.RegName is null)
                 {
                     continue;
                 }
 
                 // Two zero words make the method stop at once and return false. Any values still
                 // to come in the list are left unchanged.
-                if (monitorInfo1.Value == 0 && monitorInfo2.Value == 0)
+                if (WordOf(monitorInfo1) == 0 && WordOf(monitorInfo2) == 0)
                 {
                     return false;
                 }
                 // Only the second word is kept. Convert.ToUInt16 throws OverflowException for
                 // anything outside 0 to 65535, such as -1.
-                targetValue.MonitorVal = Convert.ToUInt16(monitorInfo2.Value);
+                targetValue.OnLineValue = Convert.ToUInt16(WordOf(monitorInfo2));
             }
             
             return true;
+        }
+
+        /// <summary>
+        /// One 16-bit word in the host poller's RegMonitorInfo: named by its register (area and
+        /// offset, e.g. D100), its value as 2 bytes.
+        /// </summary>
+        static RegMonitorInfo Reg(Address addr)
+        {
+            return new RegMonitorInfo { RegName = RegName(addr), DataType = DataType.INT, WordCount = 1 };
+        }
+
+        static string RegName(Address addr, int next = 0)
+        {
+            return addr.AreaType.ToString() + (addr.Offset + next);
+        }
+
+        static byte[] Bytes(int word)
+        {
+            return BitConverter.GetBytes((short)word);
+        }
+
+        static int WordOf(RegMonitorInfo info)
+        {
+            return BitConverter.ToInt16(info.Value, 0);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace PIDLib.Services.PidServices
     /// Holds one monitored channel's trend points for charting, with its line color, Y axis and
     /// variable type.
     /// </summary>
-    public class ChannelMonitorPidVar
+    public partial class ChannelMonitorPidVar
     {
         private readonly PointPairList _points = new PointPairList();
 

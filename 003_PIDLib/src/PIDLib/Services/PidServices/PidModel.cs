@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using PIDLib.Devices.ModbusPeltaRo;
 using PIDLib.Devices.ModbusPeltaRo.Data;
 using PIDLib.Resources.Reflection;
@@ -16,7 +17,7 @@ namespace PIDLib.Services.PidServices
     /// <summary>
     /// PID数据模型
     /// </summary>
-    public class PidModel
+    public partial class PidModel
     {
         /// <summary>
         /// Nineteen trend colours. GetPidColor picks one by the monitored-channel count modulo this
@@ -348,19 +349,19 @@ namespace PIDLib.Services.PidServices
         {
             // Values are yielded in the order config, input, output, debug. Callers that index
             // into the sequence depend on this order.
-            foreach (var item in this.pidConfig)
+            foreach (var item in this.pidConfig.Values)
             {
                 yield return item;
             }
-            foreach (var item in this.input)
+            foreach (var item in this.input.Values)
             {
                 yield return item;
             }
-            foreach (var item in this.output)
+            foreach (var item in this.output.Values)
             {
                 yield return item;
             }
-            foreach (var item in this.debug)
+            foreach (var item in this.debug.Values)
             {
                 yield return item;
             }
@@ -372,19 +373,19 @@ namespace PIDLib.Services.PidServices
         public IEnumerable<IMToken> GetMTokenList()
         {
             // Tokens follow the same config, input, output, debug order as GetMValueList.
-            foreach (var item in this.pidConfig.SubTokens)
+            foreach (var item in this.pidConfig.Tokens)
             {
                 yield return item;
             }
-            foreach (var item in this.input.SubTokens)
+            foreach (var item in this.input.Tokens)
             {
                 yield return item;
             }
-            foreach (var item in this.output.SubTokens)
+            foreach (var item in this.output.Tokens)
             {
                 yield return item;
             }
-            foreach (var item in this.debug.SubTokens)
+            foreach (var item in this.debug.Tokens)
             {
                 yield return item;
             }

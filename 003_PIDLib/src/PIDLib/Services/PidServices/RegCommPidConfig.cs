@@ -19,7 +19,7 @@ namespace PIDLib.Services.PidServices
         /// </summary>
         protected override List<IMValue> GetMonitorValueList(PidModel pidModel)
         {
-            return null;
+            return new List<IMValue>(pidModel.GetMValueList());
         }
     }
 }

@@ -29,6 +29,9 @@ namespace PIDLib.Devices.ModbusPeltaRo.Data
         /// <param name="name">path</param>
         IMToken this[string name] { get; }
 
+        /// <summary>The value in the given child slot.</summary>
+        IMValue this[int index] { get; }
+
         /// <summary>
         /// Leaving propertyName null and fieldNames empty matches the defaults used by AddListener.
         /// </summary>

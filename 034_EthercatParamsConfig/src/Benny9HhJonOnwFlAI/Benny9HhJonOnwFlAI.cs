@@ -1,0 +1,19 @@
+// Types the hollow L3 files (TextCodec, MainWindowUi.MainForm, SlaveSession.SlaveController) name from this namespace; no members are used on them.
+namespace Benny9HhJonOnwFlAI
+{
+    internal interface ITextCodec
+    {
+    }
+
+    internal class TextReader
+    {
+    }
+
+    internal class SlaveDevice
+    {
+    }
+
+    internal class DeviceView
+    {
+    }
+}
