@@ -17,8 +17,8 @@ namespace PeltaRo.Tests
             RuntimeHelpers.RunClassConstructor(typeof(EthercatParamsConfigTests).TypeHandle);
             var master = new EthercatMaster();
             byte[] reply = null;
-            EthercatComm.WriteFileByID = (id, buf) => { reply = master.Handle(buf); return (ushort)0; };
-            EthercatComm.ReadFileByID = (ushort id, out byte[] buf) => { buf = reply; return (ushort)0; };
+            EthercatComm.WriteFileByID = (id, buf) => { Assert.Equal(15, id); reply = master.Handle(buf); return (ushort)0; };   // EtherCATRequestFile
+            EthercatComm.ReadFileByID = (ushort id, out byte[] buf) => { Assert.Equal(16, id); buf = reply; return (ushort)0; };   // EtherCATResponseFile
 
             var slave = EthercatSlaveDevParam.GenerateSlaveDevParam(0, 0x9A, 0x1234, 1, 1000);
             slave.IOMapParams.Add(new IOMapParam { MainIndex = "#x6040", SubIndex = 0, Addr = "D100", Entry = slave.AllPdoParams.RxPdos[0].Entrys[0] });

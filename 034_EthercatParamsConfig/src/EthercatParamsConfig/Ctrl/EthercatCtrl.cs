@@ -2,21 +2,16 @@ using System;
 using System.Collections.Generic;
 using Interface.Communication;
 using Interface.ConfigModule;
-using PeltaRo.App.XCPLC;
+using PlcFileType = PlcCommunication.PlcSession.PlcFileType;
 
 namespace EthercatParamsConfig
 {
     /// <summary>
     /// EtherCAT主站配置控制类。配置文件经宿主的 EthercatComm.WriteFileByID/ReadFileByID 收发，
-    /// 文件号为 DownloadUserDataEnum.EtherCAT，comm 不用。
+    /// 请求写 EtherCATRequestFile，应答读 EtherCATResponseFile，comm 不用。
     /// </summary>
     public partial class EthercatCtrl
     {
-        /// <summary>
-        /// 配置文件号
-        /// </summary>
-        internal const ushort FileID = (ushort)DownloadUserDataEnum.EtherCAT;
-
         #region 通讯相关
         /// <summary>
         /// 下载配置：请求头(0x02 下载) + 配置块，写入后读回主站的应答
@@ -86,7 +81,7 @@ namespace EthercatParamsConfig
             reply = null;
             if (null == EthercatComm.WriteFileByID || null == EthercatComm.ReadFileByID)
                 return false;
-            if (EthercatComm.WriteFileByID(FileID, request) != 0 || EthercatComm.ReadFileByID(FileID, out reply) != 0)
+            if (EthercatComm.WriteFileByID((ushort)PlcFileType.EtherCATRequestFile, request) != 0 || EthercatComm.ReadFileByID((ushort)PlcFileType.EtherCATResponseFile, out reply) != 0)
                 return false;
 
             byte status, errcode, process;
