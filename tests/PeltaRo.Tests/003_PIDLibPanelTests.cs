@@ -28,8 +28,8 @@ namespace PeltaRo.Tests
             public bool IsLow(object val, object maxVal, bool contains = true) => true;
         }
 
-        /// <summary>A made-up PLC value: a coil or a word register.</summary>
-        class Val : IMBit
+        /// <summary>A made-up PLC value: a coil or a word register (also the validators' input in PIDLibTests).</summary>
+        internal class Val : IMBit
         {
             public Val(InternalRegTypeEnum area, ushort offset, DataFormat format, object value = null)
             {
@@ -43,9 +43,10 @@ namespace PeltaRo.Tests
             public object Value { get; set; }
             public object OnLineValue { get; set; }
             public IEnumerable<IMValue> Values { get { yield return this; } }
-            public ModbusPeltaRoDataType propertyDataType => default(ModbusPeltaRoDataType);
-            public DataRange dataRange => null;
-            public IEnumerable<EnumValue> enums => new EnumValue[0];
+            public ModbusPeltaRoDataType propertyDataType { get; set; }
+            public DataRange dataRange { get; set; }
+            public List<EnumValue> Enums = new List<EnumValue>();
+            public IEnumerable<EnumValue> enums => Enums;
             public bool ReadOnly { get; set; }
             public object DefaultValue { get; set; }
             public string VaildRemark { get; set; }

@@ -182,48 +182,16 @@ namespace PeltaRo.Tests
         }
     
         /// <summary>A value of made-up settings (input of the validators).</summary>
-        class Field : IMValue
+        static PIDLibPanelTests.Val Setting(DataRange range, ModbusPeltaRoDataType type = default(ModbusPeltaRoDataType))
         {
-            public ModbusPeltaRoDataType propertyDataType { get; set; }
-            public DataRange dataRange { get; set; } = new DataRange();
-            public List<EnumValue> Enums = new List<EnumValue>();
-            public IEnumerable<EnumValue> enums => Enums;
-            public IValueParser Parser => null;
-            public DataFormat DataFormat => DataFormat.Register;
-            public Address TokenAddr => null;
-            public bool ReadOnly { get; set; }
-            public object Value { get; set; }
-            public object OnLineValue { get; set; }
-            public object DefaultValue { get; set; }
-            public string VaildRemark { get; set; }
-            public object MinValue { get; set; }
-            public object MaxValue { get; set; }
-            public IEnumerable<MProperty> GetModbusAttribute() => new MProperty[0];
-            public void AddListener(IFieldListener fieldListener, string propertyName = null) { }
-            public void RemoveListener(IFieldListener listener, string propertyName = null) { }
-            public void ClearListeners() { }
-            public string Id => "";
-            public IMToken Parent { get; set; }
-            public string Describe { get; set; }
-            public string DisplayName { get; set; }
-            public string Name { get; set; }
-            public Address StartAddress => null;
-            public Address EndAddress => null;
-            public ushort ShortAddress => 0;
-            public Support.POUInfoNS.IECBaseTypeEnum? DataType { get; set; }
-            public IEnumerable<IMToken> Tokens => new IMToken[0];
-            public IEnumerable<IMValue> Values => new IMValue[0];
-            public IMToken Copy() => this;
-            public IEnumerable<string> Paths => new string[0];
-            public string Path => "";
-            public bool Checked { get; set; }
+            return new PIDLibPanelTests.Val(InternalRegTypeEnum.D, 0, DataFormat.Register) { dataRange = range, propertyDataType = type };
         }
 
         [Fact]
         public void ValidatorChainChecksRangesEnumsAndTypes()
         {
             var chain = new ValidatorChain(new IVaild[] { new AcceptAllValidator(), new VaildDataRange() });
-            var range = new Field { dataRange = new DataRange { Min = 0, Max = 100 } };
+            var range = Setting(new DataRange { Min = 0, Max = 100 });
             object val = null;
             Assert.True(chain.Validate(null, range, "100", ref val, out string msg));
             Assert.Equal(100, val);
@@ -239,13 +207,13 @@ namespace PeltaRo.Tests
             Assert.Equal("无效参数:2", msg);
             Assert.True(chain.Validate(null, range, "1", ref val, out msg));
 
-            var f = new Field { propertyDataType = ModbusPeltaRoDataType.Float };
+            var f = Setting(new DataRange(), ModbusPeltaRoDataType.Float);
             Assert.True(chain.Validate(null, f, "1", ref val, out msg));
             Assert.Equal(0x3F800000u, val);
             Assert.False(chain.Validate(null, f, "", ref val, out msg));
             Assert.Equal("浮点数转换失败", msg);
 
-            var text = new Field { propertyDataType = ModbusPeltaRoDataType.String };
+            var text = Setting(new DataRange(), ModbusPeltaRoDataType.String);
             Assert.True(chain.Validate(null, text, "abc", ref val, out msg));
             Assert.Equal("abc", val);
         }

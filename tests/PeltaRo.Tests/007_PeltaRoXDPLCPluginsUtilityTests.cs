@@ -34,17 +34,6 @@ namespace PeltaRo.Tests
             public bool IsXNetComm { get { return false; } }
         }
 
-        static PluginsXNetComm Comm()
-        {
-            XNetStandIn.Ensure();
-            // An own link: XNetGlobal.Connect elsewhere drops the global one.
-            var tcp = new CommTcp("127.0.0.1", 2323);
-            tcp.Connect();
-            var net = new XNet(new XNetConnectParams(0, DeviceType.PLC_XD), tcp);
-            Assert.True(net.Connect_Find_Device());
-            return new PluginsXNetComm(net);
-        }
-
         [Fact]
         public void LangTranslatesOnlyInEnglish()
         {
@@ -86,7 +75,7 @@ namespace PeltaRo.Tests
         [Fact]
         public void XNetCommReadsBackRegistersAndConfigFiles()
         {
-            var comm = Comm();
+            var comm = XNetStandIn.PlcComm();
             comm.Write(PLCRegType.D, 100, new short[] { 11, 22 });
             comm.Write(PLCRegType.M, 100, new short[] { 1 });
             var d = new short[2];
@@ -109,7 +98,7 @@ namespace PeltaRo.Tests
         [Fact]
         public void SlpSettingsRoundTripThroughThePlc()
         {
-            var comm = Comm();
+            var comm = XNetStandIn.PlcComm();
             new XNet_SLP_Config { SaveMode = 4, EnableRemote = true, RemoteCommNum = 2, UserName = "u", UserPsw = "p", DevPsw = "d", ServerIP = "10.0.0.1", EnableUsers = new List<string> { "a" } }.WriteToPLC(comm);
             var back = new XNet_SLP_Config();
             back.ReadFromPLC(comm);
@@ -124,7 +113,7 @@ namespace PeltaRo.Tests
         [Fact]
         public void WifiSettingsRoundTripThroughThePlc()
         {
-            var comm = Comm();
+            var comm = XNetStandIn.PlcComm();
             new XNet_Wifi_Config { SSID = "ab", Key_Type = 1, Psw = "k1" }.WriteToPLC(comm);
             var back = new XNet_Wifi_Config();
             back.ReadFromPLC(comm);
@@ -150,7 +139,7 @@ namespace PeltaRo.Tests
         [Fact]
         public void RemoteParamsPanelShowsEditsAndWritesToThePlc()
         {
-            PluginEnv.Init(new Env { Comm = Comm() });
+            PluginEnv.Init(new Env { Comm = XNetStandIn.PlcComm() });
             using (var form = new Form())
             {
                 var panel = new XNetRemoteParams();

@@ -24,12 +24,7 @@ namespace PeltaRo.Tests
         [Fact]
         public void LiveIoFromThePlcShowsLevelsAndInvertProperty()
         {
-            XNetService.XNetServer.Start(2323);
-            var tcp = new CommTcp("127.0.0.1", 2323);
-            tcp.Connect();
-            var net = new XNet(new XNetConnectParams(0, DeviceType.PLC_XD), tcp);
-            Assert.True(net.Connect_Find_Device());
-            var comm = new PluginsXNetComm(net);
+            var comm = XNetStandIn.PlcComm();
             Assert.True(comm.WriteReg(HIO.DIBase, (ushort)0));
             Assert.True(comm.WriteReg(HIO.DIBase + 1, (ushort)1));
             HIO.Comm = comm;

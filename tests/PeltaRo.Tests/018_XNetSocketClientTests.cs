@@ -16,6 +16,18 @@ namespace PeltaRo.Tests
             // When another process already serves the port, that stand-in is used.
             XNetService.XNetServer.Start(2323);
         }
+
+        /// <summary>A PLC link of the program's own (X-Net over TCP, device found) through the stand-in.</summary>
+        public static PeltaRo.XDPLC.Plugins.Utility.PluginsXNetComm PlcComm()
+        {
+            Ensure();
+            // An own link: XNetGlobal.Connect elsewhere drops the global one.
+            var tcp = new CommTcp("127.0.0.1", 2323);
+            tcp.Connect();
+            var net = new XNet(new XNetConnectParams(0, DeviceType.PLC_XD), tcp);
+            Assert.True(net.Connect_Find_Device());
+            return new PeltaRo.XDPLC.Plugins.Utility.PluginsXNetComm(net);
+        }
     }
 
     public class XNetSocketClientTests

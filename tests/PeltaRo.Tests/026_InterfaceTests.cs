@@ -11,20 +11,10 @@ namespace PeltaRo.Tests
 {
     public class InterfaceTests
     {
-        static IComm PlcLink()
-        {
-            XNetStandIn.Ensure();
-            var tcp = new CommTcp("127.0.0.1", 2323);
-            tcp.Connect();
-            var net = new XNet(new XNetConnectParams(0, DeviceType.PLC_XD), tcp);
-            Assert.True(net.Connect_Find_Device());
-            return new PluginsXNetComm(net);
-        }
-
         [Fact]
         public void PlcLinkReadsBackRegisters()
         {
-            IComm comm = PlcLink();
+            IComm comm = XNetStandIn.PlcComm();
             Assert.True(comm.WriteReg(10u, 0x12345678u));
             Assert.True(comm.ReadReg(10u, out uint v));
             Assert.Equal(0x12345678u, v);
@@ -42,7 +32,7 @@ namespace PeltaRo.Tests
         [Fact]
         public void ConfigModuleWritesAndReadsThroughThePlcLink()
         {
-            IComm comm = PlcLink();
+            IComm comm = XNetStandIn.PlcComm();
             ICfgCtrl ctrl = new EipAdpaterCtrl();
             var data = new EipAdpaterData();
             data.InputSetting.Add(new EipImptSlaveInfoCfg { InstanceId = "1A000002", DataLength = 8, Use = true });

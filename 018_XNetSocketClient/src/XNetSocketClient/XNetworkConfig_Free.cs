@@ -53,6 +53,20 @@ namespace XNetSocketClient
                 config.ConfigRWBuf = buf;
             return config;
         }
+        /// <summary>Writes the port's frame struct into buf after the net-type field (the inverse of Apply*Bytes).</summary>
+        protected static byte[] PutFrame(byte[] buf, object frame)
+        {
+            var handle = GCHandle.Alloc(buf, GCHandleType.Pinned);
+            try
+            {
+                Marshal.StructureToPtr(frame, IntPtr.Add(handle.AddrOfPinnedObject(), XNetworkConfig_Comms.XNet.LEN_NET), false);
+            }
+            finally
+            {
+                handle.Free();
+            }
+            return buf;
+        }
         internal static XNetworkConfig CreateForType(SupportNetType netType, string comName)
         {
             var config = XNetworkConfig_Base.Create(netType, comName);
@@ -163,16 +177,7 @@ namespace XNetSocketClient
             xnfg.StopCharCode = (byte)(StopCharEnable && !string.IsNullOrEmpty(StopChar) ? ASCIIToShort(StopChar) : 0);
             xnfg.FrameTimeoutValue = FrameTimeout;
             xnfg.ResponseTimeoutValue = ResponseTimeout;
-            var handle = GCHandle.Alloc(buf, GCHandleType.Pinned);
-            try
-            {
-                Marshal.StructureToPtr(xnfg, IntPtr.Add(handle.AddrOfPinnedObject(), XNetworkConfig_Comms.XNet.LEN_NET), false);
-            }
-            finally
-            {
-                handle.Free();
-            }
-            return buf;
+            return PutFrame(buf, xnfg);
         }
         public string DataBits { get; set; }
         public string CheckBits { get; set; }

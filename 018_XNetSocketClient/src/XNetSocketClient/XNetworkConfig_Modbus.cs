@@ -86,16 +86,7 @@ namespace XNetSocketClient
             xnmf.ResponseTimeoutValue = ResponseTimeout;
             xnmf.SendDelayValue = SendDelayTime;
             xnmf.RetryCount = RetryTimes;
-            var handle = GCHandle.Alloc(buf, GCHandleType.Pinned);
-            try
-            {
-                Marshal.StructureToPtr(xnmf, IntPtr.Add(handle.AddrOfPinnedObject(), XNetworkConfig_Comms.XNet.LEN_NET), false);
-            }
-            finally
-            {
-                handle.Free();
-            }
-            return buf;
+            return PutFrame(buf, xnmf);
         }
 
         public byte StationNum { get; set; }
