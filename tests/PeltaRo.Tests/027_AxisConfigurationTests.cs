@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Reflection;
 using System.Windows.Forms;
 using AxisConfiguration.AxisCfg;
@@ -17,6 +21,22 @@ namespace PeltaRo.Tests
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
+        /// <summary>Runs a form in a message loop as the program does: the body runs once it is shown, then the loop must
+        /// keep ticking until its timer closes the form (a stuck loop is closed after 10 s and fails).</summary>
+        static void RunInLoop(Form form, Action body)
+        {
+            Exception error = null;
+            int ticks = 0;
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) => { if (++ticks == 10) form.Close(); };
+            form.Shown += (s, e) => { try { body(); } catch (Exception ex) { error = ex; } timer.Start(); };
+            using (new System.Threading.Timer(_ => { try { form.BeginInvoke(new Action(form.Close)); } catch (Exception) { } }, null, 10000, -1))
+                Application.Run(form);
+            timer.Dispose();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            Assert.Equal(10, ticks);
+        }
+
         static void SetPorts()
         {
             ConfigFunc.DeviceConfigInfoList.Clear();
@@ -32,11 +52,11 @@ namespace PeltaRo.Tests
         public void AdvancedConfigPanelShowsAxisSettingsAndStoresEdits()
         {
             SetPorts();
-            using (var form = new Form())
+            var form = new Form();
+            var panel = new AdvancedConfigControl { Dock = DockStyle.Fill };
+            form.Controls.Add(panel);
+            RunInLoop(form, () =>
             {
-                var panel = new AdvancedConfigControl { Dock = DockStyle.Fill };
-                form.Controls.Add(panel);
-                form.Show();
                 var axis = new SingleAxisConfigInfo { NodeId = 2, StationNo = 1, AxisName = "Axis2", AxisTypeName = "X" };
                 panel.InitData(axis);
                 panel.RefreshPortComboBox();
@@ -68,18 +88,21 @@ namespace PeltaRo.Tests
                 // no advanced device table: the settings cannot be shown
                 ConfigFunc.AdvanceDeviceConfigInfoList.Clear();
                 Assert.False(panel.DataToUi(false));
-            }
+            });
         }
 
         static AxisConfig.Config Cfg(string unit, double low, double high) =>
             new AxisConfig.Config { ConfigUnitType = "PdoZone.ConfigCmdUnit_Zone.ConfigUnitType." + unit, unitLowOrderBound = low, unitHighOrderBound = high };
 
         [Fact]
-        public void ConfigEditDialogChecksValuesByUnitTypeAndQueuesCommands()
+        public void ConfigEditDialogChecksValuesByUnitTypeQueuesCommandsAndClosesAsThePageOpensIt()
         {
-            // not disposed: its Dispose waits on a worker that invokes the (closed) form
-            var dialog = new ConfigEditDialog(null, new List<string>(), "1", "f.txt");
-            System.GC.SuppressFinalize(dialog);
+            AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Clear();
+            for (int i = 0; i < 127; i++) AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Add(Cfg("U16", 0, 100));
+            List<string> commands;
+            Exception error = null;
+            // as AxisConfigForm.ExportConfigNameFile opens it: using + ShowDialog
+            using (var dialog = new ConfigEditDialog(null, new List<string>(), "1", "f.txt"))
             {
                 var validate = typeof(ConfigEditDialog).GetMethod("ValidateInput", BindingFlags.NonPublic | BindingFlags.Instance);
                 var box = new TextBox();
@@ -94,18 +117,26 @@ namespace PeltaRo.Tests
                 Assert.False(Check("2", Cfg("Q24", -1, 1)));
                 Assert.False(Check("1", Cfg("F32", 0, 10)));
 
-                AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Clear();
-                for (int i = 0; i < 127; i++) AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Add(Cfg("U16", 0, 100));
-                for (int i = 1; i <= 8; i++) Field<TextBox>(dialog, "txtValue" + i).Text = (i * 10).ToString();
-                typeof(ConfigEditDialog).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, null });
-                var queue = Field<Queue<List<string>>>(dialog, "_resultQueue");
-                List<string> commands = Assert.Single(queue);
-                Assert.Equal(146, commands.Count);
-                Assert.Equal("10", commands[0]);
-                Assert.Equal("40", commands[6]);
-                Assert.Equal("50", commands[118]);
-                Assert.Equal("80", commands[121]);
+                dialog.Shown += (s, e) =>
+                {
+                    try
+                    {
+                        for (int i = 1; i <= 8; i++) Field<TextBox>(dialog, "txtValue" + i).Text = (i * 10).ToString();
+                        Field<Button>(dialog, "btnOk").PerformClick();
+                    }
+                    catch (Exception ex) { error = ex; dialog.Close(); }
+                };
+                dialog.ShowDialog();
+                Assert.Null(error);
+                commands = Assert.Single(Field<Queue<List<string>>>(dialog, "_resultQueue"));
             }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(146, commands.Count);
+            Assert.Equal("10", commands[0]);
+            Assert.Equal("40", commands[6]);
+            Assert.Equal("50", commands[118]);
+            Assert.Equal("80", commands[121]);
         }
 
         [Fact]
@@ -118,7 +149,7 @@ namespace PeltaRo.Tests
         }
     
         [Fact]
-        public void AxisConfigPageListsPdoUnitsAndSavesConfiguration()
+        public void AxisConfigPageListsPdoUnitsSavesThemAndLoadsThemBack()
         {
             var catalogue = AxisConfigMgr.ziNfyQxaj;
             catalogue.ZHhyImbjJ.Clear();
@@ -129,21 +160,34 @@ namespace PeltaRo.Tests
 
             var model = new AxisConfigInfo { SingleAxisConfigs = new List<SingleAxisConfigInfo>() };
             model.SingleAxisCfg.Add(new SingleAxisConfigInfo { AxisName = "Axis0" });
-            var pdo = new Dictionary<int, List<PdoBaseInfo>> { { 1, new List<PdoBaseInfo>() }, { 2, new List<PdoBaseInfo>() } };
-            using (var page = new AxisConfigForm())
+            // unit 3 has no item in the catalogue
+            var pdo = new Dictionary<int, List<PdoBaseInfo>> { { 1, new List<PdoBaseInfo>() }, { 2, new List<PdoBaseInfo>() }, { 3, new List<PdoBaseInfo>() } };
+            var page = new AxisConfigForm();
+            File.Delete(AxisConfiguration.Common.AppConfig.exportDirectory);
+            RunInLoop(page, () =>
             {
-                page.Show();
                 page.Init(model, pdo);
                 var list = Field<ObjectListView>(page, "olvPdoUnits");
-                Assert.Equal(2, list.Items.Count);
+                Assert.Equal(3, list.Items.Count);
                 Assert.Equal("2", list.GetItem(1).SubItems[0].Text);
                 Assert.Equal(14, model.pdoUnitList[0].ConfigItemList.Count);
 
+                model.pdoUnitList[2].XMrViSKqx("Speed");
+                model.pdoUnitList[2].D2lViWOjd("100");
                 model.Ishaschange(true);
                 Field<ToolStripButton>(page, "tsbSave").PerformClick();
                 Assert.Same(model, AxisCtl.CurrentAxisConfigInfo.Singleton.Stored);
                 Assert.False(model.HasChange());
-            }
+
+                list.SetObjects(null);
+                Field<ToolStripButton>(page, "tsbLoad").PerformClick();
+                Assert.NotSame(model, Field<AxisConfigInfo>(page, "_axisConfig"));
+                Assert.Equal(3, list.Items.Count);
+                Assert.Equal(new[] { "1", "2", "3" }, list.Objects.Cast<AxisCtl.PdoUnitInfo>().Select(u => u.UnitChAddress));
+                Assert.Equal("Speed", list.GetItem(2).SubItems[1].Text);
+                Assert.Equal("100", list.GetItem(2).SubItems[2].Text);
+            });
+            File.Delete(AxisConfiguration.Common.AppConfig.exportDirectory);
         }
     }
 }

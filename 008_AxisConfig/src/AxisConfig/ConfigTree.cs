@@ -20,8 +20,9 @@ namespace AxisConfig
         public List<Config> Configs = new List<Config>();
     }
 
-    /// <summary>One axis parameter: its unit type ("PdoZone.ConfigCmdUnit_Zone.ConfigUnitType.U16"...), bounds and address.</summary>
-    public class Config
+    /// <summary>One axis parameter: its unit type ("PdoZone.ConfigCmdUnit_Zone.ConfigUnitType.U16"...), bounds and address.
+    /// A value type: a catalogue lookup with no match gives an entry with address 0 (AxisConfigForm.UiToData).</summary>
+    public struct Config
     {
         public string Name;
         public string ConfigUnitType;

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
+using System.Runtime.Serialization;
+using AxisConfiguration.Common;
 using AxisConfiguration.AxisCfg;
 
 namespace AxisConfigController.AxisCfg
@@ -129,32 +132,53 @@ namespace AxisConfigController.AxisCfg
         public bool LE0NmoIEW() => false;
     }
 
-    /// <summary>Saving and loading of the axis configuration file.</summary>
+    /// <summary>Saving and loading of the axis configuration file (AppConfig.exportDirectory: XmlSource\ConfigInfo.xml).</summary>
     public static class FileManager
     {
-        static AxisConfigInfo saved;
+        static readonly DataContractSerializer serializer = new DataContractSerializer(typeof(AxisConfigInfo));
 
-        public static void JzprG9IhC(UploadFileType type, AxisConfigInfo config) => saved = config;
+        public static void JzprG9IhC(UploadFileType type, AxisConfigInfo config)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(AppConfig.exportDirectory));
+            using (FileStream file = File.Create(AppConfig.exportDirectory))
+                serializer.WriteObject(file, config);
+        }
 
         public static bool NAWqYHa4f(out AxisConfigInfo config)
         {
-            config = saved;
+            config = null;
+            try
+            {
+                using (FileStream file = File.OpenRead(AppConfig.exportDirectory))
+                    config = (AxisConfigInfo)serializer.ReadObject(file);
+            }
+            catch (Exception ex) when (ex is IOException || ex is SerializationException)
+            {
+                LogUtility.YbCUvy2XA(ex);
+            }
             return config != null;
         }
     }
 
-    /// <summary>Upload of named parameters to the target.</summary>
+    /// <summary>Upload of named parameters to the target. The program has no PLC file transfer to carry it (hollow),
+    /// so nothing is uploaded: K7GfqpAGw logs that and reports false.</summary>
     public class JgLvqXRR8
     {
         readonly List<SingleAxisConfigInfo> axes = new List<SingleAxisConfigInfo>();
+        readonly string name;
 
         public JgLvqXRR8(int targetId, string name, IsRealtimeUpload mode)
         {
+            this.name = name;
         }
 
         public void NrJfmLVgw(ConfigCatalogue catalogue, SingleAxisConfigInfo axis, List<string> device, AxisConfigInfo config) => axes.Add(axis);
 
-        public void K7GfqpAGw() => axes.Clear();
+        public bool K7GfqpAGw()
+        {
+            LogUtility.xuo1c3Mdn(name + ": " + axes.Count + " axes not uploaded, the PLC file transfer is not available");
+            return false;
+        }
     }
 
     /// <summary>The device whose attributes the page shows.</summary>
@@ -204,6 +228,7 @@ namespace AxisConfiguration.Ctrl
 
 namespace AxisConfiguration.AxisCfg
 {
+    [Serializable]
     public partial class AxisConfigInfo
     {
         string singleName;
@@ -225,7 +250,8 @@ namespace AxisConfiguration.AxisCfg
             if (SingleAxisCfg.Count > 0) SingleAxisCfg[0].PdoInfo.PdoUnitList = pdoUnitList;
         }
 
-        internal void pUZqA8DeC() => pUZqA8DeC(null);
+        /// <summary>Takes the PDO units of the (loaded) first axis as the page's units.</summary>
+        internal void pUZqA8DeC() => lpZyCm02H();
 
         internal void Setname(string name) => singleName = name;
         internal string Singlename() => singleName;
@@ -244,16 +270,19 @@ namespace AxisConfiguration.AxisCfg
         }
     }
 
+    [Serializable]
     public class SingleNetConfigInfo
     {
         internal int Slaveid;
     }
 
+    [Serializable]
     public class PdoUnitListInfo
     {
         internal List<AxisConfigController.AxisCfg.PdoUnitInfo> PdoUnitList = new List<AxisConfigController.AxisCfg.PdoUnitInfo>();
     }
 
+    [Serializable]
     public partial class SingleAxisConfigInfo
     {
         internal object Pdo;

@@ -60,10 +60,12 @@ namespace AxisConfiguration.Control
         /// </summary>
         protected override void WndProc(ref Message m)
         {
+            base.WndProc(ref m);
         }
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

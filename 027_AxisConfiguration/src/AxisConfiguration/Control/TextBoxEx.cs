@@ -52,10 +52,12 @@ namespace AxisConfiguration.Control
         /// </summary>
         protected override void WndProc(ref Message m)
         {
+            base.WndProc(ref m);
         }
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         #region 组件设计器生成的代码

@@ -144,7 +144,8 @@ namespace AxisConfiguration.Dialogs
                     }
                 };
 
-                if (InvokeRequired)
+                // A closed dialog's window may be gone already: then there is nothing to invoke on.
+                if (InvokeRequired && IsHandleCreated)
                 {
                     Invoke(action);
                 }
