@@ -21,8 +21,10 @@ namespace PeltaRo.Tests
         public void WindowGoesOnlineShowsHostValuesAndSwitchesStyle()
         {
             var timer = new List<bool>();
+            PeltaRoHostTests.StartModules();      // the program's value hooks, over the X-Net stand-in
+            PeltaRo.App.XCPLC.PlcRegLink.Write("D100", new short[] { 10 });
+            PeltaRo.App.XCPLC.PlcRegLink.Write("M8", new short[] { 1 });
             FreeMonitorComm.TimerControl = timer.Add;
-            FreeMonitorComm.GetVal = (r, s) => new MonitorValStatus { IsOK = true, Val = "5", ValBytes = r.RegNo == 100 ? new byte[] { 10, 0 } : null };
             FreeMonitorComm.GetComment = (t, n) => t + n.ToString();
             try
             {
@@ -36,10 +38,13 @@ namespace PeltaRo.Tests
                     Assert.False(mgr.GetInfo(0).IsHidden);
 
                     Click(f, "startOnlineBtn");
+                    Assert.False(f.IsOnline);             // X-Net is off in the program's settings
+                    WIpeSXCSl6nuyalpNy.AppEnvironment.ServerConfig.XNet_enable = true;
+                    Click(f, "startOnlineBtn");
                     Assert.True(f.IsOnline);
-                    Assert.Equal(new[] { true }, timer);
+                    Assert.Equal(new[] { false, true }, timer);
                     var nodes = mgr.GetInfo(0).FreeMoniList;
-                    Assert.Equal(new[] { "10", "5" }, nodes.Select(n => n.GetValue()));
+                    Assert.Equal(new[] { "10", "1" }, nodes.Select(n => n.GetValue()));
                     Assert.Equal("10", f.TreeList.Items[0].SubItems[1].Text);
 
                     f.TreeList.SelectedObjects = new[] { nodes[0] };
@@ -57,10 +62,10 @@ namespace PeltaRo.Tests
 
                     Click(f, "stopOnlineBtn");
                     Assert.False(f.IsOnline);
-                    Assert.Equal(new[] { true, false }, timer);
+                    Assert.Equal(new[] { false, true, false }, timer);
                 }
             }
-            finally { FreeMonitorComm.TimerControl = null; FreeMonitorComm.GetVal = null; FreeMonitorComm.GetComment = null; }
+            finally { FreeMonitorComm.TimerControl = null; FreeMonitorComm.GetComment = null; WIpeSXCSl6nuyalpNy.AppEnvironment.ServerConfig.XNet_enable = false; }
         }
 
         [Fact]
@@ -114,9 +119,9 @@ namespace PeltaRo.Tests
         public void RefreshValueFormatsHostBytesAndWritesBitsThroughHook()
         {
             byte[] bytes = null;
-            MonitorRegStruct written = default;
+            PeltaRoHostTests.StartModules();      // the program's bit write, over the X-Net stand-in
+            var programGetVal = FreeMonitorComm.GetVal;
             FreeMonitorComm.GetVal = (r, s) => new MonitorValStatus { IsOK = true, Val = "5", ValBytes = bytes };
-            FreeMonitorComm.SetBitOfRegCoil = (r, on) => { written = r; return on; };
             try
             {
                 var d = new RegFreeMonitorNode("D0");
@@ -133,12 +138,14 @@ namespace PeltaRo.Tests
 
                 Assert.False(d.SetValue("1"));                      // word register: no bit write
                 var m = new RegFreeMonitorNode("M8");
+                PeltaRo.App.XCPLC.PlcRegLink.Write("M8", new short[] { 0 });
                 Assert.True(m.SetValue("ON"));
-                Assert.Equal(InternalRegTypeEnum.M, written.RegType);
-                Assert.Equal(8, written.RegNo);
+                var coil = new short[1];
+                PeltaRo.App.XCPLC.PlcRegLink.Read("M8", coil);
+                Assert.Equal(1, coil[0]);
                 Assert.True(new RegFreeMonitorNode("Q7").IsErr);
             }
-            finally { FreeMonitorComm.GetVal = null; FreeMonitorComm.SetBitOfRegCoil = null; }
+            finally { FreeMonitorComm.GetVal = programGetVal; }
         }
     }
 }

@@ -24,7 +24,6 @@ namespace PeltaRo.Tests
         [Fact]
         public void ErrorMessagesComeFromTheLanguageHook()
         {
-            EipExplicitCtrl.GetMultiLanguage = s => s;
             Assert.Equal("有冲突的 IP 地址分配", ErrorMsgCtrl.GetMessage((ErrorCode)23));
             Assert.Equal("I：PA.2", ErrorMsgCtrl.GetMessage((ErrorCode)4));
             Assert.Equal("I：PA.2", ErrorMsgCtrl.GetMessage((ErrorCode)14));

@@ -14,6 +14,44 @@ namespace PeltaRo.Tests
 {
     public class PeltaRoHostTests
     {
+        /// <summary>
+        /// Joins the parts to the program as Main does (ModuleRegistry.ReloadModules), over the X-Net
+        /// stand-in; the current folder that the C block module's Init moves to the start folder is put back.
+        /// </summary>
+        internal static void StartModules()
+        {
+            XNetStandIn.Ensure();
+            string cwd = Directory.GetCurrentDirectory();
+            try
+            {
+                ModelModuleManagement.ModuleRegistry.ReloadModules();
+                Assert.Equal(Path.GetFullPath(Application.StartupPath), Path.GetFullPath(Directory.GetCurrentDirectory()));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+            }
+        }
+
+        [Fact]
+        public void ReloadModulesJoinsThePartsHooksToThePlcLinkAndStartsTheFuncBlockModule()
+        {
+            StartModules();
+            Assert.Equal(Path.Combine(Application.StartupPath, "CConstSource"), FuncBlockModule.Core.FunctionModule.CConstSourcePath);
+
+            // A register written through the oscilloscope's hook is read back through the monitor's,
+            // a coil set through the EtherCAT part's through the axis part's.
+            Oscilloscope.OscilloscopeComm.WritePLCRegShortValue("D321", 1234);
+            var st = FreeMonitor.FreeMonitorComm.GetVal(new FreeMonitor.MonitorRegStruct { RegType = Support.InstInfoNS.InternalRegTypeEnum.D, RegNo = 321 }, null);
+            Assert.True(st.IsOK, st.ErrStr);
+            Assert.Equal("1234", st.Val);
+            EthercatParamsConfig.EthercatComm.WritePLCCoilValue("M77", true);
+            Assert.False(AxisConfiguration.Comm.AxisConfigComm.ReadPLCCoil("M76", 2, out bool[] coils, out string err), err);
+            Assert.Equal(new[] { false, true }, coils);
+            Assert.True(AxisConfiguration.Comm.AxisConfigComm.ReadPLCReg("Q5", 1, out short[] _, out err));
+            Assert.Equal(new short[] { 1234 }, HardIO.HIO.DI_Getter(321, 1));
+        }
+
         [Fact]
         public void RegMonitorGathersTheRegistersOfItsEntriesAndShowsRowsAndFormatsPriorities()
         {

@@ -19,9 +19,9 @@ namespace EipExplicit.Crtl
     public class EipExplicitCtrl : ICfgCtrl
     {
         /// <summary>
-        /// 获取多语言方法
+        /// 获取多语言方法 (untranslated until the host replaces it)
         /// </summary>
-        public static Func<string, string> GetMultiLanguage;
+        public static Func<string, string> GetMultiLanguage = s => s;
 
         /// <summary>
         /// 获取Eip连接实例最大数量

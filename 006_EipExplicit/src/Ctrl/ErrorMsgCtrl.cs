@@ -11,8 +11,8 @@ namespace EipExplicit.Ctrl
         private static Dictionary<ErrorCode, string> messages;
 
         /// <summary>
-        /// Runs on first use of the class, so EipExplicitCtrl.GetMultiLanguage must be assigned
-        /// before then or the constructor throws and the type cannot be used.
+        /// Runs on first use of the class, so the texts come from the EipExplicitCtrl.GetMultiLanguage
+        /// in place then (untranslated unless the host replaced it).
         /// </summary>
         static ErrorMsgCtrl()
         {

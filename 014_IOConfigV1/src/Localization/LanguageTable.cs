@@ -25,10 +25,9 @@ namespace Localization
         /// </summary>
         static LanguageTable()
         {
-            // A static constructor runs once, on first use of LanguageTable. GetMultiLanguage must
-            // already be assigned by then, or calling the null delegate throws. The class then
-            // fails with TypeInitializationException on every later use. Texts are fetched only
-            // this once.
+            // A static constructor runs once, on first use of LanguageTable, so the texts come from
+            // the GetMultiLanguage in place then (untranslated unless the host replaced it) and are
+            // fetched only this once.
             AddText(LanguageKey.New, IO.Common.IOCommCtrl.GetMultiLanguage("New"));
             AddText(LanguageKey.Modified, IO.Common.IOCommCtrl.GetMultiLanguage("Modified"));
             AddText(LanguageKey.Unchanged, IO.Common.IOCommCtrl.GetMultiLanguage("Unchanged"));

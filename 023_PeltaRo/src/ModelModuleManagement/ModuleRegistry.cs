@@ -1,6 +1,8 @@
+using System.Windows.Forms;
+
 namespace ModelModuleManagement
 {
-    internal static class ModuleRegistry
+    internal static partial class ModuleRegistry
     {
         /// <summary>
         /// (Re)loads the plug-in modules: they get the program's environment (its PLC link and settings).
@@ -8,6 +10,8 @@ namespace ModelModuleManagement
         public static void ReloadModules()
         {
             PeltaRo.XDPLC.Plugins.Utility.PluginEnv.Init(new PeltaRo.App.XCPLC.PluginHostEnv());
+            FuncBlockModule.Common.Plugin.Init(Application.StartupPath, PeltaRo.XDPLC.Plugins.Utility.Lang.Nation);
+            JoinHooks();
         }
     }
 }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace EipAdpater.Ctrl
 {
     /// <summary>
-    /// Holds localized error texts, built once when the class is first used. GetMultiLanguage must
-    /// already be set by then, or the static constructor throws and the class cannot be used.
+    /// Holds localized error texts, built once when the class is first used, from the
+    /// GetMultiLanguage in place then (untranslated unless the host replaced it).
     /// </summary>
     public class ErrorMsgCtrl
     {
