@@ -157,6 +157,11 @@ namespace PeltaRo.Tests
                 for (int item = 0; item < 14; item++) catalogue.ZHhyImbjJ.Add(new AxisConfig.Config { ConfigUnitAddress = unit, ConfigItemAddress = item });
             catalogue.BU0Hu8pYY[0] = new AxisCtl.SlaveConfigState { iGlobalErrorBits = 1 };
             catalogue.BU0Hu8pYY[0].ConfigUnitAddress.Add(1);
+            // unit 2's own value maps onto the configuration register at 600: saving writes it to the PLC
+            catalogue.ZHhyImbjJ[14] = new AxisConfig.Config { ConfigUnitAddress = 2, ÓB = new AxisCtl.ConfigParamMapping { Mappingaddress = 600 } };
+            catalogue.MSrypwwaQ.Clear();
+            catalogue.MSrypwwaQ.Add(new AxisCtl.ConfigRegData { ModuleType = AxisCtl.ConfigRegModuleType.AXISCFG, ConfigAddress = 600, initialvalue = "0" });
+            PeltaRoHostTests.StartModules();
 
             var model = new AxisConfigInfo { SingleAxisConfigs = new List<SingleAxisConfigInfo>() };
             model.SingleAxisCfg.Add(new SingleAxisConfigInfo { AxisName = "Axis0" });
@@ -174,10 +179,15 @@ namespace PeltaRo.Tests
 
                 model.pdoUnitList[2].XMrViSKqx("Speed");
                 model.pdoUnitList[2].D2lViWOjd("100");
+                model.pdoUnitList[1].rShdXeccU = "1234";
                 model.Ishaschange(true);
                 Field<ToolStripButton>(page, "tsbSave").PerformClick();
                 Assert.Same(model, AxisCtl.CurrentAxisConfigInfo.Singleton.Stored);
                 Assert.False(model.HasChange());
+                var register = new short[1];
+                XNetStandIn.PlcComm().Read(XNetSocketClient.PLCRegType.D, 600, register);
+                Assert.Equal(1234, register[0]);
+                Assert.Equal("1234", catalogue.MSrypwwaQ[0].initialvalue);
 
                 list.SetObjects(null);
                 Field<ToolStripButton>(page, "tsbLoad").PerformClick();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Runtime.Serialization;
+using AxisConfiguration.Comm;
 using AxisConfiguration.Common;
 using AxisConfiguration.AxisCfg;
 
@@ -121,9 +122,18 @@ namespace AxisConfigController.AxisCfg
             return config != null;
         }
 
-        /// <summary>Writes a register value to the target.</summary>
+        /// <summary>Writes a register value to the target: the D register at the address, through the axis part's PLC hook
+        /// (a value wider than 16 bits takes two registers, low word first); once written, the catalogue keeps it.</summary>
         public void MvI0pBflb(int targetId, int address, string value, ConfigCatalogue catalogue)
         {
+            uint number = AxisConfigMgr.jqm9JsDky(value);
+            short[] words = number > 0xFFFF ? new[] { (short)number, (short)(number >> 16) } : new[] { (short)number };
+            string err = "no PLC link";
+            if (AxisConfigComm.WritePLCRegShort == null || AxisConfigComm.WritePLCRegShort("D" + address, words.Length, words, out err))
+            {
+                LogUtility.xuo1c3Mdn("D" + address + " not written: " + err);
+                return;
+            }
             ConfigRegData reg = catalogue.MSrypwwaQ.Find(r => r.ConfigAddress == (uint)address);
             if (reg != null) reg.initialvalue = value;
         }
