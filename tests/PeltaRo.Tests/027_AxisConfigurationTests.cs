@@ -37,6 +37,25 @@ namespace PeltaRo.Tests
             Assert.Equal(10, ticks);
         }
 
+        /// <summary>Answers the modal dialogs of a page while they are up: a save dialog gets the file name, a download dialog is cancelled.</summary>
+        static Timer AnswerDialogs(string fileName)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f is ConfigEditDialog)
+                        Field<Button>(f, "btnCancel").PerformClick();
+                    else if (f.Text == "Save As")
+                    {
+                        f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                        f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
         static void SetPorts()
         {
             ConfigFunc.DeviceConfigInfoList.Clear();
@@ -196,6 +215,18 @@ namespace PeltaRo.Tests
                 Assert.Equal(new[] { "1", "2", "3" }, list.Objects.Cast<AxisCtl.PdoUnitInfo>().Select(u => u.UnitChAddress));
                 Assert.Equal("Speed", list.GetItem(2).SubItems[1].Text);
                 Assert.Equal("100", list.GetItem(2).SubItems[2].Text);
+
+                // both exports write the file chosen in their save dialog (download dialogs cancelled)
+                string file = Path.Combine(Path.GetTempPath(), "axis34.txt");
+                File.Delete(file);
+                using (AnswerDialogs(file))
+                    Field<ToolStripMenuItem>(page, "tsmiExportConfig").PerformClick();
+                Assert.Equal(new[] { "[Axis0]", "D600=1234", "Speed=100" }, File.ReadAllLines(file));
+                File.Delete(file);
+                using (AnswerDialogs(file))
+                    Field<ToolStripButton>(page, "tsbExport").PerformClick();
+                Assert.Equal(new[] { "1,,,", "2,,,", "3,Speed,100," }, File.ReadAllLines(file));
+                File.Delete(file);
             });
             File.Delete(AxisConfiguration.Common.AppConfig.exportDirectory);
         }

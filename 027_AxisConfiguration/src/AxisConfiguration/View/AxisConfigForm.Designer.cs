@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AxisConfiguration.AxisCfg;
 using AxisConfiguration.Control;
@@ -103,12 +105,26 @@ namespace AxisConfiguration.View
             refresh();
         }
 
+        /// <summary>Rows of the configuration export so far; ExportCustomParameters writes them to the chosen file.</summary>
+        private readonly List<string> exportRows = new List<string>();
+
+        /// <summary>Exports the axis device's units (address, name, value, unit) to a table file (CSV) the user chooses.</summary>
         private void ExportAxisDeviceExcel(ConfigFunc method)
         {
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog { Filter = "CSV|*.csv", FileName = _axisConfig.Singlename() })
+            {
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                    return;
+                File.WriteAllLines(saveFileDialog.FileName, _axisConfig.pdoUnitList.Select(u => string.Join(",", u.UnitChAddress, u.Name, method(u.Name), u.Unit)));
+            }
         }
 
+        /// <summary>Starts the configuration export: the axis name, then each axis configuration register with its value.</summary>
         private void ExportAxisConfigRows(List<AxisConfigController.AxisCfg.ConfigRegData> registers, ConfigFunc method, string name)
         {
+            exportRows.Clear();
+            exportRows.Add("[" + name + "]");
+            exportRows.AddRange(registers.Select(r => "D" + r.ConfigAddress + "=" + r.initialvalue));
         }
 
         private void FillRegisterData(List<AxisConfigController.AxisCfg.ConfigRegData> registers, int index, List<Config> configs)
@@ -124,8 +140,12 @@ namespace AxisConfiguration.View
             return config.Name + "=" + AxisConfigMgr.YPbjdIID9(config);
         }
 
+        /// <summary>Ends the configuration export: the named units' values follow the rows so far, all written to the file.</summary>
         private void ExportCustomParameters(ConfigFunc method, string fileName)
         {
+            foreach (PdoUnitInfo unit in _axisConfig.pdoUnitList.Where(u => !string.IsNullOrEmpty(u.Name)))
+                exportRows.Add(unit.Name + "=" + method(unit.Name));
+            File.WriteAllLines(fileName, exportRows);
         }
     }
 }
