@@ -9,7 +9,8 @@ namespace AxisConfigController.AxisCfg
         public List<AxisConfig.Config> ZHhyImbjJ = new List<AxisConfig.Config>();
     }
 
-    /// <summary>The axis configuration controller: the loaded catalogue.</summary>
+    /// <summary>The axis configuration controller: the loaded catalogue. Nothing in the program loads it: the code names
+    /// neither the catalogue's file nor its format (AxisConfigReader/AxisConfigLoader parse nothing).</summary>
     public static partial class AxisConfigMgr
     {
         public static ConfigCatalogue ziNfyQxaj = new ConfigCatalogue();
