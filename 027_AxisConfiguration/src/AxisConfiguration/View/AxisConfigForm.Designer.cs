@@ -115,7 +115,7 @@ namespace AxisConfiguration.View
             {
                 if (saveFileDialog.ShowDialog() != DialogResult.OK)
                     return;
-                File.WriteAllLines(saveFileDialog.FileName, _axisConfig.pdoUnitList.Select(u => string.Join(",", u.UnitChAddress, u.Name, method(u.Name), u.Unit)));
+                File.WriteAllLines(saveFileDialog.FileName, _axisConfig.pdoUnitList.Select(u => string.Join(",", u.UnitChAddress, u.Name, u.Value, u.Unit)));
             }
         }
 
@@ -127,6 +127,8 @@ namespace AxisConfiguration.View
             exportRows.AddRange(registers.Select(r => "D" + r.ConfigAddress + "=" + r.initialvalue));
         }
 
+        /// <summary>What the two helpers below fill in for each unit's rows is not told by the code (the download dialog's
+        /// half that takes the rows is missing): they do nothing.</summary>
         private void FillRegisterData(List<AxisConfigController.AxisCfg.ConfigRegData> registers, int index, List<Config> configs)
         {
         }
