@@ -53,12 +53,29 @@ namespace PeltaRo.Tests
             foreach (var c in comments.Where(c => c.RegName.StartsWith("LX0.")))
                 Assert.Equal("LX0.X" + c.RegName.Substring(4), c.Comment);
             Assert.Contains(comments, c => c.RegName == "LD3.8");
+            Assert.Contains(comments, c => c.RegName == "LD3.4" && c.Comment == "LD3.L4");
+            Assert.Contains(comments, c => c.RegName == "CN3.8" && c.Comment == "CN3.C8");
 
             // The static constructor of SeriableRegComment loads the same catalogue into its table.
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SeriableRegComment).TypeHandle);
             var dict = (Dictionary<string, string>)typeof(SeriableRegComment)
                 .GetField("sysRegCommDict", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             Assert.Equal(214, dict.Count);
+
+            // The register monitor gathers the catalogue's registers through new instances of the comment types.
+            Assert.Equal(214, RegMonitorHelper.GatherMonitorInfo().Count(r => dict.ContainsKey(r.RegName)));
+            var first = new CommentStubs.First.FirstCommentStub { IsMonitor = true };
+            try
+            {
+                Assert.True(new CommentStubs.First.FirstCommentStub().IsMonitor);
+                first.PutMoniVals(new List<PeltaRo.XDPLC.Plugins.Utility.RegMonitorInfo> { new PeltaRo.XDPLC.Plugins.Utility.RegMonitorInfo { RegName = "LX0.3", MoniValue = "1" } });
+                Assert.Equal("1", new CommentStubs.First.FirstCommentStub().GetMoniValue("LX0.3"));
+            }
+            finally { first.IsMonitor = false; }
+
+            // The hollow password check refuses.
+            var check = typeof(SeriableRegComment).GetMethod("CheckPassword", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Assert.NotEqual(ErrCodeEnum.NoErr, (ErrCodeEnum)check.Invoke(new SeriableRegComment(), new object[] { null, "any", false }));
         }
 
         [Fact]

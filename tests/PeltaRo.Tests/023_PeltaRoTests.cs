@@ -57,6 +57,9 @@ namespace PeltaRo.Tests
             Assert.Equal("LD X0", d.Operator);
             Assert.Equal(new[] { "X0" }, d.Params);
             Assert.Equal("LD X0", d.ToString());
+            d = OperatorDescriptor.Parse("ADD D0 D1 D2");
+            Assert.Equal(new[] { "D0", "D1", "D2" }, d.Params);
+            Assert.Equal("ADD D0 D1 D2", d.ToString());
         }
 
         [Fact]

@@ -27,8 +27,9 @@ namespace CommentCatalog
         {
             if (comments == null)
                 comments = new List<PeltaRo.App.XCPLC.SeriableRegComment.RegComment>();
-            // Runs 16 times, but the loop body never reads index, so each pass adds the same nine
-            // patterns.
+            commentStubs.ForEach(stub => stub.RestartIndex());
+            // Runs 16 times; the loop body never reads index: each pass adds the next element
+            // (0 to 15) of the same nine families, numbered by the stubs.
             for (int index = 0; index < 0x10; ++index)
             {
 
@@ -43,8 +44,8 @@ namespace CommentCatalog
                 AddCommentByRegType("CN1.{0}", "CN1.C{0}", commentStubs[2], comments);
             }
             // Here the index is filled in before the call. For example, index 4 turns the first
-            // argument into "LD3.4", which gives nine fixed groups, 0 through 8, per register
-            // type.
+            // argument into "LD3.4", whose comment is "LD3.L4": nine elements, 0 through 8, per
+            // register type.
             for (int index = 0; index < 9; ++index)
             {
                 AddCommentByRegType($"LD3.{index}", "LD3.L{0}", commentStubs[3], comments);

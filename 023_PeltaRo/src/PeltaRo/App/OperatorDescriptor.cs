@@ -95,9 +95,9 @@ namespace PeltaRo.App
                 parameters = new string[pair.Length - 1];
                 parameters[parameters.Length - 1] = pair[pair.Length - 1];
             }
-            for (int i = 2; i < pair.Length; i++)
+            for (int i = 1; i <= parameters.Length; i++)
             {
-                parameters[i - 2] = pair[i];
+                parameters[i - 1] = pair[i];
             }
 
             //6.返回指令描述

@@ -56,7 +56,8 @@ namespace PeltaRo.App.XCPLC
 
         ErrCodeEnum CheckPassword(ProjectWorkspace a, string b, bool c)
         {
-            return ErrCodeEnum.NoErr;
+            // Hollow in the first commit: no password can be checked here, so it is refused.
+            return ErrCodeEnum.UNSUPPORTED_FEATURE;
         }
 
         internal ErrCodeEnum CheckSysRegComments(ProjectWorkspace a, bool b)
