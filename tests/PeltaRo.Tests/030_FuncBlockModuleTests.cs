@@ -74,6 +74,7 @@ namespace PeltaRo.Tests
             var module = new FunctionModule(dir);
             var a = new ProjectFunctionLibrary("", dir, "A", "first", true, true);
             Assert.True(ProjectLibraryManager.AddNewLibrary(a, out string err), err);
+            Assert.True(ProjectLibraryManager.AddNewLibrary(new ProjectFunctionLibrary("", dir, "B", "second", true, true), out err), err);
             Assert.True(File.Exists(Path.Combine(dir, "A", "info.xml")));
             Assert.False(ProjectLibraryManager.AddNewLibrary(new ProjectFunctionLibrary("", dir, "A", "", true, true), out err));
             Assert.Equal("new library's Name is repeat", err);
@@ -83,15 +84,15 @@ namespace PeltaRo.Tests
             Assert.Equal("the new block Name and already exist block Name repeat!", err);
             Assert.True(ProjectLibraryManager.ValidateFuncBlock(new FuncBlock("G", null), out err));
 
-            module.FunctionLibraries[a] = LibraryOrigin.PROJECT;
             Assert.True(ProjectLibraryManager.Save(false, 0));
             Assert.True(File.Exists(Path.Combine(dir, SerialCFuncLibLst.FileName())));
 
             ProjectLibraryManager.Close();
-            new FunctionModule(dir);
+            var reopened = new FunctionModule(dir);
             Assert.True(ProjectLibraryManager.Open());
-            FunctionLibrary opened = Assert.Single(ProjectLibraryManager.LoadedLibraries);
-            Assert.Equal("A", opened.Name);
+            Assert.Equal(new[] { "A", "B" }, ProjectLibraryManager.LoadedLibraries.Select(l => l.Name));
+            Assert.Equal(ProjectLibraryManager.LoadedLibraries, reopened.FunctionLibraries.Keys);
+            FunctionLibrary opened = ProjectLibraryManager.LoadedLibraries[0];
             Assert.Equal("first", opened.Info.Description);
             Assert.Equal("int x", Assert.Single(opened.Keys).This);
         }
@@ -156,14 +157,17 @@ namespace PeltaRo.Tests
         public void SearchAndReplace_InLibraryBlocks()
         {
             InitPlugin(dir);
-            var module = new FunctionModule(dir);
+            new FunctionModule(dir);
             var lib = new ProjectFunctionLibrary("", dir, "L1", "", true, true);
-            Directory.CreateDirectory(lib.LibFolder.FolderPath);
-            var motor = new FuncBlock("MotorCtl", Path.Combine(lib.LibFolder.FolderPath, "MotorCtl.cpp")) { This = "int a, Speed" };
-            lib.data.Blocks.Add(motor);
-            lib.data.Blocks.Add(new FuncBlock("PumpCtl", Path.Combine(lib.LibFolder.FolderPath, "PumpCtl.cpp")));
+            Assert.True(ProjectLibraryManager.AddNewLibrary(lib, out string err), err);
+            File.WriteAllText(Path.Combine(lib.LibFolder.FolderPath, "MotorCtl.cpp"), "int MotorCtl, Speed");
+            File.WriteAllText(Path.Combine(lib.LibFolder.FolderPath, "MotorCtl_FM.cpp"), "void MotorCtl(){}");
+            File.WriteAllText(Path.Combine(lib.LibFolder.FolderPath, "PumpCtl.cpp"), "int PumpCtl");
+            Assert.True(ProjectLibraryManager.Save(false, 0));
+            var module = new FunctionModule(dir);
+            Assert.True(ProjectLibraryManager.Open());
             lib.data.Blocks.Add(new IECFuncBlock { Name = "MotorIec" });
-            module.FunctionLibraries[lib] = LibraryOrigin.PROJECT;
+            FuncBlock motor = lib.data.GetFunctionByName("MotorCtl");
 
             FMQueryMessage found = Assert.Single(module.SearchFunctionModule("MotorCtl", true, true));
             Assert.Equal("L1", found.PrjInfo);
@@ -173,11 +177,10 @@ namespace PeltaRo.Tests
             Assert.Single(module.SearchFunctionModule("motorctl", true, false));
             Assert.Equal(2, module.SearchFunctionModule("x", false, true).Count);
 
-            lib.data.Size["MotorCtl"] = 10;
-            lib.data.ExtParameter["MotorCtl"] = "";
-            motor.This = "int MotorCtl, Speed";
+            Assert.Equal("void MotorCtl(){}", lib.data.ExtParameter["MotorCtl"]);
+            Assert.False(lib.data.Size.Contains("PumpCtl"));
             Assert.Single(module.ReplaceFunctionModule("MotorCtl", "long", true, true));
-            Assert.Equal(22, lib.data.Size["MotorCtl"]);
+            Assert.Equal(17 + 12, lib.data.Size["MotorCtl"]);
             string code = "void MotorCtl(int long){\r\n\t SpeedPtr = ( Speed *)((char *)this + sizeof( TDLink ));\r\n}\r\n";
             Assert.Equal(code, lib.data.ExtParameter["MotorCtl"]);
             Assert.Equal(code, File.ReadAllText(Path.Combine(lib.LibFolder.FolderPath, "MotorCtl_FM.cpp")));
@@ -223,23 +226,25 @@ namespace PeltaRo.Tests
             Assert.Equal(new[] { fa, fb }, blocks);
 
             ProgModuleManager.FolderPath = dir;
-            Assert.True(new SeriableFuncBlockLst().SaveToFile(blocks, 1, false));
+            Assert.True(new SeriableFuncBlockLst().SaveToFile(blocks, 1, true));
             foreach (string name in new[] { "FA", "FB" })
-                using (var w = new StreamWriter(Path.Combine(dir, name + ".fb")))
-                    new XmlSerializer(typeof(SeriableFuncBlock)).Serialize(w, new SeriableFuncBlock { Version = name == "FA" ? 8 : 7, Info = new FuncBlockModule.Others.FuncBlockDesStruct { Name = name }, SourceCode = "code " + name });
-            var list = (SeriableFuncBlockLst)new XmlSerializer(typeof(SeriableFuncBlockLst)).Deserialize(File.OpenRead(Path.Combine(dir, "LibSourceLst")));
+                Assert.True(Support.Serial.CHelper.WriteObjectToBinXMLFile(new SeriableFuncBlock { Version = name == "FA" ? 8 : 7, Info = new FuncBlockModule.Others.FuncBlockDesStruct { Name = name }, SourceCode = "code " + name }, Path.Combine(dir, name + ".fb")));
+            object saved = null;
+            Assert.True(Support.Serial.CHelper.ReadObjectFromBinXMLFile(ref saved, Path.Combine(dir, "LibSourceLst")));
+            var list = (SeriableFuncBlockLst)saved;
             Assert.Equal(new[] { "FA", "FB" }, list.FuncBlockNameArr);
             bool upgrade = false;
-            Assert.True(list.ReadFromFile(out FuncBlockArrayList read, ref upgrade, false, out string err), err);
+            Assert.True(list.ReadFromFile(out FuncBlockArrayList read, ref upgrade, true, out string err), err);
             Assert.Equal(new[] { "code FA", "code FB" }, read.Select(b => b.This));
             Assert.True(upgrade);
             list.FuncBlockNameArr.Add("Missing");
-            Assert.False(list.ReadFromFile(out read, ref upgrade, false, out err));
+            Assert.False(list.ReadFromFile(out read, ref upgrade, true, out err));
             Assert.Equal(2, read.Count);
         }
         [Fact]
         public void LibraryInfoForm_ShowsLibraryAndValidatesName()
         {
+            InitPlugin(dir);
             var a = new ProjectFunctionLibrary("", dir, "A", "desc", true, true);
             a.Info.Author = "me";
             ProjectLibraryManager.LoadedLibraries.Add(a);
@@ -262,11 +267,12 @@ namespace PeltaRo.Tests
                 name.Text = "C";
                 Assert.True(form.Validate());
                 name.Text = "A";
+                var version = (TextBox)typeof(LibraryInfoDialogs.LibraryInfoForm).GetField("textBoxVersion", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                version.Text = "1.0.1";
+                Assert.True(form.Validate());
                 FuncBlockModule.GlobalInfo.My.CSConfig.Users.Clear();
                 Assert.False(form.Validate());
                 Assert.Contains("NoUsers", form.GetError(null));
-                FuncBlockModule.GlobalInfo.My.CSConfig.Users.Add("user");
-                Assert.True(form.Validate());
             }
         }
     }

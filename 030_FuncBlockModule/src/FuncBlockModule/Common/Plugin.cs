@@ -129,6 +129,9 @@ namespace FuncBlockModule.Common
             ReadIntValue = new DefineDelegate.Func<int, string, string>( Config.ReadIntValue );
             ReadStringValue = new DefineDelegate.Func<string, string, string>( Config.ReadStringValue );
             WriteStringValue = new DefineDelegate.Action<string, string, string>( Config.WriteStringValue );
+            // The users of the module's settings: the one who runs the program.
+            if (!GlobalInfo.My.CSConfig.Users.Contains(Environment.UserName))
+                GlobalInfo.My.CSConfig.Users.Add(Environment.UserName);
             SetNeedSaveSource = new DefineDelegate.Action( LibraryFile.NeedSaveSource );
             SetNeedSaveHeader = new DefineDelegate.Action( LibraryFile.SetNeedSaveHeader );
             SetNeedSaveCLib = new DefineDelegate.Action( LibraryFile.SetNeedSaveFuncLib );

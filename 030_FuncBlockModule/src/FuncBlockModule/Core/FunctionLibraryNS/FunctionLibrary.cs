@@ -31,7 +31,10 @@ namespace FuncBlockModule.Core.FunctionLibraryNS
         }
     }
 
-    /// <summary>The blocks of a library with their object sizes and generated parameter code.</summary>
+    /// <summary>
+    /// The blocks of a library with the size of their generated parameter code and that code
+    /// (the block's _FM.cpp).
+    /// </summary>
     public class LibraryData
     {
         public FuncBlockArrayList Blocks = new FuncBlockArrayList();
@@ -78,7 +81,7 @@ namespace FuncBlockModule.Core.FunctionLibraryNS
             Info = info;
         }
 
-        /// <summary>Reads every block (.cpp) of the library folder.</summary>
+        /// <summary>Reads every block (.cpp) of the library folder, with its generated code (_FM.cpp).</summary>
         public void LoadAllData()
         {
             if (string.IsNullOrEmpty(LibFolder.FolderPath) || !Directory.Exists(LibFolder.FolderPath))
@@ -87,7 +90,13 @@ namespace FuncBlockModule.Core.FunctionLibraryNS
             {
                 if (file.EndsWith("_FM.cpp"))
                     continue;
-                data.Blocks.Add(new FuncBlock(Path.GetFileNameWithoutExtension(file), file) { This = File.ReadAllText(file) });
+                string name = Path.GetFileNameWithoutExtension(file);
+                data.Blocks.Add(new FuncBlock(name, file) { This = File.ReadAllText(file) });
+                string generated = Path.Combine(LibFolder.FolderPath, name + "_FM.cpp");
+                if (!File.Exists(generated))
+                    continue;
+                data.ExtParameter[name] = File.ReadAllText(generated);
+                data.Size[name] = (int)new FileInfo(generated).Length;
             }
         }
 

@@ -74,6 +74,7 @@ namespace FuncBlockModule.Core.FunctionLibraryNS
                     if ( info.Name == library.Name )
                     {
                         library.RestoreInfo( info );
+                        FunctionModule.Instance.FunctionLibraries[library] = LibraryOrigin.PROJECT;
                         found = true;
                         break;
                     }
@@ -90,6 +91,7 @@ namespace FuncBlockModule.Core.FunctionLibraryNS
                     }
                     library.LoadAllData();
                     LoadedLibraries.Add(library);
+                    FunctionModule.Instance.FunctionLibraries[library] = LibraryOrigin.PROJECT;
                 }
             }
             // Libraries not named in the project's list are dropped from LoadedLibraries without
@@ -114,6 +116,7 @@ namespace FuncBlockModule.Core.FunctionLibraryNS
             foreach (FunctionLibrary library in removedLibs)
             {
                 LoadedLibraries.Remove(library);
+                FunctionModule.Instance.FunctionLibraries.Remove(library);
             }
             return true;
         }
@@ -173,8 +176,8 @@ namespace FuncBlockModule.Core.FunctionLibraryNS
             string FileName = SerialCFuncLibLst.FileName();
             FileName = Path.Combine(FunctionModule.Instance.ProjectModelPath, FileName);
 
-            // The list file is prepared before it is written. WriteToFile still writes every
-            // library in FunctionLibraries, not only LoadedLibraries.
+            // The list file is prepared before it is written. WriteToFile writes the libraries of
+            // FunctionLibraries, which AddNewLibrary and Open keep with LoadedLibraries.
             SerialCFuncLibLst.PrepareFile( FileName, true );
 
             SerialCFuncLibLst serialLst = new SerialCFuncLibLst();
@@ -193,6 +196,7 @@ namespace FuncBlockModule.Core.FunctionLibraryNS
             foreach (FunctionLibrary lib in LoadedLibraries)
             {
                 lib.Release();
+                FunctionModule.Instance?.FunctionLibraries.Remove(lib);
             }
             LoadedLibraries.Clear();
         }
@@ -236,6 +240,7 @@ namespace FuncBlockModule.Core.FunctionLibraryNS
                 return false;
             }
             LoadedLibraries.Add(library);
+            FunctionModule.Instance.FunctionLibraries[library] = LibraryOrigin.PROJECT;
             return true;
         }
 

@@ -44,6 +44,7 @@ namespace FuncBlockModule.Core.SourceNS.FuncBlockManager
 namespace FuncBlockModule.Others
 {
     /// <summary>Description record of a block.</summary>
+    [Serializable]
     public struct FuncBlockDesStruct
     {
         public string Name;
