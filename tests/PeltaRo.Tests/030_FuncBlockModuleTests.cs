@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using FuncBlockModule.Common;
 using FuncBlockModule.Core;
 using FuncBlockModule.Core.FunctionLibraryNS;
