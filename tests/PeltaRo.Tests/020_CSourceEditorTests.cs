@@ -22,6 +22,26 @@ namespace PeltaRo.Tests
             target.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { new KeyEventArgs(keys) });
         }
 
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(string name);
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        // Types into the tab's editor through the keyboard path; the X server gives the form the
+        // input focus, as a window manager would (Xvfb runs none).
+        private static void Type(CodeEditBaseForm form, string keys)
+        {
+            IntPtr display = XOpenDisplay(null);
+            XSetInputFocus(display, form.Handle, 2, IntPtr.Zero);
+            XCloseDisplay(display);
+            form.codeEditor.Focus();
+            Application.DoEvents();
+            SendKeys.SendWait(keys);
+            Application.DoEvents();
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -35,21 +55,20 @@ namespace PeltaRo.Tests
                 form.Show();
                 Application.DoEvents();
                 form.codeEditor.Text = "int a;";
-                Key(form, Keys.Control | Keys.K);
+                Type(form, "^k");
                 Assert.Equal("//int a;", form.codeEditor.Text);
-                Key(form, Keys.Control | Keys.K);
+                Type(form, "^k");
                 Assert.Equal("int a;", form.codeEditor.Text);
-                Key(form, Keys.Control | Keys.U);
+                Type(form, "^u");
                 Assert.Equal("//int a;", form.codeEditor.Text);
-                Key(form, Keys.Control | Keys.I);
+                Type(form, "^i");
                 Assert.Equal("int a;", form.codeEditor.Text);
 
-                Key(form, Keys.Control | Keys.Oemplus);
-                Key(form, Keys.Control | Keys.Oemplus);
+                Type(form, "^=^=");
                 Assert.Equal(2, form.codeEditor.Zoom);
-                Key(form, Keys.Control | Keys.OemMinus);
+                Type(form, "^-");
                 Assert.Equal(1, form.codeEditor.Zoom);
-                Key(form, Keys.Control | Keys.D0);
+                Type(form, "^0");
                 Assert.Equal(0, form.codeEditor.Zoom);
 
                 Field<ToolStripButton>(form, "toolBtn_Comment").PerformClick();
@@ -66,6 +85,13 @@ namespace PeltaRo.Tests
                 Assert.Equal(4, form.codeEditor.SelectionStart);
                 Assert.Equal(2, search.ReplaceAll());
                 Assert.Equal("int x;\r\nx = 1;", form.codeEditor.Text);
+                form.codeEditor.Text = "int a;\r\nint b;";
+                int edits = 0;
+                form.codeEditor.TextChanged += (o, e) => Assert.True(++edits < 10, "Replace All does not end");
+                search.FindText.Text = "int";
+                search.ReplaceText.Text = "uint";
+                Assert.Equal(2, search.ReplaceAll());
+                Assert.Equal("uint a;\r\nuint b;", form.codeEditor.Text);
                 search.Close();
 
                 form.codeEditor.Text = "int speed; // motor\r\nint b;\r\n";

@@ -152,7 +152,10 @@ namespace PeltaRo.Tests
         {
             Assert.True(StringUtil.IsValidName("abc"));
             Assert.True(StringUtil.IsValidName("motor_speed"));
-            Assert.False(StringUtil.IsValidName("a1"));
+            Assert.True(StringUtil.IsValidName("a1"));
+            Assert.True(StringUtil.IsValidName("speed2"));
+            Assert.False(StringUtil.IsValidName("a b"));
+            Assert.False(StringUtil.IsValidName("a-b"));
             Assert.False(StringUtil.IsValidName("1a"));
             Assert.False(StringUtil.IsValidName(""));
             Assert.False(StringUtil.IsValidName(null));

@@ -60,9 +60,12 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
-        public void InfoGramCheck_KeepsSourceWithoutInfoAndWantsEndNewline()
+        public void InfoGramCheck_RemovesInfoBlockAndReadsTransferPoint()
         {
             var check = new InfoGramCheck();
+            Assert.Equal(ErrorCodeEnum.Success, check.CheckRule("INFO Blk\r\n  proff(transferPoints(speed=1,point=X0))\r\nMAIN {\n a;\n}\n"));
+            Assert.Equal("MAIN {\n a;\n}\n", check.CommentCode);
+            Assert.Equal("X0", check.FuncBlockInfo.TransferPoint);
             Assert.Equal(ErrorCodeEnum.Success, check.CheckRule("abc\n"));
             Assert.Equal("abc\n", check.CommentCode);
             Assert.Null(check.FuncBlockInfo.TransferPoint);

@@ -76,17 +76,21 @@ namespace PeltaRo.Tests
             var m = new POUManager();
             var ax1 = Pou(m, "ax1");
             m.AddPOU(ax1);
-            var r = Pou(m, "ax2");
-            m.LoadPOUListFromLib(new List<IPOU> { Pou(m, "ax1"), r, null }, out List<ModifyInfoStruct> mods);
+            // library units come without their module, which is not serialized
+            var dup = Pou(null, "ax1");
+            var r = Pou(null, "ax2");
+            var lib = new List<IPOU> { dup, r, null };
+            m.LoadPOUListFromLib(lib, out List<ModifyInfoStruct> mods);
             Assert.Empty(mods);
             Assert.Equal(new[] { "ax1", "ax2" }, m.GetAllUserPOU().Select(p => p.GetPOUInfo().Name));
             Assert.Same(ax1, m.GetUserPOU(0));
+            Assert.Same(m, r.Module);
             m.LoadPOUListFromLib(null, out mods);
 
             m.UnLoadPOUListFromLib(new List<IPOU> { Pou(new POUManager(), "ax2") }, out mods);
             Assert.Equal(2, m.Count_UserPOU);
-            m.UnLoadPOUListFromLib(new List<IPOU> { r }, out mods);
-            Assert.Equal(1, m.Count_UserPOU);
+            m.UnLoadPOUListFromLib(lib, out mods);
+            Assert.Equal(new IPOU[] { ax1 }, m.GetAllUserPOU());
             Assert.Throws<NullReferenceException>(() => m.UnLoadPOUListFromLib(null, out mods));
         }
 

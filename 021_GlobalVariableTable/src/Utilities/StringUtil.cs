@@ -46,10 +46,6 @@ namespace Utilities
 					// The character is converted through ConvertDoubleHalfByte before both
 					// lookups, so the checks use the converted form.
 					x_MyClass.ConvertDoubleHalfByte(ref ch2);
-					// A converted character that also appears in the name is accepted here and
-					// skips the decrement.
-					if (GlobalVarName.IndexOf(ch2) >= 0)
-						continue;
 					if (fullCharString.IndexOf(ch2) < 0)
 						return false;
 

@@ -186,6 +186,10 @@ namespace POU
             foreach (IPOU pou in pouLst)
             {
                 if (pou == null) continue;
+                // A library unit is not serialized with its module: it is claimed here, as AddPOU
+                // does, so that unloading can compare modules.
+                if (pou.Module == null)
+                    pou.Module = this;
 
                 // Units are matched by name only, so a library unit whose name is already present
                 // is skipped and the existing unit is kept.

@@ -394,6 +394,7 @@ namespace CSourceEditor.Editor
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(848, 480);
             this.Controls.Add(this.Panel_Dock);
+            this.KeyPreview = true;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "CodeEditBaseForm";
             this.Text = "PROGRAM";

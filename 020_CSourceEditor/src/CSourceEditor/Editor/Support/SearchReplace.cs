@@ -80,17 +80,20 @@ namespace CSourceEditor.Editor.Support
             return FindNext();
         }
 
+        /// <summary>Replaces every match in one pass, going on after each replacement.</summary>
         public int ReplaceAll()
         {
             TextBoxBase editor = Editor;
-            if (editor == null)
+            if (editor == null || FindText.Text.Length == 0)
                 return 0;
             int count = 0;
-            editor.Select(0, 0);
-            while (FindNext() && count <= editor.Text.Length)
+            int at = editor.Text.IndexOf(FindText.Text, 0, Comparison);
+            while (at >= 0)
             {
+                editor.Select(at, FindText.Text.Length);
                 editor.SelectedText = ReplaceText.Text;
                 count++;
+                at = editor.Text.IndexOf(FindText.Text, at + ReplaceText.Text.Length, Comparison);
             }
             return count;
         }

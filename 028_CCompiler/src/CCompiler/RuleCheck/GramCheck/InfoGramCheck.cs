@@ -82,17 +82,10 @@ namespace CCompiler.RuleCheck.GramCheck
                         {
                             sourceLines[y] = sourceLines[y] + "\0";
                         }
+                        // The block runs from that line through the match.
+                        firstLineIndex = x;
+                        lastLineIndex = i;
                         break;
-                    }
-                    // Block end is the last line that is exactly "\0", that is, an empty line
-                    // tagged above; lines after the match are never tagged here.
-                    for (int x = i + 1; x < sourceLines.Length; x++)
-                    {
-                        if (sourceLines[x] == "\0")
-                        {
-                            firstLineIndex = i;
-                            lastLineIndex = x;
-                        }
                     }
                 }
 
@@ -104,6 +97,7 @@ namespace CCompiler.RuleCheck.GramCheck
                 
             }
 
+            string[] taggedLines = sourceLines;
             if(firstLineIndex != -1 && lastLineIndex != -1)
             {
                 // Removal is by marker, so any line already holding a NUL character is dropped
@@ -120,15 +114,14 @@ namespace CCompiler.RuleCheck.GramCheck
 
             funcBlockInfo = new FuncBlockInfoStruct();
 
-            // Indices refer to the array before removal, so the text read here is from the
-            // shortened array.
+            // Indices refer to the array before removal, so the text is read from that array.
             if(firstLineIndex!=lastLineIndex)
             //如果存在信息块
             {
                 string infoFuncCode = "";
                 for(int x = firstLineIndex;x <= lastLineIndex;x++)
                 {
-                    infoFuncCode += sourceLines[x];
+                    infoFuncCode += taggedLines[x].TrimEnd('\0');
                     if(x != lastLineIndex)
                         infoFuncCode += "\n";
                 }
@@ -139,7 +132,7 @@ namespace CCompiler.RuleCheck.GramCheck
                 infoPoints = this.PickInfo(infoFuncCode, Function.transferPoints);
                 if (infoPoints != "")
                 {
-                    string[] infos = infoPoints.Split(',');
+                    string[] infos = infoPoints.Trim('(', ')').Split(',');
                     foreach (string s in infos)
                     {
                         if (s.Contains(Function.infoPoint))
