@@ -22,6 +22,19 @@ using Utility = CanOpen_V2.Utility.Utility;
 
 namespace PeltaRo.Tests
 {
+    internal static class OnScreen
+    {
+        /// <summary>Whether c is what a user sees at its own centre: the top control there, down from the form, is c or inside c.</summary>
+        internal static bool Shows(Control c)
+        {
+            var centre = c.PointToScreen(new Point(c.Width / 2, c.Height / 2));
+            Control top = c.FindForm();
+            for (Control next; (next = top.GetChildAtPoint(top.PointToClient(centre), GetChildAtPointSkip.Invisible)) != null;)
+                top = next;
+            return c.Width > 0 && c.Height > 0 && (top == c || c.Contains(top));
+        }
+    }
+
     public class CanOpenV2Tests
     {
         static T Field<T>(object o, string name) =>
@@ -138,6 +151,8 @@ namespace PeltaRo.Tests
                 var tx = Field<global::App.PdoMapping.PdoMappingView.PdoMappingControl>(view, "txMappingControl");
                 Assert.Equal("0x6041", tx.List.Items[0].Text);
                 Assert.Same(comm, Field<CanOpenEdsViewer.EdsTreeView>(view, "edsTreeView").CurCommPara);
+                foreach (var shown in new[] { "objectTree", "edsTreeView", "txMappingControl", "rxMappingControl", "detailLayout", "toolStrip" })
+                    Assert.True(OnScreen.Shows(Field<Control>(view, shown)), shown);
 
                 var write = typeof(PdoMappingView2).GetMethod("WritePdoParameters", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.True((bool)write.Invoke(view, new object[] { info, comm, comm.MapPara, Utility.PDOType.TPDO, false }));

@@ -13,23 +13,8 @@ namespace PeltaRo.Tests
 {
     public class PIDLibPanelTests
     {
-        /// <summary>A one-register word parser of made-up values.</summary>
-        class WordParser : IValueParser
-        {
-            public Type MapType => typeof(ushort);
-            public object MinValue => ushort.MinValue;
-            public object MaxValue => ushort.MaxValue;
-            public object DeafultValue => (ushort)0;
-            public int RegisterLength => 1;
-            public bool TryParse(string inputVal, out object val) { val = ushort.Parse(inputVal); return true; }
-            public object ToBuffer(IMValue mVal) => new[] { Convert.ToUInt16(mVal.Value) };
-            public object ToValue(IMValue mVal, object buffer, int bufferIndex) => ((ushort[])buffer)[bufferIndex];
-            public bool IsGe(object val, object minVal, bool contains = true) => true;
-            public bool IsLow(object val, object maxVal, bool contains = true) => true;
-        }
-
-        /// <summary>A made-up PLC value: a coil or a word register (also the validators' input in PIDLibTests).</summary>
-        internal class Val : IMBit
+        /// <summary>A made-up PLC value: the validators' input in PIDLibTests.</summary>
+        internal class Val : IMValue
         {
             public Val(InternalRegTypeEnum area, ushort offset, DataFormat format, object value = null)
             {
@@ -39,7 +24,7 @@ namespace PeltaRo.Tests
             }
             public DataFormat DataFormat { get; }
             public Address TokenAddr { get; }
-            public IValueParser Parser => new WordParser();
+            public IValueParser Parser => null;
             public object Value { get; set; }
             public object OnLineValue { get; set; }
             public IEnumerable<IMValue> Values { get { yield return this; } }
@@ -78,23 +63,33 @@ namespace PeltaRo.Tests
             using (var plc = new ModbusDevice.ModbusDevice())
             {
                 var channel = new ModbusChannel(new ModbusTcpClient("127.0.0.1", plc.Port));
-                channel.Write(new Val(InternalRegTypeEnum.M, 10, DataFormat.Boolean, true),
-                    new Val(InternalRegTypeEnum.M, 12, DataFormat.Boolean, true),
-                    new Val(InternalRegTypeEnum.M, 11, DataFormat.Boolean, false),
-                    new Val(InternalRegTypeEnum.D, 100, DataFormat.Register, 1234));
+                ModbusDevices2.ModbusValueToken Token(InternalRegTypeEnum area, ushort offset, ModbusDevices2.DataType type, object value = null)
+                {
+                    var token = PIDLibTests.Reg(offset, type, area);
+                    token.Value = value;
+                    return token;
+                }
+                channel.Write(Token(InternalRegTypeEnum.M, 10, ModbusDevices2.DataType.BIT, true),
+                    Token(InternalRegTypeEnum.M, 12, ModbusDevices2.DataType.BOOL, true),
+                    Token(InternalRegTypeEnum.M, 11, ModbusDevices2.DataType.BIT, false),
+                    Token(InternalRegTypeEnum.D, 100, ModbusDevices2.DataType.U16, (ushort)1234),
+                    Token(InternalRegTypeEnum.D, 102, ModbusDevices2.DataType.FLOAT, 1.5f));
                 Assert.True(plc.Coil((byte)InternalRegTypeEnum.M, 10));
                 Assert.False(plc.Coil((byte)InternalRegTypeEnum.M, 11));
                 Assert.True(plc.Coil((byte)InternalRegTypeEnum.M, 12));
                 Assert.Equal(1234, plc.Register((byte)InternalRegTypeEnum.D, 100));
+                Assert.Equal(0x3FC0, plc.Register((byte)InternalRegTypeEnum.D, 103));
                 Assert.Equal(0, plc.Register((byte)InternalRegTypeEnum.M, 100));
 
-                var bit = new Val(InternalRegTypeEnum.M, 12, DataFormat.Boolean);
-                var parsedBit = new Val(InternalRegTypeEnum.M, 10, DataFormat.Boolean, false);
-                var word = new Val(InternalRegTypeEnum.D, 100, DataFormat.Register);
-                channel.Read(bit, parsedBit, word);
+                var bit = Token(InternalRegTypeEnum.M, 12, ModbusDevices2.DataType.BIT);
+                var parsedBit = Token(InternalRegTypeEnum.M, 10, ModbusDevices2.DataType.BIT, false);
+                var word = Token(InternalRegTypeEnum.D, 100, ModbusDevices2.DataType.U16);
+                var sv = Token(InternalRegTypeEnum.D, 102, ModbusDevices2.DataType.FLOAT);
+                channel.Read(bit, parsedBit, word, sv);
                 Assert.Equal(true, bit.Value);
                 Assert.Equal(false, parsedBit.Value);
                 Assert.Equal((ushort)1234, word.Value);
+                Assert.Equal(1.5f, sv.Value);
 
                 var task = new MonitorTask { IsClose = true, OnMonitor = t => { } };
                 channel.Monitor(task);

@@ -18,9 +18,9 @@ namespace PeltaRo.Tests
 {
     public class PIDLibTests
     {
-        static ModbusDevices2.ModbusValueToken Reg(ushort offset, ModbusDevices2.DataType type = ModbusDevices2.DataType.U16)
+        internal static ModbusDevices2.ModbusValueToken Reg(ushort offset, ModbusDevices2.DataType type = ModbusDevices2.DataType.U16, InternalRegTypeEnum area = InternalRegTypeEnum.D)
         {
-            return new ModbusDevices2.ModbusValueToken { StartAddress = new Address { AreaType = InternalRegTypeEnum.D, Offset = offset }, DataType = type };
+            return new ModbusDevices2.ModbusValueToken { StartAddress = new Address { AreaType = area, Offset = offset }, DataType = type };
         }
 
         static TokenModel2.CompositeToken Obj(params IMToken[] children)
@@ -37,30 +37,31 @@ namespace PeltaRo.Tests
         public void PidRegistersGoToThePollerAndReadValuesComeBackIntoTheModel()
         {
             var kp = Reg(100);
-            var pv = Reg(200, ModbusDevices2.DataType.FLOAT);
-            pv.OnLineValue = (ushort)0xFFFF;
+            var sv = Reg(200, ModbusDevices2.DataType.FLOAT);
+            sv.OnLineValue = (ushort)0xFFFF;
             var output = Reg(300);
             var state = Reg(400, ModbusDevices2.DataType.FLOAT);
-            var model = new PidModel(Obj(kp), Obj(state), Obj(pv), Obj(output), null);
+            var model = new PidModel(Obj(kp), Obj(state), Obj(sv), Obj(output), null);
             IRegComm comm = new RegCommPidConfig(model);
+            var plc = new Dictionary<string, short> { ["D100"] = 7, ["D200"] = 1, ["D201"] = 5, ["D300"] = -2, ["D400"] = 3, ["D401"] = 4 };
 
-            // the host poller: gather, read the PLC, hand the values back
+            // the host poller: gather, read the PLC's registers asked for, hand the values back
             List<RegMonitorInfo> regs = comm.GatherRegs();
-            Assert.Equal(new[] { "D100", "D200", "D200", "D300", "D400" }, regs.Select(r => r.RegName));
+            Assert.Equal(new[] { "D100", "D200", "D201", "D300", "D400" }, regs.Select(r => r.RegName));
             Assert.All(regs, r => Assert.Equal(1, r.WordCount));
             Assert.Equal(new byte[] { 0, 0 }, regs[1].Value);
             Assert.Equal(new byte[] { 0xFF, 0xFF }, regs[2].Value);
             Assert.True(comm.IsMonitor);
-            var read = new List<RegMonitorInfo> { Read("D100", 7), Read("D200", 1), Read("D300", -2), Read("D400", 0), Read("D401", 5) };
+            var read = regs.Select(r => Read(r.RegName, plc[r.RegName])).ToList();
             comm.PutMoniVals(read);
 
             var config = (BaseCommPidConfig)comm;
             Assert.Same(read, config.GetLastRegMonotorInfoList());
             Assert.True(config.UpdateMoniVals());
             Assert.Equal(7, kp.OnLineValue);
-            Assert.Equal((ushort)0xFFFF, pv.OnLineValue);   // D201 not read: kept
+            Assert.Equal((ushort)5, sv.OnLineValue);        // the two-word SV keeps its second word
             Assert.Equal(-2, output.OnLineValue);
-            Assert.Equal((ushort)5, state.OnLineValue);     // second word of the two
+            Assert.Null(state.OnLineValue);                 // no word yet: asked as one register, so not updated
         }
 
         [Fact]

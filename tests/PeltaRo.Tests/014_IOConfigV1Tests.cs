@@ -43,6 +43,8 @@ namespace PeltaRo.Tests
                     var di = Field<DataGridView>(ctrl, "dgvDI");
                     Assert.Equal(new object[] { "DIP0000", "0(H)", "Invert" }, Row(di, 0));
                     Assert.Equal(new object[] { "DIP0001", "1(L)", "Normal" }, Row(di, 1));
+                    Assert.True(OnScreen.Shows(di));                    // the grid filled is the one on screen, all its rows in view
+                    Assert.Equal(2, di.DisplayedRowCount(false));
                     Assert.Equal("DOP0000", Field<DataGridView>(ctrl, "dgvDO").Rows[0].Cells[1].Value);
 
                     IO_Vars.QR.DIInvertConfigs.Clear();               // no property codes: plain levels

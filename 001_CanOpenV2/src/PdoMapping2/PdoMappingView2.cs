@@ -408,11 +408,13 @@ namespace PdoMapping2
             this.sideLayout.SuspendLayout();
             this.toolStrip.SuspendLayout();
             base.SuspendLayout();
-            this.mainLayout.ColumnCount = 1;
+            this.mainLayout.ColumnCount = 2;
             this.mainLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+            this.mainLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 186f));
             this.mainLayout.Controls.Add(this.contentLayout, 0, 0);
-            this.mainLayout.Controls.Add(this.detailLayout, 0, 0);
+            this.mainLayout.Controls.Add(this.detailLayout, 1, 0);
             this.mainLayout.Controls.Add(this.toolStrip, 0, 1);
+            this.mainLayout.SetColumnSpan(this.toolStrip, 2);
             this.mainLayout.Dock = DockStyle.Fill;
             this.mainLayout.Location = new Point(0, 0);
             this.mainLayout.Margin = new Padding(0);

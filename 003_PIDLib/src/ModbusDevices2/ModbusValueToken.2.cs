@@ -4,8 +4,8 @@ using PIDLib.Devices.ModbusPeltaRo.Data;
 
 namespace ModbusDevices2
 {
-    /// <summary>The device model of a Modbus value: its data type, byte count and scaling schema.</summary>
-    internal partial class ModbusValueToken
+    /// <summary>The device model of a Modbus value: its data type, byte count and scaling schema (a BIT or BOOL is read as a coil).</summary>
+    internal partial class ModbusValueToken : IMBit
     {
         public new DataType DataType { get; set; }
 

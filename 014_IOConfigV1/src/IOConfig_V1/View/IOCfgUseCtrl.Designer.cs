@@ -8,9 +8,18 @@ namespace IOConfig_V1.View
         /// <summary>The four channel tabs (DI, DO, AI, AO): each a grid of 10 columns and the combo its cells edit with.</summary>
         private void InitializeComponent()
         {
+            // InitForm builds the controls a second time: the first set leaves, so that the fields name the controls on screen.
+            if (this.tableLayoutPanel != null)
+            {
+                this.Controls.Remove(this.tableLayoutPanel);
+                this.tableLayoutPanel.Dispose();
+                this.components.Dispose();
+            }
             this.components = new System.ComponentModel.Container();
             this.SuspendLayout();
             this.tableLayoutPanel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 2 };
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
+            this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tabControl = new TabControl { Dock = DockStyle.Fill };
             this.label1 = new Label { Name = "label1", AutoSize = true };
             this.numericUpDown1 = new NumericUpDown { Name = "numericUpDown1" };
@@ -97,6 +106,7 @@ namespace IOConfig_V1.View
             this.Name = "IOCfgUseCtrl";
             this.Size = new System.Drawing.Size(600, 400);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

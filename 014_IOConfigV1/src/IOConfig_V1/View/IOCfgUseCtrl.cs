@@ -111,7 +111,7 @@ namespace IOConfig_V1.View
         public void InitForm()
         {
             // InitializeComponent also runs in the constructor, so calling InitForm builds the
-            // designer controls a second time before sizing and filling them.
+            // designer controls a second time (in place of the first) before sizing and filling them.
             InitializeComponent();
             this.ResumeLayout(false);
             // The graphics object is only used to read the screen DPI, and it is disposed straight

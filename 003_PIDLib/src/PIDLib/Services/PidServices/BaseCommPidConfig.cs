@@ -153,9 +153,9 @@ namespace PIDLib.Services.PidServices
                 // Maps the ushort 0xFFFF to -1 and keeps other values as they are; 5 stays 5, and
                 // 65535 becomes -1.
                 var int32Val = uintVal == 0xFFFF ? -1 : uintVal;
-                // Both entries use the value's register; the first carries 0 and the second carries the value.
+                // The first entry is the value's register and carries 0; the second is the next register and carries the value.
                 var int16Val1 = Reg(val.TokenAddr) with { Value = Bytes(0) };
-                var int16Val2 = Reg(val.TokenAddr) with { Value = Bytes(int32Val) };
+                var int16Val2 = Reg(val.TokenAddr, 1) with { Value = Bytes(int32Val) };
 
                 regmoni.AddRange(new[] { int16Val1, int16Val2 });
             }
@@ -219,9 +219,9 @@ namespace PIDLib.Services.PidServices
         /// One 16-bit word in the host poller's RegMonitorInfo: named by its register (area and
         /// offset, e.g. D100), its value as 2 bytes.
         /// </summary>
-        static RegMonitorInfo Reg(Address addr)
+        static RegMonitorInfo Reg(Address addr, int next = 0)
         {
-            return new RegMonitorInfo { RegName = RegName(addr), DataType = DataType.INT, WordCount = 1 };
+            return new RegMonitorInfo { RegName = RegName(addr, next), DataType = DataType.INT, WordCount = 1 };
         }
 
         static string RegName(Address addr, int next = 0)
