@@ -24,10 +24,10 @@ namespace PeltaRo.Tests
         [Fact]
         public void LiveIoFromThePlcShowsLevelsAndInvertProperty()
         {
-            var comm = XNetStandIn.PlcComm();
+            PeltaRoHostTests.StartModules();      // HIO.Comm: the program's PLC link, over the X-Net stand-in
+            var comm = HIO.Comm;
             Assert.True(comm.WriteReg(HIO.DIBase, (ushort)0));
             Assert.True(comm.WriteReg(HIO.DIBase + 1, (ushort)1));
-            HIO.Comm = comm;
             InstInfo.INFO.IOnum = new[] { 2, 1, 0, 0 };
             IO_Vars.QR.IOModelDI = 1;
             IO_Vars.QR.DIInvertConfigs[1] = new[] { (short)InputPropEnum.Invert, (short)0 };
@@ -57,7 +57,7 @@ namespace PeltaRo.Tests
                     Assert.Equal(new short[] { 0, 1, 2 }, ctrl.IOdataTemp.iPropDI.InvertMap[0]);
                 }
             }
-            finally { HIO.Comm = null; IO_Vars.QR.DIInvertConfigs.Clear(); }
+            finally { IO_Vars.QR.DIInvertConfigs.Clear(); }
         }
 
         [Fact]

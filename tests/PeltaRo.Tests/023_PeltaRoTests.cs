@@ -38,6 +38,7 @@ namespace PeltaRo.Tests
                     }
                 }
             });
+            HardIO.HIO.Comm = null;
             var ui = new System.Threading.Thread(() => global::App.Launcher.Program.Main(new string[0]));
             ui.SetApartmentState(System.Threading.ApartmentState.STA);
             watcher.Start();
@@ -47,6 +48,7 @@ namespace PeltaRo.Tests
             Assert.False(progressOpenWithMain);
             Assert.True(seen.IsDisposed);
             Assert.IsType<PeltaRo.App.XCPLC.PluginHostEnv>(PeltaRo.XDPLC.Plugins.Utility.PluginEnv.Env);
+            Assert.Same(PeltaRo.App.XCPLC.PlcRegLink.Instance, HardIO.HIO.Comm);
         }
 
         [Fact]
