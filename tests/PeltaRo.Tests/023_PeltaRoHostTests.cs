@@ -45,11 +45,15 @@ namespace PeltaRo.Tests
             var st = FreeMonitor.FreeMonitorComm.GetVal(new FreeMonitor.MonitorRegStruct { RegType = Support.InstInfoNS.InternalRegTypeEnum.D, RegNo = 321 }, null);
             Assert.True(st.IsOK, st.ErrStr);
             Assert.Equal("1234", st.Val);
+            var bit3 = new FreeMonitor.MonitorRegStruct { RegType = Support.InstInfoNS.InternalRegTypeEnum.D, RegNo = 321, BitOffSet = 3 };
+            Assert.True(FreeMonitor.FreeMonitorComm.SetBitOfRegCoil(bit3, true));
+            Assert.Equal("1242", FreeMonitor.FreeMonitorComm.GetVal(bit3, null).Val);
+            Assert.False(FreeMonitor.FreeMonitorComm.GetVal(bit3, "speed").IsOK);     // a variable has no register address here
             EthercatParamsConfig.EthercatComm.WritePLCCoilValue("M77", true);
             Assert.False(AxisConfiguration.Comm.AxisConfigComm.ReadPLCCoil("M76", 2, out bool[] coils, out string err), err);
             Assert.Equal(new[] { false, true }, coils);
             Assert.True(AxisConfiguration.Comm.AxisConfigComm.ReadPLCReg("Q5", 1, out short[] _, out err));
-            Assert.Equal(new short[] { 1234 }, HardIO.HIO.DI_Getter(321, 1));
+            Assert.Equal(new short[] { 1242 }, HardIO.HIO.DI_Getter(321, 1));
         }
 
         [Fact]
