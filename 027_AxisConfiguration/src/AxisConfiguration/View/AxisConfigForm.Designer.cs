@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AxisConfiguration.AxisCfg;
 using AxisConfiguration.Control;
@@ -103,14 +105,30 @@ namespace AxisConfiguration.View
             refresh();
         }
 
+        /// <summary>Rows of the configuration export so far; ExportCustomParameters writes them to the chosen file.</summary>
+        private readonly List<string> exportRows = new List<string>();
+
+        /// <summary>Exports the axis device's units (address, name, value, unit) to a table file (CSV) the user chooses.</summary>
         private void ExportAxisDeviceExcel(ConfigFunc method)
         {
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog { Filter = "CSV|*.csv", FileName = _axisConfig.Singlename() })
+            {
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                    return;
+                File.WriteAllLines(saveFileDialog.FileName, _axisConfig.pdoUnitList.Select(u => string.Join(",", u.UnitChAddress, u.Name, u.Value, u.Unit)));
+            }
         }
 
+        /// <summary>Starts the configuration export: the axis name, then each axis configuration register with its value.</summary>
         private void ExportAxisConfigRows(List<AxisConfigController.AxisCfg.ConfigRegData> registers, ConfigFunc method, string name)
         {
+            exportRows.Clear();
+            exportRows.Add("[" + name + "]");
+            exportRows.AddRange(registers.Select(r => "D" + r.ConfigAddress + "=" + r.initialvalue));
         }
 
+        /// <summary>What the two helpers below fill in for each unit's rows is not told by the code (the download dialog's
+        /// half that takes the rows is missing): they do nothing.</summary>
         private void FillRegisterData(List<AxisConfigController.AxisCfg.ConfigRegData> registers, int index, List<Config> configs)
         {
         }
@@ -124,8 +142,12 @@ namespace AxisConfiguration.View
             return config.Name + "=" + AxisConfigMgr.YPbjdIID9(config);
         }
 
+        /// <summary>Ends the configuration export: the named units' values follow the rows so far, all written to the file.</summary>
         private void ExportCustomParameters(ConfigFunc method, string fileName)
         {
+            foreach (PdoUnitInfo unit in _axisConfig.pdoUnitList.Where(u => !string.IsNullOrEmpty(u.Name)))
+                exportRows.Add(unit.Name + "=" + method(unit.Name));
+            File.WriteAllLines(fileName, exportRows);
         }
     }
 }
