@@ -113,6 +113,7 @@ namespace PeltaRo.Tests
             var block = Block((0, 0, new NodeStart(1)), (0, 1, new NodeCondition(4)));
             block.PrimitiveShowEvent += shown.Add;
             block.RefreshNotifyEvent += () => renamed.Add("refresh");
+            block.PrimitiveNumChangeEvent += renamed.Add;
             using (var host = new Form())
             {
                 var view = NewView(host, block);
@@ -120,22 +121,50 @@ namespace PeltaRo.Tests
                 view.Act(() => ActionEnv.IsClickCell_manual = true);
                 Assert.Equal(new[] { "J4" }, shown);
 
-                var t = new Timer { Interval = 50 };
-                t.Tick += (s, e) =>
-                {
-                    var d = Application.OpenForms.OfType<NodeInfoDialog>().FirstOrDefault();
-                    if (d == null) return;
-                    t.Stop();
-                    d.numBox.Value = 7;
-                    d.okBtn.PerformClick();
-                };
-                t.Start();
-                view.Act(() => ActionEnv.IsDoubleClickCell_manual = true);
-                t.Dispose();
+                // Cancelled: nothing changes and the next double-click still opens the dialog.
+                Renumber(view, d => d.cancelBtn.PerformClick());
+                Assert.Equal(4, ((GraphicsNode)block.PrimitiveTree.PrimitiveDic[new Point(0, 1)]).Num);
+                Renumber(view, d => { d.numBox.Value = 7; d.okBtn.PerformClick(); });
                 Assert.Equal(7, ((GraphicsNode)block.PrimitiveTree.PrimitiveDic[new Point(0, 1)]).Num);
-                Assert.Equal(new[] { "refresh" }, renamed);
+                Assert.Equal(new[] { "J4,J7", "refresh" }, renamed);
                 Assert.True(block.PrimitiveTree.GetKeyByTag("J7", Point.Empty, out Point key));
                 Assert.Equal(new Point(0, 1), key);
+            }
+        }
+
+        static void Renumber(SFCView view, Action<NodeInfoDialog> answer)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<NodeInfoDialog>().FirstOrDefault();
+                if (d == null) return;
+                t.Stop();
+                answer(d);
+            };
+            t.Start();
+            view.Act(() => ActionEnv.IsDoubleClickCell_manual = true);
+            t.Dispose();
+        }
+
+        [Fact]
+        public void GridPaintsTheChartsSteps()
+        {
+            var block = Block((0, 0, new NodeStart(2)), (0, 1, new NodeCondition(13)), (0, 2, new NodeCommon(104)));
+            using (var host = new Form())
+            {
+                var view = NewView(host, block);
+                Select(view, new Point(3, 3));
+                var cell = view.DGV.GetCellDisplayRectangle(0, 2, false);
+                using (var bmp = new Bitmap(view.DGV.Width, view.DGV.Height))
+                {
+                    view.DGV.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                    int dark = 0;
+                    for (int x = cell.Left; x < cell.Right; x++)
+                        for (int y = cell.Top; y < cell.Bottom; y++)
+                            if (bmp.GetPixel(x, y).GetBrightness() < 0.3f) dark++;
+                    Assert.True(dark > 40, "box and line of S104: " + dark);
+                }
             }
         }
 
@@ -205,7 +234,11 @@ namespace PeltaRo.Tests
         public void MonitorOverlayAndSaveOpenKeepTheChart()
         {
             var block = Block((0, 0, new NodeStart(1)), (0, 1, new NodeCondition(1)), (0, 2, new NodeCommon(2)));
-            block.GetProcessMonitor = ns => ns.ToDictionary(n => n, n => n == "S1");
+            block.InitGetProcessMonitor((string key, out string reference, out string coefficient, out string description) =>
+            {
+                reference = coefficient = description = null;
+                return key == "S1" ? "ON" : "OFF";
+            });
             UIAction.MonitorProcess(block);
             Assert.Equal(new Dictionary<Point, bool> { { new Point(0, 0), true }, { new Point(0, 2), false } }, block.PrimitiveTree.Monitor);
 
@@ -255,6 +288,54 @@ namespace PeltaRo.Tests
                 "default :", "break;", "}", "goto _startAgain;", "} ") + nl;
             Assert.StartsWith("begin\r\n{name:}\r\n", code);
             Assert.EndsWith("{code:}\r\n" + body + "{evt:}\r\nend\r\n", code);
+        }
+
+        static SFCBlock Drawn(params (string act, int x, int y)[] steps)
+        {
+            var block = Block();
+            using (var host = new Form())
+            {
+                var view = NewView(host, block);
+                foreach (var g in steps.GroupBy(d => (d.act, d.y)))
+                {
+                    Select(view, g.Select(d => new Point(d.x, d.y)).ToArray());
+                    view.Act(g.Key.act);
+                }
+            }
+            return block;
+        }
+
+        [Fact]
+        public void BranchChartsCompileAndBrokenChartsGiveTheirRuleError()
+        {
+            // S1 splits to J1 -> S2 and J2 -> S3, which meet again (J3, J4) at S4; J5 jumps back to S1.
+            var select = Drawn(("DrawStartNode", 0, 0), ("DrawSelectEnter", 0, 1), ("DrawSelectEnter", 1, 1),
+                ("DrawCommonNode", 0, 3), ("DrawCommonNode", 1, 3), ("DrawConditionNode", 0, 4), ("DrawConditionNode", 1, 4),
+                ("DrawSelectExit", 0, 5), ("DrawSelectExit", 1, 5), ("DrawConditionNode", 0, 7), ("DrawJumpNode", 0, 8));
+            Assert.Null(select.Compile(out string code));
+            // S1, S2, S3 and S4 get cases 1, 3, 5, 7 (their judges 2, 4, 6, 8): S1 goes on to S2, S2 and S3 to S4, S4 back to S1.
+            string nl = Environment.NewLine;
+            string Case(int n, string judge, int next) => "case " + n + " :" + nl + string.Join("\r\n", "if (", "(" + judge + ")", " == 1", ") {",
+                "goto " + n + ";", next, ";", "}", "break;") + nl + "case " + (n + 1) + " :" + nl + "break;" + nl;
+            Assert.Contains(Case(1, "J1", 3) + Case(3, "J3", 7) + Case(5, "J4", 7) + Case(7, "J5", 1) + "default :", code);
+
+            // S1, J1, then S2 and S3 side by side, joined again before J2, which jumps back to S1.
+            var parallel = Drawn(("DrawStartNode", 0, 0), ("DrawConditionNode", 0, 1), ("DrawParallelEnter", 0, 2), ("DrawParallelEnter", 1, 2),
+                ("DrawParallelExit", 0, 4), ("DrawParallelExit", 1, 4), ("DrawJumpNode", 0, 6));
+            Assert.Null(parallel.Compile(out code));
+            // S1 (case 1) goes on to S2 (3); S2 and S3 (5) share the join's judge J2 (4), which jumps back to S1.
+            Assert.Contains(Case(1, "J1", 3) + Case(3, "J2", 1) + "case 5 :" + nl + "if (\r\n(J2)\r\n == 1\r\n) {\r\ngoto 5;\r\n1\r\n", code);
+
+            // Refused, the host shown the place: a step with no judge below it, a judge that leads nowhere.
+            foreach (var (broken, at) in new[] { (Block((0, 0, new NodeStart(1)), (0, 1, new NodeCommon(2))), new Point(0, 0)),
+                                                 (Block((0, 0, new NodeStart(1)), (0, 1, new NodeCondition(1))), new Point(0, 1)) })
+            {
+                var shown = new List<string>();
+                broken.PrimitiveShowEvent += shown.Add;
+                Assert.Equal(LannoVio.Control.Compile.RuleErrType.ConnectRule, broken.Compile(out code).RuleErrType);
+                Assert.Null(code);
+                Assert.Equal(new[] { at.ToString() }, shown);
+            }
         }
 
         [Fact]

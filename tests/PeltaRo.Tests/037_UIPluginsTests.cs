@@ -61,19 +61,16 @@ namespace PeltaRo.Tests
                 Assert.Equal(Enumerable.Repeat(true, n), view.Data.GetRegLvl(0));
                 Assert.Equal(Enumerable.Repeat(false, n), view.Data.GetRegLvl(1));
 
+                // Laid out by its resources: the grid fills the view, the history scrollbar over its bottom edge.
                 var dgv = view.dataGridView1;
-                dgv.FirstDisplayedCell = dgv[0, 0];          // Mono leaves it null until assigned
-                using (var bmp = new Bitmap(100, 60))
-                using (var g = Graphics.FromImage(bmp))
+                Assert.Equal((view.ClientSize.Width, view.hScrollBar1.Bottom), (dgv.Width, dgv.Bottom));
+                using (var bmp = new Bitmap(dgv.Width, dgv.Height))
                 {
-                    for (int row = 0; row < 2; row++)
-                    {
-                        var cell = new Rectangle(0, row * 30, 80, 30);
-                        HandleDgv.CellPainting(view, new DataGridViewCellPaintingEventArgs(dgv, g, cell, cell, row, 0, DataGridViewElementStates.None,
-                            dgv.Rows[row].Cells[0].Value, dgv.Rows[row].Cells[0].Value, "", dgv.DefaultCellStyle, new DataGridViewAdvancedBorderStyle(), DataGridViewPaintParts.All));
-                    }
-                    Assert.Equal(Color.Green.ToArgb(), bmp.GetPixel(10, 10).ToArgb());
-                    Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(10, 40).ToArgb());
+                    dgv.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                    var high = dgv.GetCellDisplayRectangle(0, 0, false);
+                    var low = dgv.GetCellDisplayRectangle(0, 1, false);
+                    Assert.Equal(Color.Green.ToArgb(), bmp.GetPixel(high.Left + 10, high.Top + high.Height / 2).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(low.Left + 10, low.Top + low.Height / 2).ToArgb());
                 }
 
                 ActionEnv.ClearHis_manual = true;
@@ -90,6 +87,12 @@ namespace PeltaRo.Tests
         [Fact]
         public void WatchListAddThroughRegisterFormAndReorder()
         {
+            using (var fresh = new Form())
+            {
+                var view = NewView(fresh, new FakeIoApi());
+                AddThroughDialog(view, "X7", 2);                 // no cell selected yet: appended
+                Assert.Equal(new[] { "X7", "X8" }, Enumerable.Range(0, 2).Select(view.Data.GetReg));
+            }
             using (var host = new Form())
             {
                 var view = NewView(host, new FakeIoApi(), "A", "B", "C");
@@ -100,19 +103,8 @@ namespace PeltaRo.Tests
                 Assert.Equal(new object[] { "C", "A", "B", null }, view.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
 
                 // Add: the dialog takes "X0" x 2 and inserts them at the selected row.
-                var t = new Timer { Interval = 50 };
-                t.Tick += (s, e) =>
-                {
-                    var f = Application.OpenForms.OfType<RegisterForm>().FirstOrDefault();
-                    if (f == null) return;
-                    t.Stop();
-                    f.textRegister.Text = "X0"; f.numCount.Value = 2; f.btnOk.PerformClick();
-                };
                 UIPlugins.Utility.Common.SelectCell(view.dataGridView1, new Point(0, 1));
-                t.Start();
-                ActionEnv.AddRegister_manual = true;
-                UIAction.Action(view);
-                t.Dispose();
+                AddThroughDialog(view, "X0", 2);
                 Assert.Equal(new[] { "C", "X0", "X1", "A", "B" }, Enumerable.Range(0, 5).Select(view.Data.GetReg));
                 Assert.Equal(6, view.dataGridView1.RowCount);
 
@@ -120,6 +112,22 @@ namespace PeltaRo.Tests
                 UIAction.Action(view);
                 Assert.Equal("X0", view.Data.GetReg(4));
             }
+        }
+
+        static void AddThroughDialog(IOMonitorView view, string register, int count)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<RegisterForm>().FirstOrDefault();
+                if (f == null) return;
+                t.Stop();
+                f.textRegister.Text = register; f.numCount.Value = count; f.btnOk.PerformClick();
+            };
+            t.Start();
+            ActionEnv.AddRegister_manual = true;
+            UIAction.Action(view);
+            t.Dispose();
         }
 
         [Fact]
@@ -202,6 +210,13 @@ namespace PeltaRo.Tests
                 Assert.Equal("XD3-60", models.SelectedItem);
                 Assert.Equal("36", f.Controls.Find("labInputNum", true)[0].Text);
                 Assert.Equal("24", f.Controls.Find("labOutputNum", true)[0].Text);
+                // Laid out by its resources: the lists get the room and OK/Cancel stay inside the form.
+                Assert.True(models.Height > 100, "list height " + models.Height);
+                foreach (var name in new[] { "btnOk", "btnCancel", "labOutputNum" })
+                {
+                    var c = f.Controls.Find(name, true)[0];
+                    Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), name);
+                }
 
                 models.SelectedIndex = 0;
                 Assert.Equal("16", f.Controls.Find("labOutputNum", true)[0].Text);

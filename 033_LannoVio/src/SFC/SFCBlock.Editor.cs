@@ -16,7 +16,13 @@ namespace LannoVio.SFC
 
         internal void PrimitiveShow(string key) => RaisePrimitiveShow(key);
 
-        internal void PrimitiveNumChange(string oldKey, string newKey) => UpdateNodeKey(oldKey, newKey);
+        /// <summary>Tells the host of a renumbered step ("S1,S30": old and new tag), then renames it in the chart.</summary>
+        internal void PrimitiveNumChange(string oldKey, string newKey)
+        {
+            if (oldKey != newKey && m_PrimitiveNumChangeEvent != null)
+                m_PrimitiveNumChangeEvent(oldKey + "," + newKey);
+            UpdateNodeKey(oldKey, newKey);
+        }
 
         internal OperateHistory OperateHistory => GetHistory();
 
@@ -34,8 +40,16 @@ namespace LannoVio.SFC
         /// <summary>The host's comment of a step tag ("S3"), or null when the host gives none.</summary>
         internal Func<string, string> GetNodeComment => nodeCommentGetter == null ? null : (Func<string, string>)(key => nodeCommentGetter(key, out string _));
 
-        /// <summary>Which of the named steps are active (set by the host for the monitor overlay).</summary>
-        public Func<List<string>, Dictionary<string, bool>> GetProcessMonitor;
+        /// <summary>
+        /// Which of the named steps are active, from the host's monitor (InitGetProcessMonitor): a
+        /// step whose value reads "ON", "1" or "TRUE" is active. Null while the host gives none.
+        /// </summary>
+        internal Func<List<string>, Dictionary<string, bool>> GetProcessMonitor => GetProcessMonitorFunction == null ? null
+            : (Func<List<string>, Dictionary<string, bool>>)(names => names.ToDictionary(n => n, n =>
+            {
+                string value = GetProcessMonitorFunction(n, out string _, out string _, out string _)?.Trim().ToUpperInvariant();
+                return value == "ON" || value == "1" || value == "TRUE";
+            }));
 
         /// <summary>Tags ("S1", "J2") of the start, common and condition steps of the chart.</summary>
         internal HashSet<string> NodeTags()

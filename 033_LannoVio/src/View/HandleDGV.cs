@@ -568,12 +568,16 @@ namespace LannoVio.View
         internal static void DrawCell(SFCView view, DataGridViewCellPaintingEventArgs e)
         {
             //排除本不必要的执行
-            if (view.DGV.FirstDisplayedCell == null)
+            // The first shown cell is the first scrolled row and column (no frozen ones here);
+            // Mono never sets DataGridView.FirstDisplayedCell, so it is not read.
+            int firstRow = view.DGV.FirstDisplayedScrollingRowIndex;
+            int firstColumn = view.DGV.FirstDisplayedScrollingColumnIndex;
+            if (firstRow < 0 || firstColumn < 0)
             {
                 return;
             }
-            if (e.RowIndex < view.DGV.FirstDisplayedCell.RowIndex
-                || e.ColumnIndex < view.DGV.FirstDisplayedCell.ColumnIndex)
+            if (e.RowIndex < firstRow
+                || e.ColumnIndex < firstColumn)
             {
                 return;
             }

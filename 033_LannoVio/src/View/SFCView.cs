@@ -76,7 +76,16 @@ namespace LannoVio.View
         internal void Act(Action setFlag)
         {
             setFlag();
-            UIAction.Action(this);
+            try
+            {
+                UIAction.Action(this);
+            }
+            catch (Exception)
+            {
+                // An action that gives up (a cancelled number dialog throws) changes nothing: its
+                // flag is cleared so that the next click runs again.
+                ActionEnv.InitManualState();
+            }
             DGV.Invalidate();
         }
 

@@ -203,12 +203,14 @@ namespace LannoVio.Control.Compile
                     stepNode.SetOrder(index++);
                     stepNode.SetLines(new List<string> { "break;" });
                     instants.Add(nodeTree.Position, stepNode);
-                    CompileNode judgeNode = new CompileNode();
-                    judgeNode.SetOrder(index++);
-                    judgeNode.SetLines(new List<string> { "break;" });
-                    // A step whose judge shares a position with a node already added makes
-                    // Dictionary.Add throw.
-                    instants.Add(nodeTree.Judge.Position, judgeNode);
+                    // The steps of a parallel join share their judge, which gets one case.
+                    if (!instants.ContainsKey(nodeTree.Judge.Position))
+                    {
+                        CompileNode judgeNode = new CompileNode();
+                        judgeNode.SetOrder(index++);
+                        judgeNode.SetLines(new List<string> { "break;" });
+                        instants.Add(nodeTree.Judge.Position, judgeNode);
+                    }
                 }
                 else if (nodeTree.Type == SFCNodeType.Transfer)
                 {

@@ -49,15 +49,46 @@ namespace LannoVio.Control.Compile
         /// <summary>The tree nodes by position, once built.</summary>
         private Dictionary<Point, SFCTreeNode> treeNodes;
 
-        /// <summary>Each node is its own begin node and is connected to the nodes linked to its cell.</summary>
-        private void LinkNodes(Dictionary<Point, SFCTreeNode> nodeDic)
+        /// <summary>
+        /// Each node is its own begin node and is connected to the nodes linked to its cell, through
+        /// branch lines: a line row is crossed to every cell beyond it on the same side (a step above a
+        /// selective branch reaches each of its judges, a judge below a join the steps above it).
+        /// A step without a judge is a connect-rule error at the step.
+        /// </summary>
+        private RuleErr LinkNodes(Dictionary<Point, SFCTreeNode> nodeDic)
         {
             treeNodes = nodeDic;
             foreach (var kv in nodeDic)
             {
                 kv.Value.BeginNode = kv.Value;
-                kv.Value.ConnectNodes = Linked(kv.Key).Where(nodeDic.ContainsKey).Select(p => nodeDic[p]).ToList();
+                kv.Value.ConnectNodes = Linked(kv.Key).SelectMany(p => Through(p, p.Y - kv.Key.Y)).Distinct()
+                    .Where(nodeDic.ContainsKey).Select(p => nodeDic[p]).ToList();
             }
+            foreach (var kv in nodeDic)
+                if (kv.Value.Type == SFCNodeType.Step && !kv.Value.ConnectNodes.Any(n => n.Type == SFCNodeType.Judge))
+                    return new RuleErr { RuleErrType = RuleErrType.ConnectRule, XY = kv.Key };
+            return null;
+        }
+
+        /// <summary>The node cells met at p going on in direction dy (+1 down, -1 up): p itself, or beyond a line, the cells past its row.</summary>
+        private IEnumerable<Point> Through(Point p, int dy)
+        {
+            if (!(dicElementDic[p] is GraphicsLine))
+                return new[] { p };
+            var run = new List<Point> { p };
+            for (int x = p.X - 1; dicElementDic.TryGetValue(new Point(x, p.Y), out Primitive l) && l is GraphicsLine; x--) run.Add(new Point(x, p.Y));
+            for (int x = p.X + 1; dicElementDic.TryGetValue(new Point(x, p.Y), out Primitive l) && l is GraphicsLine; x++) run.Add(new Point(x, p.Y));
+            return run.Select(c => new Point(c.X, c.Y + dy)).Where(dicElementDic.ContainsKey).SelectMany(c => Through(c, dy));
+        }
+
+        /// <summary>
+        /// A step whose judge leads to no step that has a case of its own (an end, a jump to no step,
+        /// nothing below) is a connect-rule error at the judge.
+        /// </summary>
+        private RuleErr CheckOutputs(List<SFCTreeNode> nodeTrees)
+        {
+            var bad = nodeTrees.FirstOrDefault(t => t.OutputChildNodes.Count == 0 || !nodeTrees.Contains(t.OutputChildNodes[0]));
+            return bad == null ? null : new RuleErr { RuleErrType = RuleErrType.ConnectRule, XY = bad.Judge.Position };
         }
 
         /// <summary>

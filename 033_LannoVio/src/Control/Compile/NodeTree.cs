@@ -260,9 +260,18 @@ namespace LannoVio.Control.Compile
                 return ruleErr;
             }
             Dictionary<Point, SFCTreeNode> nodeDic = TtxNodeTree(sfcNodeDic, re);
-            LinkNodes(nodeDic);
+            ruleErr = LinkNodes(nodeDic);
+            if (ruleErr != null)
+            {
+                return ruleErr;
+            }
             TtxOpposite(nodeDic, out nodeTrees);
-            return null;
+            ruleErr = CheckOutputs(nodeTrees);
+            if (ruleErr != null)
+            {
+                nodeTrees = null;
+            }
+            return ruleErr;
 
         }
 
@@ -468,8 +477,7 @@ namespace LannoVio.Control.Compile
                     {
                         return beginNode.Type == SFCNodeType.Judge;
                     });
-                    // Find returns null if the begin node has no Judge neighbour, and
-                    // judgeNode.Position then throws.
+                    // LinkNodes has refused every step without a Judge neighbour, so Find finds one.
                     NodeOpposite(nodeDic[judgeNode.Position], node.Value);
                     nodeTrees.Add(node.Value);
                 }

@@ -88,11 +88,13 @@ namespace UIPlugins.IOMonitor.Control
         internal static void CellPainting(IOMonitorView view , DataGridViewCellPaintingEventArgs e)
         {
             Graphics g = e.Graphics;
-            // Nothing is drawn until the grid shows a cell.
-            if (view.dataGridView1.FirstDisplayedCell == null) return;
+            // The first shown cell is the frozen name column of the first scrolled row (Mono never
+            // sets FirstDisplayedCell). Nothing is drawn until the grid shows a row.
+            int firstRow = view.dataGridView1.FirstDisplayedScrollingRowIndex;
+            if (firstRow < 0) return;
             // Cells above or left of the first shown cell are skipped.
-            if (e.RowIndex < view.dataGridView1.FirstDisplayedCell.RowIndex) return;
-            if (e.ColumnIndex < view.dataGridView1.FirstDisplayedCell.ColumnIndex) return;
+            if (e.RowIndex < firstRow) return;
+            if (e.ColumnIndex < 0) return;
 
             //NOTE: 背景都用白色填充
             g.FillRectangle(Brushes.White, e.CellBounds);

@@ -23,6 +23,8 @@ namespace UIPlugins.IOMonitor.Control
             if (registerForm.DialogResult == DialogResult.OK)
             {
                 int selectedRow = Common.GetSelectedRow(view.dataGridView1);
+                // With no cell selected (a fresh grid) the signals are appended.
+                if (selectedRow < 0) selectedRow = view.Data.RegCount();
 
                 view.Data.RegInsRange(selectedRow, registerForm.registers);
             }
