@@ -124,11 +124,15 @@ namespace EthercatParamsConfig.EthercatConfig
             m_refreshing = false;
         }
 
-        /// <summary>A slave was deleted from the tree: its settings are no longer shown.</summary>
+        /// <summary>
+        /// The tree's slave count after a delete, or 0/1 for a placeholder/described slave on selection: the
+        /// settings are cleared and locked only when no (editable) slave is left.
+        /// </summary>
         public void DeleteEvent(int devNum)
         {
-            if (m_slave != null && m_slave.DevNum == devNum)
+            if (devNum == 0)
             {
+                Pdos.Items.Clear();
                 m_slave = null;
                 Editable = false;
             }
