@@ -27,6 +27,8 @@ namespace PeltaRo.Tests
             IEthercatCtrl ctrl = new EthercatCtrl();
             Assert.False(ctrl.ReadData(null, out ICfgData none));   // nothing downloaded yet: the master answers status 1
             Assert.Null(none);
+            var placeholder = EthercatSlaveDevParam.GenerateSlaveDevParam(1, 0x77, 1, 1, 1000);   // "lack of xml:" (scan/upload)
+            Assert.False(ctrl.WriteData(null, new EthercatDevParamsConfigV1 { MasterDev = cfg.MasterDev, SlaveDevs = new EthercatSlaveDevParams { slave, placeholder } }));
             Assert.True(ctrl.WriteData(null, cfg));
             Assert.True(ctrl.ReadData(null, out ICfgData back));
 

@@ -392,16 +392,41 @@ namespace PeltaRo.Tests
                 form.Controls.Add(view);
                 form.Show();
                 view.RefreshUI(second, devs);
-                // IO mapping: the assigned Rx entry gets the first free HD address
-                Assert.Equal("HD0", second.IOMapParams.Single().Addr);
+                // IO mapping: the assigned Rx entry gets the first free HD address from 1000, as IOMappingForm says
+                Assert.Equal("HD1000", second.IOMapParams.Single().Addr);
                 Field<NumericUpDown>(view, "ShiftTime").Value = 250;
                 Assert.Equal(250, second.GeneralParams.ShiftTime);
                 var pdos = Field<CheckedListBox>(view, "Pdos");
                 pdos.SetItemChecked(1, true);   // the Tx PDO goes to SM3
                 Assert.Equal(3, second.AllPdoParams.TxPdos[0].SmVal);
                 view.RefreshUI(second, devs);
-                Assert.Equal(new[] { "HD0", "HD1" }, second.IOMapParams.Select(p => p.Addr));
+                Assert.Equal(new[] { "HD1000", "HD1001" }, second.IOMapParams.Select(p => p.Addr));
                 view.StopThread();
+            }
+        }
+
+        [Fact]
+        public void SelectingStationOneInTheTreeKeepsItsSettingsEditable()
+        {
+            var devs = OneSlave();
+            var second = EthercatSlaveDevParam.GenerateSlaveDevParam(1, 0x9A, 0x1234, 1, 1000);
+            second.GeneralParams.ShiftTime = 123;
+            devs.SlaveDevs.Add(second);
+            using (var form = new Form())
+            {
+                var view = new EthercatConfigDevs_view { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Init(devs);
+                var tree = Field<EthercatDevTree_view>(view, "ethercatDevTree_view1");
+                var panel = Field<EthercatConfig_view>(view, "ethercatConfig_view1");
+                Field<BrightIdeasSoftware.TreeListView>(tree, "tlv").SelectObject(second);
+                Application.DoEvents();
+                Assert.True(panel.Editable);
+                Assert.Equal(123, Field<NumericUpDown>(panel, "ShiftTime").Value);
+                panel.DeleteEvent(0);   // no slave left
+                Assert.False(panel.Editable);
+                view.FormClosed();
             }
         }
 

@@ -86,7 +86,7 @@ namespace EthercatParamsConfig
         }
 
         /// <summary>
-        /// 获取下一个0开始的可用地址(内部使用)
+        /// 获取下一个从1000开始的可用地址(内部使用，与IOMappingForm的提示一致)
         /// </summary>
         /// <param name="slaveDevs"></param>
         /// <param name="addrType"></param>
@@ -101,7 +101,7 @@ namespace EthercatParamsConfig
         {
             List<uint> used = new List<uint>();
             GetUserList(ref used, slaveDevs, addrType);
-            uint addr = 0;
+            uint addr = 1000;
             while (true)
             {
                 bool free = true;

@@ -21,6 +21,9 @@ namespace EthercatParamsConfig
             EthercatDevParamsConfigV1 cfg = cfgData as EthercatDevParamsConfigV1;
             if (null == cfg || null == cfg.MasterDev || null == cfg.SlaveDevs)
                 return false;
+            // 缺少XML描述的占位从站(扫描/上传生成, ID为十进制文本)无法下载
+            if (cfg.SlaveDevs.Exists(s => s.Name != null && s.Name.Contains("lack of xml:")))
+                return false;
 
             FileProtocolWriter fp = new FileProtocolWriter();
             EtherCATRequestFile_Native.Create(fp, 0x02, FuncNum.EtherCATConfig, Timeout(cfg).DownloadTimeout, 0);
