@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using DataSystem.ModuleConfigData.EthercatMasterConfig;
 using System.Runtime.CompilerServices;
 using EthercatMasterStandIn;
 using EthercatParamsConfig;
@@ -48,6 +50,41 @@ namespace PeltaRo.Tests
             Assert.Empty(xml.SlaveDevs[0].FastDictInfo.Objects);
             ctrl.ActiveEthDevice(xml);
             Assert.Equal(3, xml.SlaveDevs[0].FastDictInfo.Objects.Count);
+        }
+
+        [Fact]
+        public void ProjectSaveAndLoadCarryEachSlavesSettings()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(EthercatParamsConfigTests).TypeHandle);
+            var cfg = new EthercatDevParamsConfigV1 { MasterDev = new EthercatMasterDevParam { SyncTime = 1000 }, SlaveDevs = new EthercatSlaveDevParams() };
+            for (int i = 0; i < 2; i++)
+            {
+                var slave = EthercatSlaveDevParam.GenerateSlaveDevParam(i, 0x9A, 0x1234, 1, 1000);
+                slave.SmParams.Add(new SmInfo { Name = "Outputs", StartAddress = "#x1100", DefaultSize = 6 + i, ControlByte = "#x64", Enable = 1 });
+                slave.AllPdoParams.TxPdos[0].Sm = "3";
+                slave.StartupParams.Add(new StartupParam { Entry = new EntryInfo { Index = "#x6060", SubIndex = "0", BitLen = 8, DataType = "SINT", Name = "Mode" },
+                    Value = (8 + i).ToString(), FailureThenJumpLine = true, LineNum = 3 });
+                slave.IOMapParams.Add(new IOMapParam { MainIndex = "#x6040", SubIndex = 0, Addr = "D" + (100 + i), Entry = slave.AllPdoParams.RxPdos[0].Entrys[0] });
+                cfg.SlaveDevs.Add(slave);
+            }
+            IEthercatCtrl ctrl = new EthercatCtrl();
+            Assert.True(ctrl.CfgDataToSaveData(cfg, out ISaveData save));
+            save = Utils.Clone((EthercatMasterSaveDataV2)save);   // the project file
+            Assert.True(ctrl.SaveDataToCfgData(save, out ICfgData loaded));
+
+            var back = ((EthercatDevParamsConfigV1)loaded).SlaveDevs;
+            Assert.Equal(2, back.Count);
+            for (int i = 0; i < 2; i++)
+            {
+                var s = back[i];
+                Assert.Equal(("Outputs", "#x1100", 6 + i, "#x64"), (s.SmParams.Single().Name, s.SmParams[0].StartAddress, s.SmParams[0].DefaultSize, s.SmParams[0].ControlByte));
+                Assert.Equal(("#x1600", "2", "#x6040", 16), (s.AllPdoParams.RxPdos.Single().Index, s.AllPdoParams.RxPdos[0].Sm, s.AllPdoParams.RxPdos[0].Entrys.Single().Index, s.AllPdoParams.RxPdos[0].Entrys[0].BitLen));
+                Assert.Equal(("#x1A00", 3), (s.AllPdoParams.TxPdos.Single().Index, s.AllPdoParams.TxPdos[0].SmVal));
+                var su = s.StartupParams.Single();
+                Assert.Equal(("#x6060", 0, "SINT", (8 + i).ToString(), true, 3), (su.MainIndex, su.SubIndex, su.DataType, su.Value, su.FailureThenJumpLine, su.LineNum));
+                var io = s.IOMapParams.Single();
+                Assert.Equal(("#x6040", 0, "D" + (100 + i), "UINT"), (io.MainIndex, io.SubIndex, io.Addr, io.Entry.DataType));
+            }
         }
     }
 }

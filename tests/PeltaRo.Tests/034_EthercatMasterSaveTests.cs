@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using DataSystem.ModuleConfigData.EthercatMasterConfig;
 using EthercatParamsConfig.DeviceLibrary;
@@ -28,8 +29,9 @@ namespace PeltaRo.Tests
             slave.GeneralInfo.Entrys.Add(new EntryInfo { Index = "#x6040", SubIndex = "0", BitLen = 16, Name = "Control" });
             slave.GeneralInfo.Pdos.Add(Pdo(0x1A00, "OutPut", "#x6041"));
             slave.GeneralInfo.Pdos.Add(Pdo(0x1600, "Input", "#x6040"));
-            slave.StartUps.Add(new StartUpV2 { Override = true, SdoIndex = 0x6060, SdoSubIndex = 0, Data = 8, Length = 1 });
-            slave.IOMaps.Add(new IOMap { Name = "Ctl", DataName = "D100", BitSize = 16, Offset = 4, DataType = 2, UnmappedArry = new[] { 1, 2, 3 }, GetAssign = true });
+            slave.StartUps.Add(new StartUpV2 { Override = true, SdoIndex = 0x6060, SdoSubIndex = 0, Data = 8, Length = 1, Attribute = 1 });
+            slave.SMs.Add(new SmSave { m_strCode = "Outputs", m_uSMStart = 0x1100, m_uSMLength = 6, m_strFlags = "#x64" });
+            slave.IOMaps.Add(new IOMap { Name = "Ctl", DataName = "D100", DesEntry = "#x6040:0", BitSize = 16, Offset = 4, DataType = 2, UnmappedArry = new[] { 1, 2, 3 }, GetAssign = true });
             var v2 = new EthercatMasterSaveDataV2 { CycleTimeUS = 1000, Priority = 2 };
             v2.EtherCatSlaves.Add(slave);
             return v2;
@@ -89,8 +91,8 @@ namespace PeltaRo.Tests
             Assert.Equal("0x9A", s.VenderID);
             Assert.Equal("#x00001234", s.ProductCode);
             var su = Assert.Single(s.StartupParams);
-            Assert.Equal("#x6060", su.Entry.Index);
-            Assert.Equal("8", su.Value);
+            Assert.Equal(("#x6060", "8", 8, true), (su.Entry.Index, su.Value, su.Entry.BitLen, su.FailureThenExit));
+            Assert.Equal(("Outputs", "#x1100", 6, "#x64"), (s.SmParams.Single().Type, s.SmParams[0].StartAddress, s.SmParams[0].DefaultSize, s.SmParams[0].ControlByte));
             var io = Assert.Single(s.IOMapParams);
             Assert.Equal("D100", io.DataName);
             Assert.Equal(4, io.Offset);
@@ -104,6 +106,15 @@ namespace PeltaRo.Tests
             Assert.Equal(3, s1.DevNum);
             Assert.Equal("Drive", s1.Name);
             Assert.Equal("#x0000009A", s1.VenderID);
+            Assert.Equal(("#x1100", "#x1600", "#x6060", "D100", 16), (s1.SmParams.Single().StartAddress, s1.AllPdoParams.RxPdos.Single().Index,
+                s1.StartupParams.Single().MainIndex, s1.IOMapParams.Single().Addr, s1.IOMapParams[0].Entry.BitLen));
+
+            // the old (V1) save form loads the same settings
+            var old = new EthercatMasterSaveData();
+            new EthercatMasterChange().MasterSave2ToSave1(MasterV2(), old);
+            var o1 = ((EthercatParamsConfig.EthercatDevParamsConfigV1)new EthercatParamsConfig.Ctrl.EthercatMasterSaveToCfg().Save1ToCfg(old, null)).SlaveDevs.Single();
+            Assert.Equal(("#x1100", 2, 3, true, "D100"), (o1.SmParams.Single().StartAddress, o1.AllPdoParams.RxPdos.Single().SmVal, o1.AllPdoParams.TxPdos.Single().SmVal,
+                o1.StartupParams.Single().FailureThenExit, o1.IOMapParams.Single().Addr));
 
             var back = new ECatSlaveSaveData();
             new EthercatParamsConfig.Ctrl.EthercatMasterSaveToCfg().SlaveBaseV2(back, s1);

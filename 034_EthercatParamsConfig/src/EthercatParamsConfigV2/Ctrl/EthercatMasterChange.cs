@@ -374,6 +374,7 @@ namespace EthercatParamsConfigV2.Ctrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SlaveSaveV2ToV1(ECatSlaveSaveData srcSave, EthercatSlaveDevSaveData desSave)
         {
+            desSave.m_smSave = new List<SmSave>(srcSave.SMs);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

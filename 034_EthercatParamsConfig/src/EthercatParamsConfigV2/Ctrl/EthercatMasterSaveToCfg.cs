@@ -15,7 +15,7 @@ namespace EthercatParamsConfigV2.Ctrl
     public class EthercatMasterSaveToCfg
     {
         // The save -> slave copies below write the V2 slave's own fields (EthercatSlaveDevParam); save fields
-        // with no place in it (image groups, ESM texts, EEPROM size, watchdogs, dictionary entries) are not carried.
+        // with no place in it (image groups, ESM texts, EEPROM size, watchdogs) are not carried.
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SlaveBase(EthercatSlaveDevSaveData vSlave, EthercatSlaveDevParam devSlave)
         {
@@ -47,10 +47,14 @@ namespace EthercatParamsConfigV2.Ctrl
                     Entry = new EntryInfo
                     {
                         Index = "#x" + vSlave.m_StartUpSave[i].m_uSdoIndex.ToString("X4"),
-                        SubIndex = vSlave.m_StartUpSave[i].m_uSdoSubIndex.ToString()
+                        SubIndex = vSlave.m_StartUpSave[i].m_uSdoSubIndex.ToString(),
+                        BitLen = (int)vSlave.m_StartUpSave[i].m_uLength * 8
                     },
                     Value = vSlave.m_StartUpSave[i].m_uData.ToString(),
-                    LineNum = i
+                    DataVal = BitConverter.GetBytes(vSlave.m_StartUpSave[i].m_uData).Take((int)Math.Min(4u, vSlave.m_StartUpSave[i].m_uLength)).ToArray(),
+                    LineNum = (int)vSlave.m_StartUpSave[i].m_uId,
+                    FailureThenExit = vSlave.m_StartUpSave[i].m_uAttribute == 1,
+                    FailureThenJumpLine = vSlave.m_StartUpSave[i].m_uAttribute == 2
                 };
 
                 devSlave.StartupParams.Add(startUp);
@@ -60,7 +64,17 @@ namespace EthercatParamsConfigV2.Ctrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SmMes(EthercatSlaveDevSaveData vSlave, EthercatSlaveDevParam devSlave)
         {
-            // The save data holds no sync managers: a slave's SmParams come from its device description.
+            devSlave.SmParams = new SmParams();
+            for (int i = 0; i < vSlave.m_smSave.Count; ++i)
+            {
+                devSlave.SmParams.Add(new SmInfo
+                {
+                    Type = vSlave.m_smSave[i].m_strCode,
+                    StartAddress = "#x" + vSlave.m_smSave[i].m_uSMStart.ToString("X4"),
+                    DefaultSize = (int)(vSlave.m_smSave[i].m_uSMLength & 0xFFFF),
+                    ControlByte = vSlave.m_smSave[i].m_strFlags
+                });
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

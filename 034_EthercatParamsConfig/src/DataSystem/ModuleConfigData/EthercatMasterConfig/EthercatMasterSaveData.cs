@@ -82,6 +82,7 @@ namespace DataSystem.ModuleConfigData.EthercatMasterConfig
         public SlaveInfoSave m_Info = new SlaveInfoSave();
         public List<StartUpSave> m_StartUpSave = new List<StartUpSave>();
         public List<StartUpV2> m_slaveStartUpV2 = new List<StartUpV2>();
+        public List<SmSave> m_smSave = new List<SmSave>();
         public List<IOMapSave> m_IOMapData = new List<IOMapSave>();
         public List<EthercatParamsConfigV2.IOMapParam> IO = new List<EthercatParamsConfigV2.IOMapParam>();
         public List<EntryInfoSave> m_EntrySave = new List<EntryInfoSave>();
@@ -115,7 +116,23 @@ namespace DataSystem.ModuleConfigData.EthercatMasterConfig
         public uint m_uSdoSubIndex;
     }
 
-    /// <summary>Start-up (CoE init) command, newer form.</summary>
+    /// <summary>Sync manager of a saved slave: type code, start address, length, control flags and its index.</summary>
+    [Serializable]
+    public class SmSave
+    {
+        public string m_strCode;
+        public uint m_uEnable;
+        public string m_strFlags;
+        public uint m_uPDIndex;
+        public uint m_uSMLength;
+        public uint m_uValid;
+        public uint m_uSMStart;
+    }
+
+    /// <summary>
+    /// Start-up (CoE init) command, newer form: object index and sub-index, value (up to 4 bytes, little-endian) and
+    /// its Length in bytes, Id the line to jump to and Attribute the action on failure (0 go on, 1 exit, 2 jump).
+    /// </summary>
     [Serializable]
     public class StartUpV2
     {
@@ -194,6 +211,7 @@ namespace DataSystem.ModuleConfigData.EthercatMasterConfig
         public EthercatParamsConfigV2.Data.Zone.GeneralInfoSaveV2 GeneralInfoSave = new EthercatParamsConfigV2.Data.Zone.GeneralInfoSaveV2();
         public EthercatParamsConfigV2.Data.Zone.SlaveGeneralInfo GeneralInfo = new EthercatParamsConfigV2.Data.Zone.SlaveGeneralInfo();
         public List<StartUpV2> StartUps = new List<StartUpV2>();
+        public List<SmSave> SMs = new List<SmSave>();
         public List<EthercatParamsConfigV2.Data.Zone.IOMap> IOMaps = new List<EthercatParamsConfigV2.Data.Zone.IOMap>();
     }
 }
