@@ -10,6 +10,7 @@ using EthercatParamsConfig.MasterConfig;
 using EthercatParamsConfig.EthercatConfig;
 using EthercatParamsConfig.COEOnline;
 using EthercatParamsConfig.Oscilloscope;
+using EthercatParamsConfig.NC;
 using EthercatMasterStandIn;
 using Xunit;
 
@@ -304,6 +305,31 @@ namespace PeltaRo.Tests
             Assert.Equal("ON", NCFunctionCommInfo.ByteArrayToVal(new byte[] { 1, 0, 0, 0 }, "BIT"));
         }
 
+        // The tables the program ships (ethercat/ beside it, here the test's output folder) load at module load.
+        [Fact]
+        public void ModuleLoadReadsTheShippedNcTableAndErrorTables()
+        {
+            string shipped = Path.Combine(Path.GetDirectoryName(Asm.Location), "ethercat");
+            foreach (var f in new[] { "FuncSchedule.xml", "NCFuncInfo.xml" })
+                File.Copy(Path.Combine(shipped, f), Path.Combine(EthDir, f), true);
+            MultiAxisControl.AxisMaxNum = 0;
+            ModelModuleManagement.ModuleRegistry.ReloadModules();
+            Assert.Equal(32, MultiAxisControl.AxisMaxNum);
+            Assert.Equal("This object does not exist in the object directory", ErrorCode.GetCOEErrInfo(BitConverter.GetBytes(0x06020000)));
+            Assert.Equal(new[] { "M2001", "M2033", "M2065", "M2097", "M2129", "D2002", "D2066", "D2130", "D2193" },
+                new[] { "Enable", "Left_Point_Move", "Right_Point_Move", "Clear_Alarm", "Error_Status", "Current_Pos", "Set_Pos", "Set_Velo", "Error_Alarm" }
+                    .Select(n => NCFunctionCommInfo.OffsetRegAddr((NCFunctionCommInfo.NCFuncRegisters)Enum.Parse(typeof(NCFunctionCommInfo.NCFuncRegisters), n), 1)));
+
+            // 402 drives without a dictionary of their own get the shipped one's objects (CoE view, start-up editor)
+            var profile = new Profile();
+            Utils.ReadFromXMLFile(ref profile, Path.Combine(shipped, "vendorxml", "Profile402.xml"));
+            var roots = DictionaryInfoTree.Create(new FastDictionaryInfo(profile.Dictionary), DictionaryInfoTree.PdoMapFilter.All);
+            Assert.Equal(4, roots.Count);
+            DictionaryInfoTree.FindEntry(roots, 0x60C2, 2, out EntryInfo e);
+            Assert.Equal(("SINT", 8), (e.DataType, e.BitLen));
+            Assert.True(DictionaryInfoTree.EntryCanWrite(roots, 0x6060, 0));
+        }
+
         [Fact]
         public void LanguageSwitchTranslatesBuiltInTexts()
         {
@@ -497,6 +523,8 @@ namespace PeltaRo.Tests
                 form.Show();
                 Application.DoEvents();
                 Assert.NotNull(EthercatComm.InterruptOscilloscope);
+                // opened with no master cycle given, the sample interval starts at the master settings' default
+                Assert.Equal(1000, Field<EthercatParamsConfig.Oscilloscope.Chart.ChartConfigView>(form, "chartConfig_view1").GetInterVal());
             }
         }
         [Fact]

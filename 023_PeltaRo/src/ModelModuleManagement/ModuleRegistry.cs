@@ -8,6 +8,7 @@ namespace ModelModuleManagement
         public static void ReloadModules()
         {
             PeltaRo.XDPLC.Plugins.Utility.PluginEnv.Init(new PeltaRo.App.XCPLC.PluginHostEnv());
+            EthercatParamsConfig.EthercatModule.Init();
         }
     }
 }

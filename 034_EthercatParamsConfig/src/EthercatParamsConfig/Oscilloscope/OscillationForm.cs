@@ -246,6 +246,13 @@ namespace EthercatParamsConfig.Oscilloscope
         /// <param name="e"></param>
         private void OscillationForm_Load(object sender, EventArgs e)
         {
+            // The sample interval starts at the master's cycle; opened without one set, at the master settings'
+            // default cycle (MasterConifgView, 1000 us).
+            if (SyncTime == 0)
+            {
+                SyncTime = 1000;
+            }
+            EnableAndSetControls(true);
             SetEnvironmentVariables();
             RefreshUi(OscilloscopeType.Yt);
             TimeRefreshChart.Start();
