@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -132,6 +133,44 @@ namespace PeltaRo.Tests
                 Assert.Equal(new[] { "0x0020", "0x0010" }, regs.Items.Cast<RtcEntry>().Select(r => r.Param));
                 Assert.Equal(new uint?[] { 9, 1 }, regs.Items.Cast<RtcEntry>().Select(r => r.Value));
                 Assert.Equal(2, regs.CheckedItems.Count);
+            }
+        }
+
+        // Each screen takes its layout from its .resx: its list, tree or chart fills the screen (not the 121x97 or
+        // 150x150 of a control with no layout), and the master dialog lays its table out.
+        [Fact]
+        public void ScreensLayOutTheirControlsFromTheirResources()
+        {
+            var cfg = new EthercatParamsConfig.MasterConfig.MasterConifgView.MasterConfigure();
+            cfg.Init(1000, false, true, new GeneralTimeOut());
+            EthercatParamsConfig.NC.MultiAxisControl.AxisMaxNum = 1;
+            var screens = new (Func<Control> make, string main)[]
+            {
+                (() => new EthercatParamsConfig.EthercatConfig.EthercatDevTree_view(), "tlv"),
+                (() => new EthercatParamsConfig.EthercatConfig.EthercatConfigDevs_view(), "ethercatConfig_view1"),
+                (() => new EthercatParamsConfig.IOMapping.IOMappingForm(), "olv"),
+                (() => new EthercatParamsConfig.COEOnline.COEOnlineForm(), "tlv"),
+                (() => new EthercatParamsConfig.UIStartupParams.StartupParamsForm(), "olv"),
+                (() => new EthercatParamsConfig.NC.MultiAxisControl(new EthercatParamsConfig.NC.MultiAxisControl.NCRegMonitor(), new List<List<EthercatParamsConfig.NC.NCPara>>()), "olv"),
+                (() => new EthercatParamsConfig.Oscilloscope.Chart.ChartConfigView(), "zedGraphControl1"),
+                (() => new EthercatParamsConfig.MasterConfig.MasterConifgView(cfg, new List<string> { "A", "B" }, new List<int> { 0, 1 }), "chklstDev"),
+            };
+            foreach (var screen in screens)
+            {
+                Control c = screen.make();
+                Form form = c as Form ?? new Form { Width = 900, Height = 600 };
+                if (form != c)
+                {
+                    c.Dock = DockStyle.Fill;
+                    form.Controls.Add(c);
+                }
+                using (form)
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Control main = Field<Control>(c, screen.main);
+                    Assert.True(main.Width >= 200 && main.Height >= 180, c.GetType().Name + " " + main.Size);
+                }
             }
         }
     }
