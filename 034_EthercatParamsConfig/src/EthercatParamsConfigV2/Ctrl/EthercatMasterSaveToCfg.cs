@@ -15,7 +15,7 @@ namespace EthercatParamsConfigV2.Ctrl
     public class EthercatMasterSaveToCfg
     {
         // The save -> slave copies below write the V2 slave's own fields (EthercatSlaveDevParam); save fields
-        // with no place in it (image groups, ESM texts, EEPROM size, watchdogs) are not carried.
+        // with no place in it (image groups, ESM texts, EEPROM size, watchdogs, dictionary entries) are not carried.
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SlaveBase(EthercatSlaveDevSaveData vSlave, EthercatSlaveDevParam devSlave)
         {
