@@ -10,6 +10,7 @@ using EthercatParamsConfig.MasterConfig;
 using EthercatParamsConfig.EthercatConfig;
 using EthercatParamsConfig.COEOnline;
 using EthercatParamsConfig.Oscilloscope;
+using EthercatParamsConfig.NC;
 using EthercatMasterStandIn;
 using Xunit;
 
@@ -304,6 +305,31 @@ namespace PeltaRo.Tests
             Assert.Equal("ON", NCFunctionCommInfo.ByteArrayToVal(new byte[] { 1, 0, 0, 0 }, "BIT"));
         }
 
+        // The tables the program ships (ethercat/ beside it, here the test's output folder) load at module load.
+        [Fact]
+        public void ModuleLoadReadsTheShippedNcTableAndErrorTables()
+        {
+            string shipped = Path.Combine(Path.GetDirectoryName(Asm.Location), "ethercat");
+            foreach (var f in new[] { "FuncSchedule.xml", "NCFuncInfo.xml" })
+                File.Copy(Path.Combine(shipped, f), Path.Combine(EthDir, f), true);
+            MultiAxisControl.AxisMaxNum = 0;
+            ModelModuleManagement.ModuleRegistry.ReloadModules();
+            Assert.Equal(32, MultiAxisControl.AxisMaxNum);
+            Assert.Equal("This object does not exist in the object directory", ErrorCode.GetCOEErrInfo(BitConverter.GetBytes(0x06020000)));
+            Assert.Equal(new[] { "M2001", "M2033", "M2065", "M2097", "M2129", "D2002", "D2066", "D2130", "D2193" },
+                new[] { "Enable", "Left_Point_Move", "Right_Point_Move", "Clear_Alarm", "Error_Status", "Current_Pos", "Set_Pos", "Set_Velo", "Error_Alarm" }
+                    .Select(n => NCFunctionCommInfo.OffsetRegAddr((NCFunctionCommInfo.NCFuncRegisters)Enum.Parse(typeof(NCFunctionCommInfo.NCFuncRegisters), n), 1)));
+
+            // 402 drives without a dictionary of their own get the shipped one's objects (CoE view, start-up editor)
+            var profile = new Profile();
+            Utils.ReadFromXMLFile(ref profile, Path.Combine(shipped, "vendorxml", "Profile402.xml"));
+            var roots = DictionaryInfoTree.Create(new FastDictionaryInfo(profile.Dictionary), DictionaryInfoTree.PdoMapFilter.All);
+            Assert.Equal(4, roots.Count);
+            DictionaryInfoTree.FindEntry(roots, 0x60C2, 2, out EntryInfo e);
+            Assert.Equal(("SINT", 8), (e.DataType, e.BitLen));
+            Assert.True(DictionaryInfoTree.EntryCanWrite(roots, 0x6060, 0));
+        }
+
         [Fact]
         public void LanguageSwitchTranslatesBuiltInTexts()
         {
@@ -392,16 +418,41 @@ namespace PeltaRo.Tests
                 form.Controls.Add(view);
                 form.Show();
                 view.RefreshUI(second, devs);
-                // IO mapping: the assigned Rx entry gets the first free HD address
-                Assert.Equal("HD0", second.IOMapParams.Single().Addr);
+                // IO mapping: the assigned Rx entry gets the first free HD address from 1000, as IOMappingForm says
+                Assert.Equal("HD1000", second.IOMapParams.Single().Addr);
                 Field<NumericUpDown>(view, "ShiftTime").Value = 250;
                 Assert.Equal(250, second.GeneralParams.ShiftTime);
                 var pdos = Field<CheckedListBox>(view, "Pdos");
                 pdos.SetItemChecked(1, true);   // the Tx PDO goes to SM3
                 Assert.Equal(3, second.AllPdoParams.TxPdos[0].SmVal);
                 view.RefreshUI(second, devs);
-                Assert.Equal(new[] { "HD0", "HD1" }, second.IOMapParams.Select(p => p.Addr));
+                Assert.Equal(new[] { "HD1000", "HD1001" }, second.IOMapParams.Select(p => p.Addr));
                 view.StopThread();
+            }
+        }
+
+        [Fact]
+        public void SelectingStationOneInTheTreeKeepsItsSettingsEditable()
+        {
+            var devs = OneSlave();
+            var second = EthercatSlaveDevParam.GenerateSlaveDevParam(1, 0x9A, 0x1234, 1, 1000);
+            second.GeneralParams.ShiftTime = 123;
+            devs.SlaveDevs.Add(second);
+            using (var form = new Form())
+            {
+                var view = new EthercatConfigDevs_view { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Init(devs);
+                var tree = Field<EthercatDevTree_view>(view, "ethercatDevTree_view1");
+                var panel = Field<EthercatConfig_view>(view, "ethercatConfig_view1");
+                Field<BrightIdeasSoftware.TreeListView>(tree, "tlv").SelectObject(second);
+                Application.DoEvents();
+                Assert.True(panel.Editable);
+                Assert.Equal(123, Field<NumericUpDown>(panel, "ShiftTime").Value);
+                panel.DeleteEvent(0);   // no slave left
+                Assert.False(panel.Editable);
+                view.FormClosed();
             }
         }
 
@@ -472,6 +523,8 @@ namespace PeltaRo.Tests
                 form.Show();
                 Application.DoEvents();
                 Assert.NotNull(EthercatComm.InterruptOscilloscope);
+                // opened with no master cycle given, the sample interval starts at the master settings' default
+                Assert.Equal(1000, Field<EthercatParamsConfig.Oscilloscope.Chart.ChartConfigView>(form, "chartConfig_view1").GetInterVal());
             }
         }
         [Fact]

@@ -12,6 +12,7 @@ namespace ModelModuleManagement
             PeltaRo.XDPLC.Plugins.Utility.PluginEnv.Init(new PeltaRo.App.XCPLC.PluginHostEnv());
             FuncBlockModule.Common.Plugin.Init(Application.StartupPath, PeltaRo.XDPLC.Plugins.Utility.Lang.Nation);
             JoinHooks();
+            EthercatParamsConfig.EthercatModule.Init();
         }
     }
 }
