@@ -43,8 +43,8 @@ namespace Utilities
 					}
 					char ch2 = ch;
 					IO.MyClass x_MyClass = new IO.MyClass();
-					// The character is converted through ConvertDoubleHalfByte before both
-					// lookups, so the checks use the converted form.
+					// The character is converted through ConvertDoubleHalfByte before the
+					// lookup, so the check uses the converted form.
 					x_MyClass.ConvertDoubleHalfByte(ref ch2);
 					if (fullCharString.IndexOf(ch2) < 0)
 						return false;
