@@ -80,10 +80,11 @@ namespace LannoVio.View
             {
                 UIAction.Action(this);
             }
-            catch (Exception)
+            catch (Exception ex) when (ex.GetType() == typeof(Exception))
             {
-                // An action that gives up (a cancelled number dialog throws) changes nothing: its
-                // flag is cleared so that the next click runs again.
+                // An action that gives up throws a plain Exception (a cancelled number dialog) and
+                // changes nothing: its flag is cleared so that the next click runs again. Other
+                // faults go on to the caller.
                 ActionEnv.InitManualState();
             }
             DGV.Invalidate();
