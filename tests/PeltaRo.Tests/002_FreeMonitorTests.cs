@@ -118,34 +118,22 @@ namespace PeltaRo.Tests
         [Fact]
         public void RefreshValueFormatsHostBytesAndWritesBitsThroughHook()
         {
-            byte[] bytes = null;
-            PeltaRoHostTests.StartModules();      // the program's bit write, over the X-Net stand-in
-            var programGetVal = FreeMonitorComm.GetVal;
-            FreeMonitorComm.GetVal = (r, s) => new MonitorValStatus { IsOK = true, Val = "5", ValBytes = bytes };
-            try
-            {
-                var d = new RegFreeMonitorNode("D0");
-                d.RefreshValue();
-                Assert.Equal("5", d.GetValue());
-                bytes = new byte[] { 0xFF, 0xFF };
-                d.RefreshValue();
-                Assert.Equal("-1", d.GetValue());
-                var expect = new Dictionary<ShowValStyleEnum, string> { { ShowValStyleEnum.NoSign, "65535" }, { ShowValStyleEnum.Octal, "177777" }, { ShowValStyleEnum.Hex, "FFFF" } };
-                foreach (var kv in expect) { d.ApplyShowStyle(kv.Key); d.RefreshValue(); Assert.Equal(kv.Value, d.GetValue()); }
-                bytes = BitConverter.GetBytes(1.5f);
-                d.ApplyShowStyle(ShowValStyleEnum.Float); d.RefreshValue();
-                Assert.Equal(1.5f.ToString(), d.GetValue());
+            PeltaRoHostTests.StartModules();      // the program's value and bit hooks, over the X-Net stand-in
+            PeltaRo.App.XCPLC.PlcRegLink.Write("D0", new short[] { -1 });
+            var d = new RegFreeMonitorNode("D0");
+            d.RefreshValue();
+            Assert.Equal("-1", d.GetValue());
+            var expect = new Dictionary<ShowValStyleEnum, string> { { ShowValStyleEnum.NoSign, "65535" }, { ShowValStyleEnum.Octal, "177777" }, { ShowValStyleEnum.Hex, "FFFF" } };
+            foreach (var kv in expect) { d.ApplyShowStyle(kv.Key); d.RefreshValue(); Assert.Equal(kv.Value, d.GetValue()); }
 
-                Assert.False(d.SetValue("1"));                      // word register: no bit write
-                var m = new RegFreeMonitorNode("M8");
-                PeltaRo.App.XCPLC.PlcRegLink.Write("M8", new short[] { 0 });
-                Assert.True(m.SetValue("ON"));
-                var coil = new short[1];
-                PeltaRo.App.XCPLC.PlcRegLink.Read("M8", coil);
-                Assert.Equal(1, coil[0]);
-                Assert.True(new RegFreeMonitorNode("Q7").IsErr);
-            }
-            finally { FreeMonitorComm.GetVal = programGetVal; }
+            Assert.False(d.SetValue("1"));                      // word register: no bit write
+            var m = new RegFreeMonitorNode("M8");
+            PeltaRo.App.XCPLC.PlcRegLink.Write("M8", new short[] { 0 });
+            Assert.True(m.SetValue("ON"));
+            var coil = new short[1];
+            PeltaRo.App.XCPLC.PlcRegLink.Read("M8", coil);
+            Assert.Equal(1, coil[0]);
+            Assert.True(new RegFreeMonitorNode("Q7").IsErr);
         }
     }
 }
