@@ -125,6 +125,10 @@ namespace PeltaRo.Tests
             Assert.Equal("-1", d.GetValue());
             var expect = new Dictionary<ShowValStyleEnum, string> { { ShowValStyleEnum.NoSign, "65535" }, { ShowValStyleEnum.Octal, "177777" }, { ShowValStyleEnum.Hex, "FFFF" } };
             foreach (var kv in expect) { d.ApplyShowStyle(kv.Key); d.RefreshValue(); Assert.Equal(kv.Value, d.GetValue()); }
+            PeltaRo.App.XCPLC.PlcRegLink.Write("D0", PeltaRo.App.XCPLC.PlcRegLink.Words(BitConverter.ToInt32(BitConverter.GetBytes(1.5f), 0)));
+            d.ApplyShowStyle(ShowValStyleEnum.Float);
+            d.RefreshValue();
+            Assert.Equal("1.5", d.GetValue());
 
             Assert.False(d.SetValue("1"));                      // word register: no bit write
             var m = new RegFreeMonitorNode("M8");

@@ -51,7 +51,7 @@ namespace FreeMonitor.MonitorNode
             string op = (NodeInfo.Val ?? "").Trim().ToUpperInvariant();
             string letters = new string(op.TakeWhile(char.IsLetter).ToArray());
             string digits = op.Substring(letters.Length);
-            MoniComm = new MonitorRegStruct { OperandString = op, VarName = IsReg ? null : NodeInfo.Val, Count = 1 };
+            MoniComm = new MonitorRegStruct { OperandString = op, VarName = IsReg ? null : NodeInfo.Val, Count = 1, IsFloat = NodeInfo.ShowStyle == ShowValStyleEnum.Float };
             if (!IsReg)
             {
                 isErr = string.IsNullOrWhiteSpace(NodeInfo.Val);
@@ -96,7 +96,12 @@ namespace FreeMonitor.MonitorNode
             return FreeMonitorComm.SetBitOfRegCoil(MoniComm, on);
         }
 
-        internal override void ApplyShowStyle(ShowValStyleEnum showValStyle) => NodeInfo.ShowStyle = showValStyle;
+        /// <summary>The float style reads the register as a float (two words).</summary>
+        internal override void ApplyShowStyle(ShowValStyleEnum showValStyle)
+        {
+            NodeInfo.ShowStyle = showValStyle;
+            MoniComm.IsFloat = showValStyle == ShowValStyleEnum.Float;
+        }
 
         internal override bool AddComment(string comment)
         {
