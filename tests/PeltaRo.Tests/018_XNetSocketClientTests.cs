@@ -52,10 +52,10 @@ namespace PeltaRo.Tests
         [Fact]
         public void SlpBlockEncodesFieldsAndDecodesThemBack()
         {
-            var buf = XNetConfig_SLP.ToBuf(true, 2, 4, "u", "p", "d", new List<string> { "a", "b" }, "10.0.0.1", "");
+            var buf = XNetConfig_SLP.ToBuf(true, 3, 2, "u", "p", "d", new List<string> { "a", "b" }, "10.0.0.1", "");
             Assert.Equal(414, buf.Length);
             Assert.Equal(1, buf[0]);
-            Assert.Equal(0x24, buf[1]);
+            Assert.Equal(0x32, buf[1]);
             Assert.Equal((byte)'u', buf[2]);
             Assert.Equal((byte)'p', buf[24]);
             Assert.Equal((byte)'d', buf[66]);
@@ -65,8 +65,8 @@ namespace PeltaRo.Tests
             XNetConfig_SLP.FromBuf(buf, out bool remote, out int eth, out int mode, out string user, out string psw, out string dev,
                 out List<string> users, out string ip, out string name);
             Assert.True(remote);
-            Assert.Equal(2, eth);
-            Assert.Equal(4, mode);
+            Assert.Equal(3, eth);
+            Assert.Equal(2, mode);
             Assert.Equal(new[] { "u", "p", "d" }, new[] { user, psw, dev });
             Assert.Equal(new[] { "a", "b" }, users);
             Assert.Equal("10.0.0.1", ip);
@@ -216,7 +216,8 @@ namespace PeltaRo.Tests
                 form.Controls.Add(page);
                 form.Show();
                 var calls = new List<(ConfigData, ConfigData)>();
-                list.RefreshUI += (o, n) => calls.Add((o, n));
+                // The page shows the entry selected now, a new one included.
+                list.RefreshUI += (o, n) => { calls.Add((o, n)); if (n != null) page.DataToUI(n); };
                 list.AddNewConfigData = (t, name) => XNetworkConfig.CreateForType(t, name);
 
                 var lst = new ConfigDataList { XNetworkConfig.CreateForType(SupportNetType.Free, "COM1"), XNetworkConfig.CreateForType(SupportNetType.Free, "COM2") };

@@ -9,18 +9,39 @@ using Xunit;
 
 namespace PeltaRo.Tests
 {
-    public class ObteLioTests
+    /// <summary>Ends the service programs that the tool started in this run (children of this process, by id).</summary>
+    public sealed class ToolServices : IDisposable
+    {
+        public void Dispose()
+        {
+            // Under Mono the service's process name is the runtime's, so its command line is read.
+            string self = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
+            foreach (var dir in Directory.GetDirectories("/proc"))
+            {
+                try
+                {
+                    string stat = File.ReadAllText(dir + "/stat");
+                    if (stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1] == self && File.ReadAllText(dir + "/cmdline").Contains("X_Net_Windows"))
+                        System.Diagnostics.Process.GetProcessById(int.Parse(Path.GetFileName(dir))).Kill();
+                }
+                catch (Exception) { } // no process, or ended already
+            }
+        }
+    }
+
+    public class ObteLioTests : IClassFixture<ToolServices>
     {
         static readonly string PublicDir = Path.Combine(Path.GetTempPath(), "obtelio-public-" + System.Diagnostics.Process.GetCurrentProcess().Id);
         static string XNetDir { get { return Path.Combine(PublicDir, "Documents", "PELTARO", "XNET"); } }
 
         /// <summary>
-        /// Starts the tool's main window once: Config.ini (%ProgramData%, /usr/share under Mono) names
-        /// the X-Net service stand-in, which the window starts and connects to.
+        /// Starts the tool's main window once, as ObteLio.exe does: Config.ini (%ProgramData%, /usr/share
+        /// under Mono) names the X-Net service stand-in, which the window starts and connects to; no
+        /// stand-in runs in this process.
         /// </summary>
         static FormMain Main()
         {
-            XNetStandIn.Ensure();
+            XNetService.XNetServer.Stop();
             Environment.SetEnvironmentVariable("PUBLIC", PublicDir);
             Directory.CreateDirectory(XNetDir);
             string ini = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "PELTARO", "XNET");
@@ -33,7 +54,7 @@ namespace PeltaRo.Tests
         static void Found()
         {
             Main();
-            Assert.Equal(0, SendCMD_RecvReply.instance.FindDevice(1, 3, 1, 1, false, null));
+            Assert.Equal(0, Modal(() => SendCMD_RecvReply.instance.FindDevice(1, 3, 1, 1, false, null)));
         }
 
         static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
@@ -81,19 +102,9 @@ namespace PeltaRo.Tests
             var menu = main.Controls.OfType<MenuStrip>().Single();
             Assert.Contains(menu.Items.Cast<ToolStripItem>(), i => i.Text == "配置");
             Found();
+            Assert.False(XNetService.XNetServer.IsActive);
             Assert.Equal(global_Object.E_EthDevType.EthPLC, global_Object.EthDevType);
             Assert.Equal(1, global_Object.ComNo);
-            // The service program the window started finds the port taken (the stand-in of this
-            // run) and ends; under Mono a process listed by GetProcesses can exit before its name is read.
-            System.Threading.Thread.Sleep(3000);
-            bool restarted = false;
-            for (int i = 0; i < 5 && !restarted; i++)
-            {
-                try { restarted = FormMain.RestartService(); }
-                catch (InvalidOperationException) { System.Threading.Thread.Sleep(200); }
-            }
-            Assert.True(restarted);
-            Assert.Equal(0, SendCMD_RecvReply.instance.FindDevice(1, 3, 1, 1, false, null));
         }
 
         [Fact]
@@ -174,11 +185,21 @@ namespace PeltaRo.Tests
                 Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, Find<ObteLio.控件.MacTextBox.MacTextBox>(f, "macTextBox").OutPutByteMacAddress());
 
                 Find<ObteLio.控件.MacTextBox.MacTextBox>(f, "macTextBox").InPutByteMacAddress(new byte[] { 9, 8, 7, 6, 5, 4 });
+                Find<RadioButton>(f, "staticRadioButton").Checked = true;
+                Find<ObteLio.控件.IPTextBox.IPTextBox>(f, "ipTextBox").InPutByteIPorMask(new byte[] { 192, 168, 1, 50 });
                 Modal(() => { Call(f, "writeButton_Click"); return 0; });
             }
             var written = Block(1, 8, 45);
             Assert.Equal((3, 5), (written[0], written[38]));
+            Assert.Equal(new byte[] { 192, 168, 1, 50 }, written.Skip(1).Take(4).ToArray());
             Assert.Equal(new byte[] { 9, 8, 7, 6, 5, 4 }, written.Skip(39).ToArray());
+            // The static address comes back as written.
+            using (var f = new ETH_Cfg_Form())
+            {
+                Modal(() => { f.Show(); return 0; });
+                Assert.True(Find<RadioButton>(f, "staticRadioButton").Checked);
+                Assert.Equal("192.168.1.50", Find<ObteLio.控件.IPTextBox.IPTextBox>(f, "ipTextBox").OutPutStrIPorMask());
+            }
         }
 
         [Fact]
@@ -243,6 +264,19 @@ namespace PeltaRo.Tests
             Assert.Equal((3, 0, 5, 0, 7, 6), (saved[57], saved[1], saved[2], saved[3], saved[4], saved[41]));
         }
 
+        [Fact]
+        public void PcScreenOpensWithoutTheServiceFile()
+        {
+            Main();
+            File.Delete("CommuConfig.ccf");
+            Shown.Clear();
+            using (var f = Modal(() => new Form_PC()))
+            {
+                Assert.StartsWith("ReadComparaErr!", Shown.Last());
+                Assert.Empty(Find<DataGridView>(f, "DG_COMPara").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
+            }
+        }
+
         // Form_PC reads the file when its type initializes, so it is first named here, after the file is written.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static void EditPcSerialPorts()
@@ -255,11 +289,13 @@ namespace PeltaRo.Tests
                 var grid = Find<DataGridView>(f, "DG_COMPara");
                 Assert.Equal(("3", "5", "7", "2,3,"), (grid[0, 0].Value.ToString(), grid[1, 0].Value.ToString(), grid[2, 0].Value.ToString(), grid[4, 0].Value.ToString()));
 
-                // Save_Btn_Click does these two, then restarts the Windows service (ServiceController: not under Mono).
+                // Save writes the file and restarts the service program (no Windows service control under Mono).
                 File.WriteAllBytes("CommuConfig.ccf", new byte[68096]);
-                f.GetType().GetMethod("GatherReqInfo", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, null);
-                f.SetCommuConfig();
+                Shown.Clear();
+                Modal(() => { Call(f, "Save_Btn_Click"); return 0; });
+                Assert.Equal(new[] { "保存成功！" }, Shown);
             }
+            Found();
         }
 
         [Fact]

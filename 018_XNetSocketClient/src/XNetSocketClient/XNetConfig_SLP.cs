@@ -46,11 +46,10 @@ namespace XNetSocketClient
             }
             else //否则取这个最近的数据
             {
-                // High nibble is the port count; the mode mask 0x1f overlaps the low bit of the
-                // nibble. For example 0x24 gives 2 ports and mode 4, and 0x34 gives 3 ports and
-                // mode 20, which is then reset to 4.
+                // High nibble is the port count, low nibble the mode. For example 0x24 gives 2
+                // ports and mode 4, and 0x32 gives 3 ports and mode 2.
                 ethernetnum = (buf[1] & 0xf0) >> 4;
-                savemode = buf[1] & 0x1f;
+                savemode = buf[1] & 0x0f;
                 if (ethernetnum == 0 || ethernetnum == 15)//再验证这个数是否为默认项
                 {
                     ethernetnum = 1;
@@ -98,10 +97,10 @@ namespace XNetSocketClient
                 buf[0] = 1;
             }
             
-            // Port count is masked to 4 bits and mode to 5, so out-of-range values wrap silently
+            // Port count and mode are masked to 4 bits each, so out-of-range values wrap silently
             // rather than fail.
             buf[1] += (Byte)((ethernetnum & 0x0f) << 4);  // 高位设备个数
-            buf[1] += (Byte)(savemode & 0x1f);
+            buf[1] += (Byte)(savemode & 0x0f);
                                  
             Byte[] str = XBaseConvert.StringToByteArray(username, 20);
             if (str != null)

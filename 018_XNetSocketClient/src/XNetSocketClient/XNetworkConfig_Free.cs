@@ -107,7 +107,8 @@ namespace XNetSocketClient
         private FrameLayout xnfg;
         #endregion
         #region 实现
-        private byte bufferBit = 8;
+        // The index of the free page's buffer-bit choice (combBufferBit holds two), the first by default.
+        private byte bufferBit = 0;
         public byte BufferBit
         {
             get

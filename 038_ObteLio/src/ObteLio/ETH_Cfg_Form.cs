@@ -87,7 +87,9 @@ namespace ObteLio
             }
             else
             {
-                switch ((byte)readback_datas[2])
+                // Byte 2 is the IP's first octet: writeButton_Click leaves the IP all zero for
+                // DHCP and refuses a static IP that starts with 0.
+                switch (readback_datas[2] == 0 ? 0 : 1)
                 {
                     case 0:
                         // Checked is set before the fields are filled. If this changes the radio
@@ -301,7 +303,7 @@ namespace ObteLio
                     return;
                 }
             }
-            switch ((byte)readback_datas[2])
+            switch (readback_datas[2] == 0 ? 0 : 1)
             {
                 case 0:
                     dhcpRadioButtom.Checked = true;

@@ -41,7 +41,8 @@ namespace ObteLio
         /// </summary>
         private int XNetOffect;
         private Byte[] COM_CFG_TBL = new Byte[256 * 266];
-        private Byte[] TmpBuf = new Byte[(256 * 256) + 2048];
+        // Holds what GetCommuConfig copies (256 records of 266 bytes) when the file can't be read.
+        private Byte[] TmpBuf = new Byte[256 * 266];
         private Byte[] TmpWriteBuf = new Byte[(256 * 256) + 2048 + 1411];
 
         /// <summary>
@@ -903,7 +904,17 @@ namespace ObteLio
             // next step still runs.
             TimeSpan timeout = TimeSpan.FromMilliseconds(1000 * 10);
             ServiceController service1 = new ServiceController();
-            service1.ServiceName = SERVICENAME;
+            try
+            {
+                service1.ServiceName = SERVICENAME;
+            }
+            catch (NotImplementedException)
+            {
+                // No Windows service control (Mono): the service program is restarted as the tool
+                // starts it, which also connects to it again.
+                MessageBox.Show(FormMain.RestartService() ? "保存成功！" : "Close service out time.");
+                return;
+            }
 
             try
             {

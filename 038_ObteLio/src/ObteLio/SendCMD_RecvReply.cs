@@ -37,17 +37,31 @@ namespace ObteLio
 
         public void SendCMD_RecvReply_Init()
         {
-            c_socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IPAddress ipAdd = new IPAddress(0x0100007f);
-            try
+            // The service has just been started (FormMain.ExeCommand) and may not listen yet, so a
+            // refused connect is tried again on a new socket for up to 10 s.
+            DateTime deadline = DateTime.Now.AddSeconds(10);
+            while (true)
             {
-                // A failed connect is only logged. Later sends then throw inside SendRecv, which
-                // returns 0.
-                c_socket.Connect(ipAdd, 2323);
-            }
-            catch (System.Exception e)
-            {
-                Console.WriteLine("Unexpected exception : {0}", e.ToString());
+                c_socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                try
+                {
+                    // A connect that still fails is only logged. Later sends then throw inside
+                    // SendRecv, which returns 0.
+                    c_socket.Connect(ipAdd, 2323);
+                    return;
+                }
+                catch (System.Exception e)
+                {
+                    if (DateTime.Now < deadline)
+                    {
+                        c_socket.Close();
+                        System.Threading.Thread.Sleep(100);
+                        continue;
+                    }
+                    Console.WriteLine("Unexpected exception : {0}", e.ToString());
+                    return;
+                }
             }
         }
         public void SendCMD_RecvReply_Delete()

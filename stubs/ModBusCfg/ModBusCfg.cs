@@ -1,3 +1,4 @@
+// Stand-in for the device behind the X-Net configuration tool's (038) Modbus link: keeps the configuration blocks written per block type and channel in memory and gives them back.
 using System;
 using System.Collections.Generic;
 
