@@ -87,6 +87,23 @@ namespace PeltaRo.Tests
             return (T)c.Controls.Find(name, true).Single();
         }
 
+        /// <summary>The named controls are shown inside the form's client area and none lies over another (the .resx lays them out).</summary>
+        static void LaidOut(Form f, params string[] names)
+        {
+            var boxes = names.Select(n =>
+            {
+                var c = Find<Control>(f, n);
+                Assert.True(c.Visible, n);
+                var r = c.Bounds;
+                for (var p = c.Parent; p != f; p = p.Parent) r.Offset(p.Location);
+                Assert.True(f.ClientRectangle.Contains(r), n + " " + r);
+                return r;
+            }).ToList();
+            for (int i = 0; i < boxes.Count; i++)
+                for (int j = i + 1; j < boxes.Count; j++)
+                    Assert.False(boxes[i].IntersectsWith(boxes[j]), names[i] + " over " + names[j]);
+        }
+
         static byte[] Block(byte type, byte com, int len)
         {
             var r = SendCMD_RecvReply.instance.ReadConfig(type, com);
@@ -182,6 +199,7 @@ namespace PeltaRo.Tests
             {
                 Modal(() => { f.Show(); return 0; });
                 Assert.True(Find<RadioButton>(f, "dhcpRadioButtom").Checked);
+                LaidOut(f, "EthComUpDown", "dhcpRadioButtom", "staticRadioButton", "ipTextBox", "maskTextBox", "gateTextBox", "readButton", "writeButton");
                 Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, Find<ObteLio.控件.MacTextBox.MacTextBox>(f, "macTextBox").OutPutByteMacAddress());
 
                 Find<ObteLio.控件.MacTextBox.MacTextBox>(f, "macTextBox").InPutByteMacAddress(new byte[] { 9, 8, 7, 6, 5, 4 });
@@ -284,6 +302,7 @@ namespace PeltaRo.Tests
             using (var f = new Form_PC())
             {
                 f.Show();
+                LaidOut(f, "TreeV_COMPara", "DG_COMPara", "Add_Btn", "Del_Btn", "Save_Btn");
                 var tree = Find<TreeView>(f, "TreeV_COMPara");
                 Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>());
                 var grid = Find<DataGridView>(f, "DG_COMPara");
