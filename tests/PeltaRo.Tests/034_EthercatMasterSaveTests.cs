@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using DataSystem.ModuleConfigData.EthercatMasterConfig;
 using EthercatParamsConfig.DeviceLibrary;
 using EthercatParamsConfigV2.Ctrl;
@@ -11,6 +12,9 @@ namespace PeltaRo.Tests
 {
     public class EthercatMasterSaveTests
     {
+        // Save2ToCfg (V1) looks its slaves up in the ESI library (vendor 0x9A, product 0x1234) that the 034 tests' static set-up writes
+        static EthercatMasterSaveTests() => RuntimeHelpers.RunClassConstructor(typeof(EthercatParamsConfigTests).TypeHandle);
+
         static PdoInfo Pdo(uint index, string type, string entryIndex)
         {
             var e = new EntryInfo { Index = entryIndex, SubIndex = "0", BitLen = 16, Name = "e", DataType = "UINT", MaxVal = "100" };
