@@ -69,7 +69,7 @@ namespace PeltaRo.Tests
             Assert.False(Utility.ConvertAnyToUInt(8, "1", true));
 
             Assert.Equal("26", Utility.AnyToDecimal("0x1A"));
-            Assert.Equal("-1", Utility.AnyToDecimal("0xFFFFFFFF"));
+            Assert.Equal("4294967295", Utility.AnyToDecimal("0xFFFFFFFF"));
             Assert.Equal("invalid", Utility.AnyToDecimal("0xZZ"));
             Assert.Equal("12", Utility.AnyToDecimal("12"));
 

@@ -405,9 +405,13 @@ namespace CanOpen_V2.Utility
                 {
                     return "invalid";
                 }
-                // Base-16 text is read as Int32: "FFFFFFFF" gives "-1", and more than 8 digits
-                // throws OverflowException out of this method.
-                return Convert.ToInt32(edsValueStr, 16).ToString();
+                // Base-16 text is read as unsigned: "FFFFFFFF" gives "4294967295", and text too
+                // large for 64 bits gives "invalid".
+                if (!ulong.TryParse(edsValueStr, System.Globalization.NumberStyles.HexNumber, null, out ulong hexValue))
+                {
+                    return "invalid";
+                }
+                return hexValue.ToString();
             }
 
 
