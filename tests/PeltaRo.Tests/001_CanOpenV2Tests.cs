@@ -102,15 +102,16 @@ namespace PeltaRo.Tests
 
                 var tree = Field<TreeListView>(view, "treeListView");
                 Assert.NotNull(Field<ToolStripButton>(view, "expandAllButton").Image);
-                // sorted by the default-value column (which shows the value text): 0x0004 before 0x0191
+                // sorted by the default-value column (empty for every object): EDS order
                 Assert.Equal(2, tree.Items.Count);
-                Assert.Equal("0x1018", tree.GetItem(0).SubItems[1].Text);
-                Assert.Equal(Utility.BtoS(0x191), tree.GetItem(1).SubItems[0].Text);
-                Assert.Equal("0x1000", tree.GetItem(1).SubItems[1].Text);
+                Assert.Equal("0x1018", tree.GetItem(1).SubItems[1].Text);
+                Assert.Equal("1000", tree.GetItem(0).SubItems[0].Text);
+                Assert.Equal("0x1000", tree.GetItem(0).SubItems[1].Text);
 
-                // filter: only the object whose name holds the search text stays
-                Field<ToolStripTextBox>(view, "searchTextBox").Text = "1018";
+                // collapse-all does not filter; the search text filters: only the object whose name holds it stays
                 Field<ToolStripButton>(view, "collapseAllButton").PerformClick();
+                Assert.Equal(2, tree.Items.Count);
+                Field<ToolStripTextBox>(view, "searchTextBox").Text = "1018";
                 Assert.Single(tree.Items);
                 Assert.Equal("0x1018", tree.GetItem(0).SubItems[1].Text);
 

@@ -78,6 +78,7 @@ namespace DictionaryBrowser
             private ObjectKind kind;
             private bool isReadOnly;
             private bool isEnabled;
+            private uint index;
 
             /// <summary>
             /// The name is resolved here, once, through GetLocalizedName. Changing the UI language
@@ -90,6 +91,7 @@ namespace DictionaryBrowser
                 this.children = new List<DictionaryNode>();
                 CommUtility.EdsObjectInfoToParameterInf(info, out value);
                 this.name = ObjectDictionaryControl.GetLocalizedName(info.Index, value, info.ObjectType, info.SubObjectNum);
+                this.index = info.Index;
                 this.Description = null;
                 // Key starts as DefValue formatted by Utility.BtoS. Value later reads and writes
                 // this same field, so editing Value also changes Key, Tooltip and Text.
@@ -265,15 +267,14 @@ namespace DictionaryBrowser
             }
 
             /// <summary>
-            /// Parses Name as a hexadecimal number. For example, a name of "1A00" gives 6656. A
-            /// non-hex name, such as a localized one, throws FormatException, and Address and the
-            /// write in OnCellEditStarting read this property.
+            /// Returns the object index of the data-sheet entry, whatever the display name. Address
+            /// and the write in OnCellEditStarting read this property.
             /// </summary>
             internal uint Depth
             {
                 get
                 {
-                    return Convert.ToUInt32(this.Path, 0x10);
+                    return this.index;
                 }
             }
 
@@ -575,11 +576,10 @@ namespace DictionaryBrowser
                 this.treeListView.ChildrenGetter = childrenGetter;
                 this.nameColumn.AspectGetter = nameAspectGetter;
                 this.addressColumn.AspectGetter = addressAspectGetter;
-                // Each column takes the getter from the next column along, so the header text and
-                // the contents do not line up one-to-one.
-                this.indexColumn.AspectGetter = typeAspectGetter;
-                this.typeColumn.AspectGetter = defaultAspectGetter;
-                this.defaultValueColumn.AspectGetter = textAspectGetter;
+                // Each column takes the getter that matches its header.
+                this.indexColumn.AspectGetter = textAspectGetter;
+                this.typeColumn.AspectGetter = typeAspectGetter;
+                this.defaultValueColumn.AspectGetter = defaultAspectGetter;
                 this.valueColumn.AspectGetter = valueAspectGetter;
                 this.treeListView.CellEditStarting += new CellEditEventHandler(this.OnCellEditStarting);
                 this.treeListView.FormatCell += new EventHandler<FormatCellEventArgs>(this.OnFormatCell);
@@ -764,6 +764,7 @@ namespace DictionaryBrowser
             this.searchTextBox.Name = "searchTextBox";
             this.searchTextBox.Overflow = ToolStripItemOverflow.Never;
             this.searchTextBox.Size = new Size(150, 0x19);
+            this.searchTextBox.TextChanged += new EventHandler(this.OnFilterClick);
             this.expandAllButton.Image = (Image) manager.GetObject("toolStripBtn.Image");
             this.expandAllButton.ImageTransparentColor = Color.Magenta;
             this.expandAllButton.Name = "expandAllButton";
@@ -775,7 +776,7 @@ namespace DictionaryBrowser
             this.collapseAllButton.Name = "collapseAllButton";
             this.collapseAllButton.Size = new Size(0x18, 0x16);
             this.collapseAllButton.Text = "toolStripButton1";
-            this.collapseAllButton.Click += new EventHandler(this.OnFilterClick);
+            this.collapseAllButton.Click += new EventHandler((s, e) => this.CollapseAll());
             this.gotoButton.Image = (Image) manager.GetObject("toolStripButton2.Image");
             this.gotoButton.ImageTransparentColor = Color.Magenta;
             this.gotoButton.Name = "gotoButton";
@@ -860,7 +861,7 @@ namespace DictionaryBrowser
         {
             if (c is DictionaryNode)
             {
-                return ((DictionaryNode) c).Key;
+                return ((DictionaryNode) c).Name;
             }
             if (c is Parameter)
             {
