@@ -191,11 +191,11 @@ namespace TreeListUi
                 return (((TreeNode)x).IsVisible() == true);
             };
 
-            // With null children, expanding a node shows nothing under it, even though
+            // With no children, expanding a node shows nothing under it, even though
             // CanExpandGetter offers every node as expandable.
             treeListView_Node.ChildrenGetter = delegate (object x)
             {
-                return null;
+                return new List<TreeNode>();
             };
         }
 
