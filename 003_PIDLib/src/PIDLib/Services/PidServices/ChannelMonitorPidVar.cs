@@ -28,9 +28,9 @@ namespace PIDLib.Services.PidServices
         private void AppendPoint(PointPair point)
         {
             _points.Add(point);
-            // Drops the oldest point once the count reaches 77715, so an appended series stays at
+            // Drops the oldest points while the count is at least 77715, so an appended series stays at
             // 77714 points; AddRange bypasses this cap.
-            if (_points.Count == 77715)
+            while (_points.Count >= 77715)
                 _points.RemoveAt(0);
         }
 
