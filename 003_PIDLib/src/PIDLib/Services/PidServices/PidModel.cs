@@ -258,16 +258,16 @@ namespace PIDLib.Services.PidServices
                 var varsOnMonitorDataTable = from m in DataSystem.OperationDataManager.theOnly().MonitorViewInfo.MonitorDataTable.NowChannelMonitorList
                                              where m != null && collection.Exists(a => this.IsColorSet(m.MDinfo.ToColor()))
                   select new ChannelMonitorPidVar(m.PidVar, 
-                      collection.FirstOrDefault(a => this.IsColorSet(m.MDinfo.ToColor())).MDinfo.ToColor());
+                      m.MDinfo.ToColor());
                 // Tree entries come before monitor-table entries. In the de-duplication below, the
                 // earlier entry wins.
                 List<ChannelMonitorPidVar> all = varsOnConfigTree.Concat(varsOnMonitorDataTable).ToList();
                 List<ChannelMonitorPidVar> result = new List<ChannelMonitorPidVar>();
                 foreach (var item in all)
                 {
-                    // An item is added unless a kept entry already has both Name and PidName equal
-                    // to this model's name and the same colour as the item.
-                    if (!result.Exists(a => this.name == a.Name && this.Name == a.PidName && a.MDinfo.ToColor() == item.MDinfo.ToColor()))
+                    // An item is added unless a kept entry already shows the same variable in
+                    // the same colour as the item.
+                    if (!result.Exists(a => item.PidVar.Value == a.PidVar.Value && a.MDinfo.ToColor() == item.MDinfo.ToColor()))
                         result.Add(item);
                 }
 
@@ -275,6 +275,7 @@ namespace PIDLib.Services.PidServices
                 // PropertyChanged handler attached. This happens every time the result is built.
                 return result.Select(a => {
                     a.PidVar.InsEleMInfo = a.MDinfo;
+                    a.PidVar.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(DataSystem.OperationDataManager.theOnly().MonitorViewInfo.MonitorDataTable.PidVar_PropertyChanged);
                     a.PidVar.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(DataSystem.OperationDataManager.theOnly().MonitorViewInfo.MonitorDataTable.PidVar_PropertyChanged);
                     return new ChannelMonitorPidVar(a.PidVar, a.MDinfo.ToColor());
                 }).OrderBy(a => a.PidVar.BitLength).Take(16).Select(ToMonitorValue).ToList();
