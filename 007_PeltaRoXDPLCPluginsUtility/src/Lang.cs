@@ -42,15 +42,15 @@ namespace PeltaRo.XDPLC.Plugins.Utility
         }
 
         /// <summary>
-        /// Entries come in Chinese/English pairs. The loop stops at the first key already present,
-        /// so pairs after it are never added. An odd-length array throws on the last key.
+        /// Entries come in Chinese/English pairs. A key already present is skipped and the
+        /// remaining pairs are still added. An odd-length array throws on the last key.
         /// </summary>
         public static void Add(string[] zh_en)
         {
             for (int i = 0; i < zh_en.Length; i += 2)
             {
                 if (m_dict.ContainsKey(zh_en[i]))
-                    break;
+                    continue;
                 m_dict.Add(zh_en[i], zh_en[i + 1]);
             }
         }
