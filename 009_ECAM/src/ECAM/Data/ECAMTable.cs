@@ -89,13 +89,16 @@ namespace ECAM.Data
         }
 
         /// <summary>
-        /// MemberwiseClone copies the Easy arrays by reference, so the clone and the original share
-        /// and edit the same EasyT_AccDecRatio, EasyT_SpeedRatio and EasyTFlag arrays.
+        /// The Easy arrays are copied, so the clone and the original each edit their own
+        /// EasyT_AccDecRatio, EasyT_SpeedRatio and EasyTFlag arrays.
         /// </summary>
         internal ECAMPoint Duplicate()
         {
             ECAMPoint ret = (ECAMPoint)this.MemberwiseClone();
             ret.FlagAddr = this.FlagAddr;
+            ret.EasyT_AccDecRatio = (double[])this.EasyT_AccDecRatio?.Clone();
+            ret.EasyT_SpeedRatio = (double[])this.EasyT_SpeedRatio?.Clone();
+            ret.EasyTFlag = (bool[])this.EasyTFlag?.Clone();
             return ret;
         }
 
