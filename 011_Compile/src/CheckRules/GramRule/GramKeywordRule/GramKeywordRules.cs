@@ -44,7 +44,7 @@ namespace Compile.CheckRules.GramRule.GramKeywordRule
         /// Static, so its contents carry over between CheckRule calls; callers must not assume a
         /// fresh stack for each compile.
         /// </summary>
-        private static List<StructInfo> allStrcutInfos;            //存储假指令匹配信息的栈
+        private static List<StructInfo> allStrcutInfos = new List<StructInfo>();            //存储假指令匹配信息的栈
 
 
         /// <summary>
