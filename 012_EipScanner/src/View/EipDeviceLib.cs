@@ -132,7 +132,7 @@ public partial class EipDeviceLib : Form
         edsDeviceLib = new EDSDeviceLib("vendorInfo", "test", "1.0", 1);
         edsDeviceLib.edsDevice = scannerData;
 
-        return company;
+        return selectedNode is Company ? company : company1;
 
     }
     internal void InitDevices()
