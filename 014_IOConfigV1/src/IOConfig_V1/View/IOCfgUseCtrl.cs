@@ -453,37 +453,65 @@ namespace IOConfig_V1.View
 
             // The stored maps for the current DI and DO models are converted to enum arrays before
             // the grid's property cells are copied against them.
-            this.SaveInputProps(this.gridEditorPanel1, Array.ConvertAll<short, DataSystem.ModuleConfigData.IOConfig.InputPropEnum>(IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1], new Converter<short, DataSystem.ModuleConfigData.IOConfig.InputPropEnum>(q => (DataSystem.ModuleConfigData.IOConfig.InputPropEnum)q)));
-            SaveOutputStatuses(this.gridEditorPanel2, Array.ConvertAll<short, DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum>(IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1], new Converter<short, DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum>(q => (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)q)));
+            DataSystem.ModuleConfigData.IOConfig.InputPropEnum[] diProps = Array.ConvertAll<short, DataSystem.ModuleConfigData.IOConfig.InputPropEnum>(IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1], new Converter<short, DataSystem.ModuleConfigData.IOConfig.InputPropEnum>(q => (DataSystem.ModuleConfigData.IOConfig.InputPropEnum)q));
+            this.SaveInputProps(this.gridEditorPanel1, diProps);
+            IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1] = this.InputPropsToShorts(diProps);
+            DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[] doStatuses = Array.ConvertAll<short, DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum>(IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1], new Converter<short, DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum>(q => (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)q));
+            SaveOutputStatuses(this.gridEditorPanel2, doStatuses);
+            IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1] = this.OutputStatusesToShorts(doStatuses);
             #endregion
         }
         void SaveGridValues(GridEditorPanel c, short[] d)
         {
             // Blank or null value cells count as 0, and values are converted to unsigned before
             // copying.
+            uint[] t = d == null ? null : Array.ConvertAll<short, uint>(d, new Converter<short, uint>(q => (uint)q));
             Support.ArrayOperate.CopyArray(
                 c != null ? (from DataGridViewRow r in c.Rows select ((r.Cells[2].Value != null && r.Cells[2].Value.ToString() != "") ? (uint)(Convert.ToUInt32(r.Cells[2].Value)) : 0)).ToArray<uint>() : null,
-                d == null ? null : Array.ConvertAll<short, uint>(d, new Converter<short, uint>(q => (uint)q))
+                t
                 );
+            if (t != null)
+            {
+                for (int i = 0; i < t.Length; i++)
+                {
+                    d[i] = (short)t[i];
+                }
+            }
         }
         void SaveInputProps(GridEditorPanel c, DataSystem.ModuleConfigData.IOConfig.InputPropEnum[] d)
         {
             // The property cell is looked up by its position in the enum's value list; a blank
             // cell counts as 0, and a cell whose value is not found gives -1.
+            int[] t = d == null ? null : (Array.ConvertAll<DataSystem.ModuleConfigData.IOConfig.InputPropEnum, int>(d, new Converter<DataSystem.ModuleConfigData.IOConfig.InputPropEnum, int>(q => (int)q)));
             Support.ArrayOperate.CopyArray(
                 c != null ? (from DataGridViewRow r in c.Rows select ((r.Cells[3].Value != null && r.Cells[3].Value.ToString() != "") ? (Array.IndexOf(Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum)), r.Cells[3].Value)) : 0)).ToArray<int>() : null,
-                d == null ? null : (Array.ConvertAll<DataSystem.ModuleConfigData.IOConfig.InputPropEnum, int>(d, new Converter<DataSystem.ModuleConfigData.IOConfig.InputPropEnum, int>(q => (int)q)))
+                t
             );
+            if (t != null)
+            {
+                for (int i = 0; i < t.Length; i++)
+                {
+                    d[i] = (DataSystem.ModuleConfigData.IOConfig.InputPropEnum)t[i];
+                }
+            }
         }
 
         void SaveOutputStatuses(GridEditorPanel c, DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[] d)
         {
             // Unlike input properties, only null cells count as 0 here; an empty string is looked
             // up as is.
+            int[] t = d == null ? null : Array.ConvertAll<DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum, int>(d, new Converter<DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum, int>(q => (int)q));
             Support.ArrayOperate.CopyArray(
                 c != null ? (from DataGridViewRow r in c.Rows select ((r.Cells[3].Value != null) ? (Array.IndexOf(Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)), r.Cells[3].Value)) : 0)).ToArray<int>() : null,
-                d == null ? null : Array.ConvertAll<DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum, int>(d, new Converter<DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum, int>(q => (int)q))
+                t
             );
+            if (t != null)
+            {
+                for (int i = 0; i < t.Length; i++)
+                {
+                    d[i] = (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)t[i];
+                }
+            }
 
         }
         #endregion
