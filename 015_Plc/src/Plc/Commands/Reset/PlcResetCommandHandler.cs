@@ -86,13 +86,13 @@ namespace Plc.Commands.Reset
 
             // For a read, the Value field is fetched again after SelectPLC and returned as the
             // read-back value.
-            retCode = plcTestSever.StrData_Fetch(PLCTestCMDType.EE_RW
+            PLCTestRetCode fetchRetCode = plcTestSever.StrData_Fetch(PLCTestCMDType.EE_RW
                 , receivedCMD
                 , DataName.Value, out writeData);
 
-            if (retCode != PLCTestRetCode.Normal)
+            if (fetchRetCode != PLCTestRetCode.Normal)
             {
-                return Utility.MakeRetStr(retCode
+                return Utility.MakeRetStr(fetchRetCode
                     , receivedCMD);
             }
 
