@@ -114,6 +114,7 @@ namespace XNetSocketClient
             if (listBox1.SelectedIndex < 0)
                 return;
             _lst.RemoveAt(listBox1.SelectedIndex);
+            _oldIndex = -1;
             Init(_lst);
         }
 
