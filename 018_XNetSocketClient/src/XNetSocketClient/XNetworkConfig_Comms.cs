@@ -63,8 +63,9 @@ namespace XNetSocketClient
             {
                 byte[] buf = null;
                 buf = new byte[configbuf.BUF_LEN];
-                // INDEX is cast to byte, so it is used as the port index on the device.
-                rw.ConfigNetwork_Read((byte)configbuf.INDEX, buf);
+                // ethernetnum is cast to byte and used as the port index on the device.
+                rw.ConfigNetwork_Read((byte)ethernetnum, buf);
+                configbuf.Deserialize(buf);
 
                 ip = "";
             }
