@@ -23,7 +23,18 @@ namespace Oscilloscope
             regType = regAddr.Substring(0, indexNumbers);
             string regOffset = regAddr.Substring(indexNumbers);
             // The part after the prefix is always read as hex, so "D10" gives offset 16.
-            offset =Convert.ToUInt32(regOffset, 16);
+            try
+            {
+                offset =Convert.ToUInt32(regOffset, 16);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (OverflowException)
+            {
+                return false;
+            }
             return true;
         }
 
@@ -56,7 +67,18 @@ namespace Oscilloscope
                 return false;
             }
             string regOffset= regAddr.Substring(indexNumbers);
-            offset = Convert.ToUInt32(regOffset, 16);
+            try
+            {
+                offset = Convert.ToUInt32(regOffset, 16);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (OverflowException)
+            {
+                return false;
+            }
             return true;
         }
 
@@ -81,8 +103,12 @@ namespace Oscilloscope
                 {
                     continue;
                 }
+                if (off > 0xFFFF)
+                {
+                    continue;
+                }
                 regType = (ushort)tmpItem.Value;
-                // The value is cut to 16 bits; for example 0x10001 becomes 1.
+                // The value must fit in 16 bits; larger offsets are not accepted.
                 offset= (ushort)off;
                 return true;
             }
@@ -361,7 +387,10 @@ namespace Oscilloscope
           // Everything from the first digit on is parsed as decimal or "0x" hex. For example,
           // "EC_SM10" gives 50380 + 10 = 50390.
           int regInt=   addr.IndexOfAny("0123456789".ToCharArray());
-          strVal = addr.Substring(regInt);
+          if (regInt != -1)
+          {
+              strVal = addr.Substring(regInt);
+          }
           int result = 50380;
           result =result+ FromHexDec(strVal);
           return result;
