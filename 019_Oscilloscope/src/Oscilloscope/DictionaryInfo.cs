@@ -23,7 +23,7 @@ namespace Oscilloscope
 
         internal bool HasDataTypes()
         {
-            if (this.GetDataTypes().Count((DataTypeInfo d) => d.SubItems != null) == 0)
+            if (this.GetDataTypes().Count((DataTypeInfo d) => d.SubItems != null) != 0)
             {
                 return true;
             }

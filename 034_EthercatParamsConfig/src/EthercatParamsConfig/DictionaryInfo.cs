@@ -523,7 +523,7 @@ namespace EthercatParamsConfig
                 switch (type)
                 {
                     case "BOOL":
-                        bytearray = BitConverter.GetBytes(Convert.ToBoolean(setVal));
+                        bytearray = BitConverter.GetBytes(setVal == "1" || setVal == "0" ? setVal == "1" : Convert.ToBoolean(setVal));
                         break;
                     case "BIT2":
                         Int32 bit2;
