@@ -73,9 +73,9 @@ namespace CSourceEditor.Editor.Base
         {
             foreach (var info in infoArr)
             {
-                // A line counts as commented if it starts with // or (* or ends with *); one such
+                // A line counts as commented if it starts with // or (*; one such
                 // line is enough to switch the whole block to removal.
-                if (Regex.IsMatch(info, @"^\s*//") || Regex.IsMatch(info, @"^\s*\(\*") || Regex.IsMatch(info, @"\*\)\s*$"))
+                if (Regex.IsMatch(info, @"^\s*//") || Regex.IsMatch(info, @"^\s*\(\*"))
                     return false;
             }
             return true;
