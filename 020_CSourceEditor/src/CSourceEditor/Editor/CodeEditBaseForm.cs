@@ -38,6 +38,7 @@ namespace CSourceEditor.Editor
         protected ToolStripButton toolBtn_Comment;
         public Panel Panel_Dock;
         private ImageList imageList1;
+        private AutocompleteMenu _autocompleteMenu;
 
         #region 生命周期函数
         
@@ -190,8 +191,11 @@ namespace CSourceEditor.Editor
                 return;
             }
 
-            // A new menu is created on every call and is never released here.
+            // A new menu is created on every call; the previous one is released first.
+            if (_autocompleteMenu != null)
+                _autocompleteMenu.Dispose();
             AutocompleteMenu menu = new AutocompleteMenu(codeEditor);
+            _autocompleteMenu = menu;
 
             var menuItems = new List<AutocompleteItem>();
             foreach (var autoCompleteItem in _cAutoComplete._items)
@@ -240,6 +244,8 @@ namespace CSourceEditor.Editor
         {
             // components is created in InitializeComponent, so it is not null after construction.
             components.Dispose();
+            if (disposing && _autocompleteMenu != null)
+                _autocompleteMenu.Dispose();
             base.Dispose(disposing);
         }
 
