@@ -39,8 +39,8 @@ namespace CodeFormatting
                 result = result.Replace("\r\n\r\n", "\r\n");
             }
 
-            // True for any non-empty source, even when result is still null.
-            return true;
+            // True only when a formatted result was produced.
+            return result != null;
         }
 
         private static string FormatSource(string source, string options)
