@@ -150,7 +150,7 @@ namespace IniFiles
 			// are appended as a terminator, so the struct length includes them.
 			byte[] bytes = Encoding.Unicode.GetBytes(Encoding.Unicode.GetString(Encoding.Default.GetBytes(o)));
 			Array.Resize<byte>(ref bytes, bytes.Length + 2);
-			IniFile.WritePrivateProfileStruct(e, string.Empty, BitConverter.ToString(bytes).Replace("-", ","), bytes.Length, this.FileName);
+			IniFile.WritePrivateProfileStruct(e, o, null, bytes.Length, this.FileName);
 		}
 
 		public string[] GetKeys(string e)
