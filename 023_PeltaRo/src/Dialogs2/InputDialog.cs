@@ -15,6 +15,11 @@ namespace Dialogs2
         }
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         /// <summary>
         /// Refreshes the size label and must be called after every change to the text.
