@@ -89,6 +89,11 @@ namespace DockedViews
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         public void ScrollTo(int column, int row)
