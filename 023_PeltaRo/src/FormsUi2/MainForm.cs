@@ -15,6 +15,11 @@ namespace FormsUi2
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         //Required method for Designer support - do not modify
