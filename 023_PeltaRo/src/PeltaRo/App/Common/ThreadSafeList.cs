@@ -10,7 +10,7 @@ using Support;
 namespace PeltaRo.App.Common
 {
     /// <summary>
-    /// Wraps a List&lt;T&gt; so that every member except GetEnumerator takes objLock around one
+    /// Wraps a List&lt;T&gt; so that every member takes objLock around one
     /// list call; a sequence of calls such as Count then indexer is not atomic as a whole.
     /// </summary>
     [Serializable()]
@@ -240,8 +240,11 @@ namespace PeltaRo.App.Common
        public IEnumerator GetEnumerator()
        {
               // Enumerates a copy so that foreach over this list does not throw when another
-              // thread changes it; the copy itself is taken without the lock.
-              return internalList.Clone().GetEnumerator();
+              // thread changes it; the copy itself is taken under the lock.
+              lock (objLock)
+              {
+                  return internalList.Clone().GetEnumerator();
+              }
        }
         //
         // 摘要:
