@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 
 namespace PeltaRo.App
@@ -89,8 +90,8 @@ namespace PeltaRo.App
             pair = orderBuilder.ToString().Trim().Split(' ');
 
             //5.提取指令、参数
-            var parameters = new string[pair.Length - 2];
-            if (pair[pair.Length - 1] != "") //用space分割的最后一个不为空
+            var parameters = new string[Math.Max(pair.Length - 2, 0)];
+            if (pair.Length > 1 && pair[pair.Length - 1] != "") //用space分割的最后一个不为空
             {
                 parameters = new string[pair.Length - 1];
                 parameters[parameters.Length - 1] = pair[pair.Length - 1];
@@ -101,7 +102,7 @@ namespace PeltaRo.App
             }
 
             //6.返回指令描述
-            string instruct = pair[0] + spilt + pair[1];
+            string instruct = pair.Length > 1 ? pair[0] + spilt + pair[1] : pair[0];
             return new OperatorDescriptor(instruct, spilt)
             {
                 methodName = pair[0],
