@@ -131,9 +131,9 @@ namespace AxisConfiguration.Dialogs
         /// <param name="a"></param>
         protected override void Dispose(bool a)
         {
-            // Unregistering runs on a worker that invokes the UI thread; the wait is capped at 2
-            // seconds so closing cannot hang there.
-            Task task = Task.Factory.StartNew(delegate
+            // Unregistering runs inline on the UI thread, or on a worker that invokes the UI
+            // thread otherwise; the wait is capped at 2 seconds so closing cannot hang there.
+            Task task = new Task(delegate
             {
                 Action action = delegate
                 {
@@ -155,11 +155,19 @@ namespace AxisConfiguration.Dialogs
                 }
             });
 
+            if (InvokeRequired)
+            {
+                task.Start();
+            }
+            else
+            {
+                task.RunSynchronously();
+            }
+
             if (!task.Wait(TimeSpan.FromSeconds(2)))
             {
-                // Only logs when the wait times out; task.Exception may be null if the task is
-                // still running.
-                LogUtility.YbCUvy2XA(task.Exception);
+                // Only logs when the wait times out.
+                LogUtility.YbCUvy2XA(new TimeoutException());
             }
 
             if (_baseDataTypes != null)
