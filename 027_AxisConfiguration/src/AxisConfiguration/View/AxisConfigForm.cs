@@ -141,7 +141,7 @@ namespace AxisConfiguration.View
             if (UiToData(out errMsg))
             {
                 //保存文件
-                _axisConfig.Setname("ConfigName");
+                _axisConfig.Setname(tstbName.Text);
                 if (CurrentAxisConfigInfo.Singleton.lMarXC8DB(_axisConfig, StorageMode.LocalXml | StorageMode.Memory))
                 {
                     // The change flag is cleared only after the store call succeeds, so a failed
@@ -188,9 +188,10 @@ namespace AxisConfiguration.View
                         //数据保存
                         if (!CurrentAxisConfigInfo.Singleton.lMarXC8DB(_axisConfig, StorageMode.LocalXml | StorageMode.Memory))                     
                             MessageBox.Show(Info.e8R94whaKF);                       
+                        else
+                            //文件保存
+                            FileManager.JzprG9IhC(UploadFileType.Single, _axisConfig);
                     }
-                    //文件保存
-                    FileManager.JzprG9IhC(UploadFileType.Single, _axisConfig);
                 }
                 else if(dialog==DialogResult.Cancel)
                 {
@@ -200,10 +201,11 @@ namespace AxisConfiguration.View
             }
             #endregion
 
-            // _axisConfig is the out target, so it is replaced by whatever the load produces even
-            // when the load reports failure.
-            if (FileManager.NAWqYHa4f(out _axisConfig))
+            // _axisConfig is replaced by the load result only when the load reports success.
+            AxisConfigInfo loadedConfig;
+            if (FileManager.NAWqYHa4f(out loadedConfig))
             {
+                _axisConfig = loadedConfig;
                 //设置轴信息
                 if(!AxisConfigMgr.xSRq4xcZE(_axisConfig.SingleAxisCfg[0].Pdo))
                     _axisConfig.pUZqA8DeC();
@@ -581,9 +583,8 @@ namespace AxisConfiguration.View
                     {
                         string strNew = string.Empty;
 
-                        // Works from the register's initial value rather than the entered text, so
-                        // the mapped value above is unused on this path.
-                        uint valueToBeModified = AxisConfigMgr.jqm9JsDky(regis.initialvalue);
+                        // Works from the entered text, after the mapping above.
+                        uint valueToBeModified = AxisConfigMgr.jqm9JsDky(_sValue);
                         AxisConfigMgr.CalculateByParamMapping(ref valueToBeModified, cpm);
                         strNew = AxisConfigMgr.fpx2pOXyQ(valueToBeModified);
 
