@@ -104,6 +104,11 @@ namespace FuncBlockEditorForms
 			// The first change after loading only clears firstDeserialize; that timer is neither
 			// subscribed nor started. Each later change creates a new 30 ms timer, so the refresh
 			// in OnTimerTick trails an edit by about 30 ms.
+			if (timer != null)
+			{
+				timer.Stop();
+				timer.Dispose();
+			}
 			timer = new System.Windows.Forms.Timer() { Interval = firstDeserialize ? 100 : 30 };
 			if (firstDeserialize)
 			{
