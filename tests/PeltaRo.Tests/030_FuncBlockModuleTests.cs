@@ -174,7 +174,7 @@ namespace PeltaRo.Tests
             Assert.Same(motor, found.errCls);
             Assert.Empty(module.SearchFunctionModule("motorctl", true, true));
             Assert.Single(module.SearchFunctionModule("motorctl", true, false));
-            Assert.Equal(2, module.SearchFunctionModule("x", false, true).Count);
+            Assert.Empty(module.SearchFunctionModule("x", false, true));
 
             Assert.Equal("void MotorCtl(){}", lib.data.ExtParameter["MotorCtl"]);
             Assert.False(lib.data.Size.Contains("PumpCtl"));

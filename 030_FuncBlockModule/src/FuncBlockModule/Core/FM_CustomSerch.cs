@@ -102,7 +102,7 @@ namespace FuncBlockModule.Core
         }
 
         /// <summary>
-        /// In whole-match mode searchStr is compared; otherwise targetStr is compared with itself.
+        /// searchStr is compared with targetStr in both whole-match and partial modes.
         /// The result message's source and name both use targetCodeStr.
         /// </summary>
         private bool AddSearchResult(string searchStr, string targetStr, string targetCodeStr, object objSearched, bool isCompareAll, bool IsCaseSensitive, ref List<FMQueryMessage> msgLst)
@@ -112,7 +112,7 @@ namespace FuncBlockModule.Core
             // 获得比较字符串
             studio matcher = new studio();
             if (!matcher.Compare(
-                        isCompareAll ? searchStr : targetStr,
+                        searchStr,
                         targetStr,
                         targetCodeStr,
                         objSearched,
@@ -210,6 +210,7 @@ namespace FuncBlockModule.Core
                 {
                     continue;
                 }
+                fb.This = pThis;
                 // Twelve bytes are added to the stored size on every replacement, so repeated
                 // replaces keep growing it.
                 lib.data.Size[fbName] = 4 + 8 + lib.data.Size[fbName];
@@ -256,7 +257,7 @@ namespace FuncBlockModule.Core
             studio matcher = new studio();
             string location;
             if (!matcher.Compare(
-                        isCompareAll ? searchStr : targetStr,
+                        searchStr,
                         targetStr,
                         pThis,
                         oSource,
