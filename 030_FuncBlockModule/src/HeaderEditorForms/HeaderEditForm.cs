@@ -171,9 +171,9 @@ namespace HeaderEditorForms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnTimerTick(object sender, EventArgs e)
 		{
-			// Stopping the timer held in the field before the refresh makes it act as a one-shot
+			// Stopping the timer that raised this tick before the refresh makes it act as a one-shot
 			// delay.
-			timer.Stop();
+			((System.Windows.Forms.Timer)sender).Stop();
 			editor.VAYafeQNtArzPSVkv1(site1s5RHAOX7RS, header.mT57gSTJcRF2dYKAAY());
 			editor.CO0uNGNK9orfKXe2ZwO();
 		}
