@@ -508,18 +508,16 @@ namespace POU
         {
             modifyInfoToLad = new List<ModifyInfoStruct>();
 
-            //变量类型是来自于POU时,不修改该POU的参数(在TypeManager时,会判断)
-            if (IsSenderPOUOrOB(sender) == true)
-            {
-                return;
-            }
-
             //自定义POU's input|output|inout|IN_OUT|return 参数修改
             RefreshUserPOUInOutPara(sender, e, typeModifyInfoToPOU, out modifyInfoToLad);
 
-            //(来自自定义POU等) Variables && ConstVars && ProgramConfiguration 的数据类型或变量名修改
-            RefreshSysPOUVariables(SysPOUManager.SysPOUList, typeModifyInfoToPOU, out modifyInfoToLad);
-            RefreshUserPOUVariables(pouList.ConvertAll(t => t.GetPOUInfo()), typeModifyInfoToPOU, out modifyInfoToLad);
+            //变量类型是来自于POU时,不修改该POU的参数(在TypeManager时,会判断)
+            if (IsSenderPOUOrOB(sender) == false)
+            {
+                //(来自自定义POU等) Variables && ConstVars && ProgramConfiguration 的数据类型或变量名修改
+                RefreshSysPOUVariables(SysPOUManager.SysPOUList, typeModifyInfoToPOU, out modifyInfoToLad);
+                RefreshUserPOUVariables(pouList.ConvertAll(t => t.GetPOUInfo()), typeModifyInfoToPOU, out modifyInfoToLad);
+            }
 
             //变量名或数据类型修改时POU's input|output|inout|IN_OUT|return 
             RefreshUserPOUInOutData(sender, e, modifyInfoToLad);
@@ -554,8 +552,7 @@ namespace POU
         {
             modifyInfoToLad = new List<ModifyInfoStruct>();
 
-            // Only POU senders reach this point, and Refresh has already returned for those, so
-            // from Refresh this body is never reached.
+            // Only POU senders get past this check.
             if (sender != IECPOUSenderEnum.POU)
             {
                 //Sender为POU发出的事件,才比对自定义POU的参数
@@ -621,8 +618,7 @@ namespace POU
         /// <param name="modifyInfo">变量名修改参数</param>
         private void RefreshUserPOUInOutData(IECPOUSenderEnum sender, ModifyEventArgs args, List<ModifyInfoStruct> modifyInfo)
         {
-            // The same POU/OB filter that Refresh returns on means that, from Refresh, this never
-            // passes the sender check.
+            // Only POU and OB senders get past this check.
             if (sender != IECPOUSenderEnum.POU && sender != IECPOUSenderEnum.OB)
             {
                 return;
