@@ -117,30 +117,31 @@ namespace LannoVio.Control.Compile
                             }
                             if (dicAvailable[position].GetBranches().ContainsKey(direction) == false)
                             {
+                                int opposite;
                                 switch (Primitive.Reverse(direction))
                                 {
                                     case Directions.UP:
                                         {
                                             // The layer comes from the branch stored on the
-                                            // opposite side. That key must exist or the indexer
-                                            // throws; moving up adds one and moving down subtracts
+                                            // opposite side. When that key is absent the layer is
+                                            // kept; moving up adds one and moving down subtracts
                                             // one.
-                                            layer = dicAvailable[position].GetBranches()[Directions.DOWN] + 1;
+                                            layer = dicAvailable[position].GetBranches().TryGetValue(Directions.DOWN, out opposite) ? opposite + 1 : layer;
                                             break;
                                         }
                                     case Directions.RIGHT:
                                         {
-                                            layer = dicAvailable[position].GetBranches()[Directions.LEFT] - 1;
+                                            layer = dicAvailable[position].GetBranches().TryGetValue(Directions.LEFT, out opposite) ? opposite - 1 : layer;
                                             break;
                                         }
                                     case Directions.DOWN:
                                         {
-                                            layer = dicAvailable[position].GetBranches()[Directions.UP] - 1;
+                                            layer = dicAvailable[position].GetBranches().TryGetValue(Directions.UP, out opposite) ? opposite - 1 : layer;
                                             break;
                                         }
                                     case Directions.LEFT:
                                         {
-                                            layer = dicAvailable[position].GetBranches()[Directions.RIGHT] + 1;
+                                            layer = dicAvailable[position].GetBranches().TryGetValue(Directions.RIGHT, out opposite) ? opposite + 1 : layer;
                                             break;
                                         }
                                     default:
@@ -320,9 +321,8 @@ namespace LannoVio.Control.Compile
                         }
                     }
                 }
-                // Type is an int, so ToString gives digits and never contains "Select" or
-                // "TransferPassBack"; only the begin-node test decides between the first two
-                // branches.
+                // Type is a PrimitiveType, so ToString gives its name: "Select" marks the selection
+                // lines and branches, "TransferPassBack" the pass-back primitives.
                 if (false == node.Value.Type.ToString().Contains("Select")
                     && false == node.Value.Type.ToString().Contains("TransferPassBack")
                     && dicBeginNodes.ContainsKey(node.Key))
