@@ -221,9 +221,10 @@ namespace Cursor_Difference
         /// <param name="regVarsName"></param>
         private void RefreshAxisName(OscilloscopeItems regVarsName)
         {
+            m_XAxisName.Clear();
+            m_YAxisName.Clear();
             if (m_osctype == OscilloscopeType.Yt)
             {
-                regVarsName.ForEach(item => m_XAxisName.Add(item.Addr));
                 for (int i = 0; i < regVarsName.Count; i += 1)
                 {
                     m_XAxisName.Add(regVarsName[i].Addr);
