@@ -384,27 +384,29 @@ namespace EthercatParamsConfig
             Byte[] bytearray;
             try
             {
+                Boolean isText = type != null && type.ToUpper().Contains("STRING");
+
                 // Long hex strings keep only their last eight hex digits, e.g. "0x123456789A"
                 // becomes "0x3456789A".
-                if (value.Contains("x") && value.Length > 10)
+                if (!isText && value.Contains("x") && value.Length > 10)
                 {
                     value = "0x" + value.Substring(value.Length - 8, 8);
                 }
 
-                // Any "x" marks hex, and the first two characters are dropped as the prefix.
-                String setVal = value.Contains("x") ? Utils.HexToDec(value.Remove(0, 2)) : value;
+                // For non-string types any "x" marks hex, and the first two characters are dropped as the prefix.
+                String setVal = !isText && value.Contains("x") ? Utils.HexToDec(value.Remove(0, 2)) : value;
 
                 switch (type)
                 {
                     case "BOOL":
-                        bytearray = BitConverter.GetBytes(Convert.ToBoolean(setVal));
+                        bytearray = BitConverter.GetBytes(setVal == "1" || setVal == "0" ? setVal == "1" : Convert.ToBoolean(setVal));
                         break;
                     case "BIT2":
                         Int32 bit2;
-                        // Any value in 0..3 is written as 0 and anything else as 3, as four bytes.
+                        // A value in 0..3 is written as is and anything else as 3, as four bytes.
                         if (Convert.ToInt32(setVal) >= 0 && Convert.ToInt32(setVal) <= 3)
                         {
-                            bit2 = 0;
+                            bit2 = Convert.ToInt32(setVal);
                         }
                         else
                         {
@@ -529,7 +531,7 @@ namespace EthercatParamsConfig
                         Int32 bit2;
                         if (Convert.ToInt32(setVal) >= 0 && Convert.ToInt32(setVal) <= 3)
                         {
-                            bit2 = 0;
+                            bit2 = Convert.ToInt32(setVal);
                         }
                         else
                         {
