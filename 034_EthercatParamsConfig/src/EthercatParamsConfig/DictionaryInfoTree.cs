@@ -258,7 +258,8 @@ namespace EthercatParamsConfig
                 EntryInfo e = new EntryInfo()
                 {
                     Index = Node.Index,
-                    BitLen = Node.BitSize,
+                    BitLen = SubIndexNode == null ? Node.BitSize
+                        : (SubIndexNode as SubItemObjectNode).SubItem.BitSize,
                     SubInx = SubIndex,
                     Name = this.Name,
                     DataType = TypeName
@@ -573,9 +574,10 @@ namespace EthercatParamsConfig
                         else if (root.Childs[i] is SubItemObjectNode)
                         {
                             SubItemObjectNode si = (SubItemObjectNode)root.Childs[i];
-                            // Throws if a sub-item has no Flags element, since PdoMapping is read
-                            // without a null check.
-                            if (!IsShow(filter, si.SubItem.Flags.PdoMapping))
+                            // A sub-item with no Flags element is treated as having no PDO
+                            // mapping.
+                            if (!IsShow(filter, si.SubItem.Flags == null ? null
+                                : si.SubItem.Flags.PdoMapping))
                             {
                                 root.Childs.RemoveAt(i);
                             }
