@@ -174,6 +174,7 @@ namespace EthercatParamsConfig.EthercatConfig {
             }
             EthercatDevParams ethlist = new EthercatDevParams();
             this.Cursor = Cursors.WaitCursor;
+            try {
             var response = EthercatComm.Scan(EtherCatSlaveScan.CreateScanAllSlavesRequestBuf(m_devs.MasterDev.GeneralTimeout.ScanTimeout));
             var buf = response.buffer;
             // An empty errmsg means success. Any text aborts the whole scan.
@@ -254,8 +255,10 @@ namespace EthercatParamsConfig.EthercatConfig {
                     }
                 }
             }
-            // The cursor is reset before ScanEvent so that handlers get mouse input again.
-            this.Cursor = Cursors.Arrow;
+            } finally {
+                // The cursor is reset before ScanEvent so that handlers get mouse input again.
+                this.Cursor = Cursors.Arrow;
+            }
             if(ScanEvent != null) {
                 ScanEvent(ethlist);
             }
