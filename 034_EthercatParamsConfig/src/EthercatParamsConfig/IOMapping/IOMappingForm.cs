@@ -156,6 +156,10 @@ namespace EthercatParamsConfig.IOMapping
                 }
                 // Rows are matched to m_reg by position, the same ordering rule as the value
                 // column.
+                if (args.RowIndex < 0 || args.RowIndex >= m_reg.Count)
+                {
+                    return;
+                }
                 args.SubItem.ForeColor = m_reg[args.RowIndex].flag ? System.Drawing.Color.Black : System.Drawing.Color.Red;
             };
             olv.CellEditActivation = ObjectListView.CellEditActivateMode.DoubleClick;
@@ -385,6 +389,7 @@ namespace EthercatParamsConfig.IOMapping
                 if (val != null)
                 {
                     it1.value = val.value;
+                    it1.flag = val.flag;
                 }
             });
         }
