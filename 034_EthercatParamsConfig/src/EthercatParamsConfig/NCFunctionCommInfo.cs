@@ -240,8 +240,7 @@ namespace EthercatParamsConfig
 
         public static bool CheckValThenConvertToByteArry(string value, string type, out byte[] bytearray)
         {
-            // BIT and any other unlisted type leave this zeroed 4-byte array and still return
-            // true.
+            // Any unlisted type leaves this zeroed 4-byte array and still returns true.
             bytearray = new byte[4];
 
             if (type == "DDINT")
@@ -259,6 +258,9 @@ namespace EthercatParamsConfig
 
                 switch (type)
                 {
+                    case "BIT":
+                        bytearray[0] = (byte)(valStr.Trim().ToUpper() == "ON" || valStr.Trim() == "1" ? 1 : 0);
+                        break;
                     case "INT":
                         bytearray = System.BitConverter.GetBytes(Convert.ToInt16(valStr));
                         break;
