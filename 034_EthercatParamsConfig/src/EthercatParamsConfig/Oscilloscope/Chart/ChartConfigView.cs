@@ -730,7 +730,7 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
                 var tCursor = m_oscInfo.Cursors.Find(item => item.CursorName == name);
                 // Converts the scale value into a screen pixel, because CursorPoint is stored in
                 // pixels.
-                PointF tPointF = paneList[paneindex].GeneralTransform(0, value, CoordType.AxisXY2Scale);
+                PointF tPointF = paneList[paneindex].GeneralTransform(0, value, CoordType.AxisXYScale);
                 tCursor.CursorPoint[paneindex] = new PointF(tCursor.CursorPoint[paneindex].X, tPointF.Y);
             }
             else
@@ -1073,7 +1073,7 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
                 // point.
                 int count = (m_oscInfo.RealDatalists[0].Count - item) >= 0 ? (m_oscInfo.RealDatalists[0].Count - item) : 0; 
                 PointF p1 = m_oscInfo.RealDatalists[0][count];
-                PointF p2 = zedGraphControl1.MasterPane.PaneList[0].GeneralTransform(p1, CoordType.XChartFractionY2Scale);
+                PointF p2 = zedGraphControl1.MasterPane.PaneList[0].GeneralTransform(p1, CoordType.AxisXYScale);
                 Graphics g = zedGraphControl1.CreateGraphics();
                 Pen pen = new Pen(Color.Black) { DashStyle = DashStyle.DashDot, Width = 2 };
                 var paneList = zedGraphControl1.MasterPane.PaneList;
