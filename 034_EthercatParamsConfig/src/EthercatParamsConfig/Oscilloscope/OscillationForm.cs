@@ -478,6 +478,7 @@ namespace EthercatParamsConfig.Oscilloscope
                 //此时才允许使用示波器的按钮功能
                 target2.RefreshUiByEnable(true);
                 triggerInfo1.RefreshUiByEnable(true);
+                groupBox1.Enabled = true;
             }
         }
 
