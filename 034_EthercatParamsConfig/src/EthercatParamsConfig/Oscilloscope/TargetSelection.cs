@@ -162,7 +162,13 @@ using System.Windows.Forms;
             {//当时中断时OFFset为空，控件验证函数认为其为空，所以不执行
                 return;
             }
-            var address = (string)UIUtils.GetUIControl(cbxAddtype1)+(Convert.ToInt32(txtXVar.Text.ToUpper()));
+            int offsetX;
+            if (!int.TryParse(txtXVar.Text.ToUpper(), out offsetX))
+            {
+                UIUtils.ShowWarnMsg("寄存器地址错误，请重新配置");
+                return;
+            }
+            var address = (string)UIUtils.GetUIControl(cbxAddtype1)+offsetX;
             if (EthercatComm.CheckRegValid(address))
             {
                 m_Target.Target[0].Addr = address;
@@ -184,7 +190,13 @@ using System.Windows.Forms;
                 return;
             }
 
-            var address = (string)UIUtils.GetUIControl(cbxAddtype2) + (Convert.ToInt32(txtYVar.Text.ToUpper()));
+            int offsetY;
+            if (!int.TryParse(txtYVar.Text.ToUpper(), out offsetY))
+            {
+                UIUtils.ShowWarnMsg("寄存器地址错误，请重新配置");
+                return;
+            }
+            var address = (string)UIUtils.GetUIControl(cbxAddtype2) + offsetY;
             if (EthercatComm.CheckRegValid(address))
             {
                 m_Target.Target[m_Target.Target.Count-1].Addr = address;
