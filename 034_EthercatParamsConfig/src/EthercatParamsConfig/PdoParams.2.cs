@@ -117,6 +117,7 @@ namespace EthercatParamsConfig
             // different mappings are not flagged.
             var arry = (from a in m select a.Objects).ToArray();
             if (arry.Length == 0) { return false; }
+            bool repeated = false;
             foreach (var a in arry)
             {
                 List<string> bitMapList = new List<string>();
@@ -138,11 +139,12 @@ namespace EthercatParamsConfig
                 if (repeatedList.Count > 0)
                 {//只有重复的字符串存在才会发送
                     Log.info("All Repeated FieldMapping : {0}", string.Join(",", repeatedList.ToArray()));
+                    repeated = true;
                 }
             }
-            // The result is always false: duplicates are only logged, and the index argument is
+            // The result is true when any checked mapping has duplicates, and the index argument is
             // ignored.
-            return false;
+            return repeated;
         }
     }
 }
