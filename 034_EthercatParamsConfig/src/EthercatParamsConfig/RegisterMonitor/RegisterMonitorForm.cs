@@ -202,6 +202,11 @@ namespace EthercatParamsConfig.RegisterMonitor
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #endregion
 
