@@ -297,12 +297,11 @@
                         UIUtils.ShowErrMsg(Lang.Tr("解析ethercat从站上传信息失败") + Lang.Tr("，站号：") + i.ToString());
                         if (p.Count >= i + 1)
                         {
-                            // Removes an existing entry at i before adding the placeholder. Add
-                            // appends at the end, so the new entry lands at position i only when i
-                            // is the last index.
+                            // Removes an existing entry at i before adding the placeholder. The
+                            // placeholder is inserted at position i.
                             p.RemoveAt(i);
                         }
-                        p.Add(esp);
+                        p.Insert(i, esp);
                     }
                     else
                     {
