@@ -76,11 +76,15 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
-        public void MasterSave2ToSave1_SlaveWithoutOutputPdo_Throws()
+        public void MasterSave2ToSave1_SlaveWithoutOutputPdo_KeepsAnEmptyTxSlot()
         {
             var v2 = MasterV2();
             v2.EtherCatSlaves[0].GeneralInfo.Pdos.RemoveAll(p => p.Type == "OutPut");
-            Assert.Throws<NullReferenceException>(() => new EthercatMasterChange().MasterSave2ToSave1(v2, new EthercatMasterSaveData()));
+            var v1 = new EthercatMasterSaveData();
+            new EthercatMasterChange().MasterSave2ToSave1(v2, v1);
+            var s = Assert.Single(v1.m_EtherCatSave);
+            Assert.Equal(0x1600u, Assert.Single(s.PdosTypeRx).Index);
+            Assert.Empty(Assert.Single(s.PdosTypeTx).Entrys);
         }
 
         // Job 30: save data -> cfg, V2 (EthercatDevParamsConfigV2) and V1 (EthercatDevParamsConfigV1).

@@ -338,7 +338,7 @@ namespace EthercatParamsConfigV2.Ctrl
             }
 
             // The Tx slot is taken from the PDO typed "OutPut" and the Rx slot from "Input". If
-            // either is absent, Find returns null and the lines below throw.
+            // either is absent, Find returns null and that slot keeps an empty PdoInfoSave.
             PdoInfo PdoTypeTx = srcSave.GeneralInfo.Pdos.Find(p => p.Type == "OutPut");
             PdoInfo PdoTypeRx = srcSave.GeneralInfo.Pdos.Find(p => p.Type == "Input");
 
@@ -353,12 +353,18 @@ namespace EthercatParamsConfigV2.Ctrl
             desSave.m_bFlagTypeTx.Add(false);
 
 
-            desSave.PdosTypeRx[0] = new PdoInfoSave { Index = PdoTypeRx.Index, Name = PdoTypeRx.Name, Sync = PdoTypeRx.Sync, Type = PdoTypeRx.Type };
-            // The nodes, module and index arguments are unused by FillPdoEntries, so null and 0
-            // are passed.
-            FillPdoEntries(desSave.PdosTypeRx[0], PdoTypeRx, null, null, 0);
-            desSave.PdosTypeTx[0] = new PdoInfoSave { Index = PdoTypeTx.Index, Name = PdoTypeTx.Name, Sync = PdoTypeTx.Sync, Type = PdoTypeTx.Type };
-            FillPdoEntries(desSave.PdosTypeTx[0], PdoTypeTx, null, null, 0);
+            if (PdoTypeRx != null)
+            {
+                desSave.PdosTypeRx[0] = new PdoInfoSave { Index = PdoTypeRx.Index, Name = PdoTypeRx.Name, Sync = PdoTypeRx.Sync, Type = PdoTypeRx.Type };
+                // The nodes, module and index arguments are unused by FillPdoEntries, so null and 0
+                // are passed.
+                FillPdoEntries(desSave.PdosTypeRx[0], PdoTypeRx, null, null, 0);
+            }
+            if (PdoTypeTx != null)
+            {
+                desSave.PdosTypeTx[0] = new PdoInfoSave { Index = PdoTypeTx.Index, Name = PdoTypeTx.Name, Sync = PdoTypeTx.Sync, Type = PdoTypeTx.Type };
+                FillPdoEntries(desSave.PdosTypeTx[0], PdoTypeTx, null, null, 0);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
