@@ -19,8 +19,8 @@ namespace EthercatParamsConfigV2
         /// </summary>
         public List<int> GetInputOutputSmIndex()
         {
-            // Selects pdoAt for entries whose str contains the case-sensitive "PDOs".
-            return (from p in this where p.str.Contains("PDOs") select p.pdoAt).ToList();
+            // Selects the sm index (list position) of entries whose str contains the case-sensitive "PDOs".
+            return (from i in Enumerable.Range(0, this.Count) where this[i].str.Contains("PDOs") select i).ToList();
         }
 
         /// <summary>
