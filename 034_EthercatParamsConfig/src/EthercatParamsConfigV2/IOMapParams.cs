@@ -104,12 +104,13 @@ namespace EthercatParamsConfigV2
         public static bool IsSameRegName(int devNum, EthercatSlaveDevParams slaveDevs, IOMapParam item)
         {
             // 除去该从站本身
-            slaveDevs.Remove(slaveDevs[devNum]);
+            var others = new List<EthercatSlaveDevParam>(slaveDevs);
+            others.Remove(slaveDevs[devNum]);
 
             List<IOMapParam> p = new List<IOMapParam>();
             // Collects the input and output entries of every remaining slave into one list for
             // comparison.
-            foreach (var t in slaveDevs)
+            foreach (var t in others)
             {
                 p.AddRange(t.IOMapInputs);
                 p.AddRange(t.IOMapOutputs);
