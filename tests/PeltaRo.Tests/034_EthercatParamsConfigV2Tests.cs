@@ -38,7 +38,7 @@ namespace PeltaRo.Tests
 
             // TX unassign sets 4 on the PDO, then (smIndex != 0) every PDO with Istx != val gets 2;
             // the index check rejects out-of-range PDOs.
-            Assert.False(all.TxPdos.Assgin(0, (int)SlavePDOType.PdoTypeTX, false));
+            Assert.True(all.TxPdos.Assgin(0, (int)SlavePDOType.PdoTypeTX, false));
             Assert.Equal(2, all.TxPdos[0].Assign);
             Assert.False(all.TxPdos.Assgin(5, (int)SlavePDOType.PdoTypeTX, true));
 

@@ -47,9 +47,8 @@ public class PdoParams : List<PdoInfo>
 		List<PdoInfo> items = new List<PdoInfo>();
 		ForEach(delegate(PdoInfo p)
 		{
-			// items starts empty and is only filled inside this check, so the result is always
-			// empty.
-			if (p.Assign == 1 && items.Exists((PdoInfo s) => p.Equals(s)))
+			// Assign value 1 only, skipping PDOs already collected by Equals.
+			if (p.Assign == 1 && !items.Exists((PdoInfo s) => p.Equals(s)))
 			{
 				items.Add(p);
 			}
@@ -127,7 +126,8 @@ public class PdoParams : List<PdoInfo>
 				}
 			});
 		}
-		// result is never changed, so this returns false on every path that reaches it.
+		// The assignment succeeded.
+		result = true;
 		return result;
 	}
 
