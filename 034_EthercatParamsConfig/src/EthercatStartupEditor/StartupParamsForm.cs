@@ -107,11 +107,16 @@ namespace EthercatStartupEditor
 				if (control is System.Windows.Forms.ComboBox)
 				{
 					System.Windows.Forms.ComboBox comboBox = (System.Windows.Forms.ComboBox)control;
-					// Starting an edit always resets a combo box to its first entry, whatever the
-					// cell held before; an empty item list throws here and the error is shown to
-					// the user.
-					e.Value = comboBox.Items[0];
-					comboBox.SelectedIndex = 0;
+					// Starting an edit selects the entry matching the cell's current value, or the
+					// first entry when none matches; an empty item list throws here and the error
+					// is shown to the user.
+					int index = comboBox.Items.IndexOf(e.Value);
+					if (index < 0)
+					{
+						e.Value = comboBox.Items[0];
+						index = 0;
+					}
+					comboBox.SelectedIndex = index;
 				}
 			}
 			catch (System.Exception ex)
