@@ -76,7 +76,7 @@ internal class GroupNode : ConfigNode
             }
             else
             {
-                this.RegisterNode(fileInfo, info, lstVendorModuleNode, false);
+                this.RegisterNode(fileInfo, info, lstVendorModuleNode, true);
             }
         }
     }
