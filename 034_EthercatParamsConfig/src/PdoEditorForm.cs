@@ -142,6 +142,10 @@ internal partial class PdoEditorForm : Form
 
     private void OnFormClosing(object a, FormClosingEventArgs c)
     {
+        if (this.DialogResult != DialogResult.OK)
+        {
+            return;
+        }
         this.pdoInfo.sV6Zfxit8s = this.textName.Text;
         // The combo text is read as hex after dropping its first two characters, so its items need
         // a two-character prefix.

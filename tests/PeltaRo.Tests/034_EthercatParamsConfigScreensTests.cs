@@ -66,6 +66,7 @@ namespace PeltaRo.Tests
             Assert.False(Field<CheckBox>(form, "checkFixed").Enabled);
             Field<TextBox>(form, "textName").Text = "Renamed";
             Field<ComboBox>(form, "comboSyncManager").SelectedIndex = 3;
+            Field<Button>(form, "buttonOk").PerformClick();
             form.Close();
             Assert.Equal("Renamed", pdo.Name);
             Assert.Equal("3", pdo.Sm);
