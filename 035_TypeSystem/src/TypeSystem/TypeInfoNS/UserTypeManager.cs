@@ -371,6 +371,12 @@ namespace TypeSystem.TypeInfoNS
                     return true;
                 }
             }
+            else if (global && IsExitedType(input, out result))
+            {
+                // A global struct or FB type is found only by its prefixed name, and keeps it.
+                realOutput = "Global." + nameStr;
+                return true;
+            }
             else
             {
                 realOutput = nameStr;
