@@ -54,7 +54,7 @@ namespace TypeSystem.UI
             {
                 // With a null dataTypeInfo this yields null and no items are added, but an unknown
                 // Classify key still throws from the indexer.
-                var propertyObj = dataTypeInfo?.UserVarS[Classify].ukUcEOVkdW;
+                var propertyObj = Classify == null ? null : dataTypeInfo?.UserVarS[Classify].ukUcEOVkdW;
                 if (propertyObj != null)
                     items.AddRange(ScopeNodeFinder.GetNodesByName(propertyObj, Module, Scope));
             }
