@@ -176,6 +176,9 @@ namespace UIPlugins.IOMonitor.Control
             // Toggling is allowed only while monitoring is active.
             if (!view.IsMonitor) return;
 
+            // Header cells and the spare empty row map to no signal.
+            if (e.RowIndex < 0 || e.RowIndex >= view.Data.RegCount()) return;
+
             string reg = view.Data.GetReg(e.RowIndex);
             // Writes the inverse of the last recorded level, not a fresh read from the device.
             bool lvl = view.Data.GetLastRegLvl(e.RowIndex);
