@@ -17,6 +17,7 @@ namespace ObteLio
         public ETH_Cfg_Form()
         {
             InitializeComponent();
+            InternetComUpDown.Minimum = 1;
         }
 
         /// <summary>
@@ -142,7 +143,7 @@ namespace ObteLio
                 }
             }
 
-            // InternetComUpDown allows 0 to 10, so a stored port above 9 makes the Value setter
+            // InternetComUpDown allows 1 to 10, so a stored port above 9 makes the Value setter
             // throw. The catch lets the rest of the reply keep loading.
             try
             {
@@ -198,7 +199,7 @@ namespace ObteLio
                     UserNameTextBox_sf2.Clear();
                     CommandTextBox_sf2.Clear();
                     UserNameTextBox_sf2.Text = Encoding.Default.GetString(readback_datas, 3, 32).TrimEnd(new char[] { '\0' });
-                    CommandTextBox_sf2.Text = Encoding.Default.GetString(readback_datas, 35, 32).TrimEnd(new char[] { '\0' });
+                    CommandTextBox_sf2.Text = Encoding.Default.GetString(readback_datas, 35, 8).TrimEnd(new char[] { '\0' });
                     break;
                 case 3:
                     SafeModeComboBox.Text = "SafeMode3";
@@ -834,7 +835,19 @@ namespace ObteLio
             dispatchIpTextBox.InPutByteIPorMask(buffA);
             dphDNStextBox.Text = "dispatch.example";
             // An 8-character password fills the 8-byte mode 1 field exactly.
-            PasswordTextBox.Text = "12345678";
+            PasswordTextBox.Text = RandomPassword(8);
+        }
+
+        private static string RandomPassword(int length)
+        {
+            const string chars = "ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnpqrstuvwxyz23456789";
+            byte[] bytes = new byte[length];
+            using (var rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
+                rng.GetBytes(bytes);
+            StringBuilder sb = new StringBuilder(length);
+            foreach (byte b in bytes)
+                sb.Append(chars[b % chars.Length]);
+            return sb.ToString();
         }
     }
 }
