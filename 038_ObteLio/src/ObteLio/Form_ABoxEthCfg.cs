@@ -241,18 +241,26 @@ namespace ObteLio
             // Each XxxToControl casts the SelectSingleNode result straight to XmlElement, so a
             // missing node throws NullReferenceException. Sections before the failing one have
             // already been filled in by then.
-            _xmlDoc.LoadXml(strSettings);
+            try
+            {
+                _xmlDoc.LoadXml(strSettings);
 
-            // Order matters here. WorkModeToControl checks a radio button, and that button's
-            // handler sets WirelessModeLabel to AP or STA. WirelessToControl runs afterwards, so
-            // the mode stored in the XML is the one that stays.
-            WorkModeToControl(_xmlDoc);
-            InterfaceInfoToControl(_xmlDoc);
-            WirelessToControl(_xmlDoc);
-            FRPToControl(_xmlDoc);
-            VirtualSerialToControl(_xmlDoc);
-            VPNToControl(_xmlDoc);
-            XNetToControl(_xmlDoc);
+                // Order matters here. WorkModeToControl checks a radio button, and that button's
+                // handler sets WirelessModeLabel to AP or STA. WirelessToControl runs afterwards, so
+                // the mode stored in the XML is the one that stays.
+                WorkModeToControl(_xmlDoc);
+                InterfaceInfoToControl(_xmlDoc);
+                WirelessToControl(_xmlDoc);
+                FRPToControl(_xmlDoc);
+                VirtualSerialToControl(_xmlDoc);
+                VPNToControl(_xmlDoc);
+                XNetToControl(_xmlDoc);
+            }
+            catch (Exception msg)
+            {
+                MessageBox.Show(msg.Message);
+                return;
+            }
             MessageBox.Show("Success!");
         }
 
