@@ -61,6 +61,7 @@ namespace ObteLio
                 }
             }
             dataGridView.Rows.Clear();
+            RouteTree.Nodes.Clear();
             switch (r_data[1])
             {
                 case 3:
@@ -86,6 +87,7 @@ namespace ObteLio
                     continue;
                 }
                 int rowIndex = dataGridView.Rows.Add();
+                RouteTree.Nodes.Add("route" + rowIndex.ToString());
 
                 // Route values are little-endian, unlike the header. Bytes 0x34, 0x12 give 0x1234
                 // = 4660.
@@ -116,12 +118,13 @@ namespace ObteLio
 
         private void DelButton_Click(object sender, EventArgs e)
         {
+            bool rowsSelected = dataGridView.SelectedRows.Count > 0;
             foreach (DataGridViewRow Row in dataGridView.SelectedRows)
             {
                 dataGridView.Rows.Remove(Row);
             }
 
-            if (treeView.SelectedNode != null && treeView.SelectedNode != RouteTree)
+            if (!rowsSelected && treeView.SelectedNode != null && treeView.SelectedNode != RouteTree)
             {
                 // Tree children are built one per row, so a child's index is used as its row
                 // index.
