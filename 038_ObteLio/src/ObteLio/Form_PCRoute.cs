@@ -58,6 +58,7 @@ namespace ObteLio
         private void DelButton_Click(object sender, EventArgs e)
         {
             //删除datagridview已选中行
+            int selectedRowCount = dataGridView.SelectedRows.Count;
             foreach (DataGridViewRow dataGridViewrow in dataGridView.SelectedRows)
             {
                 dataGridView.Rows.Remove(dataGridViewrow);
@@ -65,7 +66,7 @@ namespace ObteLio
 
             // 如果WindowTree右键在某个结点上， datagridview删除相应的行
 
-            if (treeView.SelectedNode != null && treeView.SelectedNode != RouteTree
+            if (selectedRowCount == 0 && treeView.SelectedNode != null && treeView.SelectedNode != RouteTree
                     && treeView.SelectedNode.Index >= 0 && treeView.SelectedNode.Index < dataGridView.Rows.Count)
                 dataGridView.Rows.RemoveAt(treeView.SelectedNode.Index);
 
@@ -154,8 +155,14 @@ namespace ObteLio
                         }
                         else
                         {
+                            int comNo;
+                            if (!Int32.TryParse(dataGridView.Rows[i].Cells["COM_No"].Value.ToString(), out comNo))
+                            {
+                                MessageBox.Show("COM_No should be a number!");
+                                return;
+                            }
                             ((XmlElement) node)["COM_No"].InnerText =
-                                (Int32.Parse(dataGridView.Rows[i].Cells["COM_No"].Value.ToString()) - 1).ToString();
+                                (comNo - 1).ToString();
                         }
                         if (dataGridView.Rows[i].Cells["Gateway"].Value == null)
                         {
