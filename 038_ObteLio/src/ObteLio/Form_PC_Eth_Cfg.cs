@@ -175,10 +175,12 @@ namespace ObteLio
             if ((Convert.ToByte(COM_No.InnerText) & 0x80) != 0)
             {
                 InternetComUpDown.Value = Convert.ToInt32(COM_No.InnerText) - 0x80 + 1;
+                this.IfRemoteCheckBox.Checked = true;
             }
             else
             {
                 InternetComUpDown.Value = Convert.ToInt32(COM_No.InnerText) + 1;
+                this.IfRemoteCheckBox.Checked = false;
             }
             // The IP is stored as the decimal text of a 32-bit unsigned integer; IPTextBox
             // converts it to and from the control's display.
