@@ -146,8 +146,8 @@ namespace ObteLio
         /// <summary>
         /// Sends one request framed as a 2-byte big-endian length followed by SendLen bytes, then
         /// reads one framed reply into RecvBuf from index 0. Returns the reply length, or 0 on a
-        /// socket error or an oversized reply. RecvBuf is cleared first, so on failure its bytes
-        /// read as 0.
+        /// socket error, a closed connection or an oversized reply. RecvBuf is cleared first, so
+        /// on failure its bytes read as 0.
         /// </summary>
         private int SendRecv()
         {
@@ -170,7 +170,9 @@ namespace ObteLio
 
                     for (i = 0; i != 2; )
                     {
-                        i += c_socket.Receive(TempBuf, 2 - i, SocketFlags.None);
+                        int n = c_socket.Receive(TempBuf, i, 2 - i, SocketFlags.None);
+                        if (n == 0) return 0;
+                        i += n;
                     }
                     // The reply length is big-endian, for example bytes 0x00 0x09 give 9. Two
                     // bytes allow up to 65535, so the check below keeps the body inside the
@@ -185,7 +187,9 @@ namespace ObteLio
                     // down by 2 when copied into RecvBuf.
                     for (i = 0; i != RecvLen; )
                     {
-                        i += c_socket.Receive(TempBuf, 2 + i, RecvLen - i, SocketFlags.None);
+                        int n = c_socket.Receive(TempBuf, 2 + i, RecvLen - i, SocketFlags.None);
+                        if (n == 0) return 0;
+                        i += n;
                     }
                     for (j = 0; j < RecvLen; j++)
                     {
@@ -213,7 +217,7 @@ namespace ObteLio
 
         /// <summary>
         /// Command 129 assigns a serial port in the service. The port is remembered only when a
-        /// reply arrives, so DelCOMPort can release it later.
+        /// reply with status 0 arrives, so DelCOMPort can release it later.
         /// </summary>
         public void ConfigCOMPort(byte comportno)
         {
@@ -222,7 +226,7 @@ namespace ObteLio
             SendLen = 2;
             
             int ret = SendRecv();
-            if (ret != 0)
+            if (ret != 0 && RecvBuf[0] == 0)
             {
                 COMPort = comportno;
             }
@@ -259,7 +263,7 @@ namespace ObteLio
             int ret = SendRecv();
 
 
-            if (ret != 0)
+            if (ret != 0 && RecvBuf[0] == 0)
             {
                 // After a release, ComNo returns to the 250 marker and COMPort to 0.
                 global_Object.ComNo = 250;
@@ -773,7 +777,7 @@ namespace ObteLio
             int Len = 0;
             int i = 0;
             int j = 0;
-            int SlaverNum = 0;
+            int SlaverNum = (SlaverList == null) ? 0 : SlaverList.Length;
             tempBuf[0] = 1;//write XNet Config
             tempBuf[1] = (byte)(Net >> 8);
             tempBuf[2] = (byte)Net;
