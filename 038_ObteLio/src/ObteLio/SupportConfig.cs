@@ -142,7 +142,7 @@ namespace ObteLio
             if (m_cfg != null)
                 return;
 
-            m_cfg = new XJConfigFileParse(File.ReadAllText(@"E:\project\XD\Source\Software\Source_Net\XCPApp\bin\Serial\support.ini"));
+            m_cfg = new XJConfigFileParse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "support.ini")));
         }
 		
         /// <summary>
