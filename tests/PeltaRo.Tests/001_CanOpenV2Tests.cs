@@ -126,6 +126,35 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void ObjectDictionaryShowsAndWritesAnObjectWithATranslatedName()
+        {
+            var card = OpenCard();
+            var eds = new EDS();
+            eds.EDSParam.Add(new EdsObjectInfo { Index = 0x1017, DefValue = 0x3E8, AccessType = 1 });
+            Parameter.NameDic[0x1017] = "生产者心跳时间";
+            try
+            {
+                using (var form = new Form())
+                {
+                    var view = new ObjectDictionaryControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.BindDevice(new ControlAPI(card, 5), eds, new CanDeviceInfo());
+                    view.InitOLVCtl();
+                    view.RefreshView();
+
+                    var tree = Field<TreeListView>(view, "treeListView");
+                    Assert.Equal("0x1017", tree.GetItem(0).SubItems[1].Text);
+                    tree.StartCellEdit(tree.GetItem(0), 5);
+                    Assert.True(card.ReadObject(5, 0x1017, 0, out uint value));
+                    Assert.Equal(0x3E8u, value);
+                    tree.CancelCellEdit();
+                }
+            }
+            finally { Parameter.NameDic.Remove(0x1017); }
+        }
+
+        [Fact]
         public void PdoMappingViewWritesPdoParametersAndShowsMapping()
         {
             var card = OpenCard();
