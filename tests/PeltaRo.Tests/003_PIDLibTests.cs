@@ -118,6 +118,27 @@ namespace PeltaRo.Tests
             }
         }
 
+        [Fact]
+        public void MonitorDrawsAVariableChosenInTreeAndTableOnce()
+        {
+            var outp = Reg(300);
+            var inp = Reg(201);
+            var model = new PidModel(Obj(), Obj(), Obj(inp), Obj(outp), null) { Name = "PID1" };
+            var monitor = DataSystem.OperationDataManager.theOnly().MonitorViewInfo;
+            monitor.MonitorTreeView.NowChannelMonitorList.Add(new ChannelMonitorPidVar(Reg(500), System.Drawing.Color.Red));
+            try
+            {
+                monitor.MonitorDataTable.NowChannelMonitorList.Add(new ChannelMonitorPidVar(model.GetMonitorPidVars()[0].PidVar, System.Drawing.Color.Red));
+                List<IMValue> curves = model.GetMonitorPidValues().ToList();
+                Assert.Equal(new IMValue[] { outp, inp }, curves.Select(c => ((ChannelMonitorPidVar)c).PidVar.Value));
+            }
+            finally
+            {
+                monitor.MonitorTreeView.NowChannelMonitorList.Clear();
+                monitor.MonitorDataTable.NowChannelMonitorList.Clear();
+            }
+        }
+
         public interface IPidThing { }
         public interface IPidOther { }
         public class PidThing : IPidThing, IPidOther { }
