@@ -65,6 +65,15 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void OperatorDescriptorParseTakesAnInstructionWithoutParameters()
+        {
+            var d = OperatorDescriptor.Parse("END");
+            Assert.Equal("END", d.MethodName);
+            Assert.Equal("END", d.Operator);
+            Assert.Empty(d.Params);
+        }
+
+        [Fact]
         public void ProgressWindowClampsAndSteps()
         {
             var form = global::App.Progress2.ProgressForm.GetInstance();
