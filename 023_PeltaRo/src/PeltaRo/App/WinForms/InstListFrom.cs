@@ -243,10 +243,15 @@ namespace PeltaRo.App.WinForms
         }
 
         /// <summary>
-        /// Does not call base.Dispose, so the base class cleanup is not reached from here.
+        /// Releases the components and then the base class resources.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
