@@ -140,6 +140,10 @@ namespace PlcInstructionForms {
 		}
 
 		protected override void Dispose(bool disposing) {
+			if (disposing && components != null) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent() {
