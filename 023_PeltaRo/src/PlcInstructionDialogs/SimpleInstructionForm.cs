@@ -73,6 +73,10 @@ namespace PlcInstructionDialogs {
 		}
 
 		protected override void Dispose(bool disposing) {
+			if (disposing && components != null) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent() {
