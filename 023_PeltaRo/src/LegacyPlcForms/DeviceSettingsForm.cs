@@ -49,6 +49,10 @@ namespace LegacyPlcForms {
 		}
 
 		protected override void Dispose(bool disposing) {
+			if (disposing && components != null) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent() {
