@@ -89,6 +89,11 @@ namespace BlockEditor
         }
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         private void InitializeComponent()
         {
