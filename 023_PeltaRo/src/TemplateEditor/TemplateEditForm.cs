@@ -49,6 +49,11 @@ namespace TemplateEditor
         }
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         private void InitializeComponent()
         {
