@@ -140,6 +140,10 @@ namespace EthernetRemoteConfigDialogs
         }
 
         protected override void Dispose(bool disposing) {
+            if (disposing && components != null) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
 		}
 
 		/// <summary>
