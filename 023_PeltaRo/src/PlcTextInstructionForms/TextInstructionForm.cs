@@ -52,6 +52,10 @@ namespace PlcTextInstructionForms {
 		}
 
 		protected override void Dispose(bool disposing) {
+			if (disposing && components != null) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent() {
