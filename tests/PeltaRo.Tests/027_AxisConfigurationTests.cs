@@ -230,5 +230,31 @@ namespace PeltaRo.Tests
             });
             File.Delete(AxisConfiguration.Common.AppConfig.exportDirectory);
         }
+
+        [Fact]
+        public void AxisConfigPageKeepsItsModelWhenTheLoadFails()
+        {
+            AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Clear();
+            AxisConfigMgr.ziNfyQxaj.BU0Hu8pYY[0] = new AxisCtl.SlaveConfigState();
+            var model = new AxisConfigInfo { SingleAxisConfigs = new List<SingleAxisConfigInfo>() };
+            model.SingleAxisCfg.Add(new SingleAxisConfigInfo { AxisName = "Axis0" });
+            var page = new AxisConfigForm();
+            File.Delete(AxisConfiguration.Common.AppConfig.exportDirectory);
+            RunInLoop(page, () =>
+            {
+                page.Init(model, new Dictionary<int, List<PdoBaseInfo>> { { 1, new List<PdoBaseInfo>() } });
+                // no saved file: the load fails and its error box is closed
+                using (var closer = new Timer { Interval = 50 })
+                {
+                    closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().DeclaringType == typeof(MessageBox)).ToList()) f.Close(); };
+                    closer.Start();
+                    Field<ToolStripButton>(page, "tsbLoad").PerformClick();
+                }
+                Assert.Same(model, Field<AxisConfigInfo>(page, "_axisConfig"));
+                Field<ToolStripButton>(page, "tsbSave").PerformClick();
+                Assert.Same(model, AxisCtl.CurrentAxisConfigInfo.Singleton.Stored);
+            });
+            File.Delete(AxisConfiguration.Common.AppConfig.exportDirectory);
+        }
     }
 }
