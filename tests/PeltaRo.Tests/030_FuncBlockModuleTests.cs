@@ -188,6 +188,24 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void Replace_IsSavedInTheBlockSource()
+        {
+            InitPlugin(dir);
+            new FunctionModule(dir);
+            var lib = new ProjectFunctionLibrary("", dir, "L1", "", true, true);
+            Assert.True(ProjectLibraryManager.AddNewLibrary(lib, out string err), err);
+            string source = Path.Combine(lib.LibFolder.FolderPath, "MotorCtl.cpp");
+            File.WriteAllText(source, "int MotorCtl, Speed");
+            File.WriteAllText(Path.Combine(lib.LibFolder.FolderPath, "MotorCtl_FM.cpp"), "void MotorCtl(){}");
+            Assert.True(ProjectLibraryManager.Save(false, 0));
+            var module = new FunctionModule(dir);
+            Assert.True(ProjectLibraryManager.Open());
+            Assert.Single(module.ReplaceFunctionModule("MotorCtl", "long", true, true));
+            Assert.True(ProjectLibraryManager.Save(false, 0));
+            Assert.Equal("int long, Speed", File.ReadAllText(source));
+        }
+
+        [Fact]
         public void TempFuncBlocks_RenumberLinkAndCompile()
         {
             var module = new FunctionModule(dir);
