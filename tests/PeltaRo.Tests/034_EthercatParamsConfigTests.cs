@@ -109,6 +109,23 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void BoolAndBit2ValuesAreWrittenAsRead()
+        {
+            // A BOOL read back (e.g. a stored startup parameter) gives "1"; saving it again must write 1. A failed conversion shows a message box: close it.
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageBox)).ToList().ForEach(f => f.Close());
+                t.Start();
+                string one = EntryInfo_Val.ByteArrayToVal(new byte[] { 1 }, "BOOL");
+                Assert.Equal(new byte[] { 1 }, EntryInfo_Val.ValToByteArray(one, "BOOL"));
+                byte[] b;
+                Assert.True(EntryInfo_Val.CheckValThenConvertToByteArry(one, "BOOL", out b));
+                Assert.Equal(new byte[] { 1 }, b);
+                Assert.Equal(new byte[] { 2, 0, 0, 0 }, EntryInfo_Val.ValToByteArray("2", "BIT2"));
+            }
+        }
+
+        [Fact]
         public void PdoSizeArithmeticRefusesMoreThan32Bytes()
         {
             Assert.Equal("1.5", new ByteBitSize(13).ToString());
