@@ -151,6 +151,17 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void DictionaryTreeTakesAStructSubItemWithoutFlags()
+        {
+            var dict = Dict();
+            dict.DataTypes.Single(d => d.Name == "DT1600").SubItems[1].Flags = null;
+            var roots = DictionaryInfoTree.Create(new FastDictionaryInfo(dict), DictionaryInfoTree.PdoMapFilter.All);
+            EntryInfo e;
+            DictionaryInfoTree.FindEntry(roots, 0x1600, 0, out e);
+            Assert.Equal(("USINT", 8), (e.DataType, e.BitLen));
+        }
+
+        [Fact]
         public void SiiEepromParsesIntoEsiModel()
         {
             var buf = new byte[128];
