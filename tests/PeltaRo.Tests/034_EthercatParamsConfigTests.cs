@@ -223,6 +223,29 @@ namespace PeltaRo.Tests
             Assert.Equal(500, s.GeneralParams.ShiftTime);
         }
 
+        [Fact]
+        public void UploadKeepsEachSlaveInItsPlaceWhenAnEarlierOneLacksItsDescription()
+        {
+            // the PLC holds a slave with no ESI in the library (placeholder) before a known one; the project has the same two
+            var devs = OneSlave();
+            devs.SlaveDevs[0].DevNum = 1;
+            devs.SlaveDevs.Insert(0, EthercatSlaveDevParam.GenerateSlaveDevParam(0, 0x9A, 0x1234, 1, 1000));
+            devs.SlaveDevs[0].VenderID = "#x77";
+            var w = new FileProtocolWriter();
+            Call("EthercatParamsConfig.EthercatDevParams_Native", "Create", new object[] { w, devs });
+            var project = new EthercatDevParams { MasterDev = new EthercatMasterDevParam(), SlaveDevs = new EthercatSlaveDevParams { EthercatSlaveDevParam.GenerateSlaveDevParam(0, 0x77, 0x88, 1, 1000), EthercatSlaveDevParam.GenerateSlaveDevParam(1, 0x9A, 0x1234, 1, 1000) } };
+            using (var r = new FileProtocolReader(w.TotalBuf()))
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageBox)).ToList().ForEach(f => f.Close());
+                t.Start();
+                Assert.True(r.Parse());
+                Call("EthercatParamsConfig.EthercatDevParams_Native", "Parse", new object[] { r, project });
+            }
+            Assert.StartsWith("lack of xml:", project.SlaveDevs[0].Name);
+            Assert.Equal("D100", project.SlaveDevs[1].IOMapParams.Single().Addr);
+        }
+
         struct ScanInfo { public int Vendor, Product, Revision; }
 
         [Fact]
