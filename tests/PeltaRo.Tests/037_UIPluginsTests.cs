@@ -154,6 +154,22 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void DoubleClickOnTheSpareRowWhileMonitoringWritesNothing()
+        {
+            using (var host = new Form())
+            {
+                var api = new FakeIoApi();
+                var view = NewView(host, api, "X0");
+                view.IsMonitor = true;
+                // the grid keeps one empty row below the last signal
+                typeof(IOMonitorView).GetMethod("dataGridView1_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(view, new object[] { view.dataGridView1, new DataGridViewCellEventArgs(0, 1) });
+                view.IsMonitor = false;
+                Assert.Empty(api.Sets);
+            }
+        }
+
+        [Fact]
         public void WatchListSavedAndOpenedAsXmlAndBinaryRefusesOtherTypes()
         {
             string p = Path.GetTempFileName(), b = Path.GetTempFileName(), bad = Path.GetTempFileName();
