@@ -126,6 +126,11 @@ namespace EthercatParamsConfig.IOMapping
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
