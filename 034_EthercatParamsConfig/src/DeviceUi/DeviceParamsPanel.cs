@@ -87,6 +87,11 @@ namespace DeviceUi
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
