@@ -838,7 +838,7 @@ namespace ObteLio
             PasswordTextBox.Text = RandomPassword(8);
         }
 
-        private static string RandomPassword(int length)
+        internal static string RandomPassword(int length)
         {
             const string chars = "ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnpqrstuvwxyz23456789";
             byte[] bytes = new byte[length];

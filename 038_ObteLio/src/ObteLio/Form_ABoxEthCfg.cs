@@ -892,7 +892,7 @@ namespace ObteLio
             IfRemoteCheckBox.Checked = true;
             SafeModeComboBox.Text = "SafeMode1";
             dphDNStextBox.Text = "www.dispatch-server.example";
-            Sf1PasswordTextBox.Text = "12345678";
+            Sf1PasswordTextBox.Text = ETH_Cfg_Form.RandomPassword(8);
         }
 
         // 发送配置命令
