@@ -438,10 +438,12 @@ namespace ObteLio
                 // gives 9. The result must lie within the up-down's 9 to 10 range, or setting
                 // Value throws.
                 InternetComUpDown.Value = Convert.ToInt32(((XmlElement)_xmlConfig.SelectSingleNode("Config/RemoteCfg/COM_No")).InnerText) - 0x80 + 1;
+                IfRemoteCheckBox.Checked = true;
             }
             else
             {
                 InternetComUpDown.Value = Convert.ToInt32(((XmlElement)_xmlConfig.SelectSingleNode("Config/RemoteCfg/COM_No")).InnerText) + 1;
+                IfRemoteCheckBox.Checked = false;
             }
             //dispatch服务器
             dispatchIpTextBox.InPutUInt32IPorMask(Convert.ToUInt32(((XmlElement)_xmlConfig.SelectSingleNode("Config/RemoteCfg/DispatchServerIP")).InnerText));
