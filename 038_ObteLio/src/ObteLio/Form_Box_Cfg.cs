@@ -206,8 +206,14 @@ namespace ObteLio
                     // numeric; ushort.Parse throws for text outside 0 to 65535.
                     w_data[i * 5 + 100 + 3] = (byte)ushort.Parse(dataGridView.Rows[i].Cells["Net"].Value.ToString());
                     w_data[i * 5 + 100 + 1 + 3] = (byte)(ushort.Parse(dataGridView.Rows[i].Cells["Net"].Value.ToString()) >> 8);
+                    int comNo;
+                    if (!int.TryParse(dataGridView.Rows[i].Cells["COM_No"].Value.ToString(), out comNo))
+                    {
+                        MessageBox.Show("COM_No should be a number!");
+                        return;
+                    }
                     // Only the low byte is kept, so 257 is sent as 1.
-                    w_data[i * 5 + 100 + 2 + 3] = (byte)(int.Parse(dataGridView.Rows[i].Cells["COM_No"].Value.ToString()));
+                    w_data[i * 5 + 100 + 2 + 3] = (byte)comNo;
                     w_data[i * 5 + 100 + 3 + 3] = (byte)ushort.Parse(dataGridView.Rows[i].Cells["Gateway"].Value.ToString());
                     w_data[i * 5 + 100 + 4 + 3] = (byte)(ushort.Parse(dataGridView.Rows[i].Cells["Gateway"].Value.ToString()) >> 8);
                 }
