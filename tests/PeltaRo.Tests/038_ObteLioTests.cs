@@ -333,6 +333,27 @@ namespace PeltaRo.Tests
             }
         }
 
+        [Fact]
+        public void PcRouteDeleteRemovesOnlyTheSelectedRow()
+        {
+            Main();
+            File.WriteAllText(Path.Combine(XNetDir, "COMCfg.xml"), "<Config><Route>" +
+                "<R><Net>5</Net><COM_No>0</COM_No><Gateway>1</Gateway></R><R><Net>6</Net><COM_No>0</COM_No><Gateway>1</Gateway></R>" +
+                "<R><Net>7</Net><COM_No>0</COM_No><Gateway>1</Gateway></R></Route></Config>");
+            using (var f = new Form_PCRoute())
+            {
+                f.Show();
+                Call(f, "ReadButton_Click");
+                var tree = Find<TreeView>(f, "treeView");
+                tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                var grid = Find<DataGridView>(f, "dataGridView");
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Call(f, "DelButton_Click");
+                Assert.Equal(new[] { "6", "7" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["Net"].Value));
+            }
+        }
+
         /// <summary>A COMCfg.xml holding every node the PC and ABox screens read.</summary>
         static string ComCfgXml(string essid)
         {
