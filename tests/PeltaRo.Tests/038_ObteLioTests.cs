@@ -388,6 +388,20 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void PcRemoteFlagClearedInTheFileStaysClearedOnWrite()
+        {
+            Main();
+            string file = Path.Combine(XNetDir, "COMCfg.xml");
+            File.WriteAllText(file, ComCfgXml("ap").Replace("<COM_No>137</COM_No>", "<COM_No>8</COM_No>"));
+            using (var f = new Form_PC_Eth_Cfg())
+            {
+                f.Show();
+                Modal(() => { Call(f, "readButton_Click"); Call(f, "writeButton_Click"); return 0; });
+            }
+            Assert.Contains("<COM_No>8</COM_No>", File.ReadAllText(file));
+        }
+
+        [Fact]
         public void ABoxScreenReadsAndWritesItsXmlBlock()
         {
             Found();
