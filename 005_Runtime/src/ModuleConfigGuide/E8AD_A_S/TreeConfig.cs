@@ -23,6 +23,11 @@ namespace ModuleConfigGuide.E8AD_A_S
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
