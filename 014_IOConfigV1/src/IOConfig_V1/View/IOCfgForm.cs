@@ -138,7 +138,11 @@ namespace IOConfig_V1.View
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
- 
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
      
