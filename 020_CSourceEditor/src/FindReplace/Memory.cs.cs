@@ -157,6 +157,11 @@ namespace FindReplace
         #region Methods
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         private void InitializeComponent()
         {
