@@ -143,6 +143,11 @@ namespace AxisConfiguration.Control
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         #region Component Designer generated code
