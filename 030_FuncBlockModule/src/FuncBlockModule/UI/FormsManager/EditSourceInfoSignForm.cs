@@ -81,10 +81,16 @@ namespace FuncBlockModule.UI.FormsManager
 		}
 
 		/// <summary>
-		/// Overrides disposal without calling base.Dispose, so the form's own resources are not
-		/// released here.
+		/// Releases the components and the form's own resources.
 		/// </summary>
-		protected override void Dispose(bool disposing) { }
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
 
 		void InitializeComponent() { }
 	}
