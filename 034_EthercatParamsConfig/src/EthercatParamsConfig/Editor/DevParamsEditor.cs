@@ -134,7 +134,11 @@ namespace EthercatParamsConfig.Editor
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #region Windows 窗体设计器生成的代码
 
