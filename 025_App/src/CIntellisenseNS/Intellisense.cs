@@ -12,6 +12,7 @@ namespace CIntellisenseNS
     public class Intellisense
     {
         private readonly CodeEditor editor;
+        private AutocompleteMenu menu;
 
         /// <summary>A character was typed in the editor.</summary>
         public event EventHandler<CharAddedEventArgs> n5cToRkB02;
@@ -32,7 +33,10 @@ namespace CIntellisenseNS
             Items.AddRange(tags.Select(t => t.Name).Distinct());
             if (Items.Count == 0 || !editor.IsHandleCreated)
                 return;
-            var menu = new AutocompleteMenu(editor);
+            // The previous menu is released before a new one is made.
+            if (menu != null)
+                menu.Dispose();
+            menu = new AutocompleteMenu(editor);
             menu.SetAutocompleteItems(Items.Select(n => new AutocompleteItem { Text = n, ToolTipTitle = n }).ToList());
             menu.Show(editor, new Point(editor.CaretScreenLocation.X, editor.CaretScreenLocation.Y));
         }
