@@ -113,6 +113,14 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void EepromReadRepliesAFailedPlcSelection()
+        {
+            var s = Station();
+            s.Device = PLCTestRecDeviceType.None;
+            Assert.Equal("EE_RW,Result_NG,None,Value=5", s.Receive("EE_RW,ProcessingType=R,Address=1,Value=5"));
+        }
+
+        [Fact]
         public void DispatcherRejectsUnknownCommands()
         {
             Assert.Equal("Nope,wCmdError", Station().Receive("Nope,a=1"));

@@ -134,6 +134,21 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void CommentSwitch_CommentsLineEndingInBlockComment()
+        {
+            using (var form = new Form())
+            {
+                var editor = new CodeEditor();
+                form.Controls.Add(editor);
+                form.Show();
+                editor.Text = "a = 1; (* note *)";
+                editor.Select(0, 0);
+                new CommentSwitch(editor).Convert();
+                Assert.Equal("//a = 1; (* note *)", editor.Text);
+            }
+        }
+
+        [Fact]
         public void CodeEditor_EnterSplitsBlockCommentAndEditsFeedHistory()
         {
             using (var form = new Form())
