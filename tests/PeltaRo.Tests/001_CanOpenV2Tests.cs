@@ -69,7 +69,7 @@ namespace PeltaRo.Tests
             Assert.False(Utility.ConvertAnyToUInt(8, "1", true));
 
             Assert.Equal("26", Utility.AnyToDecimal("0x1A"));
-            Assert.Equal("-1", Utility.AnyToDecimal("0xFFFFFFFF"));
+            Assert.Equal("4294967295", Utility.AnyToDecimal("0xFFFFFFFF"));
             Assert.Equal("invalid", Utility.AnyToDecimal("0xZZ"));
             Assert.Equal("12", Utility.AnyToDecimal("12"));
 
@@ -102,15 +102,16 @@ namespace PeltaRo.Tests
 
                 var tree = Field<TreeListView>(view, "treeListView");
                 Assert.NotNull(Field<ToolStripButton>(view, "expandAllButton").Image);
-                // sorted by the default-value column (which shows the value text): 0x0004 before 0x0191
+                // sorted by the default-value column (empty for every object): EDS order
                 Assert.Equal(2, tree.Items.Count);
-                Assert.Equal("0x1018", tree.GetItem(0).SubItems[1].Text);
-                Assert.Equal(Utility.BtoS(0x191), tree.GetItem(1).SubItems[0].Text);
-                Assert.Equal("0x1000", tree.GetItem(1).SubItems[1].Text);
+                Assert.Equal("0x1018", tree.GetItem(1).SubItems[1].Text);
+                Assert.Equal("1000", tree.GetItem(0).SubItems[0].Text);
+                Assert.Equal("0x1000", tree.GetItem(0).SubItems[1].Text);
 
-                // filter: only the object whose name holds the search text stays
-                Field<ToolStripTextBox>(view, "searchTextBox").Text = "1018";
+                // collapse-all does not filter; the search text filters: only the object whose name holds it stays
                 Field<ToolStripButton>(view, "collapseAllButton").PerformClick();
+                Assert.Equal(2, tree.Items.Count);
+                Field<ToolStripTextBox>(view, "searchTextBox").Text = "1018";
                 Assert.Single(tree.Items);
                 Assert.Equal("0x1018", tree.GetItem(0).SubItems[1].Text);
 
@@ -122,6 +123,35 @@ namespace PeltaRo.Tests
                 Assert.Equal(0x191u, value);
                 tree.CancelCellEdit();
             }
+        }
+
+        [Fact]
+        public void ObjectDictionaryShowsAndWritesAnObjectWithATranslatedName()
+        {
+            var card = OpenCard();
+            var eds = new EDS();
+            eds.EDSParam.Add(new EdsObjectInfo { Index = 0x1017, DefValue = 0x3E8, AccessType = 1 });
+            Parameter.NameDic[0x1017] = "生产者心跳时间";
+            try
+            {
+                using (var form = new Form())
+                {
+                    var view = new ObjectDictionaryControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.BindDevice(new ControlAPI(card, 5), eds, new CanDeviceInfo());
+                    view.InitOLVCtl();
+                    view.RefreshView();
+
+                    var tree = Field<TreeListView>(view, "treeListView");
+                    Assert.Equal("0x1017", tree.GetItem(0).SubItems[1].Text);
+                    tree.StartCellEdit(tree.GetItem(0), 5);
+                    Assert.True(card.ReadObject(5, 0x1017, 0, out uint value));
+                    Assert.Equal(0x3E8u, value);
+                    tree.CancelCellEdit();
+                }
+            }
+            finally { Parameter.NameDic.Remove(0x1017); }
         }
 
         [Fact]

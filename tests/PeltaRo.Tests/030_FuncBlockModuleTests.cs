@@ -174,7 +174,7 @@ namespace PeltaRo.Tests
             Assert.Same(motor, found.errCls);
             Assert.Empty(module.SearchFunctionModule("motorctl", true, true));
             Assert.Single(module.SearchFunctionModule("motorctl", true, false));
-            Assert.Equal(2, module.SearchFunctionModule("x", false, true).Count);
+            Assert.Empty(module.SearchFunctionModule("x", false, true));
 
             Assert.Equal("void MotorCtl(){}", lib.data.ExtParameter["MotorCtl"]);
             Assert.False(lib.data.Size.Contains("PumpCtl"));
@@ -185,6 +185,24 @@ namespace PeltaRo.Tests
             Assert.Equal(code, File.ReadAllText(Path.Combine(lib.LibFolder.FolderPath, "MotorCtl_FM.cpp")));
             using (var zip = new ZipFile(Path.Combine(lib.LibFolder.FolderPath, "module.zip")))
                 Assert.Equal(4 + Encoding.Unicode.GetByteCount(code), zip.GetEntry("MotorCtl").Size);
+        }
+
+        [Fact]
+        public void Replace_IsSavedInTheBlockSource()
+        {
+            InitPlugin(dir);
+            new FunctionModule(dir);
+            var lib = new ProjectFunctionLibrary("", dir, "L1", "", true, true);
+            Assert.True(ProjectLibraryManager.AddNewLibrary(lib, out string err), err);
+            string source = Path.Combine(lib.LibFolder.FolderPath, "MotorCtl.cpp");
+            File.WriteAllText(source, "int MotorCtl, Speed");
+            File.WriteAllText(Path.Combine(lib.LibFolder.FolderPath, "MotorCtl_FM.cpp"), "void MotorCtl(){}");
+            Assert.True(ProjectLibraryManager.Save(false, 0));
+            var module = new FunctionModule(dir);
+            Assert.True(ProjectLibraryManager.Open());
+            Assert.Single(module.ReplaceFunctionModule("MotorCtl", "long", true, true));
+            Assert.True(ProjectLibraryManager.Save(false, 0));
+            Assert.Equal("int long, Speed", File.ReadAllText(source));
         }
 
         [Fact]

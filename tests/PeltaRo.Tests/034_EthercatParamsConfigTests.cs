@@ -109,6 +109,23 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void BoolAndBit2ValuesAreWrittenAsRead()
+        {
+            // A BOOL read back (e.g. a stored startup parameter) gives "1"; saving it again must write 1. A failed conversion shows a message box: close it.
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageBox)).ToList().ForEach(f => f.Close());
+                t.Start();
+                string one = EntryInfo_Val.ByteArrayToVal(new byte[] { 1 }, "BOOL");
+                Assert.Equal(new byte[] { 1 }, EntryInfo_Val.ValToByteArray(one, "BOOL"));
+                byte[] b;
+                Assert.True(EntryInfo_Val.CheckValThenConvertToByteArry(one, "BOOL", out b));
+                Assert.Equal(new byte[] { 1 }, b);
+                Assert.Equal(new byte[] { 2, 0, 0, 0 }, EntryInfo_Val.ValToByteArray("2", "BIT2"));
+            }
+        }
+
+        [Fact]
         public void PdoSizeArithmeticRefusesMoreThan32Bytes()
         {
             Assert.Equal("1.5", new ByteBitSize(13).ToString());
@@ -131,6 +148,17 @@ namespace PeltaRo.Tests
             Assert.Equal(32, e.BitLen);
             Assert.Equal("UDINT", e.DataType);
             Assert.True(DictionaryInfoTree.EntryCanWrite(roots, 0x6040, 0));
+        }
+
+        [Fact]
+        public void DictionaryTreeTakesAStructSubItemWithoutFlags()
+        {
+            var dict = Dict();
+            dict.DataTypes.Single(d => d.Name == "DT1600").SubItems[1].Flags = null;
+            var roots = DictionaryInfoTree.Create(new FastDictionaryInfo(dict), DictionaryInfoTree.PdoMapFilter.All);
+            EntryInfo e;
+            DictionaryInfoTree.FindEntry(roots, 0x1600, 0, out e);
+            Assert.Equal(("USINT", 8), (e.DataType, e.BitLen));
         }
 
         [Fact]
@@ -193,6 +221,29 @@ namespace PeltaRo.Tests
             Assert.Equal(4, s.AllPdoParams.TxPdos[0].SmVal);
             Assert.Equal("D100", s.IOMapParams.Single().Addr);
             Assert.Equal(500, s.GeneralParams.ShiftTime);
+        }
+
+        [Fact]
+        public void UploadKeepsEachSlaveInItsPlaceWhenAnEarlierOneLacksItsDescription()
+        {
+            // the PLC holds a slave with no ESI in the library (placeholder) before a known one; the project has the same two
+            var devs = OneSlave();
+            devs.SlaveDevs[0].DevNum = 1;
+            devs.SlaveDevs.Insert(0, EthercatSlaveDevParam.GenerateSlaveDevParam(0, 0x9A, 0x1234, 1, 1000));
+            devs.SlaveDevs[0].VenderID = "#x77";
+            var w = new FileProtocolWriter();
+            Call("EthercatParamsConfig.EthercatDevParams_Native", "Create", new object[] { w, devs });
+            var project = new EthercatDevParams { MasterDev = new EthercatMasterDevParam(), SlaveDevs = new EthercatSlaveDevParams { EthercatSlaveDevParam.GenerateSlaveDevParam(0, 0x77, 0x88, 1, 1000), EthercatSlaveDevParam.GenerateSlaveDevParam(1, 0x9A, 0x1234, 1, 1000) } };
+            using (var r = new FileProtocolReader(w.TotalBuf()))
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageBox)).ToList().ForEach(f => f.Close());
+                t.Start();
+                Assert.True(r.Parse());
+                Call("EthercatParamsConfig.EthercatDevParams_Native", "Parse", new object[] { r, project });
+            }
+            Assert.StartsWith("lack of xml:", project.SlaveDevs[0].Name);
+            Assert.Equal("D100", project.SlaveDevs[1].IOMapParams.Single().Addr);
         }
 
         struct ScanInfo { public int Vendor, Product, Revision; }

@@ -241,18 +241,26 @@ namespace ObteLio
             // Each XxxToControl casts the SelectSingleNode result straight to XmlElement, so a
             // missing node throws NullReferenceException. Sections before the failing one have
             // already been filled in by then.
-            _xmlDoc.LoadXml(strSettings);
+            try
+            {
+                _xmlDoc.LoadXml(strSettings);
 
-            // Order matters here. WorkModeToControl checks a radio button, and that button's
-            // handler sets WirelessModeLabel to AP or STA. WirelessToControl runs afterwards, so
-            // the mode stored in the XML is the one that stays.
-            WorkModeToControl(_xmlDoc);
-            InterfaceInfoToControl(_xmlDoc);
-            WirelessToControl(_xmlDoc);
-            FRPToControl(_xmlDoc);
-            VirtualSerialToControl(_xmlDoc);
-            VPNToControl(_xmlDoc);
-            XNetToControl(_xmlDoc);
+                // Order matters here. WorkModeToControl checks a radio button, and that button's
+                // handler sets WirelessModeLabel to AP or STA. WirelessToControl runs afterwards, so
+                // the mode stored in the XML is the one that stays.
+                WorkModeToControl(_xmlDoc);
+                InterfaceInfoToControl(_xmlDoc);
+                WirelessToControl(_xmlDoc);
+                FRPToControl(_xmlDoc);
+                VirtualSerialToControl(_xmlDoc);
+                VPNToControl(_xmlDoc);
+                XNetToControl(_xmlDoc);
+            }
+            catch (Exception msg)
+            {
+                MessageBox.Show(msg.Message);
+                return;
+            }
             MessageBox.Show("Success!");
         }
 
@@ -430,10 +438,12 @@ namespace ObteLio
                 // gives 9. The result must lie within the up-down's 9 to 10 range, or setting
                 // Value throws.
                 InternetComUpDown.Value = Convert.ToInt32(((XmlElement)_xmlConfig.SelectSingleNode("Config/RemoteCfg/COM_No")).InnerText) - 0x80 + 1;
+                IfRemoteCheckBox.Checked = true;
             }
             else
             {
                 InternetComUpDown.Value = Convert.ToInt32(((XmlElement)_xmlConfig.SelectSingleNode("Config/RemoteCfg/COM_No")).InnerText) + 1;
+                IfRemoteCheckBox.Checked = false;
             }
             //dispatch服务器
             dispatchIpTextBox.InPutUInt32IPorMask(Convert.ToUInt32(((XmlElement)_xmlConfig.SelectSingleNode("Config/RemoteCfg/DispatchServerIP")).InnerText));
@@ -884,7 +894,7 @@ namespace ObteLio
             IfRemoteCheckBox.Checked = true;
             SafeModeComboBox.Text = "SafeMode1";
             dphDNStextBox.Text = "www.dispatch-server.example";
-            Sf1PasswordTextBox.Text = "12345678";
+            Sf1PasswordTextBox.Text = ETH_Cfg_Form.RandomPassword(8);
         }
 
         // 发送配置命令

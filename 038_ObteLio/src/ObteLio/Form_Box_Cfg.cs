@@ -61,6 +61,7 @@ namespace ObteLio
                 }
             }
             dataGridView.Rows.Clear();
+            RouteTree.Nodes.Clear();
             switch (r_data[1])
             {
                 case 3:
@@ -86,6 +87,7 @@ namespace ObteLio
                     continue;
                 }
                 int rowIndex = dataGridView.Rows.Add();
+                RouteTree.Nodes.Add("route" + rowIndex.ToString());
 
                 // Route values are little-endian, unlike the header. Bytes 0x34, 0x12 give 0x1234
                 // = 4660.
@@ -116,12 +118,13 @@ namespace ObteLio
 
         private void DelButton_Click(object sender, EventArgs e)
         {
+            bool rowsSelected = dataGridView.SelectedRows.Count > 0;
             foreach (DataGridViewRow Row in dataGridView.SelectedRows)
             {
                 dataGridView.Rows.Remove(Row);
             }
 
-            if (treeView.SelectedNode != null && treeView.SelectedNode != RouteTree)
+            if (!rowsSelected && treeView.SelectedNode != null && treeView.SelectedNode != RouteTree)
             {
                 // Tree children are built one per row, so a child's index is used as its row
                 // index.
@@ -203,8 +206,14 @@ namespace ObteLio
                     // numeric; ushort.Parse throws for text outside 0 to 65535.
                     w_data[i * 5 + 100 + 3] = (byte)ushort.Parse(dataGridView.Rows[i].Cells["Net"].Value.ToString());
                     w_data[i * 5 + 100 + 1 + 3] = (byte)(ushort.Parse(dataGridView.Rows[i].Cells["Net"].Value.ToString()) >> 8);
+                    int comNo;
+                    if (!int.TryParse(dataGridView.Rows[i].Cells["COM_No"].Value.ToString(), out comNo))
+                    {
+                        MessageBox.Show("COM_No should be a number!");
+                        return;
+                    }
                     // Only the low byte is kept, so 257 is sent as 1.
-                    w_data[i * 5 + 100 + 2 + 3] = (byte)(int.Parse(dataGridView.Rows[i].Cells["COM_No"].Value.ToString()));
+                    w_data[i * 5 + 100 + 2 + 3] = (byte)comNo;
                     w_data[i * 5 + 100 + 3 + 3] = (byte)ushort.Parse(dataGridView.Rows[i].Cells["Gateway"].Value.ToString());
                     w_data[i * 5 + 100 + 4 + 3] = (byte)(ushort.Parse(dataGridView.Rows[i].Cells["Gateway"].Value.ToString()) >> 8);
                 }
