@@ -87,7 +87,7 @@ namespace PeltaRo.Tests
             Assert.Empty(Assert.Single(s.PdosTypeTx).Entrys);
         }
 
-        // Job 30: save data -> cfg, V2 (EthercatDevParamsConfigV2) and V1 (EthercatDevParamsConfigV1).
+        // Save data -> cfg, V2 (EthercatDevParamsConfigV2) and V1 (EthercatDevParamsConfigV1).
         [Fact]
         public void Save2ToCfg_BuildsSlavesFromSave()
         {

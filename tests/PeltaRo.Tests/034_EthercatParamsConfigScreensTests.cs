@@ -14,8 +14,8 @@ using DL = EthercatParamsConfig.DeviceLibrary;
 
 namespace PeltaRo.Tests
 {
-    // Part 034 (2 of 2), issue 14 job 6 and the parameters dialog of job 2: the L3 PDO editor, the device-catalogue
-    // nodes and EthercatConfigUi.ParamsConfigForm, shown under Xvfb on made-up slaves.
+    // Part 034 (2 of 2): the L3 PDO editor, the device-catalogue nodes and EthercatConfigUi.ParamsConfigForm (the
+    // parameters dialog), shown under Xvfb on made-up slaves.
     public class EthercatParamsConfigScreensTests
     {
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);

@@ -16,7 +16,7 @@ namespace PeltaRo.Tests
             return p;
         }
 
-        // Job 31: V2 PDO and SM assignment rules (AllPdoParams from the device, PdoParams.Assgin/Sort, SmParams).
+        // V2 PDO and SM assignment rules (AllPdoParams from the device, PdoParams.Assgin/Sort, SmParams).
         [Fact]
         public void PdoAndSmAssignmentRules()
         {
@@ -82,7 +82,7 @@ namespace PeltaRo.Tests
   </Descriptions>
 </EtherCATInfo>";
 
-        // Job 32: V2 slave built from a device of the library (loaded ESI), plain and with a module.
+        // V2 slave built from a device of the library (loaded ESI), plain and with a module.
         [Fact]
         public void GenerateSlaveDevParam_FromLibraryDevice()
         {
