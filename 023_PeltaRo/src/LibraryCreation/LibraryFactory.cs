@@ -1,7 +1,7 @@
 using LibraryModel;
 using PeltaRo.App.XCPLC;
 
-namespace MZVOU7nLoBFj7JHiSh3
+namespace LibraryCreation
 {
     internal static class LibraryFactory
     {
