@@ -7,7 +7,7 @@ using PeltaRo.App.XCPLC;
 using static Support.ModelVersionInfo;
 using ModelFuncVersionManager;
 using FuncBlockModule.Core.SourceNS;
-using cMR8oqxqE65f1YvNPk5;
+using DataSourceModel;
 
 namespace DataSources
 {

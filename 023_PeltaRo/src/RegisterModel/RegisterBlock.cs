@@ -57,7 +57,7 @@ namespace RegisterModel
         /// <summary>
         /// Only code in the same assembly can create a block, since the constructor is internal.
         /// </summary>
-        internal RegisterBlock(cMR8oqxqE65f1YvNPk5.DataSource source, int index)
+        internal RegisterBlock(DataSourceModel.DataSource source, int index)
         { }
 
         internal void SetEntries(List<RegModels.RegBlock> entries)

@@ -1,4 +1,4 @@
-using cMR8oqxqE65f1YvNPk5;
+using DataSourceModel;
 
 namespace RegistrationRecords
 {

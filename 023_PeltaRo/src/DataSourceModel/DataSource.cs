@@ -1,4 +1,4 @@
-namespace cMR8oqxqE65f1YvNPk5
+namespace DataSourceModel
 {
     internal class DataSource
     {
