@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using dfEsq71MGoLIwkitdU5;
+using FirmwareSessions;
 using tOwYI31KMKgw8qHBb16;
 using LinkedPairs;
 using PlcCore;

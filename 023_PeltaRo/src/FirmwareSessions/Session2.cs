@@ -1,4 +1,4 @@
-namespace dfEsq71MGoLIwkitdU5
+namespace FirmwareSessions
 {
     /// <summary>The device session a firmware update attaches to (App.FirmwareUpdate.FirmwareUpdater).</summary>
     internal class Session2
