@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using tOwYI31KMKgw8qHBb16;
+using StatusChanges;
 
 namespace StatusEvents;
 

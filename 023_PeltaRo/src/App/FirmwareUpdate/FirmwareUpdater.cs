@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using FirmwareSessions;
-using tOwYI31KMKgw8qHBb16;
+using StatusChanges;
 using LinkedPairs;
 using PlcCore;
 

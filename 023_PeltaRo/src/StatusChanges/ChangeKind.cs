@@ -1,4 +1,4 @@
-namespace tOwYI31KMKgw8qHBb16
+namespace StatusChanges
 {
     /// <summary>
     /// The category of a controller status change.
