@@ -1,5 +1,5 @@
 using XEZ6BoQzXrrIxiHRm9Y;
-using EUUwJ07fv0QOco9locs;
+using PowerSupplyMethods;
 
 namespace ModuleSpecs
 {

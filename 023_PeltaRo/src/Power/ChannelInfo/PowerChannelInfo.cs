@@ -10,7 +10,7 @@ namespace Power.ChannelInfo
         private float voltage;
         private float current;
         private XEZ6BoQzXrrIxiHRm9Y.ModuleKind outputMethod;
-        private EUUwJ07fv0QOco9locs.ModuleCode powerSupplyMethod;
+        private PowerSupplyMethods.ModuleCode powerSupplyMethod;
 
         /// <summary>
         /// Slot is a plain int with no range check; zero or negative slots are stored.
@@ -22,6 +22,6 @@ namespace Power.ChannelInfo
         public float GetCurrent() { return current; }
         public void SetCurrent(float value) { current = value; }
         public XEZ6BoQzXrrIxiHRm9Y.ModuleKind OutputMethod { get { return outputMethod; } set { outputMethod = value; } }
-        public EUUwJ07fv0QOco9locs.ModuleCode PowerSupplyMethod { get { return powerSupplyMethod; } set { powerSupplyMethod = value; } }
+        public PowerSupplyMethods.ModuleCode PowerSupplyMethod { get { return powerSupplyMethod; } set { powerSupplyMethod = value; } }
     }
 }

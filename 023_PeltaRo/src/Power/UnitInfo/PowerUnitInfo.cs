@@ -14,14 +14,14 @@ namespace Power.UnitInfo
         /// </summary>
         private float internalLoss;
         private float powerLoss;
-        private EUUwJ07fv0QOco9locs.ModuleCode powerSupplyMethod;
+        private PowerSupplyMethods.ModuleCode powerSupplyMethod;
         private XEZ6BoQzXrrIxiHRm9Y.ModuleKind outputMethod;
 
         public string Position { get { return position; } set { position = value; } }
         public string Model { get { return model; } set { model = value; } }
         public float InternalLoss { get { return internalLoss; } set { internalLoss = value; } }
         public float PowerLoss { get { return powerLoss; } set { powerLoss = value; } }
-        public EUUwJ07fv0QOco9locs.ModuleCode PowerSupplyMethod { get { return powerSupplyMethod; } set { powerSupplyMethod = value; } }
+        public PowerSupplyMethods.ModuleCode PowerSupplyMethod { get { return powerSupplyMethod; } set { powerSupplyMethod = value; } }
         public XEZ6BoQzXrrIxiHRm9Y.ModuleKind OutputMethod { get { return outputMethod; } set { outputMethod = value; } }
     }
 }

@@ -1,4 +1,4 @@
-namespace EUUwJ07fv0QOco9locs
+namespace PowerSupplyMethods
 {
     /// <summary>How a module is supplied with power (IModuleSpec.PowerSupplyMethod).</summary>
     internal enum ModuleCode
