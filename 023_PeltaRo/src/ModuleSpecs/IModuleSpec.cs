@@ -1,4 +1,4 @@
-using XEZ6BoQzXrrIxiHRm9Y;
+using PowerOutputMethods;
 using PowerSupplyMethods;
 
 namespace ModuleSpecs

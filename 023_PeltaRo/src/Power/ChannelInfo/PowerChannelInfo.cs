@@ -9,7 +9,7 @@ namespace Power.ChannelInfo
         private int slot;
         private float voltage;
         private float current;
-        private XEZ6BoQzXrrIxiHRm9Y.ModuleKind outputMethod;
+        private PowerOutputMethods.ModuleKind outputMethod;
         private PowerSupplyMethods.ModuleCode powerSupplyMethod;
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace Power.ChannelInfo
         public void SetVoltage(float value) { voltage = value; }
         public float GetCurrent() { return current; }
         public void SetCurrent(float value) { current = value; }
-        public XEZ6BoQzXrrIxiHRm9Y.ModuleKind OutputMethod { get { return outputMethod; } set { outputMethod = value; } }
+        public PowerOutputMethods.ModuleKind OutputMethod { get { return outputMethod; } set { outputMethod = value; } }
         public PowerSupplyMethods.ModuleCode PowerSupplyMethod { get { return powerSupplyMethod; } set { powerSupplyMethod = value; } }
     }
 }

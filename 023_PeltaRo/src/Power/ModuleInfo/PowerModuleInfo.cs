@@ -14,13 +14,13 @@ namespace Power.ModuleInfo
         private float internalLoss;
         private float powerLoss;
         private PowerSupplyMethods.ModuleCode powerSupplyMethod;
-        private XEZ6BoQzXrrIxiHRm9Y.ModuleKind outputMethod;
+        private PowerOutputMethods.ModuleKind outputMethod;
 
         public string Position { get { return position; } set { position = value; } }
         public string Model { get { return model; } set { model = value; } }
         public float InternalLoss { get { return internalLoss; } set { internalLoss = value; } }
         public float PowerLoss { get { return powerLoss; } set { powerLoss = value; } }
         public PowerSupplyMethods.ModuleCode PowerSupplyMethod { get { return powerSupplyMethod; } set { powerSupplyMethod = value; } }
-        public XEZ6BoQzXrrIxiHRm9Y.ModuleKind OutputMethod { get { return outputMethod; } set { outputMethod = value; } }
+        public PowerOutputMethods.ModuleKind OutputMethod { get { return outputMethod; } set { outputMethod = value; } }
     }
 }

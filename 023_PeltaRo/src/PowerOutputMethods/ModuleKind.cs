@@ -1,4 +1,4 @@
-namespace XEZ6BoQzXrrIxiHRm9Y
+namespace PowerOutputMethods
 {
     /// <summary>How a power module outputs (IModuleSpec.OutputMethod).</summary>
     internal enum ModuleKind
