@@ -80,15 +80,15 @@ namespace LibraryStorage2
         /// Header, body and footer are written by separate calls with the same workspace, path,
         /// project and options.
         /// </summary>
-        public static void WriteLibraryHeader(ProjectWorkspace mainform, string projPath, LibraryProject project, CbetyxnqPb3KA7Dmses.LibraryOptions s)
+        public static void WriteLibraryHeader(ProjectWorkspace mainform, string projPath, LibraryProject project, LibraryWriting.LibraryOptions s)
         {
         }
 
-        public static void WriteLibraryBody(ProjectWorkspace mainform, string projPath, LibraryProject project, CbetyxnqPb3KA7Dmses.LibraryOptions s)
+        public static void WriteLibraryBody(ProjectWorkspace mainform, string projPath, LibraryProject project, LibraryWriting.LibraryOptions s)
         {
         }
 
-        public static void WriteLibraryFooter(ProjectWorkspace mainform, string projPath, LibraryProject project, CbetyxnqPb3KA7Dmses.LibraryOptions s)
+        public static void WriteLibraryFooter(ProjectWorkspace mainform, string projPath, LibraryProject project, LibraryWriting.LibraryOptions s)
         {
         }
 

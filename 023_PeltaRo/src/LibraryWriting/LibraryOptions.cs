@@ -1,4 +1,4 @@
-namespace CbetyxnqPb3KA7Dmses
+namespace LibraryWriting
 {
     /// <summary>The options a library is written with (LibraryIO.WriteLibrary*).</summary>
     public class LibraryOptions
