@@ -1,4 +1,4 @@
-namespace EVWUqOQwqE9USC4K2cH
+namespace PowerBudgets
 {
     /// <summary>
     /// Holds the CPU module name with the internal and power loss values; no range is checked, so
