@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using PeltaRo.App.XCPLC;
 using PlcAccess;
-using EfSoyTqMXEVn6W9nXxV;
+using PlcDataExportForms;
 
 namespace PlcDataExport
 {

@@ -2,7 +2,7 @@
 using System.Windows.Forms;
 using PeltaRo.App.XCPLC;
 
-namespace EfSoyTqMXEVn6W9nXxV {
+namespace PlcDataExportForms {
 	internal abstract class PlcDataExportBase : Form {
 		protected abstract string GetConfigParam();
 
