@@ -46,7 +46,7 @@ namespace PouEditor
             return true;
         }
 
-        private void AddMessage(int index, FhKYkyaIFTR1X0tUuGW.DataKind kind, string text)
+        private void AddMessage(int index, ProjectMessageKinds.DataKind kind, string text)
         {
         }
 

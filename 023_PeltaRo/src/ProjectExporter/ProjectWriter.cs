@@ -31,7 +31,7 @@ namespace ProjectExporter
             codeObjPosDic = null;
         }
 
-        private static void AddMessage(int index, FhKYkyaIFTR1X0tUuGW.DataKind kind, string text)
+        private static void AddMessage(int index, ProjectMessageKinds.DataKind kind, string text)
         {
         }
     }

@@ -1,4 +1,4 @@
-namespace FhKYkyaIFTR1X0tUuGW
+namespace ProjectMessageKinds
 {
     /// <summary>The kind of a message written while exporting or importing a project.</summary>
     internal enum DataKind
