@@ -11,7 +11,7 @@ namespace CommentCatalog
         /// LoadComments picks stubs by index (0, 1, 2, 3), so reordering changes which stub serves
         /// each register family.
         /// </summary>
-        static List<OjnSe33hv2nEKd8pFmL.RegCommentBase> commentStubs = new List<OjnSe33hv2nEKd8pFmL.RegCommentBase>
+        static List<RegisterCommentFamilies.RegCommentBase> commentStubs = new List<RegisterCommentFamilies.RegCommentBase>
         {
             new CommentStubs.First.FirstCommentStub(),
             new CommentStubs.Second.SecondCommentStub(),
@@ -69,7 +69,7 @@ namespace CommentCatalog
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static bool TryFindStub(string name, out OjnSe33hv2nEKd8pFmL.RegCommentBase stub)
+        private static bool TryFindStub(string name, out RegisterCommentFamilies.RegCommentBase stub)
         {
             // Takes the first match in list order; any later stubs that would also match are
             // ignored.
@@ -91,28 +91,28 @@ namespace CommentCatalog
 
 namespace CommentStubs.First
 {
-    internal class FirstCommentStub : OjnSe33hv2nEKd8pFmL.RegCommentBase
+    internal class FirstCommentStub : RegisterCommentFamilies.RegCommentBase
     {
     }
 }
 
 namespace CommentStubs.Second
 {
-    internal class SecondCommentStub : OjnSe33hv2nEKd8pFmL.RegCommentBase
+    internal class SecondCommentStub : RegisterCommentFamilies.RegCommentBase
     {
     }
 }
 
 namespace CommentStubs.Third
 {
-    internal class ThirdCommentStub : OjnSe33hv2nEKd8pFmL.RegCommentBase
+    internal class ThirdCommentStub : RegisterCommentFamilies.RegCommentBase
     {
     }
 }
 
 namespace CommentStubs.Fourth
 {
-    internal class FourthCommentStub : OjnSe33hv2nEKd8pFmL.RegCommentBase
+    internal class FourthCommentStub : RegisterCommentFamilies.RegCommentBase
     {
     }
 }

@@ -9,7 +9,7 @@ namespace CommentCatalog
         /// aliasFmt, both with the family's next element number (counted per aliasFmt, since a caller may
         /// fill the number into fmt itself); the stub then serves that register.
         /// </summary>
-        private static void AddCommentByRegType(string fmt, string aliasFmt, OjnSe33hv2nEKd8pFmL.RegCommentBase stub, List<PeltaRo.App.XCPLC.SeriableRegComment.RegComment> comments)
+        private static void AddCommentByRegType(string fmt, string aliasFmt, RegisterCommentFamilies.RegCommentBase stub, List<PeltaRo.App.XCPLC.SeriableRegComment.RegComment> comments)
         {
             int n = stub.NextIndex(aliasFmt);
             string name = string.Format(fmt, n);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PeltaRo.XDPLC.Plugins.Utility;
 
-namespace OjnSe33hv2nEKd8pFmL
+namespace RegisterCommentFamilies
 {
     /// <summary>
     /// A family of system registers: keeps the register names the comment catalogue gives it, answers
