@@ -167,9 +167,9 @@ namespace Firmware.Transfer
 			return default(foTUMNXsCQkEnjTrTXk.PlcSession);
 		}
 
-		internal QX3k9YxrTpKQ85c2CkM.DeviceAddress GetDeviceAddress()
+		internal DeviceAddresses.DeviceAddress GetDeviceAddress()
 		{
-			return default(QX3k9YxrTpKQ85c2CkM.DeviceAddress);
+			return default(DeviceAddresses.DeviceAddress);
 		}
 
 		internal XNet GetNetClient()

@@ -1,4 +1,4 @@
-namespace QX3k9YxrTpKQ85c2CkM
+namespace DeviceAddresses
 {
     /// <summary>The address of the device a transfer session talks to.</summary>
     internal class DeviceAddress
