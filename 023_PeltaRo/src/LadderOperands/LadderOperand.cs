@@ -243,7 +243,7 @@ namespace LadderOperands
         /// 修复不同行造成的空行问题
         /// </summary>
         /// <param name="settings"></param>
-        internal void ApplyDefinition(Qwfy39cqqdHxCUmks5R.RenderSettings settings)
+        internal void ApplyDefinition(LadderRendering.RenderSettings settings)
         {
         }
 

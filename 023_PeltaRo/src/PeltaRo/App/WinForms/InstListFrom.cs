@@ -10,7 +10,7 @@ using MachineControl.Workspace;
 using LadderEditor2;
 using LadderOperands;
 using ReportPrinting;
-using Qwfy39cqqdHxCUmks5R;
+using LadderRendering;
 
 namespace PeltaRo.App.WinForms
 {

@@ -1,4 +1,4 @@
-namespace Qwfy39cqqdHxCUmks5R
+namespace LadderRendering
 {
     /// <summary>Display settings applied to the ladder views and the instruction list.</summary>
     internal class RenderSettings
