@@ -119,7 +119,7 @@ namespace Firmware.Transfer
 
 		private static UiMessages.RegisterMessages registerTexts;
 
-		public RIx2BHSy3E9dZVARueH.DataBlockInfo Session;
+		public TransferDataBlocks.DataBlockInfo Session;
 
 		public VersionInfo Version;
 

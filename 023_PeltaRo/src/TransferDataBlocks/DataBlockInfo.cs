@@ -1,4 +1,4 @@
-namespace RIx2BHSy3E9dZVARueH
+namespace TransferDataBlocks
 {
     /// <summary>The data block a PLC transfer session works on (PlcTransferSession.Session).</summary>
     internal class DataBlockInfo
