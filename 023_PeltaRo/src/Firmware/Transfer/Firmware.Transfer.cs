@@ -162,9 +162,9 @@ namespace Firmware.Transfer
 		{
 		}
 
-		public foTUMNXsCQkEnjTrTXk.PlcSession GetStatus()
+		public TransferSessions.PlcSession GetStatus()
 		{
-			return default(foTUMNXsCQkEnjTrTXk.PlcSession);
+			return default(TransferSessions.PlcSession);
 		}
 
 		internal DeviceAddresses.DeviceAddress GetDeviceAddress()

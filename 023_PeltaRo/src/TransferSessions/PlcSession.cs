@@ -1,4 +1,4 @@
-namespace foTUMNXsCQkEnjTrTXk
+namespace TransferSessions
 {
     /// <summary>The state of a PLC transfer session (PlcTransferSession.GetStatus).</summary>
     internal class PlcSession
