@@ -39,7 +39,7 @@ namespace PeltaRo.Tests
 
                     Click(f, "startOnlineBtn");
                     Assert.False(f.IsOnline);             // X-Net is off in the program's settings
-                    WIpeSXCSl6nuyalpNy.AppEnvironment.ServerConfig.XNet_enable = true;
+                    ProgramEnvironment.AppEnvironment.ServerConfig.XNet_enable = true;
                     Click(f, "startOnlineBtn");
                     Assert.True(f.IsOnline);
                     Assert.Equal(new[] { false, true }, timer);
@@ -65,7 +65,7 @@ namespace PeltaRo.Tests
                     Assert.Equal(new[] { false, true, false }, timer);
                 }
             }
-            finally { FreeMonitorComm.TimerControl = null; FreeMonitorComm.GetComment = null; WIpeSXCSl6nuyalpNy.AppEnvironment.ServerConfig.XNet_enable = false; }
+            finally { FreeMonitorComm.TimerControl = null; FreeMonitorComm.GetComment = null; ProgramEnvironment.AppEnvironment.ServerConfig.XNet_enable = false; }
         }
 
         [Fact]

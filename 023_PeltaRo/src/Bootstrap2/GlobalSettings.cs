@@ -5,9 +5,9 @@ namespace Bootstrap2
         /// <summary>
         /// The same settings object as AppEnvironment.ServerConfig.
         /// </summary>
-        public static WIpeSXCSl6nuyalpNy.AppEnvironment.ServerSettings Connection
+        public static ProgramEnvironment.AppEnvironment.ServerSettings Connection
         {
-            get { return WIpeSXCSl6nuyalpNy.AppEnvironment.ServerConfig; }
+            get { return ProgramEnvironment.AppEnvironment.ServerConfig; }
         }
     }
 }

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using WIpeSXCSl6nuyalpNy;
+using ProgramEnvironment;
 using LadderOperands;
 using SfcPlcImport;
 using MachineControl.Workspace;
@@ -59,7 +59,7 @@ namespace DockedViews
             set { }
         }
 
-        public void ApplyViewChange(WIpeSXCSl6nuyalpNy.AppEnvironment.ThemeColors colors)
+        public void ApplyViewChange(ProgramEnvironment.AppEnvironment.ThemeColors colors)
         {
         }
 

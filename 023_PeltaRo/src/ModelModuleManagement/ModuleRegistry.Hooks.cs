@@ -8,7 +8,7 @@ using FreeMonitor;
 using MonitorRegStruct = FreeMonitor.MonitorRegStruct;
 using Oscilloscope;
 using PeltaRo.App.XCPLC;
-using WIpeSXCSl6nuyalpNy;
+using ProgramEnvironment;
 using XNetSocketClient;
 
 namespace ModelModuleManagement

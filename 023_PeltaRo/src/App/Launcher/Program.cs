@@ -22,7 +22,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using TransInterop;
-using WIpeSXCSl6nuyalpNy;
+using ProgramEnvironment;
 using PeltaRo.App.Plugins.Pids;
 using PeltaRo.App.XDPCache;
 

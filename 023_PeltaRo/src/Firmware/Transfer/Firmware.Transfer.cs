@@ -144,7 +144,7 @@ namespace Firmware.Transfer
 		/// </summary>
 		static PlcTransferSession()
 		{
-			RetryTimes = WIpeSXCSl6nuyalpNy.AppEnvironment.ServerConfig.RetryTimes;
+			RetryTimes = ProgramEnvironment.AppEnvironment.ServerConfig.RetryTimes;
 			transferTexts = UiMessages.TransferTexts;
 			registerTexts = UiMessages.RegisterTexts;
 		}

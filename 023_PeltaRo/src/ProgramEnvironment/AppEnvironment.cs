@@ -1,7 +1,7 @@
 using System.IO;
 using LegacyApp;
 
-namespace WIpeSXCSl6nuyalpNy
+namespace ProgramEnvironment
 {
     /// <summary>
     /// The program's environment: files beside the program and the one server settings object.
