@@ -2,7 +2,7 @@ namespace PlcControl
 {
     using System.Collections;
     using PeltaRo.App.Common;
-    using YuvjuiSARXuPfDStZrY;
+    using PlcInformation;
 
     /// <summary>
     /// Controller communication. Every operation except ApplyPlcSettings returns an ErrCodeEnum

@@ -4,7 +4,7 @@ using Firmware.Transfer;
 using Handlers;
 using PlcControl;
 using PeltaRo.App.Common;
-using YuvjuiSARXuPfDStZrY;
+using PlcInformation;
 
 namespace PlcDrivers;
 

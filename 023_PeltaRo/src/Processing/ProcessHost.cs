@@ -1,4 +1,4 @@
-using YuvjuiSARXuPfDStZrY;
+using PlcInformation;
 using Firmware.Transfer;
 using MachineControl.Workspace;
 namespace Processing

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using YuvjuiSARXuPfDStZrY;
+using PlcInformation;
 using NativeBuffers;
 using PlcControl;
 using LinkedPairs;

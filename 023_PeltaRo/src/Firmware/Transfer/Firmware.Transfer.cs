@@ -250,7 +250,7 @@ namespace Firmware.Transfer
 			return default(ErrCodeEnum);
 		}
 
-		private ErrCodeEnum CheckPlcInfo(YuvjuiSARXuPfDStZrY.PlcInfo info)
+		private ErrCodeEnum CheckPlcInfo(PlcInformation.PlcInfo info)
 		{
 			return default(ErrCodeEnum);
 		}
