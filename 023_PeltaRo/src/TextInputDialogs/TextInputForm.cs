@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace iK6DA443nfYj3I9kDbt
+namespace TextInputDialogs
 {
     internal class TextInputForm : Form
     {
