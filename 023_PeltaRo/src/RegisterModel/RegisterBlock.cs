@@ -340,7 +340,7 @@ namespace KeyValueStorage
         internal void Remove(string regName)
         { }
 
-        internal void AddPair(pLg0k1soWkfNhbfiuRa.ControlDictionary<string, string> pairs)
+        internal void AddPair(ControlDictionaries.ControlDictionary<string, string> pairs)
         { }
 
         internal void Sort()

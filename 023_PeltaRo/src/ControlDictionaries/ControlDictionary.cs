@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace pLg0k1soWkfNhbfiuRa
+namespace ControlDictionaries
 {
     internal class ControlDictionary<TKey, TValue> : Dictionary<TKey, TValue>
     {
