@@ -1,4 +1,4 @@
-namespace shilDRQX7DXHQAM8LwR
+namespace PouDescriptors
 {
     /// <summary>
     /// A POU's name, comment, interface and type.
