@@ -69,24 +69,24 @@ namespace RegMonitorSupport
             // The copied list is discarded, so only Filter()'s side effects remain.
             new List<RegFilterItem>(Filter());
 
-            toDn9Ix4t9JMSXvIdYK.XxovErvh5aqKTVAVY9X.mGqIDLvh6et3nnOHU2t().IOGg4JvhAPdSn1RSlhL(GetSettingInfo());
+            MonitorSettings.XxovErvh5aqKTVAVY9X.mGqIDLvh6et3nnOHU2t().IOGg4JvhAPdSn1RSlhL(GetSettingInfo());
 
             return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static toDn9Ix4t9JMSXvIdYK.SettingInfo GetSettingInfo()
+        public static MonitorSettings.SettingInfo GetSettingInfo()
         {
-            toDn9Ix4t9JMSXvIdYK.SettingInfo settingInfo = null;
+            MonitorSettings.SettingInfo settingInfo = null;
 
             // settingInfo stays null unless the selected tab is a TabPageProgram, and the null is
             // still passed on below.
             if ( PouNotice.GeneratePou.TabControlHelper.SelectedTab is TabPageProgram tabPageProgram )
             {
-                settingInfo = tabPageProgram.ClzbfRvh6X4 as toDn9Ix4t9JMSXvIdYK.SettingInfo;
+                settingInfo = tabPageProgram.ClzbfRvh6X4 as MonitorSettings.SettingInfo;
             }
 
-            toDn9Ix4t9JMSXvIdYK.XxovErvh5aqKTVAVY9X.mGqIDLvh6et3nnOHU2t().IOGg4JvhAPdSn1RSlhL(settingInfo);
+            MonitorSettings.XxovErvh5aqKTVAVY9X.mGqIDLvh6et3nnOHU2t().IOGg4JvhAPdSn1RSlhL(settingInfo);
 
             return settingInfo;
         }

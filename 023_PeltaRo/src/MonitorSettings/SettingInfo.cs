@@ -1,4 +1,4 @@
-namespace toDn9Ix4t9JMSXvIdYK
+namespace MonitorSettings
 {
     /// <summary>The monitor settings of a program page.</summary>
     internal class SettingInfo
