@@ -6,18 +6,18 @@ namespace MonitorSettings
     }
 
     /// <summary>Holds the settings of the program page in use (one instance).</summary>
-    internal class XxovErvh5aqKTVAVY9X
+    internal class CurrentSettingInfo
     {
-        private static readonly XxovErvh5aqKTVAVY9X instance = new XxovErvh5aqKTVAVY9X();
+        private static readonly CurrentSettingInfo instance = new CurrentSettingInfo();
 
         internal SettingInfo Current { get; private set; }
 
-        internal static XxovErvh5aqKTVAVY9X mGqIDLvh6et3nnOHU2t()
+        internal static CurrentSettingInfo GetInstance()
         {
             return instance;
         }
 
-        internal void IOGg4JvhAPdSn1RSlhL(SettingInfo settingInfo)
+        internal void SetCurrent(SettingInfo settingInfo)
         {
             Current = settingInfo;
         }

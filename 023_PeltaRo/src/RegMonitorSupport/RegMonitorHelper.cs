@@ -69,7 +69,7 @@ namespace RegMonitorSupport
             // The copied list is discarded, so only Filter()'s side effects remain.
             new List<RegFilterItem>(Filter());
 
-            MonitorSettings.XxovErvh5aqKTVAVY9X.mGqIDLvh6et3nnOHU2t().IOGg4JvhAPdSn1RSlhL(GetSettingInfo());
+            MonitorSettings.CurrentSettingInfo.GetInstance().SetCurrent(GetSettingInfo());
 
             return result;
         }
@@ -83,10 +83,10 @@ namespace RegMonitorSupport
             // still passed on below.
             if ( PouNotice.GeneratePou.TabControlHelper.SelectedTab is TabPageProgram tabPageProgram )
             {
-                settingInfo = tabPageProgram.ClzbfRvh6X4 as MonitorSettings.SettingInfo;
+                settingInfo = tabPageProgram.MonitorSettingInfo as MonitorSettings.SettingInfo;
             }
 
-            MonitorSettings.XxovErvh5aqKTVAVY9X.mGqIDLvh6et3nnOHU2t().IOGg4JvhAPdSn1RSlhL(settingInfo);
+            MonitorSettings.CurrentSettingInfo.GetInstance().SetCurrent(settingInfo);
 
             return settingInfo;
         }

@@ -5,6 +5,6 @@ namespace XDPPro.Script.Folder
     /// <summary>A program page of the editor's tab control; carries its monitor settings.</summary>
     internal class TabPageProgram : TabPage
     {
-        internal object ClzbfRvh6X4;
+        internal object MonitorSettingInfo;
     }
 }
