@@ -19,7 +19,7 @@ namespace LibraryModel
         public LibraryBaseInfo BaseInfo;
         public LibraryConditionInfo ConditionInfo;
         public LibraryRelationInfo RelationInfo;
-        public xWOhN4nkjI5QbCQ5EgQ.uEENwgnpf7wMOpo3UwU DeviceConfig;
+        public LibraryDevices.uEENwgnpf7wMOpo3UwU DeviceConfig;
         public bool IsCompiled;
         public LockStateEnum LockState;
         public List<IPOU> Pous;

@@ -1,4 +1,4 @@
-namespace xWOhN4nkjI5QbCQ5EgQ
+namespace LibraryDevices
 {
     /// <summary>The device configuration a library project carries (LibraryProject.DeviceConfig).</summary>
     public class uEENwgnpf7wMOpo3UwU
