@@ -19,7 +19,7 @@ namespace LibraryModel
         public LibraryBaseInfo BaseInfo;
         public LibraryConditionInfo ConditionInfo;
         public LibraryRelationInfo RelationInfo;
-        public LibraryDevices.uEENwgnpf7wMOpo3UwU DeviceConfig;
+        public LibraryDevices.LibraryDeviceConfig DeviceConfig;
         public bool IsCompiled;
         public LockStateEnum LockState;
         public List<IPOU> Pous;

@@ -1,7 +1,7 @@
 namespace LibraryDevices
 {
     /// <summary>The device configuration a library project carries (LibraryProject.DeviceConfig).</summary>
-    public class uEENwgnpf7wMOpo3UwU
+    public class LibraryDeviceConfig
     {
     }
 }
