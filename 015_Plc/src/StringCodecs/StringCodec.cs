@@ -1,7 +1,7 @@
 using TelleTo.ProtocolLayer;
 using ECAM.ECAMDataTypes;
 
-namespace bvM9A5yOIPB6WUGVlw
+namespace StringCodecs
 {
     internal class StringCodec : hLG5KemOegk6da8X9W.CodecBase
     {
