@@ -3,7 +3,7 @@ using ECAM.ECAMDataTypes;
 
 namespace StringCodecs
 {
-    internal class StringCodec : hLG5KemOegk6da8X9W.CodecBase
+    internal class StringCodec : ValueCodecs.CodecBase
     {
         [global::System.Runtime.CompilerServices.SpecialName]
         public BaseDataTypeEnum DataType()

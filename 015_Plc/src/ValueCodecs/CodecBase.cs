@@ -1,4 +1,4 @@
-namespace hLG5KemOegk6da8X9W
+namespace ValueCodecs
 {
     internal class CodecBase
     {
