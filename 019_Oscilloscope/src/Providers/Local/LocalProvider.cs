@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using DataTypes;
 using iNIB1XU4GC5WZCYrJ7y;
-namespace o1rYYtUU02521WcDlhm
+namespace Providers.Local
 {
 	/// <summary>
 	/// Each method returns a constant: enabled, Open true for any uri, channel 0, and null for the
