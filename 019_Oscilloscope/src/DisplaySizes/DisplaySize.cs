@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace oW3lUgvZY7daJ8AWMi
+namespace DisplaySizes
 {
     /// <summary>
     /// Sequential layout places Width then Height, four bytes in all.
