@@ -1,4 +1,4 @@
-using z8ESJaU0XVuA0IxKdXG;
+using ScopeDisplay;
 namespace QNvEp6VToFp5JqBERr
 {
 interface IOscilloscopeDecoder

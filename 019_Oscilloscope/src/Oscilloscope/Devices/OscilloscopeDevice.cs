@@ -25,9 +25,9 @@ namespace Oscilloscope.Devices
         /// <summary>
         /// Always succeeds with a new default display settings object, ignoring the buffer.
         /// </summary>
-        public bool PraseOSCBuf(byte[] buf, OscilloscopeItems items, out z8ESJaU0XVuA0IxKdXG.DisplaySettings oscData)
+        public bool PraseOSCBuf(byte[] buf, OscilloscopeItems items, out ScopeDisplay.DisplaySettings oscData)
         {
-            oscData = new z8ESJaU0XVuA0IxKdXG.DisplaySettings();
+            oscData = new ScopeDisplay.DisplaySettings();
 
             return true;
         }

@@ -100,10 +100,10 @@ namespace Oscilloscope.EthDataRW
         /// <summary>
         /// Always succeeds with an empty error and a freshly constructed display settings object.
         /// </summary>
-        internal static bool PraseOSCBuf(byte[] buf, OscilloscopeItems items, out string errMsg, out z8ESJaU0XVuA0IxKdXG.DisplaySettings oscData)
+        internal static bool PraseOSCBuf(byte[] buf, OscilloscopeItems items, out string errMsg, out ScopeDisplay.DisplaySettings oscData)
         {
 
-            oscData = new z8ESJaU0XVuA0IxKdXG.DisplaySettings();
+            oscData = new ScopeDisplay.DisplaySettings();
             errMsg = "";
             return true;
         }

@@ -1,4 +1,4 @@
-namespace z8ESJaU0XVuA0IxKdXG
+namespace ScopeDisplay
 {
     /// <summary>
     /// Scope data parsed out of a device buffer.
