@@ -7,7 +7,7 @@ namespace Oscilloscope.Devices
     /// <summary>
     /// Acts as the decoder side: a native device that parses oscilloscope buffers.
     /// </summary>
-    class OscilloscopeDevice : NativeDevice, QNvEp6VToFp5JqBERr.IOscilloscopeDecoder
+    class OscilloscopeDevice : NativeDevice, OscilloscopeDecoding.IOscilloscopeDecoder
     {
         public override byte ConnectionMode
         {

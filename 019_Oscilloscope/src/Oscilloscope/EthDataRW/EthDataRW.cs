@@ -61,7 +61,7 @@ namespace Oscilloscope.EthDataRW
         /// Succeeds while handing back a null decoder, so callers must not treat true as meaning a
         /// decoder exists.
         /// </summary>
-        private static bool GetDecoder(byte[] buffer, out QNvEp6VToFp5JqBERr.IOscilloscopeDecoder decoder, out string errMsg)
+        private static bool GetDecoder(byte[] buffer, out OscilloscopeDecoding.IOscilloscopeDecoder decoder, out string errMsg)
         {
 
             decoder = null;

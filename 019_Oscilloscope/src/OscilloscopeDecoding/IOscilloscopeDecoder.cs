@@ -1,5 +1,5 @@
 using ScopeDisplay;
-namespace QNvEp6VToFp5JqBERr
+namespace OscilloscopeDecoding
 {
 interface IOscilloscopeDecoder
 {
