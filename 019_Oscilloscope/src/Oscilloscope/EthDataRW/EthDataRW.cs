@@ -71,7 +71,7 @@ namespace Oscilloscope.EthDataRW
         /// <summary>
         /// Always returns null for every collect type.
         /// </summary>
-        private static SyIDVYjV5iqWQkavr9.IOscilloscopeEncoder GetDataItem(byte collectType)
+        private static OscilloscopeEncoding.IOscilloscopeEncoder GetDataItem(byte collectType)
         {
 
             return null;

@@ -5,7 +5,7 @@ namespace Oscilloscope.Sources
     /// <summary>
     /// Acts as the encoder side: a data source that turns oscilloscope items into a buffer.
     /// </summary>
-    class OscilloscopeDataSource : DataSourceBase, SyIDVYjV5iqWQkavr9.IOscilloscopeEncoder
+    class OscilloscopeDataSource : DataSourceBase, OscilloscopeEncoding.IOscilloscopeEncoder
     {
 
         public override byte ChannelMode

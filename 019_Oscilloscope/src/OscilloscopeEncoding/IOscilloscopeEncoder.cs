@@ -1,4 +1,4 @@
-namespace SyIDVYjV5iqWQkavr9
+namespace OscilloscopeEncoding
 {
 interface IOscilloscopeEncoder
 {
