@@ -1,5 +1,5 @@
 using System;
-using MAMUlHUa4lQJMm9g7q6;
+using ProviderErrors;
 namespace Errors
 {
 	internal class ProviderException : Exception

@@ -1,4 +1,4 @@
-namespace MAMUlHUa4lQJMm9g7q6
+namespace ProviderErrors
 {
     /// <summary>
     /// Error a data-type provider reports.
