@@ -1,4 +1,4 @@
-using mok1uB3YF5HyuGEhfjD;
+using ProtocolFrames;
 
 namespace ProtocolHelpers
 {

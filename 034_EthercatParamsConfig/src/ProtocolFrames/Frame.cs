@@ -1,5 +1,5 @@
 // Types the hollow ProtocolHelpers.FrameFactory names (signature only; no members are used on them).
-namespace mok1uB3YF5HyuGEhfjD
+namespace ProtocolFrames
 {
     internal class Frame
     {
