@@ -26,7 +26,7 @@ namespace MainWindowUi
         private Label countLabel;
         private TableLayoutPanel layoutPanel;
         DeviceView deviceView;
-        y4TYrP1feRSfopiTpB.ViewModelBase viewModel;
+        ViewModels.ViewModelBase viewModel;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MainForm()

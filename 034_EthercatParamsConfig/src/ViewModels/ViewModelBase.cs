@@ -1,5 +1,5 @@
 // Type the hollow MainWindowUi.MainForm names (field type only; no members are used on it).
-namespace y4TYrP1feRSfopiTpB
+namespace ViewModels
 {
     internal class ViewModelBase
     {
