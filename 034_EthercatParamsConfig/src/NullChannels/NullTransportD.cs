@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace zfKn1WAd8fNiKjt8iMw
+namespace NullChannels
 {
 	/// <summary>
 	/// Placeholder channel: connected and open always return true and the rest return null or zero.
