@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Benny9HhJonOnwFlAI;
 
-namespace E2XqnAyYJeagrsBsbyn
+namespace TextCodecs
 {
     /// <summary>
     /// No System.IO import here, so TextReader resolves from the imported namespaces. Adding using
