@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Benny9HhJonOnwFlAI;
+using SlaveDeviceTypes;
 using EthercatParamsConfig;
 using SlaveSession;
 

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Benny9HhJonOnwFlAI;
+using SlaveDeviceTypes;
 
 namespace TextCodecs
 {

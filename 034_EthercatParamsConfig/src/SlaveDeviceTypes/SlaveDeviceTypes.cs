@@ -1,5 +1,5 @@
 // Types the hollow L3 files (TextCodec, MainWindowUi.MainForm, SlaveSession.SlaveController) name from this namespace; no members are used on them.
-namespace Benny9HhJonOnwFlAI
+namespace SlaveDeviceTypes
 {
     internal interface ITextCodec
     {
