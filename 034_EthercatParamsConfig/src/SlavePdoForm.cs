@@ -1,6 +1,6 @@
 using Config;
 using EthercatParamsConfig;
-using LrteTYRaeE7tU10RLiC.u7yoFARSgQ3Zc3AjI6O;
+using SlavePdoControls;
 using PdoEditorForms;
 using PdoPickerForms;
 using SyncManagerForms;

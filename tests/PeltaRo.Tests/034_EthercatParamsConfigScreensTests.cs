@@ -8,7 +8,7 @@ using ConfigModel;
 using DeviceLookup;
 using EthercatConfigUi;
 using EthercatParamsConfig;
-using LrteTYRaeE7tU10RLiC.u7yoFARSgQ3Zc3AjI6O;
+using SlavePdoControls;
 using Xunit;
 using DL = EthercatParamsConfig.DeviceLibrary;
 

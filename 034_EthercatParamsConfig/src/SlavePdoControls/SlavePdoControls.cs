@@ -2,11 +2,11 @@ using System.Collections;
 using System.Windows.Forms;
 using Config;
 using EthercatParamsConfig;
-using LrteTYRaeE7tU10RLiC.u7yoFARSgQ3Zc3AjI6O;
+using SlavePdoControls;
 
 // Controls and helpers of SlavePdoForm (the L3 PDO editor), written from what the form asks of them.
 
-namespace LrteTYRaeE7tU10RLiC.u7yoFARSgQ3Zc3AjI6O
+namespace SlavePdoControls
 {
     /// <summary>Dictionary handle of one PDO type of a slave.</summary>
     internal class JD2BbqvbSWog2lDXc5d : DataTypeRef
