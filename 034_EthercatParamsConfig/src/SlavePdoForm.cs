@@ -31,9 +31,9 @@ internal partial class SlavePdoForm : Form
 
     private void Init()
     {
-        this.syncManagerControl.nPFOvpoNdU.TreeViewNodeSorter = new FgqQhscfOoksRyjM46D();
-        this.syncManagerControl.mKQB4ARnj2();
-        this.syncManagerControl.BuNOBInF8l.ItemActivate += new EventHandler(this.OnListItemActivate);
+        this.syncManagerControl.pdoTypeTree.TreeViewNodeSorter = new NodeTextComparer();
+        this.syncManagerControl.ResetView();
+        this.syncManagerControl.SyncManagerList.ItemActivate += new EventHandler(this.OnListItemActivate);
     }
 
     /// <summary>
@@ -50,31 +50,31 @@ internal partial class SlavePdoForm : Form
 
     private void SelectNode(DataTypeRef a, DataTypeRef c)
     {
-        JD2BbqvbSWog2lDXc5d component = (JD2BbqvbSWog2lDXc5d) a;
-        component.GH0BUsA2BNy();
-        this.syncManagerControl.zJ4AXpkq7R(this.syncManagerControl.nPFOvpoNdU.Nodes, component.bahBzKgxGJ(), null);
+        PdoTypeRef component = (PdoTypeRef) a;
+        component.Prepare();
+        this.syncManagerControl.AddPdoType(this.syncManagerControl.pdoTypeTree.Nodes, component.GetPdoType(), null);
         // The focused item is looked up by the component's key written as an integer string; an
         // empty list skips focusing.
-        if (this.syncManagerControl.uhdOgDfZZR.Items.Count != 0)
+        if (this.syncManagerControl.syncManagerList.Items.Count != 0)
         {
-            this.syncManagerControl.uhdOgDfZZR.FocusedItem = this.syncManagerControl.uhdOgDfZZR.Items["" + ((int) component.bahBzKgxGJ())];
+            this.syncManagerControl.syncManagerList.FocusedItem = this.syncManagerControl.syncManagerList.Items["" + ((int) component.GetPdoType())];
         }
         // Searches only two levels below the roots and stops at the first node whose reference
         // equals c.
-        foreach (WagY5986RAEfd91vlnE groupNode in this.syncManagerControl.nPFOvpoNdU.Nodes)
+        foreach (DataTypeRefNode groupNode in this.syncManagerControl.pdoTypeTree.Nodes)
         {
-            foreach (WagY5986RAEfd91vlnE childNode in groupNode.Nodes)
+            foreach (DataTypeRefNode childNode in groupNode.Nodes)
             {
-                if (childNode.zBcxEjS5ns == c)
+                if (childNode.Reference == c)
                 {
-                    this.syncManagerControl.nPFOvpoNdU.SelectedNode = childNode;
+                    this.syncManagerControl.pdoTypeTree.SelectedNode = childNode;
                     return;
                 }
-                foreach (WagY5986RAEfd91vlnE leafNode in childNode.Nodes)
+                foreach (DataTypeRefNode leafNode in childNode.Nodes)
                 {
-                    if (leafNode.zBcxEjS5ns == c)
+                    if (leafNode.Reference == c)
                     {
-                        this.syncManagerControl.nPFOvpoNdU.SelectedNode = leafNode;
+                        this.syncManagerControl.pdoTypeTree.SelectedNode = leafNode;
                         return;
                     }
                 }
@@ -84,9 +84,9 @@ internal partial class SlavePdoForm : Form
 
     public void SetSyncManager(DataTypeRef a, AllPdoParams c, SmParams d)
     {
-        JD2BbqvbSWog2lDXc5d component = (JD2BbqvbSWog2lDXc5d) a;
-        component.GH0BUsA2BNy();
-        this.pdoEntryListControl.LoadPdos(component.bahBzKgxGJ(), c, d.u74BoWDm9K2(component.bahBzKgxGJ()));
+        PdoTypeRef component = (PdoTypeRef) a;
+        component.Prepare();
+        this.pdoEntryListControl.LoadPdos(component.GetPdoType(), c, d.u74BoWDm9K2(component.GetPdoType()));
         this.pdoEntryListControl.SetAction(this.PendingAction);
     }
 
@@ -100,9 +100,9 @@ internal partial class SlavePdoForm : Form
         ListViewItem item = listView.FocusedItem;
         if (item != null)
         {
-            if (!(item.Tag is WagY5986RAEfd91vlnE))
+            if (!(item.Tag is DataTypeRefNode))
             {
-                this.pdoEditorControl.vOzfhtMPl();
+                this.pdoEditorControl.ClearTexts();
                 this.ShowPdos(int.Parse(item.Text), this.allPdoParams.OMa0LKOvFQ(int.Parse(item.Text)).pvJObxvKKo().PdoType);
             }
         }

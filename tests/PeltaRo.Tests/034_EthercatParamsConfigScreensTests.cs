@@ -33,13 +33,13 @@ namespace PeltaRo.Tests
             using (var form = new global::SlavePdoForm())
             {
                 form.Show();
-                var rxRef = new JD2BbqvbSWog2lDXc5d(SlavePDOType.Rx);
+                var rxRef = new PdoTypeRef(SlavePDOType.Rx);
                 form.LoadPdoParams(rxRef, rxRef, all, all, sms);
                 var olv = Field<ObjectListView>(Field<global::PdoEntryListControl>(form, "pdoEntryListControl"), "objectListView");
                 Assert.Equal(new[] { "#x1600", "#x1601" }, olv.Objects.Cast<PdoInfo>().Select(p => p.Index));
                 Assert.Equal(2, olv.CheckedObjects.Count);
                 Assert.Equal("PDO: Rx", Field<Label>(Field<global::PdoEntryListControl>(form, "pdoEntryListControl"), "labelTitle").Text);
-                var smList = Field<SyncManagerForms.SyncManagerControl>(form, "syncManagerControl").uhdOgDfZZR;
+                var smList = Field<SyncManagerForms.SyncManagerControl>(form, "syncManagerControl").syncManagerList;
                 Assert.Equal("2", smList.FocusedItem.Text);
 
                 olv.UncheckObject(rx1);                 // the PDO leaves the slave's Rx list

@@ -9,40 +9,40 @@ using SlavePdoControls;
 namespace SlavePdoControls
 {
     /// <summary>Dictionary handle of one PDO type of a slave.</summary>
-    internal class JD2BbqvbSWog2lDXc5d : DataTypeRef
+    internal class PdoTypeRef : DataTypeRef
     {
         private readonly SlavePDOType pdoType;
 
-        public JD2BbqvbSWog2lDXc5d(SlavePDOType pdoType)
+        public PdoTypeRef(SlavePDOType pdoType)
         {
             this.pdoType = pdoType;
         }
 
         /// <summary>Readies the handle before its type is read (nothing to load for a plain handle).</summary>
-        internal void GH0BUsA2BNy()
+        internal void Prepare()
         {
         }
 
-        internal SlavePDOType bahBzKgxGJ()
+        internal SlavePDOType GetPdoType()
         {
             return pdoType;
         }
     }
 
     /// <summary>Tree node standing for a dictionary handle.</summary>
-    internal class WagY5986RAEfd91vlnE : TreeNode
+    internal class DataTypeRefNode : TreeNode
     {
-        internal DataTypeRef zBcxEjS5ns;
+        internal DataTypeRef Reference;
 
-        public WagY5986RAEfd91vlnE(string key, string text, DataTypeRef reference) : base(text)
+        public DataTypeRefNode(string key, string text, DataTypeRef reference) : base(text)
         {
             Name = key;
-            zBcxEjS5ns = reference;
+            Reference = reference;
         }
     }
 
     /// <summary>Orders tree nodes by their text.</summary>
-    internal class FgqQhscfOoksRyjM46D : IComparer
+    internal class NodeTextComparer : IComparer
     {
         public int Compare(object x, object y)
         {
@@ -63,48 +63,48 @@ namespace SlavePdoControls
 namespace SyncManagerForms
 {
     /// <summary>
-    /// Sync managers of a slave: a tree of the PDO types (nPFOvpoNdU) and the list of sync managers
-    /// (uhdOgDfZZR, whose rows are keyed and titled by SM number; activating a row is BuNOBInF8l.ItemActivate).
+    /// Sync managers of a slave: a tree of the PDO types (pdoTypeTree) and the list of sync managers
+    /// (syncManagerList, whose rows are keyed and titled by SM number; activating a row is SyncManagerList.ItemActivate).
     /// </summary>
     internal class SyncManagerControl : UserControl
     {
-        internal TreeView nPFOvpoNdU;
-        internal ListViewNF uhdOgDfZZR;
+        internal TreeView pdoTypeTree;
+        internal ListViewNF syncManagerList;
 
         public SyncManagerControl()
         {
-            nPFOvpoNdU = new TreeView { Name = "nPFOvpoNdU", Dock = DockStyle.Fill, HideSelection = false };
-            uhdOgDfZZR = new ListViewNF { Name = "uhdOgDfZZR", Dock = DockStyle.Bottom, Height = 100, View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false };
-            Controls.Add(nPFOvpoNdU);
-            Controls.Add(uhdOgDfZZR);
+            pdoTypeTree = new TreeView { Name = "nPFOvpoNdU", Dock = DockStyle.Fill, HideSelection = false };
+            syncManagerList = new ListViewNF { Name = "uhdOgDfZZR", Dock = DockStyle.Bottom, Height = 100, View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false };
+            Controls.Add(pdoTypeTree);
+            Controls.Add(syncManagerList);
         }
 
-        internal ListViewNF BuNOBInF8l
+        internal ListViewNF SyncManagerList
         {
-            get { return uhdOgDfZZR; }
+            get { return syncManagerList; }
         }
 
         /// <summary>Empties the tree and the list and sets the list's columns.</summary>
-        internal void mKQB4ARnj2()
+        internal void ResetView()
         {
-            nPFOvpoNdU.Nodes.Clear();
-            uhdOgDfZZR.Items.Clear();
-            uhdOgDfZZR.Columns.Clear();
-            uhdOgDfZZR.Columns.Add("SM", 60);
-            uhdOgDfZZR.Columns.Add("PDO", 100);
+            pdoTypeTree.Nodes.Clear();
+            syncManagerList.Items.Clear();
+            syncManagerList.Columns.Clear();
+            syncManagerList.Columns.Add("SM", 60);
+            syncManagerList.Columns.Add("PDO", 100);
         }
 
         /// <summary>Adds the node of a PDO type under nodes and the row of its sync manager, when missing.</summary>
-        internal void zJ4AXpkq7R(TreeNodeCollection nodes, SlavePDOType type, DataTypeRef reference)
+        internal void AddPdoType(TreeNodeCollection nodes, SlavePDOType type, DataTypeRef reference)
         {
             string key = ((int)type).ToString();
             if (!nodes.ContainsKey(key))
             {
-                nodes.Add(new WagY5986RAEfd91vlnE(key, type.ToString(), reference));
+                nodes.Add(new DataTypeRefNode(key, type.ToString(), reference));
             }
-            if (!uhdOgDfZZR.Items.ContainsKey(key))
+            if (!syncManagerList.Items.ContainsKey(key))
             {
-                uhdOgDfZZR.Items.Add(key, key, -1).SubItems.Add(type.ToString());
+                syncManagerList.Items.Add(key, key, -1).SubItems.Add(type.ToString());
             }
         }
     }
@@ -124,7 +124,7 @@ namespace PdoEditorForms
     internal class PdoEditorControl : UserControl
     {
         /// <summary>Clears what the panel shows before another PDO list is loaded.</summary>
-        internal void vOzfhtMPl()
+        internal void ClearTexts()
         {
             foreach (Control control in Controls)
             {
