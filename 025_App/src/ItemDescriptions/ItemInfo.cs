@@ -1,4 +1,4 @@
-namespace BwgI14vvt6QFxWprFO
+namespace ItemDescriptions
 {
 	/// <summary>
 	/// Default instance has null Title and Description, both flags false.
