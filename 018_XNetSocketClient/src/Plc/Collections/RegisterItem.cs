@@ -1,4 +1,4 @@
-namespace lUjk0VeygSgXeOtSBo
+namespace Plc.Collections
 {
     class RegisterItem
     {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using lUjk0VeygSgXeOtSBo;
+using Plc.Collections;
 using Plc.Registers;
 using Plc.Configuration;
 namespace Plc.Collections
