@@ -35,7 +35,7 @@ namespace AxisConfig
     }
 }
 
-namespace SyvIXR6rxRtKaNhWhA
+namespace ConfigDataStores
 {
     /// <summary>The store of the configuration data read from the controller.</summary>
     public class ConfigDataStore

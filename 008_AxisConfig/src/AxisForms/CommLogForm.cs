@@ -17,7 +17,7 @@ namespace AxisForms
         private ConfigFunc cfgfun;
         private string ipStr;
         private string portStr;
-        private SyvIXR6rxRtKaNhWhA.ConfigDataStore dataStore;
+        private ConfigDataStores.ConfigDataStore dataStore;
         private bool stopRequested;
         /// <summary>
         /// Queued batches plus syncRoot let lines from another thread be handed over and then

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyvIXR6rxRtKaNhWhA;
+using ConfigDataStores;
 using BrightIdeasSoftware;
 using AxisConfig.Common;
 using AxisConfig;

@@ -48,7 +48,7 @@ namespace AxisUi
         /// </summary>
         private List<ConfigRegData> writeCD = new List<ConfigRegData>();
 
-        private SyvIXR6rxRtKaNhWhA.ConfigDataStore dataStore;
+        private ConfigDataStores.ConfigDataStore dataStore;
 
         private TabControl treeConfigTab;
 
