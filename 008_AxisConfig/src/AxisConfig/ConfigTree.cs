@@ -43,7 +43,7 @@ namespace ConfigDataStores
     }
 }
 
-namespace PiSLBeyd5aP7c1lO94
+namespace NamedValues
 {
     /// <summary>A named value of a parameter node.</summary>
     public class NamedValue

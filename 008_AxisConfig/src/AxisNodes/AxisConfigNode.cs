@@ -10,6 +10,6 @@ namespace AxisNodes
     {
         public AxisConfig.Config Config;
 
-        public List<PiSLBeyd5aP7c1lO94.NamedValue> Nodes;
+        public List<NamedValues.NamedValue> Nodes;
     }
 }

@@ -110,7 +110,7 @@ namespace AxisUi
             return null;
         }
 
-        private string findNodeName(List<PiSLBeyd5aP7c1lO94.NamedValue> values, string name)
+        private string findNodeName(List<NamedValues.NamedValue> values, string name)
         {
             return null;
         }
