@@ -66,8 +66,8 @@ namespace PeltaRo.Tests
         public void LanguageTableHoldsTextsFromTheHostHook()
         {
             IO.Common.IOCommCtrl.GetMultiLanguage = s => "T:" + s;
-            Assert.Equal("T:Modified", LanguageTable.GetText(zKG07xgnruGHEjUAxG.LanguageKey.Modified));
-            Assert.Equal("T:Invalid", LanguageTable.GetText(zKG07xgnruGHEjUAxG.LanguageKey.Invalid));
+            Assert.Equal("T:Modified", LanguageTable.GetText(LanguageKeys.LanguageKey.Modified));
+            Assert.Equal("T:Invalid", LanguageTable.GetText(LanguageKeys.LanguageKey.Invalid));
         }
 
         [Fact]

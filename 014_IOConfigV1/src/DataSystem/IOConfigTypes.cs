@@ -48,7 +48,7 @@ public static class CommandProtocol
     public class ReadContext { }
 }
 
-namespace zKG07xgnruGHEjUAxG
+namespace LanguageKeys
 {
     public enum LanguageKey { New, Modified, Unchanged, Duplicate, Invalid }
 }

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using zKG07xgnruGHEjUAxG;
+using LanguageKeys;
 
 namespace Localization
 {
