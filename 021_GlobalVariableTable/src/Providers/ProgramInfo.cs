@@ -1,6 +1,6 @@
 using Support.POUInfoNS;
 
-namespace pyekC7IGrXycwWbnI4
+namespace VariableTableRules
 {
     /// <summary>Rules of a variable table: its classification and which declarations it allows.</summary>
     internal abstract class IProgramInfo

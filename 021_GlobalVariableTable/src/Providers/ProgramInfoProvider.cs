@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Support;
 using Support.POUInfoNS;
-using pyekC7IGrXycwWbnI4;
+using VariableTableRules;
 using Startup;
 using wTwXNNX3qBF2JRQxDNK;
 
