@@ -105,12 +105,12 @@ namespace PeltaRo.Tests
                 Assert.Equal(0, combo.SelectedIndex);
 
                 var view = Field<bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO>(typeof(ConditionSelectDialogs.ConditionSelectForm), form, "conditionView");
-                var condition = new FuncBlockModule.Core.XgAGURZTUf08DJzyQxI();
-                condition.C2dOqs9HBBqRFlbGaCW.Add(new HSuNDocnrLL3NVnFVW.tQeG4jwbARs9LREevE { Name = "X0", Value = "1" });
+                var condition = new FuncBlockModule.Core.StartCondition();
+                condition.Items.Add(new StartConditions.ConditionItem { Name = "X0", Value = "1" });
                 view.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Add(condition);
                 Assert.True(form.Validate());
                 Assert.Equal(ConditionEnum.Black, form.Condition);
-                Assert.Same(condition.C2dOqs9HBBqRFlbGaCW, form.ConditionItems);
+                Assert.Same(condition.Items, form.ConditionItems);
 
                 combo.SelectedIndex = 1;
                 Assert.True(form.Validate());

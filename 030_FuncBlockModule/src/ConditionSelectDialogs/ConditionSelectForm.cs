@@ -19,7 +19,7 @@ namespace ConditionSelectDialogs
 	internal class ConditionSelectForm : Form
 	{
 		private FuncBlockModule.Common.MultiLanguage.jW3FOPbuEAePbeDP7B multiLanguage;
-		public List<HSuNDocnrLL3NVnFVW.tQeG4jwbARs9LREevE> ConditionItems;
+		public List<StartConditions.ConditionItem> ConditionItems;
 		public ConditionEnum Condition;
 		private bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO conditionView;
 		private bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO stageView;
@@ -59,16 +59,16 @@ namespace ConditionSelectDialogs
 		}
 
 		/// <summary>
-		/// Succeeds only when conditionView holds exactly one item of type XgAGURZTUf08DJzyQxI. Its
+		/// Succeeds only when conditionView holds exactly one item of type StartCondition. Its
 		/// item list and the combo box choice are then copied out, with index 0 mapping to
 		/// rg2yEJm0xjAF0PRVt7 and any other index to Ii0y9Hwbc29AKVTxTz.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public new bool Validate()
 		{
-			if (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Count == 1 && (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as XgAGURZTUf08DJzyQxI) != null)
+			if (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Count == 1 && (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as StartCondition) != null)
 			{
-				ConditionItems = (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as XgAGURZTUf08DJzyQxI).C2dOqs9HBBqRFlbGaCW;
+				ConditionItems = (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as StartCondition).Items;
 				Condition = (comboBoxCondition.SelectedIndex == 0) ? ConditionEnum.Black : ConditionEnum.White;
 				return true;
 			}
@@ -76,7 +76,7 @@ namespace ConditionSelectDialogs
 			// If stageView holds exactly one matching item, neither branch applies and the message
 			// stays empty.
 			var message = "";
-			if (stageView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Count == 0 || (stageView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as XgAGURZTUf08DJzyQxI) == null)
+			if (stageView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Count == 0 || (stageView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as StartCondition) == null)
 				message = FuncBlockModule.StringTable2.pvM7rndm9a.PleaseInputStartCondition;
 			else if (stageView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Count > 1)
 				message = FuncBlockModule.StringTable2.pvM7rndm9a.PleaseInputOneStage;

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace HSuNDocnrLL3NVnFVW
+namespace StartConditions
 {
     /// <summary>One item of a start condition.</summary>
-    public class tQeG4jwbARs9LREevE
+    public class ConditionItem
     {
         public string Name;
         public string Value;
@@ -14,9 +14,9 @@ namespace HSuNDocnrLL3NVnFVW
 namespace FuncBlockModule.Core
 {
     /// <summary>A start condition: its items.</summary>
-    public class XgAGURZTUf08DJzyQxI
+    public class StartCondition
     {
-        public List<HSuNDocnrLL3NVnFVW.tQeG4jwbARs9LREevE> C2dOqs9HBBqRFlbGaCW = new List<HSuNDocnrLL3NVnFVW.tQeG4jwbARs9LREevE>();
+        public List<StartConditions.ConditionItem> Items = new List<StartConditions.ConditionItem>();
     }
 }
 
