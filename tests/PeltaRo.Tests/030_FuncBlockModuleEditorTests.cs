@@ -104,10 +104,10 @@ namespace PeltaRo.Tests
                 var combo = Field<ComboBox>(typeof(ConditionSelectDialogs.ConditionSelectForm), form, "comboBoxCondition");
                 Assert.Equal(0, combo.SelectedIndex);
 
-                var view = Field<bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO>(typeof(ConditionSelectDialogs.ConditionSelectForm), form, "conditionView");
+                var view = Field<ConditionViews.ConditionView>(typeof(ConditionSelectDialogs.ConditionSelectForm), form, "conditionView");
                 var condition = new FuncBlockModule.Core.StartCondition();
                 condition.Items.Add(new StartConditions.ConditionItem { Name = "X0", Value = "1" });
-                view.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Add(condition);
+                view.Items.Entries.Add(condition);
                 Assert.True(form.Validate());
                 Assert.Equal(ConditionEnum.Black, form.Condition);
                 Assert.Same(condition.Items, form.ConditionItems);

@@ -21,9 +21,9 @@ namespace ConditionSelectDialogs
 		private FuncBlockModule.Common.MultiLanguage.jW3FOPbuEAePbeDP7B multiLanguage;
 		public List<StartConditions.ConditionItem> ConditionItems;
 		public ConditionEnum Condition;
-		private bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO conditionView;
-		private bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO stageView;
-		private bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO inputView;
+		private ConditionViews.ConditionView conditionView;
+		private ConditionViews.ConditionView stageView;
+		private ConditionViews.ConditionView inputView;
 		private IContainer components;
 		private Panel panelMain;
 		private TableLayoutPanel tableLayoutPanelMain;
@@ -66,9 +66,9 @@ namespace ConditionSelectDialogs
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public new bool Validate()
 		{
-			if (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Count == 1 && (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as StartCondition) != null)
+			if (conditionView.Items.Entries.Count == 1 && (conditionView.Items.Entries[0] as StartCondition) != null)
 			{
-				ConditionItems = (conditionView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as StartCondition).Items;
+				ConditionItems = (conditionView.Items.Entries[0] as StartCondition).Items;
 				Condition = (comboBoxCondition.SelectedIndex == 0) ? ConditionEnum.Black : ConditionEnum.White;
 				return true;
 			}
@@ -76,13 +76,13 @@ namespace ConditionSelectDialogs
 			// If stageView holds exactly one matching item, neither branch applies and the message
 			// stays empty.
 			var message = "";
-			if (stageView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Count == 0 || (stageView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj[0] as StartCondition) == null)
+			if (stageView.Items.Entries.Count == 0 || (stageView.Items.Entries[0] as StartCondition) == null)
 				message = FuncBlockModule.StringTable2.pvM7rndm9a.PleaseInputStartCondition;
-			else if (stageView.LisN5has4c3lRDNlM6N.ZXVD4mjlhrkj.Count > 1)
+			else if (stageView.Items.Entries.Count > 1)
 				message = FuncBlockModule.StringTable2.pvM7rndm9a.PleaseInputOneStage;
 
 			FuncBlockModule.Common.MultiLanguage.wn3FCeMYraFdogBSyx.TPdFzOpHURw8LC5aPSN(message, string.Format(FuncBlockModule.My.StringTable.zaj5hm16aP, inputView.Value), "btnOK_Click", "Q:\\galnolinFile\\FuncBlockProject\\FuncBlock\\FuncBlockArchitecture\\BusinessLayer\\FunctionBlockLibraryDlg.cs", 858);
-			inputView.JN0McqavmeWL();
+			inputView.FocusInput();
 			return false;
 		}
 
@@ -119,9 +119,9 @@ namespace ConditionSelectDialogs
 			this.tableLayoutPanelMain = new System.Windows.Forms.TableLayoutPanel();
 			this.comboBoxCondition = new CSourceEditor.UserBaseControl.ComboBoxWithTip();
 			this.labelCondition = new System.Windows.Forms.Label();
-			this.conditionView = new bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO();
-			this.stageView = new bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO();
-			this.inputView = new bG84tnaVixnMXlQHgD.xdOw3DrkLoSH3F7rMO();
+			this.conditionView = new ConditionViews.ConditionView();
+			this.stageView = new ConditionViews.ConditionView();
+			this.inputView = new ConditionViews.ConditionView();
 			this.panelMain.SuspendLayout();
 			this.tableLayoutPanelMain.SuspendLayout();
 			this.SuspendLayout();

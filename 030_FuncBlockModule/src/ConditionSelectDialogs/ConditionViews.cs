@@ -20,22 +20,22 @@ namespace FuncBlockModule.Core
     }
 }
 
-namespace bG84tnaVixnMXlQHgD
+namespace ConditionViews
 {
     /// <summary>The entries a view holds.</summary>
     public class ViewItems
     {
-        public readonly List<object> ZXVD4mjlhrkj = new List<object>();
+        public readonly List<object> Entries = new List<object>();
     }
 
     /// <summary>A view of the condition dialog: a text input and the entries made from it.</summary>
-    public class xdOw3DrkLoSH3F7rMO : UserControl
+    public class ConditionView : UserControl
     {
         private readonly TextBox input = new TextBox { Dock = DockStyle.Fill };
 
-        public readonly ViewItems LisN5has4c3lRDNlM6N = new ViewItems();
+        public readonly ViewItems Items = new ViewItems();
 
-        public xdOw3DrkLoSH3F7rMO()
+        public ConditionView()
         {
             Controls.Add(input);
             Height = input.PreferredHeight;
@@ -48,7 +48,7 @@ namespace bG84tnaVixnMXlQHgD
         }
 
         /// <summary>Puts the caret in the input with its text selected.</summary>
-        public void JN0McqavmeWL()
+        public void FocusInput()
         {
             input.Focus();
             input.SelectAll();
