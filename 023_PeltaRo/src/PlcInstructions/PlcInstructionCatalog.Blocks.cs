@@ -8,17 +8,17 @@ internal class DataBlock
     public LadderPrimitives.FReferenceType Type;
 }
 
-namespace MftF6bKXo1C0sfxk7bw
+namespace ParamReading
 {
     /// <summary>Reads the data blocks and value records an instruction parameter carries.</summary>
     internal static class ParamExtensions
     {
-        internal static void Tql4tuMoOt(this Param param, out List<DataBlock> blocks)
+        internal static void ReadContents(this Param param, out List<DataBlock> blocks)
         {
             blocks = new List<DataBlock>();
         }
 
-        internal static void Tql4tuMoOt(this Param param, out List<ValueRecord> records)
+        internal static void ReadContents(this Param param, out List<ValueRecord> records)
         {
             records = new List<ValueRecord>();
         }

@@ -1,7 +1,7 @@
 using PeltaRo.App.XCPLC;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MftF6bKXo1C0sfxk7bw;
+using ParamReading;
 using TreeModel;
 using ValueRecords;
 
@@ -41,7 +41,7 @@ namespace PlcInstructions
             // blocks left null.
             if (paramsByInstruction.TryGetValue(name, out var value) && value.TryGetValue(15, out var value2))
             {
-                value2.Tql4tuMoOt(out blocks);
+                value2.ReadContents(out blocks);
                 return true;
             }
             return false;
@@ -56,7 +56,7 @@ namespace PlcInstructions
                 // true, with records left null.
                 if (value.TryGetValue(717, out var value2))
                 {
-                    value2.Tql4tuMoOt(out List<ValueRecord> items);
+                    value2.ReadContents(out List<ValueRecord> items);
                     records = items;
                 }
                 return true;
