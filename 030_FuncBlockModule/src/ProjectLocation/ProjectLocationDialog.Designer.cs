@@ -4,7 +4,7 @@ namespace ProjectLocation
     {
         private static ProjectLocationDialog instance = null;
 
-        private static PCBNTMDw85Jjn7wl7Jv.ProjectDescriptor projectDescriptor;
+        private static ProjectDescriptors.ProjectDescriptor projectDescriptor;
 
         private static FuncBlockModule.Core.HeaderNS.Header header;
 

@@ -18,7 +18,7 @@ namespace ProjectLocation
     }
 }
 
-namespace PCBNTMDw85Jjn7wl7Jv
+namespace ProjectDescriptors
 {
     /// <summary>The project a location dialog describes.</summary>
     internal class ProjectDescriptor
