@@ -1,5 +1,5 @@
 // Types the decompiled shells name under obfuscated names; only what their (hollow) members mention.
-namespace pr70hdY11E0QajRsqQv
+namespace PdoAssignments
 {
     public class PdoAssignment { }
 }

@@ -39,7 +39,7 @@ namespace EthercatParamsConfig.DeviceLibrary
 		{
 		}
 
-		internal pr70hdY11E0QajRsqQv.PdoAssignment GetLinkedInfo()
+		internal PdoAssignments.PdoAssignment GetLinkedInfo()
 		{
 			return null;
 		}
