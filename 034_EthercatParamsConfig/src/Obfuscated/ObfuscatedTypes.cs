@@ -4,7 +4,7 @@ namespace PdoAssignments
     public class PdoAssignment { }
 }
 
-namespace s6k3PdRpAu1fTBPZ7r4
+namespace Mailboxes
 {
     public class MailBoxSettings { }
 }

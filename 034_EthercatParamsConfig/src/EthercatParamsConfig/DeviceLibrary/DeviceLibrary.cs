@@ -90,7 +90,7 @@ namespace EthercatParamsConfig.DeviceLibrary
 		{
 		}
 
-		internal DataTypeInfo ResolveDataType(s6k3PdRpAu1fTBPZ7r4.MailBoxSettings settings)
+		internal DataTypeInfo ResolveDataType(Mailboxes.MailBoxSettings settings)
 		{
 			return null;
 		}
