@@ -26,7 +26,7 @@ namespace FileEntryProviding
         /// <summary>
         /// Returns null although the channel reports itself connected.
         /// </summary>
-        public uXgqAyB8VStce9PqT2G.ChannelDescriptor GetChannelInfo()
+        public ChannelDescriptors.ChannelDescriptor GetChannelInfo()
         {
             return null;
         }

@@ -20,7 +20,7 @@ namespace FileTransferHandlers {
             return true;
         }
         
-        public uXgqAyB8VStce9PqT2G.ChannelDescriptor GetChannelInfo() {
+        public ChannelDescriptors.ChannelDescriptor GetChannelInfo() {
             return null;
         }
         

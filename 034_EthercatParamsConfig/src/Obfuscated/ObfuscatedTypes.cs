@@ -15,7 +15,7 @@ namespace EntryModels
     public class ChannelInfo { }
 }
 
-namespace uXgqAyB8VStce9PqT2G
+namespace ChannelDescriptors
 {
     public class ChannelDescriptor { }
 }

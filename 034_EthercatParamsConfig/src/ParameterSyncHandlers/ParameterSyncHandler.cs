@@ -19,7 +19,7 @@ namespace ParameterSyncHandlers {
             return true;
         }
         
-        public uXgqAyB8VStce9PqT2G.ChannelDescriptor GetChannelInfo() {
+        public ChannelDescriptors.ChannelDescriptor GetChannelInfo() {
             return null;
         }
         

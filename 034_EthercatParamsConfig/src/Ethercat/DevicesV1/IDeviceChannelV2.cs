@@ -1,4 +1,4 @@
-using uXgqAyB8VStce9PqT2G;
+using ChannelDescriptors;
 namespace Ethercat.DevicesV1
 {
 	internal interface IDeviceChannelV2
