@@ -20,7 +20,7 @@ namespace ChannelDescriptors
     public class ChannelDescriptor { }
 }
 
-namespace tyYr3iWjQC7j4HOLvw
+namespace IndexDataTypes
 {
     public class IndexData { }
 }

@@ -7,7 +7,7 @@ namespace ProcessDataReading
         /// <summary>
         /// Returns null for every slot, offset and length.
         /// </summary>
-        internal static IndexPointer CreateIndex(EthercatDeviceRequests.EthercatRequestBuilder builder, byte slot, tyYr3iWjQC7j4HOLvw.IndexData indexData, int offset, ushort length)
+        internal static IndexPointer CreateIndex(EthercatDeviceRequests.EthercatRequestBuilder builder, byte slot, IndexDataTypes.IndexData indexData, int offset, ushort length)
         {
             return null;
         }
