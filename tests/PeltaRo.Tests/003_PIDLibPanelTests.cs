@@ -102,14 +102,14 @@ namespace PeltaRo.Tests
         [Fact]
         public void CompositeTokenFindsChildrenAndCopiesTheTreeDeeply()
         {
-            var leaf = new TokenModel2.CompositeToken { Name = "a", Children = new List<IMToken>() };
-            var root = new TokenModel2.CompositeToken { Name = "pid", Describe = "loop", MTypeName = "PID", Children = new List<IMToken> { leaf } };
+            var leaf = new TokenModel.CompositeToken { Name = "a", Children = new List<IMToken>() };
+            var root = new TokenModel.CompositeToken { Name = "pid", Describe = "loop", MTypeName = "PID", Children = new List<IMToken> { leaf } };
             leaf.Parent = root;
             Assert.Same(leaf, root.FindChild("a"));
             Assert.Same(leaf, root["a"]);
             Assert.Null(root.FindChild("b"));
 
-            var copy = (TokenModel2.CompositeToken)root.Copy();
+            var copy = (TokenModel.CompositeToken)root.Copy();
             Assert.Equal("pid", copy.Name);
             Assert.Equal("loop", copy.Describe);
             Assert.Equal("PID", copy.MTypeName);
@@ -124,7 +124,7 @@ namespace PeltaRo.Tests
         {
             var value = new ModbusDevices2.ModbusValueToken { Name = "SV", DataType = ModbusDevices2.DataType.U16, ByteCount = "2" };
             value.Schema.EngineeringUnit = "3";
-            var root = new TokenModel2.CompositeToken { Children = new List<IMToken> { value } };
+            var root = new TokenModel.CompositeToken { Children = new List<IMToken> { value } };
             Assert.Same(value, Assert.Single(root.Values));
 
             var seen = new List<string>();

@@ -23,9 +23,9 @@ namespace PeltaRo.Tests
             return new ModbusDevices2.ModbusValueToken { StartAddress = new Address { AreaType = area, Offset = offset }, DataType = type };
         }
 
-        static TokenModel2.CompositeToken Obj(params IMToken[] children)
+        static TokenModel.CompositeToken Obj(params IMToken[] children)
         {
-            return new TokenModel2.CompositeToken { Children = children.ToList() };
+            return new TokenModel.CompositeToken { Children = children.ToList() };
         }
 
         static RegMonitorInfo Read(string name, short word)

@@ -31,7 +31,7 @@ namespace PeltaRo.Tests
                     {
                         main.Invoke(new MethodInvoker(() =>
                         {
-                            progressOpenWithMain = Application.OpenForms.OfType<global::App.Progress2.ProgressForm>().Any(f => f.Visible);
+                            progressOpenWithMain = Application.OpenForms.OfType<global::App.Progress.ProgressForm>().Any(f => f.Visible);
                             seen = main;
                             main.Close();
                         }));
@@ -76,7 +76,7 @@ namespace PeltaRo.Tests
         [Fact]
         public void ProgressWindowClampsAndSteps()
         {
-            var form = global::App.Progress2.ProgressForm.GetInstance();
+            var form = global::App.Progress.ProgressForm.GetInstance();
             var bar = form.Controls.OfType<ProgressBar>().Single();
             form.SetStatus("stage", 150);
             Assert.Equal(100, bar.Value);

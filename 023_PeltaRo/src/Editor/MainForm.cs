@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using App.Progress2;
+using App.Progress;
 
 namespace Editor
 {

@@ -1,6 +1,6 @@
 namespace InfoCatalog
 {
-    using FormsUi2;
+    using FormsUi;
     using System.Collections.Generic;
     using System.Windows.Forms;
     using System.Xml.Serialization;

@@ -10,6 +10,6 @@ namespace ItemProcessing
         /// <summary>
         /// Returns whether processing succeeded, and may add messages to the list passed in.
         /// </summary>
-        bool ProcessItems(List<DataBlock> blocks, ref PeltaRo.App.XCPLC.LadNode node, LadderEditor2.LadderGridView view, string[] args, List<string> messages);
+        bool ProcessItems(List<DataBlock> blocks, ref PeltaRo.App.XCPLC.LadNode node, LadderEditor.LadderGridView view, string[] args, List<string> messages);
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ItemProcessing;
-using LadderEditor2;
+using LadderEditor;
 using PeltaRo.App.XCPLC;
 
 namespace LadderPrimitives

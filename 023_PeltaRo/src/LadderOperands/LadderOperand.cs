@@ -26,7 +26,7 @@ namespace LadderOperands
         /// <summary>
         /// 类型
         /// </summary>
-        public LadderEditor2.LadderGridView OperandType;
+        public LadderEditor.LadderGridView OperandType;
 
         /// <summary>
         /// 数据

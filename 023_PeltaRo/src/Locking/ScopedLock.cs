@@ -1,7 +1,7 @@
 using System;
 using System.Net.Sockets;
 using Handlers;
-using Caching2;
+using Caching;
 
 namespace Locking
 {

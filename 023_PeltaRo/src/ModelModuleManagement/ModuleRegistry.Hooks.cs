@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using App.Progress2;
+using App.Progress;
 using AxisConfiguration.Comm;
 using ECAM.Communication;
 using EthercatParamsConfig;

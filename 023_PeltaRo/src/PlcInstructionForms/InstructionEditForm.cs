@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using InstructionDialogs;
-using LadderEditor2;
+using LadderEditor;
 using PeltaRo.App.XCPLC;
 
 namespace PlcInstructionForms {

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 
 using InstructionDialogs;
-using LadderEditor2;
+using LadderEditor;
 
 namespace PlcTextInstructionForms {
 	/// <summary>

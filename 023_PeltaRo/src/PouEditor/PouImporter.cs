@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Libraries2;
+using Libraries;
 using MachineControl.Workspace;
 using Support.POUInfoNS;
 

@@ -4,7 +4,7 @@ namespace StringValidation
     using System.Windows.Forms;
     using System.Xml.Serialization;
     using System.Net.Sockets;
-    using FormsUi2;
+    using FormsUi;
 
     internal class InputValidator
     {

@@ -580,7 +580,7 @@ namespace TransInterop {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static int InsertLadRow(LadderEditor2.LadderGridView a, int b, int[] c, int[] d) {
+        public static int InsertLadRow(LadderEditor.LadderGridView a, int b, int[] c, int[] d) {
             return default;
         }
 
@@ -662,7 +662,7 @@ namespace TransInterop {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool TryGetInstExInfo(LadderEditor2.LadderGridView a, int b, out string c, out int d, out int e, out int f, out System.Collections.Generic.Dictionary<string, PeltaRo.App.XCPLC.InstExInfo> g) {
+        internal static bool TryGetInstExInfo(LadderEditor.LadderGridView a, int b, out string c, out int d, out int e, out int f, out System.Collections.Generic.Dictionary<string, PeltaRo.App.XCPLC.InstExInfo> g) {
             c = default;
             d = default;
             e = default;
@@ -672,7 +672,7 @@ namespace TransInterop {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool TryGetOperandRange(LadderEditor2.LadderGridView a, int b, out int c, out int d, out int e) {
+        internal static bool TryGetOperandRange(LadderEditor.LadderGridView a, int b, out int c, out int d, out int e) {
             c = default;
             d = default;
             e = default;
@@ -680,7 +680,7 @@ namespace TransInterop {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool TryGetOperandCount(LadderEditor2.LadderGridView a, int b, out int c, out int d, out int e) {
+        internal static bool TryGetOperandCount(LadderEditor.LadderGridView a, int b, out int c, out int d, out int e) {
             c = default;
             d = default;
             e = default;
@@ -832,7 +832,7 @@ namespace TransInterop {
         /// The static predicate field is shared by every instance of this class.
         /// </summary>
         private sealed class ListFilterContext {
-            public LadderEditor2.LadderGridView Operand;
+            public LadderEditor.LadderGridView Operand;
             public int StartIndex;
             public int[] Values;
             public int[] Indexes;

@@ -14,7 +14,7 @@ namespace Oscilloscope.Trigger
         /// <summary>
         /// Always returns null for any trigger.
         /// </summary>
-        public static unsafe Packets2.PacketHeader* GetConfigPointer(TriggerPoint* trigger)
+        public static unsafe Packets.PacketHeader* GetConfigPointer(TriggerPoint* trigger)
         {
             return null;
         }

@@ -1,4 +1,4 @@
-using App.Progress2;
+using App.Progress;
 using AssemblyLoading;
 using BootstrapSupport;
 using ClientCommunication;

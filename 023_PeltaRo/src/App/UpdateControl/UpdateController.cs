@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Caching2;
+using Caching;
 using Localization;
 using PlcCore;
 using PeltaRo.App.Common;

@@ -5,7 +5,7 @@ using PeltaRo.App;
 using PeltaRo.App.XCPLC;
 using LadderPrimitives;
 using LadderCore;
-using LadderEditor2;
+using LadderEditor;
 using LadderModel;
 
 namespace App.Rules.Defaults

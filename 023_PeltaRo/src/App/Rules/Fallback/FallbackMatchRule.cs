@@ -5,7 +5,7 @@ using PeltaRo.App.XCPLC;
 using PeltaRo.App;
 using LadderPrimitives;
 using LadderCore;
-using LadderEditor2;
+using LadderEditor;
 using LadderModel;
 
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using PeltaRo.App.XCPLC;
 using LadderPrimitives;
 using LadderCore;
-using LadderEditor2;
+using LadderEditor;
 using LadderModel;
 
 namespace App.Rules.Nodes

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using PeltaRo.App.XCPLC;
 using LadderCore;
-using LadderEditor2;
+using LadderEditor;
 using LadderModel;
 
 namespace App.Rules.Processes

@@ -7,7 +7,7 @@ using PeltaRo.App;
 using POU;
 using Support;
 using RungEditor;
-using LadderEditor2;
+using LadderEditor;
 using LadderGridEditor;
 
 namespace App.Rules.Readers

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using LadderEditor2;
+using LadderEditor;
 using MachineControl.Workspace;
 using RuntimeSupport;
 using PeltaRo.App.XCPLC;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using PeltaRo.App.XCPLC;
 using MachineControl.Workspace;
-using LadderEditor2;
+using LadderEditor;
 using LadderOperands;
 using ReportPrinting;
 using LadderRendering;

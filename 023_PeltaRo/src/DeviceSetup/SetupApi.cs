@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace DeviceSetup2;
+namespace DeviceSetup;
 
 internal class SetupApi
 {

@@ -1,4 +1,4 @@
-namespace Packets2{
+namespace Packets{
 	/// <summary>
 	/// Two ushorts then a uint give 8 bytes, with the uint aligned at offset 4.
 	/// </summary>

@@ -1,4 +1,4 @@
-namespace Frames2
+namespace Frames
 {
 	/// <summary>
 	/// Two bytes then three ushorts give 8 bytes, with each ushort on an even offset.

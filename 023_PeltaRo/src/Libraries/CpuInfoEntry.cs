@@ -1,4 +1,4 @@
-namespace Libraries2
+namespace Libraries
 {
     /// <summary>A CPU a POU library can be imported for (PouImporter's filter).</summary>
     internal class CpuInfoEntry

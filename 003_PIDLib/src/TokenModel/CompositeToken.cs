@@ -5,7 +5,7 @@ using System.Linq;
 using System.Collections;
 using TokenModel;
 
-namespace TokenModel2
+namespace TokenModel
 {
     class CompositeToken : TokenBase, IMObject, IMToken, IEnumerable<IMToken>
     {

@@ -1,4 +1,4 @@
-namespace App.Progress2
+namespace App.Progress
 {
     internal enum ProgressMode
     {

@@ -1,4 +1,4 @@
-namespace Triggers2{
+namespace Triggers{
 	/// <summary>
 	/// Four bytes followed by three uints make 16 bytes with no padding under sequential layout, so
 	/// the field order fixes the byte offsets.

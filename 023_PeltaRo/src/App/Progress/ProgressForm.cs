@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Localization;
 using ResultEvents;
 
-namespace App.Progress2
+namespace App.Progress
 {
     /// <summary>
     /// 软件启动时显示的进度窗口，显示当前阶段文字和进度条

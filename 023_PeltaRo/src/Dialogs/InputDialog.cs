@@ -1,4 +1,4 @@
-namespace Dialogs2
+namespace Dialogs
 {
     /// <summary>
     /// Comment input dialog that shows the current size of the text as it is typed.

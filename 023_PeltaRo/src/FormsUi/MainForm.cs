@@ -1,4 +1,4 @@
-namespace FormsUi2
+namespace FormsUi
 {
     using PlcEditor.Dialogs;
     using RuntimeSupport;

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace LadderEditor2
+namespace LadderEditor
 {
     /// <summary>
     /// The grid that shows one ladder program.

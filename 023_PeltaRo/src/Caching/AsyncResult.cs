@@ -1,4 +1,4 @@
-namespace Caching2
+namespace Caching
 {
     /// <summary>A result that may come later (ScopedLock.SwapIf's condition).</summary>
     internal class AsyncResult<T>
