@@ -15,7 +15,7 @@ namespace CIntellisenseNS
         private AutocompleteMenu menu;
 
         /// <summary>A character was typed in the editor.</summary>
-        public event EventHandler<CharAddedEventArgs> n5cToRkB02;
+        public event EventHandler<CharAddedEventArgs> CharAdded;
 
         /// <summary>The names last offered.</summary>
         public readonly List<string> Items = new List<string>();
@@ -23,11 +23,11 @@ namespace CIntellisenseNS
         public Intellisense(CodeEditor editor)
         {
             this.editor = editor;
-            editor.CharAdded += (s, e) => { n5cToRkB02?.Invoke(s, e); };
+            editor.CharAdded += (s, e) => { CharAdded?.Invoke(s, e); };
         }
 
         /// <summary>Offers the names of the tags in a list at the caret.</summary>
-        public void vWM9oaVY7y(List<CParser.CtagsEntry> tags)
+        public void ShowTags(List<CParser.CtagsEntry> tags)
         {
             Items.Clear();
             Items.AddRange(tags.Select(t => t.Name).Distinct());

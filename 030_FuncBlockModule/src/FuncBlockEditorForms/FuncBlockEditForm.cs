@@ -22,7 +22,7 @@ namespace FuncBlockEditorForms
 			InitializeComponent();
 			header = new Header(funcBlock.Name, funcBlock) { FilePath = funcBlock.SourcePtr.FilePath };
 			enzF7yCCI = new CIntellisenseNS.Intellisense(editor);
-			enzF7yCCI.n5cToRkB02 += OnCharAdded;
+			enzF7yCCI.CharAdded += OnCharAdded;
 			this.Shown += OnShown;
 			// This runs on FormClosing rather than FormClosed, so the editor is handed on even if
 			// another handler later cancels the close.
@@ -149,8 +149,8 @@ namespace FuncBlockEditorForms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnCharAdded(object sender, CharAddedEventArgs e)
 		{
-			var t = new Intellisense(CCtagsFileParser.EGX9ptnfYK, (parses, result) => { enzF7yCCI.vWM9oaVY7y(parses); });
-			t.abfcfU821Q(header, editor.Lines.Count, editor.OFK4QdZWzMs34EUrVd2());
+			var t = new Intellisense(CCtagsFileParser.EGX9ptnfYK, (parses, result) => { enzF7yCCI.ShowTags(parses); });
+			t.abfcfU821Q(header, editor.Lines.Count, editor.GetWordAtCaret());
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -162,9 +162,9 @@ namespace FuncBlockEditorForms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void NavigateToSelection()
 		{
-			// A whitespace-only selection or a false result from JOBfdsWc9CTb0iBres ends
+			// A whitespace-only selection or a false result from IsNavigationEnabled ends
 			// navigation here; an unknown symbol also leaves the caret where it is.
-			if (editor.SelectedText.Trim().Length == 0 || !CIntellisenseNS.CTags.CSourceStruct.JOBfdsWc9CTb0iBres())
+			if (editor.SelectedText.Trim().Length == 0 || !CIntellisenseNS.CTags.CSourceStruct.IsNavigationEnabled())
 				return;
 
 			var fileTotal = CCtagsFileParser.Ip3xFhYues(CCtagsProcess.uvo5rKmbn0());
@@ -197,8 +197,8 @@ namespace FuncBlockEditorForms
 			// Stopping the timer held in the field before the refresh makes it act as a one-shot
 			// delay.
 			timer.Stop();
-			editor.VAYafeQNtArzPSVkv1(site1s5RHAOX7RS, header.mT57gSTJcRF2dYKAAY());
-			editor.CO0uNGNK9orfKXe2ZwO();
+			editor.SetKeywords(site1s5RHAOX7RS, header.mT57gSTJcRF2dYKAAY());
+			editor.RedrawKeywords();
 		}
 	}
 }

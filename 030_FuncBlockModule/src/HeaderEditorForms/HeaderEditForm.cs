@@ -20,7 +20,7 @@ namespace HeaderEditorForms
 			InitializeComponent();
 			header = editedHeader;
 			enzF7yCCI = new CIntellisenseNS.Intellisense(editor);
-			enzF7yCCI.n5cToRkB02 += OnCharAdded;
+			enzF7yCCI.CharAdded += OnCharAdded;
 			this.Shown += OnShown;
 			this.FormClosed += OnFormClosed;
 			wmCvSe1Xcu = new CSourceEditor.Editor.CCodeManager(editor, OnCodeChanged, () => { return !editor.SaveEnabled; });
@@ -134,16 +134,16 @@ namespace HeaderEditorForms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnCharAdded(object sender, CharAddedEventArgs e)
 		{
-			var t = new CParser.Intellisense(CCtagsFileParser.EGX9ptnfYK, (parses, result) => { enzF7yCCI.vWM9oaVY7y(parses); });
-			t.abfcfU821Q(header, editor.Lines.Count, editor.OFK4QdZWzMs34EUrVd2());
+			var t = new CParser.Intellisense(CCtagsFileParser.EGX9ptnfYK, (parses, result) => { enzF7yCCI.ShowTags(parses); });
+			t.abfcfU821Q(header, editor.Lines.Count, editor.GetWordAtCaret());
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnNavigateTo(object sender, EventArgs e)
 		{
-			// A whitespace-only selection or a false result from JOBfdsWc9CTb0iBres ends
+			// A whitespace-only selection or a false result from IsNavigationEnabled ends
 			// navigation here; an unknown symbol also leaves the caret where it is.
-			if (editor.SelectedText.Trim().Length == 0 || !CIntellisenseNS.CTags.CSourceStruct.JOBfdsWc9CTb0iBres())
+			if (editor.SelectedText.Trim().Length == 0 || !CIntellisenseNS.CTags.CSourceStruct.IsNavigationEnabled())
 				return;
 
 			var fileTotal = CCtagsFileParser.Ip3xFhYues(CCtagsProcess.uvo5rKmbn0());
@@ -174,8 +174,8 @@ namespace HeaderEditorForms
 			// Stopping the timer that raised this tick before the refresh makes it act as a one-shot
 			// delay.
 			((System.Windows.Forms.Timer)sender).Stop();
-			editor.VAYafeQNtArzPSVkv1(site1s5RHAOX7RS, header.mT57gSTJcRF2dYKAAY());
-			editor.CO0uNGNK9orfKXe2ZwO();
+			editor.SetKeywords(site1s5RHAOX7RS, header.mT57gSTJcRF2dYKAAY());
+			editor.RedrawKeywords();
 		}
 	}
 }

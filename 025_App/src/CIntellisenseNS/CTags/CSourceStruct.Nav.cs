@@ -5,7 +5,7 @@ namespace CIntellisenseNS.CTags
         /// <summary>Go-to-definition is on.</summary>
         public static bool NavigationEnabled = true;
 
-        public static bool JOBfdsWc9CTb0iBres()
+        public static bool IsNavigationEnabled()
         {
             return NavigationEnabled;
         }

@@ -8,19 +8,19 @@ namespace CSourceEditor.Editor.Base
         public readonly Dictionary<int, string> KeywordSets = new Dictionary<int, string>();
 
         /// <summary>Sets the words of a keyword set.</summary>
-        public void VAYafeQNtArzPSVkv1(int keywordSet, string words)
+        public void SetKeywords(int keywordSet, string words)
         {
             KeywordSets[keywordSet] = words ?? "";
         }
 
         /// <summary>Draws the text again with the current keyword sets.</summary>
-        public void CO0uNGNK9orfKXe2ZwO()
+        public void RedrawKeywords()
         {
             Invalidate();
         }
 
         /// <summary>The word that ends at the caret.</summary>
-        public string OFK4QdZWzMs34EUrVd2()
+        public string GetWordAtCaret()
         {
             string text = Text;
             int end = System.Math.Min(CurrentPosition, text.Length);
