@@ -12,7 +12,7 @@ namespace CParser
         public string Name;
         public string FileName;
         /// <summary>The line (1-based) the name is declared at.</summary>
-        public int KyK7luMh0s;
+        public int Line;
     }
 
     /// <summary>
@@ -27,7 +27,7 @@ namespace CParser
         public Action UpdateUIState;
 
         /// <summary>Parses the file; the tags go to the callback and are returned.</summary>
-        public List<CtagsEntry> hxwY45NM2w(string codeFile, Action<List<CtagsEntry>> done, int mode)
+        public List<CtagsEntry> ParseFile(string codeFile, Action<List<CtagsEntry>> done, int mode)
         {
             tagFile = codeFile + ".tags";
             var tags = CtagsFileParser.ReadTagFile(tagFile);
@@ -39,13 +39,13 @@ namespace CParser
         }
 
         /// <summary>The tag file of the last run.</summary>
-        public string uvo5rKmbn0()
+        public string GetTagFile()
         {
             return tagFile;
         }
 
         /// <summary>The tags of the tag file that are named tagName and belong to codeFile.</summary>
-        public static List<CtagsEntry> ABejfpOSz8WNMTvQB(string codeFile, string tagFile, string tagName)
+        public static List<CtagsEntry> FindTags(string codeFile, string tagFile, string tagName)
         {
             return CtagsFileParser.ReadTagFile(tagFile).Where(t => t.Name == tagName).ToList();
         }
@@ -61,7 +61,7 @@ namespace CParser
             Tags = tags;
         }
 
-        public CtagsEntry VUG3y1EThv(string name)
+        public CtagsEntry FindByName(string name)
         {
             return Tags.FirstOrDefault(t => t.Name == name);
         }
@@ -77,29 +77,29 @@ namespace CParser
     {
         private List<CtagsEntry> current = new List<CtagsEntry>();
 
-        public List<CtagsEntry> EGX9ptnfYK { get { return current; } }
+        public List<CtagsEntry> CurrentTags { get { return current; } }
 
         /// <summary>Takes the tags of a run as the current ones.</summary>
-        public void WCO9ZuGfwe(List<CtagsEntry> tags)
+        public void TakeTags(List<CtagsEntry> tags)
         {
             current = tags ?? new List<CtagsEntry>();
         }
 
         /// <summary>Copies the tags into target.</summary>
-        public void DE29UiVwWW(List<CtagsEntry> tags, List<CtagsEntry> target)
+        public void CopyTags(List<CtagsEntry> tags, List<CtagsEntry> target)
         {
             target.Clear();
             if (tags != null)
                 target.AddRange(tags);
         }
 
-        public CtagsTagFile Ip3xFhYues(string tagFile)
+        public CtagsTagFile LoadTagFile(string tagFile)
         {
             return new CtagsTagFile(ReadTagFile(tagFile));
         }
 
         /// <summary>The source file of the first tag with its text.</summary>
-        public CSourceStruct H1TXA0Z2w3(List<CtagsEntry> tags, string symbolName)
+        public CSourceStruct GetSourceStruct(List<CtagsEntry> tags, string symbolName)
         {
             var result = new CSourceStruct { IncHeadFiles = new List<CFileContent>() };
             var tag = tags.FirstOrDefault(t => t.Name == symbolName) ?? tags.FirstOrDefault();
@@ -120,7 +120,7 @@ namespace CParser
                 string[] cols = line.Split('\t');
                 int lineNo;
                 if (cols.Length >= 3 && int.TryParse(cols[2].TrimEnd(';', '"'), out lineNo))
-                    tags.Add(new CtagsEntry { Name = cols[0], FileName = cols[1], KyK7luMh0s = lineNo });
+                    tags.Add(new CtagsEntry { Name = cols[0], FileName = cols[1], Line = lineNo });
             }
             return tags;
         }
@@ -138,11 +138,11 @@ namespace CParser
             this.done = done;
         }
 
-        public void abfcfU821Q(FuncBlockModule.Core.HeaderNS.Header header, int lineCount, string word)
+        public void FindCompletions(FuncBlockModule.Core.HeaderNS.Header header, int lineCount, string word)
         {
             if (string.IsNullOrEmpty(word))
                 return;
-            var matches = tags.Where(t => t.Name.StartsWith(word, StringComparison.Ordinal) && t.KyK7luMh0s <= lineCount).ToList();
+            var matches = tags.Where(t => t.Name.StartsWith(word, StringComparison.Ordinal) && t.Line <= lineCount).ToList();
             done(matches, word);
         }
     }

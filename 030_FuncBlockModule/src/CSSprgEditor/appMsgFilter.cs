@@ -6,7 +6,7 @@ namespace CSSprgEditor
         public static CSourceEditor.Editor.Base.CodeEditor ActiveEditor;
 
         /// <summary>Lets go of an editor whose window closes.</summary>
-        public static void NVb3KDoBYs(CSourceEditor.Editor.Base.CodeEditor editor)
+        public static void ReleaseEditor(CSourceEditor.Editor.Base.CodeEditor editor)
         {
             if (ActiveEditor == editor)
                 ActiveEditor = null;

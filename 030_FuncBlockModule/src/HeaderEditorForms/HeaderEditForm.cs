@@ -19,11 +19,11 @@ namespace HeaderEditorForms
 		{
 			InitializeComponent();
 			header = editedHeader;
-			enzF7yCCI = new CIntellisenseNS.Intellisense(editor);
-			enzF7yCCI.CharAdded += OnCharAdded;
+			intellisense = new CIntellisenseNS.Intellisense(editor);
+			intellisense.CharAdded += OnCharAdded;
 			this.Shown += OnShown;
 			this.FormClosed += OnFormClosed;
-			wmCvSe1Xcu = new CSourceEditor.Editor.CCodeManager(editor, OnCodeChanged, () => { return !editor.SaveEnabled; });
+			codeManager = new CSourceEditor.Editor.CCodeManager(editor, OnCodeChanged, () => { return !editor.SaveEnabled; });
 			navigation.NavigateTo += OnNavigateTo;
 			this.Load += OnFormLoad;
 		}
@@ -31,43 +31,43 @@ namespace HeaderEditorForms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void BuildContextMenu()
 		{
-			gyZvPE91BC = new ContextMenuStrip();
+			contextMenu = new ContextMenuStrip();
 			ToolStripItem item;
 			// This item gets its handler through the Add overload that takes a click handler; the
 			// second item gets its Click handler separately.
-			item = gyZvPE91BC.Items.Add(FuncBlockModule.UserStrings.T7SCnOCB5i6pn0hoY, null, aEN9QGPtQH);
-			item.Tag = e4H9AhsxrP.sk69GCFXNwXG4cxvr;
+			item = contextMenu.Items.Add(FuncBlockModule.UserStrings.T7SCnOCB5i6pn0hoY, null, OnGoToDefinitionClick);
+			item.Tag = MenuCommand.GoToDefinition;
 
-			item = gyZvPE91BC.Items.Add(FuncBlockModule.UserStrings.dn89haA1o7WkxnVoKn);
-			item.Tag = e4H9AhsxrP.j669zTFfYrWFppdt8;
+			item = contextMenu.Items.Add(FuncBlockModule.UserStrings.dn89haA1o7WkxnVoKn);
+			item.Tag = MenuCommand.NavigateBack;
 			item.Click += OnNavigateBackClick;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void BuildMainMenu()
 		{
-			uxmvCz7SyE = new MenuStrip();
-			uxmvCz7SyE.Parent = this;
-			this.MainMenuStrip = uxmvCz7SyE;
+			mainMenu = new MenuStrip();
+			mainMenu.Parent = this;
+			this.MainMenuStrip = mainMenu;
 
 			ToolStripItem item;
 			// Uses the same tag as the first context-menu item.
-			item = uxmvCz7SyE.Items.Add(FuncBlockModule.UserStrings.T7SCnOCB5i6pn0hoY);
-			item.Tag = e4H9AhsxrP.sk69GCFXNwXG4cxvr;
+			item = mainMenu.Items.Add(FuncBlockModule.UserStrings.T7SCnOCB5i6pn0hoY);
+			item.Tag = MenuCommand.GoToDefinition;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitTagParser()
 		{
 			CCtagsProcess = new CParser.CtagsProcess();
-			CCtagsProcess.UpdateUIState = QpC9JWHKQC;
-			var codeFilePath1 = sNFpuIauNJ();
+			CCtagsProcess.UpdateUIState = OnCtagsRunEnded;
+			var codeFilePath1 = GetCodeFilePath();
 			// Tags are parsed only when the code file exists, so a header with no file on disk
 			// starts with no tag data.
 			if (File.Exists(codeFilePath1))
 			{
-				var parses = CCtagsProcess.hxwY45NM2w(sNFpuIauNJ(), ABt917JCx6, 2);
-				CCtagsFileParser.DE29UiVwWW(parses, parsesP1feQ1QYzmqmVw5EJO);
+				var parses = CCtagsProcess.ParseFile(GetCodeFilePath(), SetCurrentTags, 2);
+				CCtagsFileParser.CopyTags(parses, headerTags);
 			}
 		}
 
@@ -84,13 +84,13 @@ namespace HeaderEditorForms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnFormClosed(object sender, FormClosedEventArgs e)
 		{
-			CSSprgEditor.appMsgFilter.NVb3KDoBYs(this.editor);
+			CSSprgEditor.appMsgFilter.ReleaseEditor(this.editor);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnCodeChanged(object sender, EventArgs e)
 		{
-			XcEoIcyOY7();    // 改变状态栏
+			UpdateTitle();    // 改变状态栏
 			// The first change after loading only clears firstDeserialize; that timer is neither
 			// subscribed nor started. Each later change creates a new 30 ms timer, so the refresh
 			// in OnTimerTick trails an edit by about 30 ms.
@@ -123,9 +123,9 @@ namespace HeaderEditorForms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void SaveHeader()
 		{
-			var codeFilePath = sNFpuIauNJ();
+			var codeFilePath = GetCodeFilePath();
 			compiler = new LibFunctionCompiler(editor.Text, codeFilePath, header.GetFuncBlock());
-			compiler.CompileComplete += Ao890pirQGLJSyOEYb;
+			compiler.CompileComplete += OnCompileComplete;
 			compiler.Submissions.Add(Ya194NfTK9MO.defible);
 			compiler.Submissions.Add(Ya194NfTK9MO.mn79958kSWQMnbWj07);
 			compiler.Submissions.Add(Ya194NfTK9MO.rHD9XmVtgwu5YnPIXp);
@@ -134,8 +134,8 @@ namespace HeaderEditorForms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnCharAdded(object sender, CharAddedEventArgs e)
 		{
-			var t = new CParser.Intellisense(CCtagsFileParser.EGX9ptnfYK, (parses, result) => { enzF7yCCI.ShowTags(parses); });
-			t.abfcfU821Q(header, editor.Lines.Count, editor.GetWordAtCaret());
+			var t = new CParser.Intellisense(CCtagsFileParser.CurrentTags, (parses, result) => { intellisense.ShowTags(parses); });
+			t.FindCompletions(header, editor.Lines.Count, editor.GetWordAtCaret());
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -146,25 +146,25 @@ namespace HeaderEditorForms
 			if (editor.SelectedText.Trim().Length == 0 || !CIntellisenseNS.CTags.CSourceStruct.IsNavigationEnabled())
 				return;
 
-			var fileTotal = CCtagsFileParser.Ip3xFhYues(CCtagsProcess.uvo5rKmbn0());
-			var tag = fileTotal.VUG3y1EThv(editor.SelectedText);
+			var fileTotal = CCtagsFileParser.LoadTagFile(CCtagsProcess.GetTagFile());
+			var tag = fileTotal.FindByName(editor.SelectedText);
 			if (tag != null)
-				mN59ADUEKK(fileTotal.XRHEiuYwP3(tag).KyK7luMh0s);
+				GoToLine(fileTotal.XRHEiuYwP3(tag).Line);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void RefreshTags()
 		{
-			if (File.Exists(sNFpuIauNJ()))
-				CCtagsProcess.hxwY45NM2w(sNFpuIauNJ(), CCtagsFileParser.WCO9ZuGfwe, CP7iIR5oZAP8wVcdW.IWp7nim4BY);
+			if (File.Exists(GetCodeFilePath()))
+				CCtagsProcess.ParseFile(GetCodeFilePath(), CCtagsFileParser.TakeTags, CtagsRunModes.Refresh);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private CIntellisenseNS.CTags.CSourceStruct FindSourceStruct(string tagName, string symbolName)
 		{
-			var tagFile = CCtagsProcess.uvo5rKmbn0();
-			var fileParser = CParser.CtagsProcess.ABejfpOSz8WNMTvQB(sNFpuIauNJ(), tagFile, tagName);
-			var result = CCtagsFileParser.H1TXA0Z2w3(fileParser, symbolName);
+			var tagFile = CCtagsProcess.GetTagFile();
+			var fileParser = CParser.CtagsProcess.FindTags(GetCodeFilePath(), tagFile, tagName);
+			var result = CCtagsFileParser.GetSourceStruct(fileParser, symbolName);
 			return result;
 		}
 
@@ -174,7 +174,7 @@ namespace HeaderEditorForms
 			// Stopping the timer that raised this tick before the refresh makes it act as a one-shot
 			// delay.
 			((System.Windows.Forms.Timer)sender).Stop();
-			editor.SetKeywords(site1s5RHAOX7RS, header.mT57gSTJcRF2dYKAAY());
+			editor.SetKeywords(HeaderKeywordSet, header.GetDeclaredNames());
 			editor.RedrawKeywords();
 		}
 	}

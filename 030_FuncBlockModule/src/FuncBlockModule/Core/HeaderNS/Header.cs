@@ -25,7 +25,7 @@ namespace FuncBlockModule.Core.HeaderNS
         public FuncBlockModule.SeriableFile.LibraryFile.SerialCFuncLibCondition LibCondition = new FuncBlockModule.SeriableFile.LibraryFile.SerialCFuncLibCondition();
 
         /// <summary>The names the header declares, space separated (its block's name).</summary>
-        public string mT57gSTJcRF2dYKAAY()
+        public string GetDeclaredNames()
         {
             return block != null ? block.Name : Name;
         }

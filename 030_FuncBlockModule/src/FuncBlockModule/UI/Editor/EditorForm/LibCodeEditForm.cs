@@ -41,37 +41,37 @@ namespace FuncBlockModule.UI.Editor.EditorForm
     /// </summary>
     public class LibCodeEditForm : CSourceEditor.Editor.CodeEditBaseForm
     {
-        protected static class ltMRuLehuKXp0PZxd
+        protected static class LibraryChanges
         {
             /// <summary>A block of the library was changed and needs saving.</summary>
-            public static bool NR17gTLiac5SpEoZlb;
+            public static bool Modified;
         }
 
-        protected enum e4H9AhsxrP
+        protected enum MenuCommand
         {
-            sk69GCFXNwXG4cxvr,
-            j669zTFfYrWFppdt8,
+            GoToDefinition,
+            NavigateBack,
         }
 
-        protected static class CP7iIR5oZAP8wVcdW
+        protected static class CtagsRunModes
         {
             /// <summary>ctags run mode of a refresh.</summary>
-            public const int IWp7nim4BY = 1;
+            public const int Refresh = 1;
         }
 
         /// <summary>Keyword set that holds the names the header declares.</summary>
-        protected const int site1s5RHAOX7RS = 1;
+        protected const int HeaderKeywordSet = 1;
 
         protected Header header;
         protected LibFunctionCompiler compiler;
-        protected CIntellisenseNS.Intellisense enzF7yCCI;
-        protected CSourceEditor.Editor.CCodeManager wmCvSe1Xcu;
+        protected CIntellisenseNS.Intellisense intellisense;
+        protected CSourceEditor.Editor.CCodeManager codeManager;
         protected EditorNavigation navigation;
-        protected ContextMenuStrip gyZvPE91BC;
-        protected MenuStrip uxmvCz7SyE;
+        protected ContextMenuStrip contextMenu;
+        protected MenuStrip mainMenu;
         protected CtagsProcess CCtagsProcess;
         protected CtagsFileParser CCtagsFileParser;
-        protected List<CtagsEntry> parsesP1feQ1QYzmqmVw5EJO;
+        protected List<CtagsEntry> headerTags;
         protected System.Windows.Forms.Timer timer;
         protected bool firstDeserialize = true;
 
@@ -81,7 +81,7 @@ namespace FuncBlockModule.UI.Editor.EditorForm
         {
             navigation = new EditorNavigation();
             CCtagsFileParser = new CtagsFileParser();
-            parsesP1feQ1QYzmqmVw5EJO = new List<CtagsEntry>();
+            headerTags = new List<CtagsEntry>();
             codeEditor.KeyDown += OnEditorKeyDown;
         }
 
@@ -94,7 +94,7 @@ namespace FuncBlockModule.UI.Editor.EditorForm
         }
 
         /// <summary>The file of the code being edited.</summary>
-        protected string sNFpuIauNJ()
+        protected string GetCodeFilePath()
         {
             if (header == null)
                 return "";
@@ -107,23 +107,23 @@ namespace FuncBlockModule.UI.Editor.EditorForm
         /// <summary>Loads the code file before the Load handlers run.</summary>
         protected override void OnLoad(EventArgs e)
         {
-            string file = sNFpuIauNJ();
+            string file = GetCodeFilePath();
             if (file.Length > 0 && File.Exists(file))
                 codeEditor.Text = File.ReadAllText(file);
-            XcEoIcyOY7();
+            UpdateTitle();
             base.OnLoad(e);
         }
 
         /// <summary>The title shows the code's name, with "*" while it has unsaved changes.</summary>
-        protected void XcEoIcyOY7()
+        protected void UpdateTitle()
         {
-            string file = sNFpuIauNJ();
+            string file = GetCodeFilePath();
             string name = file.Length > 0 ? Path.GetFileName(file) : (header != null ? header.Name : "");
             Text = name + (codeEditor.SaveEnabled ? "*" : "");
         }
 
         /// <summary>Context menu "go to definition".</summary>
-        protected void aEN9QGPtQH(object sender, EventArgs e)
+        protected void OnGoToDefinitionClick(object sender, EventArgs e)
         {
             navigation.RaiseNavigateTo(sender);
         }
@@ -136,7 +136,7 @@ namespace FuncBlockModule.UI.Editor.EditorForm
         }
 
         /// <summary>Jumps to a line (1-based), keeping the caret position to come back to.</summary>
-        protected void mN59ADUEKK(int line)
+        protected void GoToLine(int line)
         {
             if (line < 1 || line > codeEditor.Lines.Count)
                 return;
@@ -145,24 +145,24 @@ namespace FuncBlockModule.UI.Editor.EditorForm
         }
 
         /// <summary>A ctags run ended.</summary>
-        protected void QpC9JWHKQC()
+        protected void OnCtagsRunEnded()
         {
-            XcEoIcyOY7();
+            UpdateTitle();
         }
 
         /// <summary>The tags of a ctags run become the current ones.</summary>
-        protected void ABt917JCx6(List<CtagsEntry> parses)
+        protected void SetCurrentTags(List<CtagsEntry> parses)
         {
-            CCtagsFileParser.WCO9ZuGfwe(parses);
+            CCtagsFileParser.TakeTags(parses);
         }
 
         /// <summary>A save/compile run ended: the saved code is the save point, an error is marked.</summary>
-        protected void Ao890pirQGLJSyOEYb(object sender, CompileCompleteEventArgs e)
+        protected void OnCompileComplete(object sender, CompileCompleteEventArgs e)
         {
             codeEditor.ErrorLineVisible = !e.Success;
             if (e.Success && codeEditor.Text == e.Code)
                 codeEditor.SetSavePointSafe();
-            XcEoIcyOY7();
+            UpdateTitle();
         }
     }
 }
