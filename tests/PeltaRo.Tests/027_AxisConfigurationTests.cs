@@ -196,8 +196,8 @@ namespace PeltaRo.Tests
                 Assert.Equal("2", list.GetItem(1).SubItems[0].Text);
                 Assert.Equal(14, model.pdoUnitList[0].ConfigItemList.Count);
 
-                model.pdoUnitList[2].XMrViSKqx("Speed");
-                model.pdoUnitList[2].D2lViWOjd("100");
+                model.pdoUnitList[2].SetName("Speed");
+                model.pdoUnitList[2].SetValue("100");
                 model.pdoUnitList[1].rShdXeccU = "1234";
                 model.Ishaschange(true);
                 Field<ToolStripButton>(page, "tsbSave").PerformClick();

@@ -48,26 +48,26 @@ namespace AxisConfigController.AxisCfg
     public static partial class AxisConfigMgr
     {
         /// <summary>Id of the target controller.</summary>
-        public static int BSMfU5TfR;
+        public static int TargetId;
         /// <summary>Unit kind whose configuration cell is greyed out.</summary>
-        public const int nhY0NVrrt = 1;
+        public const int GreyedUnitKind = 1;
 
         public static BaseDataTypes.BaseDataTypes GetBaseDataTypes() => new BaseDataTypes.BaseDataTypes();
 
         /// <summary>Whether the PDO data of an axis is there.</summary>
-        public static bool xSRq4xcZE(object pdo) => pdo != null;
+        public static bool HasPdo(object pdo) => pdo != null;
 
         /// <summary>Whether any global error bit is set.</summary>
-        public static bool S7FZOO7ga(uint errorBits) => errorBits != 0;
+        public static bool HasGlobalError(uint errorBits) => errorBits != 0;
 
         /// <summary>Value of a parameter (its address: unit in the high word, item in the low word).</summary>
-        public static uint YPbjdIID9(AxisConfig.Config config) => (config.ConfigUnitAddress << 16) | (uint)(config.ConfigItemAddress & 0xFFFF);
+        public static uint GetRegisterValue(AxisConfig.Config config) => (config.ConfigUnitAddress << 16) | (uint)(config.ConfigItemAddress & 0xFFFF);
 
         /// <summary>Initial value of a register.</summary>
-        public static uint YPbjdIID9(ConfigRegData reg) => jqm9JsDky(reg.initialvalue);
+        public static uint GetRegisterValue(ConfigRegData reg) => ParseRegisterValue(reg.initialvalue);
 
         /// <summary>Register value of a text (0x-hex or decimal; 0 when none).</summary>
-        public static uint jqm9JsDky(string text)
+        public static uint ParseRegisterValue(string text)
         {
             if (string.IsNullOrEmpty(text)) return 0;
             if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
@@ -75,11 +75,11 @@ namespace AxisConfigController.AxisCfg
             return uint.TryParse(text, out uint d) ? d : 0;
         }
 
-        public static ushort KSHkApxe2(string text) => (ushort)jqm9JsDky(text);
+        public static ushort ParseRegisterWord(string text) => (ushort)ParseRegisterValue(text);
 
-        public static string fpx2pOXyQ(uint value) => value.ToString(CultureInfo.InvariantCulture);
+        public static string FormatRegisterValue(uint value) => value.ToString(CultureInfo.InvariantCulture);
 
-        public static string dXpkWL9ga(ushort value) => value.ToString(CultureInfo.InvariantCulture);
+        public static string FormatRegisterWord(ushort value) => value.ToString(CultureInfo.InvariantCulture);
 
         /// <summary>Applies a parameter mapping to a register value (no mapping rule is known here: the value stays).</summary>
         public static void CalculateByParamMapping(ref uint value, ConfigParamMapping mapping)
@@ -116,7 +116,7 @@ namespace AxisConfigController.AxisCfg
         public AxisConfigInfo Stored { get; private set; }
 
         /// <summary>Keeps the configuration.</summary>
-        public bool lMarXC8DB(AxisConfigInfo config, StorageMode mode)
+        public bool Store(AxisConfigInfo config, StorageMode mode)
         {
             Stored = config;
             return config != null;
@@ -124,14 +124,14 @@ namespace AxisConfigController.AxisCfg
 
         /// <summary>Writes a register value to the target: the D register at the address, through the axis part's PLC hook
         /// (a value wider than 16 bits takes two registers, low word first); once written, the catalogue keeps it.</summary>
-        public void MvI0pBflb(int targetId, int address, string value, ConfigCatalogue catalogue)
+        public void WriteRegister(int targetId, int address, string value, ConfigCatalogue catalogue)
         {
-            uint number = AxisConfigMgr.jqm9JsDky(value);
+            uint number = AxisConfigMgr.ParseRegisterValue(value);
             short[] words = number > 0xFFFF ? new[] { (short)number, (short)(number >> 16) } : new[] { (short)number };
             string err = "no PLC link";
             if (AxisConfigComm.WritePLCRegShort == null || AxisConfigComm.WritePLCRegShort("D" + address, words.Length, words, out err))
             {
-                LogUtility.xuo1c3Mdn("D" + address + " not written: " + err);
+                LogUtility.LogInfo("D" + address + " not written: " + err);
                 return;
             }
             ConfigRegData reg = catalogue.MSrypwwaQ.Find(r => r.ConfigAddress == (uint)address);
@@ -139,7 +139,7 @@ namespace AxisConfigController.AxisCfg
         }
 
         /// <summary>Whether a download to the target is running.</summary>
-        public bool LE0NmoIEW() => false;
+        public bool IsDownloading() => false;
     }
 
     /// <summary>Saving and loading of the axis configuration file (AppConfig.exportDirectory: XmlSource\ConfigInfo.xml).</summary>
@@ -147,14 +147,14 @@ namespace AxisConfigController.AxisCfg
     {
         static readonly DataContractSerializer serializer = new DataContractSerializer(typeof(AxisConfigInfo));
 
-        public static void JzprG9IhC(UploadFileType type, AxisConfigInfo config)
+        public static void Save(UploadFileType type, AxisConfigInfo config)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(AppConfig.exportDirectory));
             using (FileStream file = File.Create(AppConfig.exportDirectory))
                 serializer.WriteObject(file, config);
         }
 
-        public static bool NAWqYHa4f(out AxisConfigInfo config)
+        public static bool TryLoad(out AxisConfigInfo config)
         {
             config = null;
             try
@@ -164,29 +164,29 @@ namespace AxisConfigController.AxisCfg
             }
             catch (Exception ex) when (ex is IOException || ex is SerializationException)
             {
-                LogUtility.YbCUvy2XA(ex);
+                LogUtility.LogError(ex);
             }
             return config != null;
         }
     }
 
     /// <summary>Upload of named parameters to the target. The program has no PLC file transfer to carry it (hollow),
-    /// so nothing is uploaded: K7GfqpAGw logs that and reports false.</summary>
-    public class JgLvqXRR8
+    /// so nothing is uploaded: Upload logs that and reports false.</summary>
+    public class ParamUploader
     {
         readonly List<SingleAxisConfigInfo> axes = new List<SingleAxisConfigInfo>();
         readonly string name;
 
-        public JgLvqXRR8(int targetId, string name, IsRealtimeUpload mode)
+        public ParamUploader(int targetId, string name, IsRealtimeUpload mode)
         {
             this.name = name;
         }
 
-        public void NrJfmLVgw(ConfigCatalogue catalogue, SingleAxisConfigInfo axis, List<string> device, AxisConfigInfo config) => axes.Add(axis);
+        public void AddAxis(ConfigCatalogue catalogue, SingleAxisConfigInfo axis, List<string> device, AxisConfigInfo config) => axes.Add(axis);
 
-        public bool K7GfqpAGw()
+        public bool Upload()
         {
-            LogUtility.xuo1c3Mdn(name + ": " + axes.Count + " axes not uploaded, the PLC file transfer is not available");
+            LogUtility.LogInfo(name + ": " + axes.Count + " axes not uploaded, the PLC file transfer is not available");
             return false;
         }
     }
@@ -196,13 +196,13 @@ namespace AxisConfigController.AxisCfg
     {
         public static List<string> Device { get; private set; }
 
-        public static void ILwocnudg(List<string> device) => Device = device;
+        public static void SetDevice(List<string> device) => Device = device;
     }
 
     /// <summary>Error flags of the controller, by error code.</summary>
-    public static class OI3oHJ5dS
+    public static class ControllerErrors
     {
-        public static bool[] s52ojMEtE = new bool[0x10000];
+        public static bool[] Flags = new bool[0x10000];
     }
 
     /// <summary>A PDO unit of the axis page: its addresses, tool tip and configuration items.</summary>
@@ -218,10 +218,10 @@ namespace AxisConfigController.AxisCfg
         public string Value;
         public string Unit;
 
-        public void XMrViSKqx(string text) => Name = text;
-        public void D2lViWOjd(string text) => Value = text;
-        public void OvcVihEUl(string text) => Unit = text;
-        public int uET0Brr15() => Kind;
+        public void SetName(string text) => Name = text;
+        public void SetValue(string text) => Value = text;
+        public void SetUnit(string text) => Unit = text;
+        public int GetKind() => Kind;
     }
 }
 
@@ -251,7 +251,7 @@ namespace AxisConfiguration.AxisCfg
         internal SingleAxisConfigInfo this[int index] => SingleAxisCfg[index];
 
         /// <summary>Builds the PDO units of the first axis from the PDO configuration.</summary>
-        internal void pUZqA8DeC(Dictionary<int, List<PdoBaseInfo>> pdoConfig)
+        internal void LoadPdoUnits(Dictionary<int, List<PdoBaseInfo>> pdoConfig)
         {
             pdoUnitList = new List<AxisConfigController.AxisCfg.PdoUnitInfo>();
             if (pdoConfig != null)
@@ -261,7 +261,7 @@ namespace AxisConfiguration.AxisCfg
         }
 
         /// <summary>Takes the PDO units of the (loaded) first axis as the page's units.</summary>
-        internal void pUZqA8DeC() => lpZyCm02H();
+        internal void LoadPdoUnits() => TakeFirstAxisUnits();
 
         internal void Setname(string name) => singleName = name;
         internal string Singlename() => singleName;
@@ -269,12 +269,12 @@ namespace AxisConfiguration.AxisCfg
         internal void Ishaschange(bool value) => hasChange = value;
 
         /// <summary>Value text of a configuration name.</summary>
-        internal object QE3TaK0fF(string name) => pdoUnitList.Find(u => u.Name == name)?.Value;
+        internal object GetValueText(string name) => pdoUnitList.Find(u => u.Name == name)?.Value;
 
-        internal List<string> JDRy1uTjk() => pdoUnitList.ConvertAll(u => u.UnitChAddress);
+        internal List<string> GetUnitAddresses() => pdoUnitList.ConvertAll(u => u.UnitChAddress);
 
         /// <summary>Takes the units of the first axis as the page's units.</summary>
-        internal void lpZyCm02H()
+        internal void TakeFirstAxisUnits()
         {
             if (SingleAxisCfg.Count > 0 && SingleAxisCfg[0].PdoInfo.PdoUnitList != null) pdoUnitList = SingleAxisCfg[0].PdoInfo.PdoUnitList;
         }
@@ -301,6 +301,6 @@ namespace AxisConfiguration.AxisCfg
         internal PdoUnitListInfo PdoInfo = new PdoUnitListInfo();
 
         /// <summary>Name of the axis' configuration rows.</summary>
-        internal string rUWBH036U() => AxisName;
+        internal string GetRowName() => AxisName;
     }
 }

@@ -37,10 +37,10 @@ namespace AxisConfigController.Common
     }
 
     /// <summary>Registrations for controller notifications.</summary>
-    public static class tWDqEUOf
+    public static class NotifyRegistrations
     {
         /// <summary>Ends a registration (the registration object is disposed when it can be).</summary>
-        public static void k4bES7eRK(object registration)
+        public static void Unregister(object registration)
         {
             (registration as IDisposable)?.Dispose();
         }

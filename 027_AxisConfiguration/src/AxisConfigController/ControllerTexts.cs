@@ -22,8 +22,8 @@ namespace AxisConfigController.AxisCfg
     {
         static readonly log4net.ILog log = log4net.LogManager.GetLogger("AxisConfigController");
 
-        public static void xuo1c3Mdn(string message) => log.Info(message);
+        public static void LogInfo(string message) => log.Info(message);
 
-        public static void YbCUvy2XA(Exception exception) => log.Error(exception?.ToString() ?? "");
+        public static void LogError(Exception exception) => log.Error(exception?.ToString() ?? "");
     }
 }

@@ -139,7 +139,7 @@ namespace AxisConfiguration.Dialogs
                 {
                     if (_registration != null)
                     {
-                        tWDqEUOf.k4bES7eRK(_registration);
+                        NotifyRegistrations.Unregister(_registration);
                         _registration = null;
                     }
                 };
@@ -167,7 +167,7 @@ namespace AxisConfiguration.Dialogs
             if (!task.Wait(TimeSpan.FromSeconds(2)))
             {
                 // Only logs when the wait times out.
-                LogUtility.YbCUvy2XA(new TimeoutException());
+                LogUtility.LogError(new TimeoutException());
             }
 
             if (_baseDataTypes != null)
@@ -225,7 +225,7 @@ namespace AxisConfiguration.Dialogs
                 // second time.
                 if (_registration != null)
                 {
-                    tWDqEUOf.k4bES7eRK(_registration);
+                    NotifyRegistrations.Unregister(_registration);
                     _registration = null;
                 }
             };

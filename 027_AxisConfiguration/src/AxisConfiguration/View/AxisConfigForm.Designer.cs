@@ -75,7 +75,7 @@ namespace AxisConfiguration.View
             var unit = new OLVColumn { Text = "Unit", Width = 80, AspectGetter = o => ((PdoUnitInfo)o).Unit };
             this.configColumn.IsEditable = false;
             this.configColumn.Searchable = false;
-            this.configColumn.AspectGetter = o => ((PdoUnitInfo)o).uET0Brr15();
+            this.configColumn.AspectGetter = o => ((PdoUnitInfo)o).GetKind();
             this.olvPdoUnits.AllColumns.AddRange(new[] { address, name, value, unit, this.configColumn });
             this.olvPdoUnits.Columns.AddRange(new ColumnHeader[] { address, name, value, unit, this.configColumn });
         }
@@ -139,7 +139,7 @@ namespace AxisConfiguration.View
 
         private string BuildConfigLine(List<AxisConfigController.AxisCfg.ConfigRegData> registers, Config config)
         {
-            return config.Name + "=" + AxisConfigMgr.YPbjdIID9(config);
+            return config.Name + "=" + AxisConfigMgr.GetRegisterValue(config);
         }
 
         /// <summary>Ends the configuration export: the named units' values follow the rows so far, all written to the file.</summary>

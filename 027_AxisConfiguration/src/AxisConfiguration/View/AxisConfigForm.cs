@@ -72,13 +72,13 @@ namespace AxisConfiguration.View
             _axisConfig = axisConfig;
             // Units are rebuilt from the dictionary only when the first single axis's Pdo fails
             // this check; SingleAxisCfg must hold at least one entry or this throws.
-            if (!AxisConfigMgr.xSRq4xcZE(_axisConfig.SingleAxisCfg[0].Pdo))
-                _axisConfig.pUZqA8DeC(dictionary);
+            if (!AxisConfigMgr.HasPdo(_axisConfig.SingleAxisCfg[0].Pdo))
+                _axisConfig.LoadPdoUnits(dictionary);
             // The attributes panel is bound before the list refresh so it shows the same model
             // that RefreshByPlcModel works on.
             attributesControl.SetDataModel(_axisConfig);
             _baseDataTypes = AxisConfigMgr.GetBaseDataTypes();
-            ObjAttributes.ILwocnudg(_axisConfig.SingleAxisCfg[0].Device);
+            ObjAttributes.SetDevice(_axisConfig.SingleAxisCfg[0].Device);
 
             RefreshByPlcModel();
         }
@@ -121,9 +121,9 @@ namespace AxisConfiguration.View
                 PdoUnitInfo rowObject = (PdoUnitInfo)e.RowObject;
                 // Sub-items 1 to 3 are read by fixed position, so reordering or inserting columns
                 // shifts which text each setter receives.
-                rowObject.XMrViSKqx(e.ListViewItem.SubItems[1].Text);
-                rowObject.D2lViWOjd(e.ListViewItem.SubItems[2].Text);
-                rowObject.OvcVihEUl(e.ListViewItem.SubItems[3].Text);
+                rowObject.SetName(e.ListViewItem.SubItems[1].Text);
+                rowObject.SetValue(e.ListViewItem.SubItems[2].Text);
+                rowObject.SetUnit(e.ListViewItem.SubItems[3].Text);
 
                 olvPdoUnits.RefreshObject(e.RowObject);
             }
@@ -142,20 +142,20 @@ namespace AxisConfiguration.View
             {
                 //保存文件
                 _axisConfig.Setname(tstbName.Text);
-                if (CurrentAxisConfigInfo.Singleton.lMarXC8DB(_axisConfig, StorageMode.LocalXml | StorageMode.Memory))
+                if (CurrentAxisConfigInfo.Singleton.Store(_axisConfig, StorageMode.LocalXml | StorageMode.Memory))
                 {
                     // The change flag is cleared only after the store call succeeds, so a failed
                     // store leaves the model marked as changed.
                     _axisConfig.Ishaschange(false);
-                    FileManager.JzprG9IhC(UploadFileType.Single, _axisConfig);
-                    JgLvqXRR8 impl = new JgLvqXRR8(AxisConfigMgr.BSMfU5TfR, "命名参数", IsRealtimeUpload.Realtime);
-                    // Every single axis is added to the same upload object, and K7GfqpAGw is
+                    FileManager.Save(UploadFileType.Single, _axisConfig);
+                    ParamUploader impl = new ParamUploader(AxisConfigMgr.TargetId, "命名参数", IsRealtimeUpload.Realtime);
+                    // Every single axis is added to the same upload object, and Upload is
                     // called once after the loop.
                     foreach (SingleAxisConfigInfo singleAxisConfigInfo in _axisConfig.SingleAxisCfg)
                     {
-                        impl.NrJfmLVgw(AxisConfigMgr.ziNfyQxaj, singleAxisConfigInfo, singleAxisConfigInfo.Device, _axisConfig);
+                        impl.AddAxis(AxisConfigMgr.ziNfyQxaj, singleAxisConfigInfo, singleAxisConfigInfo.Device, _axisConfig);
                     }
-                    impl.K7GfqpAGw();
+                    impl.Upload();
                 }             
             }
             else
@@ -186,11 +186,11 @@ namespace AxisConfiguration.View
                     else
                     {                        
                         //数据保存
-                        if (!CurrentAxisConfigInfo.Singleton.lMarXC8DB(_axisConfig, StorageMode.LocalXml | StorageMode.Memory))                     
+                        if (!CurrentAxisConfigInfo.Singleton.Store(_axisConfig, StorageMode.LocalXml | StorageMode.Memory))                     
                             MessageBox.Show(Info.e8R94whaKF);                       
                         else
                             //文件保存
-                            FileManager.JzprG9IhC(UploadFileType.Single, _axisConfig);
+                            FileManager.Save(UploadFileType.Single, _axisConfig);
                     }
                 }
                 else if(dialog==DialogResult.Cancel)
@@ -203,12 +203,12 @@ namespace AxisConfiguration.View
 
             // _axisConfig is replaced by the load result only when the load reports success.
             AxisConfigInfo loadedConfig;
-            if (FileManager.NAWqYHa4f(out loadedConfig))
+            if (FileManager.TryLoad(out loadedConfig))
             {
                 _axisConfig = loadedConfig;
                 //设置轴信息
-                if(!AxisConfigMgr.xSRq4xcZE(_axisConfig.SingleAxisCfg[0].Pdo))
-                    _axisConfig.pUZqA8DeC();
+                if(!AxisConfigMgr.HasPdo(_axisConfig.SingleAxisCfg[0].Pdo))
+                    _axisConfig.LoadPdoUnits();
                 attributesControl.SetDataModel(_axisConfig);
 
                 RefreshByUserUpload(_axisConfig);
@@ -234,7 +234,7 @@ namespace AxisConfiguration.View
            
             ExportAxisDeviceExcel((m_strNM) =>
             {
-                return _axisConfig.QE3TaK0fF(m_strNM);
+                return _axisConfig.GetValueText(m_strNM);
             });
         }
 
@@ -259,11 +259,11 @@ namespace AxisConfiguration.View
         {
             // The same array is locked here so concurrent error reports do not interleave; the
             // error code is used directly as its index.
-            lock (OI3oHJ5dS.s52ojMEtE)
+            lock (ControllerErrors.Flags)
             {
-                OI3oHJ5dS.s52ojMEtE[(int)i_iErrorCode] = true;
+                ControllerErrors.Flags[(int)i_iErrorCode] = true;
             }
-            LogUtility.xuo1c3Mdn("error:" + i_iErrorCode);
+            LogUtility.LogInfo("error:" + i_iErrorCode);
         }
 
         /// <summary>
@@ -290,10 +290,10 @@ namespace AxisConfiguration.View
                     .ToList();
 
                 // When tSGyujG8E matches the first axis's device name, addresses come from the
-                // unit list itself; otherwise JDRy1uTjk supplies them.
+                // unit list itself; otherwise GetUnitAddresses supplies them.
                 List<string> addresslist = AxisConfigMgr.ziNfyQxaj.tSGyujG8E == _axisConfig.SingleAxisCfg[0].devicename
                     ? _axisConfig.pdoUnitList.Select(info => info.UnitChAddress).ToList()
-                    : _axisConfig.JDRy1uTjk();
+                    : _axisConfig.GetUnitAddresses();
 
 
                 // The two branches exclude different unit addresses, 0 in the first and 1 in the
@@ -302,7 +302,7 @@ namespace AxisConfiguration.View
                     ? AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Where(obj => obj.ConfigUnitAddress != 0).ToList()
                     : AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Where(obj => obj.ConfigUnitAddress != 1).ToList();
 
-                ExportAxisConfigRows(conInfoList, method, _axisConfig[0].rUWBH036U());
+                ExportAxisConfigRows(conInfoList, method, _axisConfig[0].GetRowName());
 
                 for (int num1 = 0; num1 < addresslist.Count; ++num1)
                 {
@@ -311,7 +311,7 @@ namespace AxisConfiguration.View
                     // Stops at the shorter of the two lists, so surplus entries in either list are
                     // skipped.
                     for (int num2 = 0; num2 < his.Count&&num2 < confignofirstlist.Count; ++num2)
-                        ApplyConfigValue(confignofirstlist[num2], AxisConfigMgr.YPbjdIID9(his[num2]), his);
+                        ApplyConfigValue(confignofirstlist[num2], AxisConfigMgr.GetRegisterValue(his[num2]), his);
                     // Uses <=, so up to maxHistoryCount+1 lines are built; with the value 10 that
                     // is 11 lines.
                     for (int index = 0; index < confignofirstlist.Count && index <= AppConfig.maxHistoryCount; ++index)
@@ -327,7 +327,7 @@ namespace AxisConfiguration.View
                 //自定义参数行
                 ExportCustomParameters(method, saveFileDialog.FileName);
 
-                LogUtility.xuo1c3Mdn("ExportConfigEnd");
+                LogUtility.LogInfo("ExportConfigEnd");
             }
         }
 
@@ -340,13 +340,13 @@ namespace AxisConfiguration.View
             if (_axisConfig == null)
                 return;
 
-            LogUtility.xuo1c3Mdn("开始更新列表");
+            LogUtility.LogInfo("开始更新列表");
             //更新轴参数信息
-            _axisConfig.lpZyCm02H();
+            _axisConfig.TakeFirstAxisUnits();
 
             // The per-unit config lists are rebuilt only when this check passes on the slave's
             // global error bits.
-            if (AxisConfigMgr.S7FZOO7ga(
+            if (AxisConfigMgr.HasGlobalError(
                 AxisConfigMgr.ziNfyQxaj.BU0Hu8pYY[_axisConfig.SingleNetCfg.Slaveid].iGlobalErrorBits))
             {
                 //如果触发从站错误则更新配置项相关项
@@ -371,7 +371,7 @@ namespace AxisConfiguration.View
                                 // above bit 15 still match.
                                 if ((current3.ConfigUnitAddress & 65535u) == (item & 65535u))
                                 {
-                                    pdoUnitInfo.ConfigItemList.Add(AxisConfigMgr.YPbjdIID9(current3));
+                                    pdoUnitInfo.ConfigItemList.Add(AxisConfigMgr.GetRegisterValue(current3));
                                     num2++;
                                 }
                             }
@@ -389,11 +389,11 @@ namespace AxisConfiguration.View
 
                 // Runs again so the rebuilt config lists are carried into the model before
                 // display.
-                _axisConfig.lpZyCm02H();
+                _axisConfig.TakeFirstAxisUnits();
             }
 
             Refreshdisplay();
-            LogUtility.xuo1c3Mdn("列表更新完成");
+            LogUtility.LogInfo("列表更新完成");
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace AxisConfiguration.View
 
             _axisConfig = axisConfig;
             attributesControl.SetDataModel(axisConfig);
-            ObjAttributes.ILwocnudg(_axisConfig.SingleAxisCfg[0].Device);
+            ObjAttributes.SetDevice(_axisConfig.SingleAxisCfg[0].Device);
             // Clearing before AddObjects keeps rows from the previous model from staying in the
             // list.
             olvPdoUnits.SetObjects(null);
@@ -478,8 +478,8 @@ namespace AxisConfiguration.View
         /// <param name="e"></param>
         private void olvPdoUnits_FormatCell(object sender, FormatCellEventArgs e)
         {
-            // Config cells of units whose kind equals nhY0NVrrt are greyed out.
-            if (e.ColumnIndex == configColumn.Index && ((PdoUnitInfo)e.ListViewItem.RowObject).uET0Brr15() == AxisConfigMgr.nhY0NVrrt)
+            // Config cells of units whose kind equals GreyedUnitKind are greyed out.
+            if (e.ColumnIndex == configColumn.Index && ((PdoUnitInfo)e.ListViewItem.RowObject).GetKind() == AxisConfigMgr.GreyedUnitKind)
             {   
                 e.SubItem.BackColor = Color.Gray;
             }
@@ -489,7 +489,7 @@ namespace AxisConfiguration.View
         {
             ExportConfigNameFile((strFn) =>
             {
-                return _axisConfig.QE3TaK0fF(strFn);
+                return _axisConfig.GetValueText(strFn);
             });
         }
 
@@ -521,7 +521,7 @@ namespace AxisConfiguration.View
                     _axisCfgCtrl = null;
                 }
 
-                LogUtility.xuo1c3Mdn("pageclosed");            
+                LogUtility.LogInfo("pageclosed");            
             };
 
             if (InvokeRequired)
@@ -541,8 +541,8 @@ namespace AxisConfiguration.View
         /// </summary>
         private void _aTimer_Callback()
         {
-            // Returns when LE0NmoIEW reports true, and also when the first axis has no devices.
-            if (CurrentAxisConfigInfo.Singleton.LE0NmoIEW())
+            // Returns when IsDownloading reports true, and also when the first axis has no devices.
+            if (CurrentAxisConfigInfo.Singleton.IsDownloading())
             {
                 return;
             }
@@ -584,14 +584,14 @@ namespace AxisConfiguration.View
                         string strNew = string.Empty;
 
                         // Works from the entered text, after the mapping above.
-                        uint valueToBeModified = AxisConfigMgr.jqm9JsDky(_sValue);
+                        uint valueToBeModified = AxisConfigMgr.ParseRegisterValue(_sValue);
                         AxisConfigMgr.CalculateByParamMapping(ref valueToBeModified, cpm);
-                        strNew = AxisConfigMgr.fpx2pOXyQ(valueToBeModified);
+                        strNew = AxisConfigMgr.FormatRegisterValue(valueToBeModified);
 
                         // The register is written only when the result differs from its initial
                         // value.
                         if (strNew != regis.initialvalue)
-                            CurrentAxisConfigInfo.Singleton.MvI0pBflb(AxisConfigMgr.BSMfU5TfR, (int)regis.ConfigAddress, strNew, AxisConfigMgr.ziNfyQxaj);
+                            CurrentAxisConfigInfo.Singleton.WriteRegister(AxisConfigMgr.TargetId, (int)regis.ConfigAddress, strNew, AxisConfigMgr.ziNfyQxaj);
                     }
                 }
             }
@@ -623,12 +623,12 @@ namespace AxisConfiguration.View
 
                         // Unlike the history path, this one converts the entered text to 16 bits
                         // before mapping.
-                        ushort value = AxisConfigMgr.KSHkApxe2(_sValue);
+                        ushort value = AxisConfigMgr.ParseRegisterWord(_sValue);
                         AxisConfigMgr.CalculateByParamMapping(ref value, cpm);
-                        strNew = AxisConfigMgr.dXpkWL9ga(value);
+                        strNew = AxisConfigMgr.FormatRegisterWord(value);
 
                         if (strNew != regis.initialvalue)
-                            CurrentAxisConfigInfo.Singleton.MvI0pBflb(AxisConfigMgr.BSMfU5TfR, (int)regis.ConfigAddress, strNew, AxisConfigMgr.ziNfyQxaj);
+                            CurrentAxisConfigInfo.Singleton.WriteRegister(AxisConfigMgr.TargetId, (int)regis.ConfigAddress, strNew, AxisConfigMgr.ziNfyQxaj);
                     }
                 }
             }
