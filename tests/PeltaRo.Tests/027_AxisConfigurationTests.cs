@@ -116,8 +116,8 @@ namespace PeltaRo.Tests
         [Fact]
         public void ConfigEditDialogChecksValuesByUnitTypeQueuesCommandsAndClosesAsThePageOpensIt()
         {
-            AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Clear();
-            for (int i = 0; i < 127; i++) AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Add(Cfg("U16", 0, 100));
+            AxisConfigMgr.Catalogue.Configs.Clear();
+            for (int i = 0; i < 127; i++) AxisConfigMgr.Catalogue.Configs.Add(Cfg("U16", 0, 100));
             List<string> commands;
             Exception error = null;
             // as AxisConfigForm.ExportConfigNameFile opens it: using + ShowDialog
@@ -170,16 +170,16 @@ namespace PeltaRo.Tests
         [Fact]
         public void AxisConfigPageListsPdoUnitsSavesThemAndLoadsThemBack()
         {
-            var catalogue = AxisConfigMgr.ziNfyQxaj;
-            catalogue.ZHhyImbjJ.Clear();
+            var catalogue = AxisConfigMgr.Catalogue;
+            catalogue.Configs.Clear();
             foreach (uint unit in new uint[] { 1, 2 })
-                for (int item = 0; item < 14; item++) catalogue.ZHhyImbjJ.Add(new AxisConfig.Config { ConfigUnitAddress = unit, ConfigItemAddress = item });
-            catalogue.BU0Hu8pYY[0] = new AxisCtl.SlaveConfigState { iGlobalErrorBits = 1 };
-            catalogue.BU0Hu8pYY[0].ConfigUnitAddress.Add(1);
+                for (int item = 0; item < 14; item++) catalogue.Configs.Add(new AxisConfig.Config { ConfigUnitAddress = unit, ConfigItemAddress = item });
+            catalogue.SlaveStates[0] = new AxisCtl.SlaveConfigState { iGlobalErrorBits = 1 };
+            catalogue.SlaveStates[0].ConfigUnitAddress.Add(1);
             // unit 2's own value maps onto the configuration register at 600: saving writes it to the PLC
-            catalogue.ZHhyImbjJ[14] = new AxisConfig.Config { ConfigUnitAddress = 2, ÓB = new AxisCtl.ConfigParamMapping { Mappingaddress = 600 } };
-            catalogue.MSrypwwaQ.Clear();
-            catalogue.MSrypwwaQ.Add(new AxisCtl.ConfigRegData { ModuleType = AxisCtl.ConfigRegModuleType.AXISCFG, ConfigAddress = 600, initialvalue = "0" });
+            catalogue.Configs[14] = new AxisConfig.Config { ConfigUnitAddress = 2, ÓB = new AxisCtl.ConfigParamMapping { Mappingaddress = 600 } };
+            catalogue.Registers.Clear();
+            catalogue.Registers.Add(new AxisCtl.ConfigRegData { ModuleType = AxisCtl.ConfigRegModuleType.AXISCFG, ConfigAddress = 600, initialvalue = "0" });
             PeltaRoHostTests.StartModules();
 
             var model = new AxisConfigInfo { SingleAxisConfigs = new List<SingleAxisConfigInfo>() };
@@ -206,7 +206,7 @@ namespace PeltaRo.Tests
                 var register = new short[1];
                 XNetStandIn.PlcComm().Read(XNetSocketClient.PLCRegType.D, 600, register);
                 Assert.Equal(1234, register[0]);
-                Assert.Equal("1234", catalogue.MSrypwwaQ[0].initialvalue);
+                Assert.Equal("1234", catalogue.Registers[0].initialvalue);
 
                 list.SetObjects(null);
                 Field<ToolStripButton>(page, "tsbLoad").PerformClick();
@@ -234,8 +234,8 @@ namespace PeltaRo.Tests
         [Fact]
         public void AxisConfigPageKeepsItsModelWhenTheLoadFails()
         {
-            AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Clear();
-            AxisConfigMgr.ziNfyQxaj.BU0Hu8pYY[0] = new AxisCtl.SlaveConfigState();
+            AxisConfigMgr.Catalogue.Configs.Clear();
+            AxisConfigMgr.Catalogue.SlaveStates[0] = new AxisCtl.SlaveConfigState();
             var model = new AxisConfigInfo { SingleAxisConfigs = new List<SingleAxisConfigInfo>() };
             model.SingleAxisCfg.Add(new SingleAxisConfigInfo { AxisName = "Axis0" });
             var page = new AxisConfigForm();

@@ -12,7 +12,7 @@ namespace AxisConfigController.AxisCfg
     /// <summary>How a parameter value maps onto a register: value texts to register texts, and the register address.</summary>
     public class ConfigParamMapping
     {
-        public Dictionary<string, string> eGkW1LJnd = new Dictionary<string, string>();
+        public Dictionary<string, string> ValueMap = new Dictionary<string, string>();
         public uint Mappingaddress;
     }
 
@@ -39,10 +39,10 @@ namespace AxisConfigController.AxisCfg
 
     public partial class ConfigCatalogue
     {
-        public List<ConfigRegData> MSrypwwaQ = new List<ConfigRegData>();
-        public Dictionary<int, SlaveConfigState> BU0Hu8pYY = new Dictionary<int, SlaveConfigState>();
+        public List<ConfigRegData> Registers = new List<ConfigRegData>();
+        public Dictionary<int, SlaveConfigState> SlaveStates = new Dictionary<int, SlaveConfigState>();
         /// <summary>Name of the device the catalogue was read for.</summary>
-        public string tSGyujG8E;
+        public string DeviceName;
     }
 
     public static partial class AxisConfigMgr
@@ -134,7 +134,7 @@ namespace AxisConfigController.AxisCfg
                 LogUtility.LogInfo("D" + address + " not written: " + err);
                 return;
             }
-            ConfigRegData reg = catalogue.MSrypwwaQ.Find(r => r.ConfigAddress == (uint)address);
+            ConfigRegData reg = catalogue.Registers.Find(r => r.ConfigAddress == (uint)address);
             if (reg != null) reg.initialvalue = value;
         }
 

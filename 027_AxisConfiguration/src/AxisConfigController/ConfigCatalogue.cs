@@ -6,14 +6,14 @@ namespace AxisConfigController.AxisCfg
     /// <summary>The axis configuration catalogue of the controller: its parameters, by position.</summary>
     public partial class ConfigCatalogue
     {
-        public List<AxisConfig.Config> ZHhyImbjJ = new List<AxisConfig.Config>();
+        public List<AxisConfig.Config> Configs = new List<AxisConfig.Config>();
     }
 
     /// <summary>The axis configuration controller: the loaded catalogue. Nothing in the program loads it: the code names
     /// neither the catalogue's file nor its format (AxisConfigReader/AxisConfigLoader parse nothing).</summary>
     public static partial class AxisConfigMgr
     {
-        public static ConfigCatalogue ziNfyQxaj = new ConfigCatalogue();
+        public static ConfigCatalogue Catalogue = new ConfigCatalogue();
     }
 }
 

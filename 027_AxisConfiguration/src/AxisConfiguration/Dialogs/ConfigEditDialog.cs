@@ -83,16 +83,16 @@ namespace AxisConfiguration.Dialogs
 
             //检测数据
             string errMsg;
-            // Each box is checked against a fixed ZHhyImbjJ index; these indexes and the order
+            // Each box is checked against a fixed Configs index; these indexes and the order
             // below must stay in step.
-            if (!ValidateInput(txtValue1, AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ[126], out errMsg)
-             || !ValidateInput(txtValue2, AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ[125], out errMsg)
-             || !ValidateInput(txtValue3, AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ[124], out errMsg)
-             || !ValidateInput(txtValue4, AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ[123], out errMsg)
-             || !ValidateInput(txtValue5, AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ[119], out errMsg)
-             || !ValidateInput(txtValue6, AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ[118], out errMsg)
-             || !ValidateInput(txtValue7, AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ[117], out errMsg)
-             || !ValidateInput(txtValue8, AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ[116], out errMsg)
+            if (!ValidateInput(txtValue1, AxisConfigMgr.Catalogue.Configs[126], out errMsg)
+             || !ValidateInput(txtValue2, AxisConfigMgr.Catalogue.Configs[125], out errMsg)
+             || !ValidateInput(txtValue3, AxisConfigMgr.Catalogue.Configs[124], out errMsg)
+             || !ValidateInput(txtValue4, AxisConfigMgr.Catalogue.Configs[123], out errMsg)
+             || !ValidateInput(txtValue5, AxisConfigMgr.Catalogue.Configs[119], out errMsg)
+             || !ValidateInput(txtValue6, AxisConfigMgr.Catalogue.Configs[118], out errMsg)
+             || !ValidateInput(txtValue7, AxisConfigMgr.Catalogue.Configs[117], out errMsg)
+             || !ValidateInput(txtValue8, AxisConfigMgr.Catalogue.Configs[116], out errMsg)
                 )
             {
                 MessageBox.Show(errMsg);

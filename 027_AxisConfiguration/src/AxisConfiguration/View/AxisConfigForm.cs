@@ -153,7 +153,7 @@ namespace AxisConfiguration.View
                     // called once after the loop.
                     foreach (SingleAxisConfigInfo singleAxisConfigInfo in _axisConfig.SingleAxisCfg)
                     {
-                        impl.AddAxis(AxisConfigMgr.ziNfyQxaj, singleAxisConfigInfo, singleAxisConfigInfo.Device, _axisConfig);
+                        impl.AddAxis(AxisConfigMgr.Catalogue, singleAxisConfigInfo, singleAxisConfigInfo.Device, _axisConfig);
                     }
                     impl.Upload();
                 }             
@@ -284,23 +284,23 @@ namespace AxisConfiguration.View
 
                 // his keeps every register entry except NOUSE ones; conInfoList narrows it to
                 // AXISCFG entries.
-                List<ConfigRegData> his = AxisConfigMgr.ziNfyQxaj.MSrypwwaQ.Where(obj => obj.ModuleType != ConfigRegModuleType.NOUSE).ToList();
+                List<ConfigRegData> his = AxisConfigMgr.Catalogue.Registers.Where(obj => obj.ModuleType != ConfigRegModuleType.NOUSE).ToList();
                 List<ConfigRegData> conInfoList = his
                     .Where(obj => obj.ModuleType == ConfigRegModuleType.AXISCFG)
                     .ToList();
 
-                // When tSGyujG8E matches the first axis's device name, addresses come from the
+                // When DeviceName matches the first axis's device name, addresses come from the
                 // unit list itself; otherwise GetUnitAddresses supplies them.
-                List<string> addresslist = AxisConfigMgr.ziNfyQxaj.tSGyujG8E == _axisConfig.SingleAxisCfg[0].devicename
+                List<string> addresslist = AxisConfigMgr.Catalogue.DeviceName == _axisConfig.SingleAxisCfg[0].devicename
                     ? _axisConfig.pdoUnitList.Select(info => info.UnitChAddress).ToList()
                     : _axisConfig.GetUnitAddresses();
 
 
                 // The two branches exclude different unit addresses, 0 in the first and 1 in the
                 // second.
-                List<Config> confignofirstlist = AxisConfigMgr.ziNfyQxaj.tSGyujG8E == _axisConfig.SingleAxisCfg[0].devicename
-                    ? AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Where(obj => obj.ConfigUnitAddress != 0).ToList()
-                    : AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.Where(obj => obj.ConfigUnitAddress != 1).ToList();
+                List<Config> confignofirstlist = AxisConfigMgr.Catalogue.DeviceName == _axisConfig.SingleAxisCfg[0].devicename
+                    ? AxisConfigMgr.Catalogue.Configs.Where(obj => obj.ConfigUnitAddress != 0).ToList()
+                    : AxisConfigMgr.Catalogue.Configs.Where(obj => obj.ConfigUnitAddress != 1).ToList();
 
                 ExportAxisConfigRows(conInfoList, method, _axisConfig[0].GetRowName());
 
@@ -347,11 +347,11 @@ namespace AxisConfiguration.View
             // The per-unit config lists are rebuilt only when this check passes on the slave's
             // global error bits.
             if (AxisConfigMgr.HasGlobalError(
-                AxisConfigMgr.ziNfyQxaj.BU0Hu8pYY[_axisConfig.SingleNetCfg.Slaveid].iGlobalErrorBits))
+                AxisConfigMgr.Catalogue.SlaveStates[_axisConfig.SingleNetCfg.Slaveid].iGlobalErrorBits))
             {
                 //如果触发从站错误则更新配置项相关项
                 //配置项从低到高
-                foreach (ushort item in AxisConfigMgr.ziNfyQxaj.BU0Hu8pYY[_axisConfig.SingleNetCfg.Slaveid]
+                foreach (ushort item in AxisConfigMgr.Catalogue.SlaveStates[_axisConfig.SingleNetCfg.Slaveid]
                                                                      .ConfigUnitAddress)
                 {
                     // Addresses 0 and 0xFFFF are skipped; only the first other address is used,
@@ -365,7 +365,7 @@ namespace AxisConfiguration.View
                             // Each unit's list is replaced, not appended to, so repeated refreshes
                             // do not pile up entries.
                             pdoUnitInfo.ConfigItemList = new List<uint>();
-                            foreach (Config current3 in AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ)
+                            foreach (Config current3 in AxisConfigMgr.Catalogue.Configs)
                             {
                                 // Only the low 16 bits are compared, so addresses that differ
                                 // above bit 15 still match.
@@ -450,7 +450,7 @@ namespace AxisConfiguration.View
                 {
                     // Item addresses start at 4, so history slot i is looked up at item address
                     // i+4.
-                    Config config2 = AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.FirstOrDefault(n => n.ConfigUnitAddress == pdoUnitInfo.UnitSubAddress && n.ConfigItemAddress == i + 4);
+                    Config config2 = AxisConfigMgr.Catalogue.Configs.FirstOrDefault(n => n.ConfigUnitAddress == pdoUnitInfo.UnitSubAddress && n.ConfigItemAddress == i + 4);
                     // A lookup with no match gives an entry with unit address 0; real units other
                     // than 0 and 0xFFFF then skip that slot.
                     if (config2.ConfigUnitAddress == 0 && (pdoUnitInfo.UnitSubAddress != 0 && pdoUnitInfo.UnitSubAddress != 0xFFFF))
@@ -463,7 +463,7 @@ namespace AxisConfiguration.View
                 }
 
                 // Item address 0 holds the unit's own value, checked after its history slots.
-                if(!XRZWT0JXc7(AxisConfigMgr.ziNfyQxaj.ZHhyImbjJ.FirstOrDefault(n => n.ConfigUnitAddress == pdoUnitInfo.UnitSubAddress && n.ConfigItemAddress == 0), pdoUnitInfo.rShdXeccU, out errMsg))
+                if(!XRZWT0JXc7(AxisConfigMgr.Catalogue.Configs.FirstOrDefault(n => n.ConfigUnitAddress == pdoUnitInfo.UnitSubAddress && n.ConfigItemAddress == 0), pdoUnitInfo.rShdXeccU, out errMsg))
                     return false;
             }
 
@@ -567,17 +567,17 @@ namespace AxisConfiguration.View
             if (config.ÓB != null)
             {
                 /// 如果字典里面包含控制字，则替换成配置的新控制字值
-                if (config.ÓB.eGkW1LJnd.ContainsKey(_sValue))
+                if (config.ÓB.ValueMap.ContainsKey(_sValue))
                 {
                     // A value that appears in the mapping dictionary is swapped for its mapped
                     // value first.
-                    _sValue = config.ÓB.eGkW1LJnd[_sValue];
+                    _sValue = config.ÓB.ValueMap[_sValue];
                 }
                 ConfigParamMapping cpm = config.ÓB;               
 
                 if (cpm != null)
                 {
-                    ConfigRegData regis = AxisConfigMgr.ziNfyQxaj.MSrypwwaQ.FirstOrDefault(n => n.ConfigAddress == cpm.Mappingaddress);
+                    ConfigRegData regis = AxisConfigMgr.Catalogue.Registers.FirstOrDefault(n => n.ConfigAddress == cpm.Mappingaddress);
 
                     if (regis != null)
                     {
@@ -591,7 +591,7 @@ namespace AxisConfiguration.View
                         // The register is written only when the result differs from its initial
                         // value.
                         if (strNew != regis.initialvalue)
-                            CurrentAxisConfigInfo.Singleton.WriteRegister(AxisConfigMgr.TargetId, (int)regis.ConfigAddress, strNew, AxisConfigMgr.ziNfyQxaj);
+                            CurrentAxisConfigInfo.Singleton.WriteRegister(AxisConfigMgr.TargetId, (int)regis.ConfigAddress, strNew, AxisConfigMgr.Catalogue);
                     }
                 }
             }
@@ -606,16 +606,16 @@ namespace AxisConfiguration.View
             if (config.ÓB != null)
             {
                 /// 如果字典里面包含控制字，则替换成配置的新控制字值
-                if (config.ÓB.eGkW1LJnd.ContainsKey(_sValue))
+                if (config.ÓB.ValueMap.ContainsKey(_sValue))
                 {
-                    _sValue = config.ÓB.eGkW1LJnd[_sValue];
+                    _sValue = config.ÓB.ValueMap[_sValue];
                 }
                 ///轴状态和错误特殊处理
                 ConfigParamMapping cpm = config.ÓB;
 
                 if (cpm != null)
                 {
-                    ConfigRegData regis = AxisConfigMgr.ziNfyQxaj.MSrypwwaQ.FirstOrDefault(n => n.ConfigAddress == cpm.Mappingaddress);
+                    ConfigRegData regis = AxisConfigMgr.Catalogue.Registers.FirstOrDefault(n => n.ConfigAddress == cpm.Mappingaddress);
 
                     if (regis != null)
                     {
@@ -628,7 +628,7 @@ namespace AxisConfiguration.View
                         strNew = AxisConfigMgr.FormatRegisterWord(value);
 
                         if (strNew != regis.initialvalue)
-                            CurrentAxisConfigInfo.Singleton.WriteRegister(AxisConfigMgr.TargetId, (int)regis.ConfigAddress, strNew, AxisConfigMgr.ziNfyQxaj);
+                            CurrentAxisConfigInfo.Singleton.WriteRegister(AxisConfigMgr.TargetId, (int)regis.ConfigAddress, strNew, AxisConfigMgr.Catalogue);
                     }
                 }
             }
