@@ -18,7 +18,7 @@ namespace ConditionSelectDialogs
 	/// </summary>
 	internal class ConditionSelectForm : Form
 	{
-		private FuncBlockModule.Common.MultiLanguage.jW3FOPbuEAePbeDP7B multiLanguage;
+		private FuncBlockModule.Common.MultiLanguage.DialogLanguageTexts multiLanguage;
 		public List<StartConditions.ConditionItem> ConditionItems;
 		public ConditionEnum Condition;
 		private ConditionViews.ConditionView conditionView;
@@ -41,7 +41,7 @@ namespace ConditionSelectDialogs
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ApplyLanguage()
 		{
-			this.Text = FuncBlockModule.StringTable2.pvM7rndm9a.FuncStartConds;
+			this.Text = FuncBlockModule.StringTable2.StartConditionTexts.FuncStartConds;
 		}
 
 		/// <summary>
@@ -77,11 +77,11 @@ namespace ConditionSelectDialogs
 			// stays empty.
 			var message = "";
 			if (stageView.Items.Entries.Count == 0 || (stageView.Items.Entries[0] as StartCondition) == null)
-				message = FuncBlockModule.StringTable2.pvM7rndm9a.PleaseInputStartCondition;
+				message = FuncBlockModule.StringTable2.StartConditionTexts.PleaseInputStartCondition;
 			else if (stageView.Items.Entries.Count > 1)
-				message = FuncBlockModule.StringTable2.pvM7rndm9a.PleaseInputOneStage;
+				message = FuncBlockModule.StringTable2.StartConditionTexts.PleaseInputOneStage;
 
-			FuncBlockModule.Common.MultiLanguage.wn3FCeMYraFdogBSyx.TPdFzOpHURw8LC5aPSN(message, string.Format(FuncBlockModule.My.StringTable.zaj5hm16aP, inputView.Value), "btnOK_Click", "Q:\\galnolinFile\\FuncBlockProject\\FuncBlock\\FuncBlockArchitecture\\BusinessLayer\\FunctionBlockLibraryDlg.cs", 858);
+			FuncBlockModule.Common.MultiLanguage.MessageBoxes.ShowError(message, string.Format(FuncBlockModule.My.StringTable.zaj5hm16aP, inputView.Value), "btnOK_Click", "Q:\\galnolinFile\\FuncBlockProject\\FuncBlock\\FuncBlockArchitecture\\BusinessLayer\\FunctionBlockLibraryDlg.cs", 858);
 			inputView.FocusInput();
 			return false;
 		}

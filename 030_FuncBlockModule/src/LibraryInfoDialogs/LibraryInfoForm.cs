@@ -31,8 +31,8 @@ namespace LibraryInfoDialogs
 		{
 			// The buttons are created here, before InitializeComponent, because
 			// InitializeComponent ends with BindButtons, which subscribes to their Click events.
-			buttonOK = new System.Windows.Forms.Button() { Text = FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.OK, AutoSize = true, Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right, Margin = new System.Windows.Forms.Padding(20, 3, 20, 3) };
-			buttonCancel = new System.Windows.Forms.Button() { Text = FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.Cancel, AutoSize = true, Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right, Margin = new System.Windows.Forms.Padding(20, 3, 20, 3) };
+			buttonOK = new System.Windows.Forms.Button() { Text = FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.OK, AutoSize = true, Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right, Margin = new System.Windows.Forms.Padding(20, 3, 20, 3) };
+			buttonCancel = new System.Windows.Forms.Button() { Text = FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.Cancel, AutoSize = true, Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right, Margin = new System.Windows.Forms.Padding(20, 3, 20, 3) };
 			InitializeComponent();
 			this.Load += OnFormLoad;
 			this.FormClosing += OnFormClosing;
@@ -79,14 +79,14 @@ namespace LibraryInfoDialogs
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ApplyLanguage()
 		{
-			this.Text = FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.LibFilePropTitle;
-			labelName.Text = FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.LibraryName;
-			labelVersion.Text = FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.Version;
-			labelAuthor.Text = FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.Author;
-			labelDescription.Text = FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.Desc;
-			labelModifyTime.Text = FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.ModifyTime;
-			buttonOK.Text = FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.OK;
-			buttonCancel.Text = FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.Cancel;
+			this.Text = FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.LibFilePropTitle;
+			labelName.Text = FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.LibraryName;
+			labelVersion.Text = FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.Version;
+			labelAuthor.Text = FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.Author;
+			labelDescription.Text = FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.Desc;
+			labelModifyTime.Text = FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.ModifyTime;
+			buttonOK.Text = FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.OK;
+			buttonCancel.Text = FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.Cancel;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -144,8 +144,8 @@ namespace LibraryInfoDialogs
 			var name = textBoxName.Text;
 			if (string.IsNullOrEmpty(name))
 			{
-				ErrMsgBox(FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.NoLibraryName, FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.Sure, 
-					FuncBlockModule.Common.MultiLanguage.wn3FCeMYraFdogBSyx.BDYQbkNqwY.ToString(), textBoxName);
+				ErrMsgBox(FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.NoLibraryName, FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.Sure, 
+					FuncBlockModule.Common.MultiLanguage.MessageBoxes.ErrorIcon.ToString(), textBoxName);
 				return false;
 			}
 
@@ -156,15 +156,15 @@ namespace LibraryInfoDialogs
 			{
 				if (!FuncBlockModule.Business.CLib.CFuncLibFileHandler.ExistLibByName(name))
 					return true;
-				ErrMsgBox(string.Format(FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.ExistSameNameLibrary, name), FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.Sure, 
-					FuncBlockModule.Common.MultiLanguage.wn3FCeMYraFdogBSyx.BDYQbkNqwY.ToString(), textBoxName);
+				ErrMsgBox(string.Format(FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.ExistSameNameLibrary, name), FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.Sure, 
+					FuncBlockModule.Common.MultiLanguage.MessageBoxes.ErrorIcon.ToString(), textBoxName);
 				return false;
 			}
 
 			if (noUsers)
 			{
-				ErrMsgBox(FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.NoUsers, FuncBlockModule.FunctionLibsPanel.StringTable.pvM7rndm9a.Sure, 
-					FuncBlockModule.Common.MultiLanguage.wn3FCeMYraFdogBSyx.BDYQbkNqwY.ToString());
+				ErrMsgBox(FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.NoUsers, FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.Sure, 
+					FuncBlockModule.Common.MultiLanguage.MessageBoxes.ErrorIcon.ToString());
 				return false;
 			}
 			return true;

@@ -11,7 +11,7 @@ namespace FuncBlockModule
 namespace FuncBlockModule.StringTable2
 {
     /// <summary>Texts of the start-condition dialog (each text is its name: no text table here).</summary>
-    public static class pvM7rndm9a
+    public static class StartConditionTexts
     {
         public static string FuncStartConds { get { return "FuncStartConds"; } }
         public static string PleaseInputStartCondition { get { return "PleaseInputStartCondition"; } }
@@ -31,7 +31,7 @@ namespace FuncBlockModule.My
 namespace FuncBlockModule.Common.MultiLanguage
 {
     /// <summary>Language texts of a dialog.</summary>
-    public class jW3FOPbuEAePbeDP7B
+    public class DialogLanguageTexts
     {
     }
 }

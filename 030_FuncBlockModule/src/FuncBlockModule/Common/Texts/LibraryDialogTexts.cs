@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace FuncBlockModule.FunctionLibsPanel.StringTable
 {
     /// <summary>Texts of the library properties dialog (each text is its name: no text table here).</summary>
-    public static class pvM7rndm9a
+    public static class LibraryDialogTexts
     {
         public static string OK { get { return "OK"; } }
         public static string Cancel { get { return "Cancel"; } }
@@ -24,15 +24,15 @@ namespace FuncBlockModule.FunctionLibsPanel.StringTable
 namespace FuncBlockModule.Common.MultiLanguage
 {
     /// <summary>Icons of the module's message boxes.</summary>
-    public static class wn3FCeMYraFdogBSyx
+    public static class MessageBoxes
     {
-        public static readonly MessageBoxIcon BDYQbkNqwY = MessageBoxIcon.Error;
+        public static readonly MessageBoxIcon ErrorIcon = MessageBoxIcon.Error;
 
         /// <summary>Shows an error message; where it was raised goes to the log.</summary>
-        public static void TPdFzOpHURw8LC5aPSN(string message, string caption, string method, string file, int line)
+        public static void ShowError(string message, string caption, string method, string file, int line)
         {
             System.Diagnostics.Trace.WriteLine(string.Format("{0} ({1}:{2}): {3}", method, file, line, message));
-            MessageBox.Show(message, caption, MessageBoxButtons.OK, BDYQbkNqwY);
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, ErrorIcon);
         }
     }
 }
