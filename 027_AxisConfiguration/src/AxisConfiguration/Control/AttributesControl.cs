@@ -67,7 +67,7 @@ namespace AxisConfiguration.Control
         private AxisConfigInfo dataModel;
 
         /// <summary>Called when the user changes an attribute value.</summary>
-        internal EventHandler lIn4CJ6ph;
+        internal EventHandler ValueChanged;
 
         /// <summary>Shows the attributes of a configuration.</summary>
         internal void SetDataModel(AxisConfigInfo model)
@@ -76,7 +76,7 @@ namespace AxisConfiguration.Control
         }
 
         /// <summary>Lets go of the configuration shown.</summary>
-        internal void rgx4BMkKh()
+        internal void ClearDataModel()
         {
             dataModel = null;
         }

@@ -93,7 +93,7 @@ namespace AxisConfiguration.View
             // columns marked Searchable back into the row object.
             olvPdoUnits.CellEditFinishing += (sender, e) => UpdateEditedCell(e);
 
-            attributesControl.lIn4CJ6ph = OnAttributeValueChanged;
+            attributesControl.ValueChanged = OnAttributeValueChanged;
         }
 
         /// <summary>
@@ -458,12 +458,12 @@ namespace AxisConfiguration.View
 
                     // ConfigItemList must hold at least maxHistoryCount entries, or indexing here
                     // throws.
-                    if(!JH9WJ4HUW7(config2, pdoUnitInfo.ConfigItemList[i].ToString(), out errMsg))
+                    if(!WriteMappedValue32(config2, pdoUnitInfo.ConfigItemList[i].ToString(), out errMsg))
                         return false;
                 }
 
                 // Item address 0 holds the unit's own value, checked after its history slots.
-                if(!XRZWT0JXc7(AxisConfigMgr.Catalogue.Configs.FirstOrDefault(n => n.ConfigUnitAddress == pdoUnitInfo.UnitSubAddress && n.ConfigItemAddress == 0), pdoUnitInfo.rShdXeccU, out errMsg))
+                if(!WriteMappedValue16(AxisConfigMgr.Catalogue.Configs.FirstOrDefault(n => n.ConfigUnitAddress == pdoUnitInfo.UnitSubAddress && n.ConfigItemAddress == 0), pdoUnitInfo.rShdXeccU, out errMsg))
                     return false;
             }
 
@@ -505,7 +505,7 @@ namespace AxisConfiguration.View
             {
                 try
                 {
-                    attributesControl.rgx4BMkKh();
+                    attributesControl.ClearDataModel();
                 }
                 catch {}
 
@@ -562,7 +562,7 @@ namespace AxisConfiguration.View
             StopPolling();
         }
 
-        private bool JH9WJ4HUW7(Config config, string _sValue, out string errMsg)
+        private bool WriteMappedValue32(Config config, string _sValue, out string errMsg)
         {
             if (config.ÓB != null)
             {
@@ -601,7 +601,7 @@ namespace AxisConfiguration.View
             return true;
         }
 
-        private bool XRZWT0JXc7(Config config, string _sValue, out string errMsg)
+        private bool WriteMappedValue16(Config config, string _sValue, out string errMsg)
         {
             if (config.ÓB != null)
             {
