@@ -61,7 +61,7 @@ namespace ConditionSelectDialogs
 		/// <summary>
 		/// Succeeds only when conditionView holds exactly one item of type StartCondition. Its
 		/// item list and the combo box choice are then copied out, with index 0 mapping to
-		/// rg2yEJm0xjAF0PRVt7 and any other index to Ii0y9Hwbc29AKVTxTz.
+		/// ConditionEnum.Black and any other index to ConditionEnum.White.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public new bool Validate()

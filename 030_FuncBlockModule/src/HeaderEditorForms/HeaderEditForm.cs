@@ -126,9 +126,9 @@ namespace HeaderEditorForms
 			var codeFilePath = GetCodeFilePath();
 			compiler = new LibFunctionCompiler(editor.Text, codeFilePath, header.GetFuncBlock());
 			compiler.CompileComplete += OnCompileComplete;
-			compiler.Submissions.Add(Ya194NfTK9MO.defible);
-			compiler.Submissions.Add(Ya194NfTK9MO.mn79958kSWQMnbWj07);
-			compiler.Submissions.Add(Ya194NfTK9MO.rHD9XmVtgwu5YnPIXp);
+			compiler.Submissions.Add(CompileStep.defible);
+			compiler.Submissions.Add(CompileStep.mn79958kSWQMnbWj07);
+			compiler.Submissions.Add(CompileStep.rHD9XmVtgwu5YnPIXp);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -7,7 +7,7 @@ using FuncBlockModule.Core.SourceNS.FuncBlockManager;
 namespace FuncBlockModule.Core.HeaderNS
 {
     /// <summary>The steps a compile run of an editor window is asked for.</summary>
-    public enum Ya194NfTK9MO
+    public enum CompileStep
     {
         defible,
         mn79958kSWQMnbWj07,
@@ -32,7 +32,7 @@ namespace FuncBlockModule.Core.HeaderNS
         public readonly string Code;
         public readonly string CodeFilePath;
         public readonly FuncBlock Block;
-        public readonly List<Ya194NfTK9MO> Submissions = new List<Ya194NfTK9MO>();
+        public readonly List<CompileStep> Submissions = new List<CompileStep>();
 
         public event EventHandler<CompileCompleteEventArgs> CompileComplete;
 
