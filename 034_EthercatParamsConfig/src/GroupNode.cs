@@ -68,7 +68,7 @@ internal class GroupNode : ConfigNode
                 if (item != null)
                 {
                     DeviceNode g = new DeviceNode(info, lstVendorModuleNode, info.sV6Zfxit8s);
-                    g.S0jbU51wYD(delegate (DeviceInfo device) {
+                    g.AddIfAccepted(delegate (DeviceInfo device) {
                         return true;
                     }, item.Children);
                     item.Init(fileInfo, false);
@@ -90,12 +90,12 @@ internal class GroupNode : ConfigNode
     {
         if (!e)
         {
-            CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(this);
+            CatalogRegistry.RootNodes.Add(this);
         }
         else
         {
             GroupNode existing = null;
-            foreach (ConfigNode node in CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.qf2Oev2ddRa())
+            foreach (ConfigNode node in CatalogRegistry.RootNodes.GetAll())
             {
                 if (node.Matches(this))
                 {
@@ -104,12 +104,12 @@ internal class GroupNode : ConfigNode
             }
             if (existing == null)
             {
-                CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(this);
+                CatalogRegistry.RootNodes.Add(this);
             }
             else
             {
-                CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.WjfcSp0ePcX(existing);
-                CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(this);
+                CatalogRegistry.RootNodes.Remove(existing);
+                CatalogRegistry.RootNodes.Add(this);
             }
             VendorNode item = null;
             // The foreach casts every child to VendorNode, so Children must hold only vendor nodes

@@ -10,7 +10,7 @@ internal class ModuleNode : ConfigNode
 {
     public string Name;
     public Module Module;
-    public List<VENpoUdyQdxDPiQKEih.EtherCATDeviceNode> Entries;
+    public List<CatalogNodes.EtherCATDeviceNode> Entries;
 
     public ModuleNode(Module a, string c)
     {
@@ -39,7 +39,7 @@ internal class ModuleNode : ConfigNode
     }
 
     /// <summary>Sets the entries shown under the module.</summary>
-    internal void T9U8BdRB2X(List<VENpoUdyQdxDPiQKEih.EtherCATDeviceNode> a)
+    internal void SetEntries(List<CatalogNodes.EtherCATDeviceNode> a)
     {
         this.Entries = a;
     }

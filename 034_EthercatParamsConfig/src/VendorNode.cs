@@ -4,7 +4,7 @@ using ParamItemModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VENpoUdyQdxDPiQKEih;
+using CatalogNodes;
 
 /// <summary>
 /// Tree node for one vendor entry; identity is the product code held in Vendor, and its display
@@ -87,7 +87,7 @@ internal class VendorNode : ConfigNode
                 {
                     info = this.Vendor;
                 }
-                FXPmKZ1R0n(info2, info);
+                SetDevicesVendor(info2, info);
             }
             this.Group = a[0];
         }
@@ -104,13 +104,13 @@ internal class VendorNode : ConfigNode
             info.XfnbM051BD(this.Vendor.sV6Zfxit8s, this.Vendor);
             if (!replaceDevice)
             {
-                CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(new DeviceNode(info, this.Children.OfType<ModuleNode>().ToList(), info.sV6Zfxit8s));
+                CatalogRegistry.RootNodes.Add(new DeviceNode(info, this.Children.OfType<ModuleNode>().ToList(), info.sV6Zfxit8s));
             }
             else
             {
                 VendorNode existing = null;
                 // The last matching node wins; the loop does not stop at the first match.
-                foreach (ConfigNode node in CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.qf2Oev2ddRa())
+                foreach (ConfigNode node in CatalogRegistry.RootNodes.GetAll())
                 {
                     if (node.Matches(this))
                     {
@@ -119,14 +119,14 @@ internal class VendorNode : ConfigNode
                 }
                 if (existing == null)
                 {
-                    CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(this);
+                    CatalogRegistry.RootNodes.Add(this);
                 }
                 else
                 {
                     // Removal before adding keeps a single node per product code in the
                     // collection.
-                    CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.WjfcSp0ePcX(existing);
-                    CBLclOi54UeIINLKxL.PMwkmfTUDfZJp8Er6J8.lCPchT8ecZP(this);
+                    CatalogRegistry.RootNodes.Remove(existing);
+                    CatalogRegistry.RootNodes.Add(this);
                 }
             }
         }
@@ -172,11 +172,11 @@ internal class VendorNode : ConfigNode
         List<EtherCATDeviceNode> list = new List<EtherCATDeviceNode> {
             new EtherCATDeviceNode(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(10120), new EtherCATDeviceNode.SLConstructor(a.ExportToXml), a),
             new EtherCATDeviceNode(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(21911), new EtherCATDeviceNode.SLConstructor(this.ToString)) {
-                NodeIcon = vSVxoVyX3K35Ty0LOkX.tNwtlbr0pVc(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(25357)),
+                NodeIcon = NodeIcons.ByName(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(25357)),
                 NodeShowBackColor = true
             }
         };
-        node.T9U8BdRB2X(list);
+        node.SetEntries(list);
         return node;
     }
 
@@ -188,7 +188,7 @@ internal class VendorNode : ConfigNode
     /// <summary>
     /// Lists the group's devices under the vendor record of their product code.
     /// </summary>
-    private static void FXPmKZ1R0n(GroupInfo a, VendorInfo c)
+    private static void SetDevicesVendor(GroupInfo a, VendorInfo c)
     {
         foreach (DeviceInfo info in a.DeviceInfoItemList)
         {

@@ -6,9 +6,9 @@ using DeviceLookup;
 // What the device-catalogue nodes (VendorNode, GroupNode) call beside the library model.
 
 /// <summary>The catalogue's registry of root nodes: the shared list DeviceLookup.DeviceFinder searches.</summary>
-internal static class CBLclOi54UeIINLKxL
+internal static class CatalogRegistry
 {
-    internal static class PMwkmfTUDfZJp8Er6J8
+    internal static class RootNodes
     {
         private static List<ConfigNode> Nodes
         {
@@ -16,26 +16,26 @@ internal static class CBLclOi54UeIINLKxL
         }
 
         /// <summary>Adds a node.</summary>
-        internal static void lCPchT8ecZP(ConfigNode node)
+        internal static void Add(ConfigNode node)
         {
             Nodes.Add(node);
         }
 
         /// <summary>Removes a node.</summary>
-        internal static void WjfcSp0ePcX(ConfigNode node)
+        internal static void Remove(ConfigNode node)
         {
             Nodes.Remove(node);
         }
 
         /// <summary>The registered nodes.</summary>
-        internal static List<ConfigNode> qf2Oev2ddRa()
+        internal static List<ConfigNode> GetAll()
         {
             return Nodes;
         }
     }
 }
 
-namespace VENpoUdyQdxDPiQKEih
+namespace CatalogNodes
 {
     /// <summary>An entry under a catalogue module node: a text and the function that builds its content.</summary>
     internal class EtherCATDeviceNode
@@ -69,9 +69,9 @@ namespace VENpoUdyQdxDPiQKEih
     }
 
     /// <summary>Icons of the catalogue nodes by name (blank placeholders).</summary>
-    internal static class vSVxoVyX3K35Ty0LOkX
+    internal static class NodeIcons
     {
-        internal static Image tNwtlbr0pVc(string name)
+        internal static Image ByName(string name)
         {
             return new Bitmap(16, 16);
         }

@@ -43,7 +43,7 @@ namespace ParamItemModel
         /// <summary>
         /// Adds this node to the list when the filter accepts its device.
         /// </summary>
-        internal void S0jbU51wYD(Predicate<DeviceInfo> a, List<ConfigNode> c)
+        internal void AddIfAccepted(Predicate<DeviceInfo> a, List<ConfigNode> c)
         {
             if (a(this.Device))
             {
