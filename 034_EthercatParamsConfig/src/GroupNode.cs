@@ -20,7 +20,7 @@ internal class GroupNode : ConfigNode
 
     public override string Title()
     {
-        return ("Vendor ID: " + this.Group.sV6Zfxit8s);
+        return ("Vendor ID: " + this.Group.DisplayText);
     }
 
     public override NodeKind Value()
@@ -67,7 +67,7 @@ internal class GroupNode : ConfigNode
             {
                 if (item != null)
                 {
-                    DeviceNode g = new DeviceNode(info, lstVendorModuleNode, info.sV6Zfxit8s);
+                    DeviceNode g = new DeviceNode(info, lstVendorModuleNode, info.DisplayText);
                     g.AddIfAccepted(delegate (DeviceInfo device) {
                         return true;
                     }, item.Children);
@@ -123,7 +123,7 @@ internal class GroupNode : ConfigNode
             }
             if (item == null)
             {
-                this.Children.Add(new VendorNode(a.Vendor, new List<GroupInfo> { this.Group }, c.sV6Zfxit8s));
+                this.Children.Add(new VendorNode(a.Vendor, new List<GroupInfo> { this.Group }, c.DisplayText));
             }
         }
     }

@@ -35,7 +35,7 @@ internal class ModuleNode : ConfigNode
 
     public override string Key()
     {
-        return ("Module ID: " + this.Module.cVyyT3U8Koo);
+        return ("Module ID: " + this.Module.ModuleId);
     }
 
     /// <summary>Sets the entries shown under the module.</summary>
@@ -48,7 +48,7 @@ internal class ModuleNode : ConfigNode
     {
         if (a is ModuleNode)
         {
-            return this.Module.cVyyT3U8Koo.Equals((a as ModuleNode).Module.cVyyT3U8Koo);
+            return this.Module.ModuleId.Equals((a as ModuleNode).Module.ModuleId);
         }
         return false;
     }

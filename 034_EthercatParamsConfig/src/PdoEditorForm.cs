@@ -75,7 +75,7 @@ internal partial class PdoEditorForm : Form
         foreach (ObjectInfo info in this.pdoInfo.Objects)
         {
             ListViewItem item = new ListViewItem {
-                Text = info.sV6Zfxit8s,
+                Text = info.DisplayText,
                 BackColor = Color.LightBlue,
                 ForeColor = Color.White
             };
@@ -93,12 +93,12 @@ internal partial class PdoEditorForm : Form
 
     private void OnFormLoad(object a, EventArgs c)
     {
-        this.textName.Text = this.pdoInfo.sV6Zfxit8s;
+        this.textName.Text = this.pdoInfo.DisplayText;
         this.textIndex.Text = string.Format("0x{0:x4}", this.pdoInfo.Index);
         // Drops the first three characters and parses the rest as a decimal index; for example a
         // text of "SM 2" gives index 2.
-        this.comboSyncManager.SelectedIndex = int.Parse(this.pdoInfo.qvuOblRdsF.Remove(0, 3));
-        this.numericValue.Value = this.pdoInfo.mTIOAix8mY;
+        this.comboSyncManager.SelectedIndex = int.Parse(this.pdoInfo.SmText.Remove(0, 3));
+        this.numericValue.Value = this.pdoInfo.AssignValue;
         // Mandatory locks both checkboxes, fixed content checks both, and optional PDOs take the
         // stored Fixed flag.
         if (this.pdoInfo.Mandatory == PdoMandatoryCategory.mandatory)
@@ -120,9 +120,9 @@ internal partial class PdoEditorForm : Form
         {
             for (int j = 0; j < AvailableEntries.Count; j++)
             {
-                if (this.pdoInfo.Objects[i].dkHuFm75O(AvailableEntries[j]))
+                if (this.pdoInfo.Objects[i].HasField(AvailableEntries[j]))
                 {
-                    ((ListViewItem) this.checkedListEntries.Items[i]).SubItems[j + 1].Text = this.pdoInfo.Objects[i].bxAqLC2x4B(AvailableEntries[j]);
+                    ((ListViewItem) this.checkedListEntries.Items[i]).SubItems[j + 1].Text = this.pdoInfo.Objects[i].FieldText(AvailableEntries[j]);
                 }
             }
         }
@@ -146,11 +146,11 @@ internal partial class PdoEditorForm : Form
         {
             return;
         }
-        this.pdoInfo.sV6Zfxit8s = this.textName.Text;
+        this.pdoInfo.DisplayText = this.textName.Text;
         // The combo text is read as hex after dropping its first two characters, so its items need
         // a two-character prefix.
-        this.pdoInfo.aF5pmTu13X = int.Parse(this.comboSyncManager.Text.Remove(0, 2), System.Globalization.NumberStyles.HexNumber);
-        this.pdoInfo.mTIOAix8mY = (int) this.numericValue.Value;
+        this.pdoInfo.SmNumber = int.Parse(this.comboSyncManager.Text.Remove(0, 2), System.Globalization.NumberStyles.HexNumber);
+        this.pdoInfo.AssignValue = (int) this.numericValue.Value;
         // Mandatory plus fixed maps to fixed_content; the Fixed flag is written only for optional
         // PDOs.
         if (this.checkMandatory.Checked)

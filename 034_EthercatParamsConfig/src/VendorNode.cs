@@ -18,7 +18,7 @@ internal class VendorNode : ConfigNode
 
     public override string Title()
     {
-        return this.Group.sV6Zfxit8s;
+        return this.Group.DisplayText;
     }
 
     public override NodeKind Value()
@@ -60,7 +60,7 @@ internal class VendorNode : ConfigNode
         this.Vendor = a;
         this.Children = new List<ConfigNode>();
         this.AddGroups(c);
-        this.Group.sV6Zfxit8s = d;
+        this.Group.DisplayText = d;
     }
 
     /// <summary>
@@ -70,7 +70,7 @@ internal class VendorNode : ConfigNode
     /// </summary>
     public void AddGroups(List<GroupInfo> a)
     {
-        if ((this.Group != null) && this.Group.sV6Zfxit8s.Equals(a[0].sV6Zfxit8s))
+        if ((this.Group != null) && this.Group.DisplayText.Equals(a[0].DisplayText))
         {
             this.Group = a[0];
         }
@@ -81,7 +81,7 @@ internal class VendorNode : ConfigNode
             {
                 if (!this.Vendor.GroupPhysicsPoYaCode.Equals(info2.Type.ProductCode))
                 {
-                    info = this.Vendor.sMGBl8CzD(info2.Type.ProductCode);
+                    info = this.Vendor.ForProductCode(info2.Type.ProductCode);
                 }
                 else
                 {
@@ -101,10 +101,10 @@ internal class VendorNode : ConfigNode
     {
         foreach (DeviceInfo info in this.Group.DeviceInfoItemList)
         {
-            info.XfnbM051BD(this.Vendor.sV6Zfxit8s, this.Vendor);
+            info.SetVendor(this.Vendor.DisplayText, this.Vendor);
             if (!replaceDevice)
             {
-                CatalogRegistry.RootNodes.Add(new DeviceNode(info, this.Children.OfType<ModuleNode>().ToList(), info.sV6Zfxit8s));
+                CatalogRegistry.RootNodes.Add(new DeviceNode(info, this.Children.OfType<ModuleNode>().ToList(), info.DisplayText));
             }
             else
             {
@@ -142,20 +142,20 @@ internal class VendorNode : ConfigNode
         {
             if (!d)
             {
-                c.Add(this.CreateModuleNode(info, info.sV6Zfxit8s));
+                c.Add(this.CreateModuleNode(info, info.DisplayText));
             }
             else
             {
                 ModuleNode item = null;
                 foreach (ModuleNode existing in c)
                 {
-                    if (existing.Title().Equals(info.sV6Zfxit8s))
+                    if (existing.Title().Equals(info.DisplayText))
                     {
                         item = existing;
                     }
                 }
                 c.Remove(item);
-                ModuleNode replacement = this.CreateModuleNode(info, info.sV6Zfxit8s);
+                ModuleNode replacement = this.CreateModuleNode(info, info.DisplayText);
                 replacement.Module.ReplaceDevice(info, this.Vendor);
                 c.Add(replacement);
             }
@@ -192,7 +192,7 @@ internal class VendorNode : ConfigNode
     {
         foreach (DeviceInfo info in a.DeviceInfoItemList)
         {
-            info.XfnbM051BD(c.sV6Zfxit8s, c);
+            info.SetVendor(c.DisplayText, c);
         }
     }
 

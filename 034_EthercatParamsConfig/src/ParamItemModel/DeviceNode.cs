@@ -18,7 +18,7 @@ namespace ParamItemModel
 
         public override string Title()
         {
-            return this.Device.sV6Zfxit8s;
+            return this.Device.DisplayText;
         }
 
         public override NodeKind Value()
@@ -35,7 +35,7 @@ namespace ParamItemModel
         {
             if (a is DeviceNode)
             {
-                return (this.Device.sV6Zfxit8s + this.Description).Equals((a as DeviceNode).Device.sV6Zfxit8s + (a as DeviceNode).Description);
+                return (this.Device.DisplayText + this.Description).Equals((a as DeviceNode).Device.DisplayText + (a as DeviceNode).Description);
             }
             return false;
         }

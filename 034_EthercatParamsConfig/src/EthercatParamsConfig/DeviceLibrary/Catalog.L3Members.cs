@@ -30,13 +30,13 @@ namespace EthercatParamsConfig.DeviceLibrary
 
         /// <summary>Display name: the first Name element, else the vendor id.</summary>
         [XmlIgnore]
-        public string sV6Zfxit8s
+        public string DisplayText
         {
             get { return Names != null && Names.Count > 0 ? Names[0].Name : Id; }
         }
 
         /// <summary>The same vendor as the record of another product code.</summary>
-        public VendorInfo sMGBl8CzD(string productCode)
+        public VendorInfo ForProductCode(string productCode)
         {
             return new VendorInfo { Id = Id, Names = Names, GroupPhysicsPoYaCode = productCode };
         }
@@ -48,7 +48,7 @@ namespace EthercatParamsConfig.DeviceLibrary
 
         /// <summary>Display name: as set, else the first Name element.</summary>
         [XmlIgnore]
-        public string sV6Zfxit8s
+        public string DisplayText
         {
             get { return displayName ?? (Names != null && Names.Count > 0 ? Names[0].Name : null); }
             set { displayName = value; }
@@ -62,7 +62,7 @@ namespace EthercatParamsConfig.DeviceLibrary
     public partial class DeviceInfo
     {
         [XmlIgnore]
-        public string sV6Zfxit8s
+        public string DisplayText
         {
             get { return Name; }
         }
@@ -74,7 +74,7 @@ namespace EthercatParamsConfig.DeviceLibrary
         [XmlIgnore]
         public string VendorName;
 
-        public void XfnbM051BD(string vendorName, VendorInfo vendor)
+        public void SetVendor(string vendorName, VendorInfo vendor)
         {
             VendorName = vendorName;
             Vendor = vendor;
@@ -92,7 +92,7 @@ namespace EthercatParamsConfig.DeviceLibrary
 
         /// <summary>Module id: the module ident.</summary>
         [XmlIgnore]
-        public string cVyyT3U8Koo
+        public string ModuleId
         {
             get { return ItentName; }
         }
@@ -134,7 +134,7 @@ namespace EthercatParamsConfig.DeviceLibrary
     public partial class PdoInfo
     {
         [XmlIgnore]
-        public string sV6Zfxit8s
+        public string DisplayText
         {
             get { return Name; }
             set { Name = value; }
@@ -142,14 +142,14 @@ namespace EthercatParamsConfig.DeviceLibrary
 
         /// <summary>Sync manager as "SM n".</summary>
         [XmlIgnore]
-        public string qvuOblRdsF
+        public string SmText
         {
             get { return "SM " + (string.IsNullOrEmpty(Sm) ? "0" : Sm); }
         }
 
         /// <summary>Sync manager number.</summary>
         [XmlIgnore]
-        public int aF5pmTu13X
+        public int SmNumber
         {
             get { return string.IsNullOrEmpty(Sm) ? 0 : int.Parse(Sm); }
             set { Sm = value.ToString(); }
@@ -157,7 +157,7 @@ namespace EthercatParamsConfig.DeviceLibrary
 
         /// <summary>Assignment value.</summary>
         [XmlIgnore]
-        public int mTIOAix8mY
+        public int AssignValue
         {
             get { return Assign; }
             set { Assign = value; }
@@ -180,19 +180,19 @@ namespace EthercatParamsConfig.DeviceLibrary
     public partial class EntryInfo
     {
         [XmlIgnore]
-        public string sV6Zfxit8s
+        public string DisplayText
         {
             get { return Name; }
         }
 
         /// <summary>True when the entry has a value in the named field.</summary>
-        public bool dkHuFm75O(string field)
+        public bool HasField(string field)
         {
-            return !string.IsNullOrEmpty(bxAqLC2x4B(field));
+            return !string.IsNullOrEmpty(FieldText(field));
         }
 
         /// <summary>The named field's value as text (null when there is no such field).</summary>
-        public string bxAqLC2x4B(string field)
+        public string FieldText(string field)
         {
             FieldInfo info = GetType().GetField(field, BindingFlags.Public | BindingFlags.Instance);
             object value = info == null ? null : info.GetValue(this);
