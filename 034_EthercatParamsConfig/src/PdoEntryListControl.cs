@@ -66,7 +66,7 @@ internal partial class PdoEntryListControl : UserControl
     public void LoadPdos(SlavePDOType a, AllPdoParams c, int d)
     {
         this.pdoType = a;
-        this.pdoParams = c.OMa0LKOvFQ(d);
+        this.pdoParams = c.PdosOfSm(d);
         this.allPdoParams = c;
         this.pdoIndex = d;
         this.objectListView.SetObjects(this.pdoParams.Objects);
@@ -119,9 +119,9 @@ internal partial class PdoEntryListControl : UserControl
         }
         // A check sticks only when the lookup for this PDO index returns non-null; otherwise the
         // object is removed, if present, and the box reverts to unchecked.
-        if ((c == CheckState.Checked) && (this.allPdoParams.uJfm1XokSu(this.pdoIndex, item) != null))
+        if ((c == CheckState.Checked) && (this.allPdoParams.AllowedPdo(this.pdoIndex, item) != null))
         {
-            this.pdoParams.vrocfDP4UU(item);
+            this.pdoParams.AddObject(item);
             return CheckState.Checked;
         }
         else

@@ -86,7 +86,7 @@ internal partial class SlavePdoForm : Form
     {
         PdoTypeRef component = (PdoTypeRef) a;
         component.Prepare();
-        this.pdoEntryListControl.LoadPdos(component.GetPdoType(), c, d.u74BoWDm9K2(component.GetPdoType()));
+        this.pdoEntryListControl.LoadPdos(component.GetPdoType(), c, d.SmOfPdoType(component.GetPdoType()));
         this.pdoEntryListControl.SetAction(this.PendingAction);
     }
 
@@ -103,7 +103,7 @@ internal partial class SlavePdoForm : Form
             if (!(item.Tag is DataTypeRefNode))
             {
                 this.pdoEditorControl.ClearTexts();
-                this.ShowPdos(int.Parse(item.Text), this.allPdoParams.OMa0LKOvFQ(int.Parse(item.Text)).pvJObxvKKo().PdoType);
+                this.ShowPdos(int.Parse(item.Text), this.allPdoParams.PdosOfSm(int.Parse(item.Text)).pvJObxvKKo().PdoType);
             }
         }
     }
@@ -119,12 +119,12 @@ internal partial class SlavePdoForm : Form
 
     private void ShowPdos(int a, SlavePDOType c)
     {
-        this.pdoEntryListControl.LoadPdos(c, this.allPdoParams, this.smParams.u74BoWDm9K2(c));
+        this.pdoEntryListControl.LoadPdos(c, this.allPdoParams, this.smParams.SmOfPdoType(c));
         this.pdoEntryListControl.SetAction(this.PendingAction);
     }
 
     private static bool IsOutputSm(SmInfo a)
     {
-        return (a.krrRXwL8bBXp98JDbPY == SyncSMDIrection.Out);
+        return (a.Direction == SyncSMDIrection.Out);
     }
 }

@@ -37,7 +37,7 @@ namespace EthercatParamsConfig
     public partial class SmInfo
     {
         [XmlIgnore]
-        public SyncSMDIrection krrRXwL8bBXp98JDbPY
+        public SyncSMDIrection Direction
         {
             get { return Name == "Outputs" ? SyncSMDIrection.Out : SyncSMDIrection.In; }
         }
@@ -76,7 +76,7 @@ namespace EthercatParamsConfig
             get { return this; }
         }
 
-        public void vrocfDP4UU(PdoInfo pdo)
+        public void AddObject(PdoInfo pdo)
         {
             if (!Contains(pdo))
             {
@@ -96,7 +96,7 @@ namespace EthercatParamsConfig
         /// The PDO list of a sync manager: SM 3 (inputs) carries the Tx PDOs, the outputs SM the Rx PDOs;
         /// the SlavePDOType values are these SM numbers.
         /// </summary>
-        public PdoParams OMa0LKOvFQ(int sm)
+        public PdoParams PdosOfSm(int sm)
         {
             SlavePDOType type = sm == (int)SlavePDOType.Tx ? SlavePDOType.Tx : SlavePDOType.Rx;
             PdoParams list = type == SlavePDOType.Tx ? TxPdos : RxPdos;
@@ -111,9 +111,9 @@ namespace EthercatParamsConfig
         /// The PDO when it may go (back) into the list of the sync manager: null when another PDO of the list
         /// has its index or excludes it.
         /// </summary>
-        public PdoInfo uJfm1XokSu(int sm, PdoInfo pdo)
+        public PdoInfo AllowedPdo(int sm, PdoInfo pdo)
         {
-            PdoParams list = OMa0LKOvFQ(sm);
+            PdoParams list = PdosOfSm(sm);
             if (list == null || pdo == null)
             {
                 return null;
@@ -129,7 +129,7 @@ namespace EthercatParamsConfig
     public partial class SmParams
     {
         /// <summary>The sync manager number that carries PDOs of the type (the SlavePDOType value).</summary>
-        public int u74BoWDm9K2(SlavePDOType type)
+        public int SmOfPdoType(SlavePDOType type)
         {
             return (int)type;
         }
