@@ -99,7 +99,7 @@ internal partial class PdoEditorForm
     }
 
     /// <summary>Keeps the texts of the checked entries in SelectedEntries.</summary>
-    private void qvguSAKWvM()
+    private void StoreSelectedEntries()
     {
         SelectedEntries = new List<string>();
         foreach (object item in this.checkedListEntries.CheckedItems)

@@ -169,7 +169,7 @@ internal partial class PdoEditorForm : Form
             this.pdoInfo.Mandatory = PdoMandatoryCategory.optional;
             this.pdoInfo.Fixed = this.checkFixed.Checked;
         }
-        this.qvguSAKWvM();
+        this.StoreSelectedEntries();
         base.Close();
     }
 

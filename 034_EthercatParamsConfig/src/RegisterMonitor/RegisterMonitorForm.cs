@@ -16,7 +16,7 @@ namespace RegisterMonitor
         /// </summary>
         private static object syncRoot;
         // Shared queue of monitor lists, created by the static constructor.
-        private static Queue<List<RegMonitorInfo>> ILNUOQUMCe;
+        private static Queue<List<RegMonitorInfo>> monitorQueue;
         /// <summary>
         /// Static, so at most one monitoring run is tracked across all open monitor forms.
         /// </summary>
@@ -100,7 +100,7 @@ namespace RegisterMonitor
             monitorRunning = false;
             // The queue is created here, once, so every instance shares it. Code that touches it
             // from more than one thread needs to take syncRoot.
-            ILNUOQUMCe = new Queue<List<RegMonitorInfo>>();
+            monitorQueue = new Queue<List<RegMonitorInfo>>();
             // Order of the monitored functions: first the set position and point-move velocity and
             // length, then deceleration and acceleration times, then set velocity, current
             // position and current velocity, then error status and alarm, then the maximum and
