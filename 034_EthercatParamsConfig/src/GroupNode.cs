@@ -13,9 +13,9 @@ internal class GroupNode : ConfigNode
     public GroupInfo Group;
     public List<ConfigNode> Children;
 
-    public GroupNode(GroupInfo a)
+    public GroupNode(GroupInfo group)
     {
-        this.Group = a;
+        this.Group = group;
     }
 
     public override string Title()
@@ -33,11 +33,11 @@ internal class GroupNode : ConfigNode
         return ("Revision number: " + this.Group.Type.RevisionNo);
     }
 
-    public override bool Matches(object a)
+    public override bool Matches(object other)
     {
-        if (a is GroupNode)
+        if (other is GroupNode)
         {
-            return this.Group.Type.RevisionNo.Equals((a as GroupNode).Group.Type.RevisionNo);
+            return this.Group.Type.RevisionNo.Equals((other as GroupNode).Group.Type.RevisionNo);
         }
         return false;
     }
@@ -82,13 +82,13 @@ internal class GroupNode : ConfigNode
     }
 
     /// <summary>
-    /// With e false the group is added without a duplicate check; with true any group with the same
+    /// With replaceDev false the group is added without a duplicate check; with true any group with the same
     /// revision is removed first, then a vendor child is created if none has the device's product
     /// code.
     /// </summary>
-    private void RegisterNode(EtherCATInfo a, DeviceInfo c, List<ModuleNode> d, bool e = false)
+    private void RegisterNode(EtherCATInfo fileInfo, DeviceInfo device, List<ModuleNode> moduleNodes, bool replaceDev = false)
     {
-        if (!e)
+        if (!replaceDev)
         {
             CatalogRegistry.RootNodes.Add(this);
         }
@@ -116,14 +116,14 @@ internal class GroupNode : ConfigNode
             // here.
             foreach (VendorNode vendorNode in this.Children)
             {
-                if (vendorNode.Vendor.GroupPhysicsPoYaCode.Equals(c.Type.ProductCode))
+                if (vendorNode.Vendor.GroupPhysicsPoYaCode.Equals(device.Type.ProductCode))
                 {
                     item = vendorNode;
                 }
             }
             if (item == null)
             {
-                this.Children.Add(new VendorNode(a.Vendor, new List<GroupInfo> { this.Group }, c.DisplayText));
+                this.Children.Add(new VendorNode(fileInfo.Vendor, new List<GroupInfo> { this.Group }, device.DisplayText));
             }
         }
     }

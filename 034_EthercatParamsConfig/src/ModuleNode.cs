@@ -12,10 +12,10 @@ internal class ModuleNode : ConfigNode
     public Module Module;
     public List<CatalogNodes.EtherCATDeviceNode> Entries;
 
-    public ModuleNode(Module a, string c)
+    public ModuleNode(Module module, string name)
     {
-        this.Module = a;
-        this.Name = c;
+        this.Module = module;
+        this.Name = name;
     }
 
     public override string Title()
@@ -39,16 +39,16 @@ internal class ModuleNode : ConfigNode
     }
 
     /// <summary>Sets the entries shown under the module.</summary>
-    internal void SetEntries(List<CatalogNodes.EtherCATDeviceNode> a)
+    internal void SetEntries(List<CatalogNodes.EtherCATDeviceNode> entries)
     {
-        this.Entries = a;
+        this.Entries = entries;
     }
 
-    public override bool Matches(object a)
+    public override bool Matches(object other)
     {
-        if (a is ModuleNode)
+        if (other is ModuleNode)
         {
-            return this.Module.ModuleId.Equals((a as ModuleNode).Module.ModuleId);
+            return this.Module.ModuleId.Equals((other as ModuleNode).Module.ModuleId);
         }
         return false;
     }

@@ -35,11 +35,11 @@ internal class VendorNode : ConfigNode
     /// Two vendor nodes count as the same when their product codes are equal, which is what Init
     /// uses to find and replace an existing node.
     /// </summary>
-    public override bool Matches(object a)
+    public override bool Matches(object other)
     {
-        if (a is VendorNode)
+        if (other is VendorNode)
         {
-            return this.Vendor.GroupPhysicsPoYaCode.Equals((a as VendorNode).Vendor.GroupPhysicsPoYaCode);
+            return this.Vendor.GroupPhysicsPoYaCode.Equals((other as VendorNode).Vendor.GroupPhysicsPoYaCode);
         }
         return false;
     }
@@ -55,29 +55,29 @@ internal class VendorNode : ConfigNode
     /// Group must be set by AddGroups before its title is overwritten with the passed name, so the
     /// list must not be empty.
     /// </summary>
-    public VendorNode(VendorInfo a, List<GroupInfo> c, string d)
+    public VendorNode(VendorInfo vendor, List<GroupInfo> groups, string name)
     {
-        this.Vendor = a;
+        this.Vendor = vendor;
         this.Children = new List<ConfigNode>();
-        this.AddGroups(c);
-        this.Group.DisplayText = d;
+        this.AddGroups(groups);
+        this.Group.DisplayText = name;
     }
 
     /// <summary>
-    /// Reads a[0] up front, so an empty list throws. When the current group already has the same
+    /// Reads groups[0] up front, so an empty list throws. When the current group already has the same
     /// name only the reference is swapped; otherwise each group is paired with the vendor matching
     /// its product code, falling back to a looked-up vendor.
     /// </summary>
-    public void AddGroups(List<GroupInfo> a)
+    public void AddGroups(List<GroupInfo> groups)
     {
-        if ((this.Group != null) && this.Group.DisplayText.Equals(a[0].DisplayText))
+        if ((this.Group != null) && this.Group.DisplayText.Equals(groups[0].DisplayText))
         {
-            this.Group = a[0];
+            this.Group = groups[0];
         }
         else
         {
             VendorInfo info = new VendorInfo();
-            foreach (GroupInfo info2 in a)
+            foreach (GroupInfo info2 in groups)
             {
                 if (!this.Vendor.GroupPhysicsPoYaCode.Equals(info2.Type.ProductCode))
                 {
@@ -89,7 +89,7 @@ internal class VendorNode : ConfigNode
                 }
                 SetDevicesVendor(info2, info);
             }
-            this.Group = a[0];
+            this.Group = groups[0];
         }
     }
 
@@ -133,31 +133,31 @@ internal class VendorNode : ConfigNode
     }
 
     /// <summary>
-    /// Appends one module node per device, or with d true swaps the module whose title equals the
+    /// Appends one module node per device, or with replaceDevice true swaps the module whose title equals the
     /// device name. If none matches, Remove(null) does nothing and the new module is simply added.
     /// </summary>
-    public void InitWithModules(EtherCATInfo a, List<ModuleNode> c, bool d = false)
+    public void InitWithModules(EtherCATInfo fileInfo, List<ModuleNode> moduleNodes, bool replaceDevice = false)
     {
         foreach (DeviceInfo info in this.Group.DeviceInfoItemList)
         {
-            if (!d)
+            if (!replaceDevice)
             {
-                c.Add(this.CreateModuleNode(info, info.DisplayText));
+                moduleNodes.Add(this.CreateModuleNode(info, info.DisplayText));
             }
             else
             {
                 ModuleNode item = null;
-                foreach (ModuleNode existing in c)
+                foreach (ModuleNode existing in moduleNodes)
                 {
                     if (existing.Title().Equals(info.DisplayText))
                     {
                         item = existing;
                     }
                 }
-                c.Remove(item);
+                moduleNodes.Remove(item);
                 ModuleNode replacement = this.CreateModuleNode(info, info.DisplayText);
                 replacement.Module.ReplaceDevice(info, this.Vendor);
-                c.Add(replacement);
+                moduleNodes.Add(replacement);
             }
         }
     }
@@ -166,11 +166,11 @@ internal class VendorNode : ConfigNode
     /// Builds a module node with two child entries: one that exports the module as XML and one that
     /// shows this vendor's text with an icon and a background colour.
     /// </summary>
-    public ModuleNode CreateModuleNode(Module a, string c)
+    public ModuleNode CreateModuleNode(Module module, string name)
     {
-        ModuleNode node = new ModuleNode(a, c);
+        ModuleNode node = new ModuleNode(module, name);
         List<EtherCATDeviceNode> list = new List<EtherCATDeviceNode> {
-            new EtherCATDeviceNode(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(10120), new EtherCATDeviceNode.SLConstructor(a.ExportToXml), a),
+            new EtherCATDeviceNode(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(10120), new EtherCATDeviceNode.SLConstructor(module.ExportToXml), module),
             new EtherCATDeviceNode(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(21911), new EtherCATDeviceNode.SLConstructor(this.ToString)) {
                 NodeIcon = NodeIcons.ByName(TwWBxT3rdfMQvJ7i1K5.jrg8pR6BE62.OkQ8mR6R6n(25357)),
                 NodeShowBackColor = true
@@ -188,15 +188,15 @@ internal class VendorNode : ConfigNode
     /// <summary>
     /// Lists the group's devices under the vendor record of their product code.
     /// </summary>
-    private static void SetDevicesVendor(GroupInfo a, VendorInfo c)
+    private static void SetDevicesVendor(GroupInfo group, VendorInfo vendor)
     {
-        foreach (DeviceInfo info in a.DeviceInfoItemList)
+        foreach (DeviceInfo info in group.DeviceInfoItemList)
         {
-            info.SetVendor(c.DisplayText, c);
+            info.SetVendor(vendor.DisplayText, vendor);
         }
     }
 
-    private bool AcceptsAll(ConfigNode a)
+    private bool AcceptsAll(ConfigNode node)
     {
         return true;
     }

@@ -31,11 +31,11 @@ namespace ParamItemModel
             return ("Revision number: " + this.Description);
         }
 
-        public override bool Matches(object a)
+        public override bool Matches(object other)
         {
-            if (a is DeviceNode)
+            if (other is DeviceNode)
             {
-                return (this.Device.DisplayText + this.Description).Equals((a as DeviceNode).Device.DisplayText + (a as DeviceNode).Description);
+                return (this.Device.DisplayText + this.Description).Equals((other as DeviceNode).Device.DisplayText + (other as DeviceNode).Description);
             }
             return false;
         }
@@ -43,11 +43,11 @@ namespace ParamItemModel
         /// <summary>
         /// Adds this node to the list when the filter accepts its device.
         /// </summary>
-        internal void AddIfAccepted(Predicate<DeviceInfo> a, List<ConfigNode> c)
+        internal void AddIfAccepted(Predicate<DeviceInfo> filter, List<ConfigNode> nodes)
         {
-            if (a(this.Device))
+            if (filter(this.Device))
             {
-                c.Add(this);
+                nodes.Add(this);
             }
         }
 
@@ -55,11 +55,11 @@ namespace ParamItemModel
         /// The module list is stored by reference, not copied, so later changes to it show through
         /// this node.
         /// </summary>
-        public DeviceNode(DeviceInfo a, List<ModuleNode> c, string d)
+        public DeviceNode(DeviceInfo device, List<ModuleNode> modules, string description)
         {
-            this.Device = a;
-            this.Modules = c;
-            this.Description = d;
+            this.Device = device;
+            this.Modules = modules;
+            this.Description = description;
         }
     }
 }
