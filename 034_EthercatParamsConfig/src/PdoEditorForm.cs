@@ -41,10 +41,10 @@ internal partial class PdoEditorForm : Form
     /// <summary>
     /// PdoType is static, so opening a second editor overwrites the value seen by the first.
     /// </summary>
-    public PdoEditorForm(SlavePDOType a, PdoInfo c)
+    public PdoEditorForm(SlavePDOType pdoType, PdoInfo pdoInfo)
     {
-        PdoType = a;
-        this.pdoInfo = c;
+        PdoType = pdoType;
+        this.pdoInfo = pdoInfo;
         this.InitializeComponent();
     }
 
@@ -91,7 +91,7 @@ internal partial class PdoEditorForm : Form
         }
     }
 
-    private void OnFormLoad(object a, EventArgs c)
+    private void OnFormLoad(object sender, EventArgs e)
     {
         this.textName.Text = this.pdoInfo.DisplayText;
         this.textIndex.Text = string.Format("0x{0:x4}", this.pdoInfo.Index);
@@ -140,7 +140,7 @@ internal partial class PdoEditorForm : Form
         }
     }
 
-    private void OnFormClosing(object a, FormClosingEventArgs c)
+    private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
         if (this.DialogResult != DialogResult.OK)
         {
@@ -173,7 +173,7 @@ internal partial class PdoEditorForm : Form
         base.Close();
     }
 
-    private void OnMandatoryChanged(object a, EventArgs c)
+    private void OnMandatoryChanged(object sender, EventArgs e)
     {
         if (this.checkMandatory.Checked)
         {
@@ -191,21 +191,21 @@ internal partial class PdoEditorForm : Form
         this.checkedListEntries.ItemCheck += (sender, e) => this.UpdateEntryChecks();
     }
 
-    protected override void Dispose(bool a)
+    protected override void Dispose(bool disposing)
     {
-        if (a && (this.components != null))
+        if (disposing && (this.components != null))
         {
             this.components.Dispose();
         }
-        base.Dispose(a);
+        base.Dispose(disposing);
     }
 
     private void UpdateEntryChecks()
     {
     }
 
-    private static TaggedValue CreateTaggedValue(string a)
+    private static TaggedValue CreateTaggedValue(string text)
     {
-        return new TaggedValue(a);
+        return new TaggedValue(text);
     }
 }

@@ -63,29 +63,29 @@ internal partial class PdoEntryListControl : UserControl
     /// <summary>
     /// Call before any check toggling: the check callbacks read pdoParams and pdoIndex set here.
     /// </summary>
-    public void LoadPdos(SlavePDOType a, AllPdoParams c, int d)
+    public void LoadPdos(SlavePDOType pdoType, AllPdoParams allPdoParams, int sm)
     {
-        this.pdoType = a;
-        this.pdoParams = c.PdosOfSm(d);
-        this.allPdoParams = c;
-        this.pdoIndex = d;
+        this.pdoType = pdoType;
+        this.pdoParams = allPdoParams.PdosOfSm(sm);
+        this.allPdoParams = allPdoParams;
+        this.pdoIndex = sm;
         this.objectListView.SetObjects(this.pdoParams.Objects);
-        this.labelTitle.Text = "PDO: " + a;
+        this.labelTitle.Text = "PDO: " + pdoType;
         this.objectListView.Enabled = true;
     }
 
-    protected override void Dispose(bool a)
+    protected override void Dispose(bool disposing)
     {
-        if (a && (this.components != null))
+        if (disposing && (this.components != null))
         {
             this.components.Dispose();
         }
-        base.Dispose(a);
+        base.Dispose(disposing);
     }
 
-    private object GetIndexAspect(object a)
+    private object GetIndexAspect(object rowObject)
     {
-        ObjectInfo info = a as ObjectInfo;
+        ObjectInfo info = rowObject as ObjectInfo;
         if (info != null)
         {
             return ("0x" + CheckRules.IndexToIntVal(info.Index).ToString("x4"));
@@ -96,9 +96,9 @@ internal partial class PdoEntryListControl : UserControl
     /// <summary>
     /// A row counts as checked only while its object is still in the current PDO.
     /// </summary>
-    private CheckState GetCheckState(object a)
+    private CheckState GetCheckState(object rowObject)
     {
-        ObjectInfo info = a as ObjectInfo;
+        ObjectInfo info = rowObject as ObjectInfo;
         if (info == null)
         {
             return CheckState.Unchecked;
@@ -110,16 +110,16 @@ internal partial class PdoEntryListControl : UserControl
         return CheckState.Unchecked;
     }
 
-    private CheckState PutCheckState(object a, CheckState c)
+    private CheckState PutCheckState(object rowObject, CheckState newValue)
     {
-        ObjectInfo item = a as ObjectInfo;
+        ObjectInfo item = rowObject as ObjectInfo;
         if (item == null)
         {
             return CheckState.Unchecked;
         }
         // A check sticks only when the lookup for this PDO index returns non-null; otherwise the
         // object is removed, if present, and the box reverts to unchecked.
-        if ((c == CheckState.Checked) && (this.allPdoParams.AllowedPdo(this.pdoIndex, item) != null))
+        if ((newValue == CheckState.Checked) && (this.allPdoParams.AllowedPdo(this.pdoIndex, item) != null))
         {
             this.pdoParams.AddObject(item);
             return CheckState.Checked;

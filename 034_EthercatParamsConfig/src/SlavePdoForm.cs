@@ -48,9 +48,9 @@ internal partial class SlavePdoForm : Form
         this.SetSyncManager(a, d, f);
     }
 
-    private void SelectNode(DataTypeRef a, DataTypeRef c)
+    private void SelectNode(DataTypeRef pdoTypeRef, DataTypeRef selected)
     {
-        PdoTypeRef component = (PdoTypeRef) a;
+        PdoTypeRef component = (PdoTypeRef) pdoTypeRef;
         component.Prepare();
         this.syncManagerControl.AddPdoType(this.syncManagerControl.pdoTypeTree.Nodes, component.GetPdoType(), null);
         // The focused item is looked up by the component's key written as an integer string; an
@@ -60,19 +60,19 @@ internal partial class SlavePdoForm : Form
             this.syncManagerControl.syncManagerList.FocusedItem = this.syncManagerControl.syncManagerList.Items["" + ((int) component.GetPdoType())];
         }
         // Searches only two levels below the roots and stops at the first node whose reference
-        // equals c.
+        // equals selected.
         foreach (DataTypeRefNode groupNode in this.syncManagerControl.pdoTypeTree.Nodes)
         {
             foreach (DataTypeRefNode childNode in groupNode.Nodes)
             {
-                if (childNode.Reference == c)
+                if (childNode.Reference == selected)
                 {
                     this.syncManagerControl.pdoTypeTree.SelectedNode = childNode;
                     return;
                 }
                 foreach (DataTypeRefNode leafNode in childNode.Nodes)
                 {
-                    if (leafNode.Reference == c)
+                    if (leafNode.Reference == selected)
                     {
                         this.syncManagerControl.pdoTypeTree.SelectedNode = leafNode;
                         return;
@@ -82,11 +82,11 @@ internal partial class SlavePdoForm : Form
         }
     }
 
-    public void SetSyncManager(DataTypeRef a, AllPdoParams c, SmParams d)
+    public void SetSyncManager(DataTypeRef pdoTypeRef, AllPdoParams allPdoParams, SmParams smParams)
     {
-        PdoTypeRef component = (PdoTypeRef) a;
+        PdoTypeRef component = (PdoTypeRef) pdoTypeRef;
         component.Prepare();
-        this.pdoEntryListControl.LoadPdos(component.GetPdoType(), c, d.SmOfPdoType(component.GetPdoType()));
+        this.pdoEntryListControl.LoadPdos(component.GetPdoType(), allPdoParams, smParams.SmOfPdoType(component.GetPdoType()));
         this.pdoEntryListControl.SetAction(this.PendingAction);
     }
 
@@ -94,9 +94,9 @@ internal partial class SlavePdoForm : Form
     /// Rows tagged with tree nodes are ignored; other rows must have integer text, because it is
     /// parsed as the PDO index.
     /// </summary>
-    private void OnListItemActivate(object a, EventArgs c)
+    private void OnListItemActivate(object sender, EventArgs e)
     {
-        ListViewNF listView = (ListViewNF) a;
+        ListViewNF listView = (ListViewNF) sender;
         ListViewItem item = listView.FocusedItem;
         if (item != null)
         {
@@ -108,23 +108,23 @@ internal partial class SlavePdoForm : Form
         }
     }
 
-    protected override void Dispose(bool a)
+    protected override void Dispose(bool disposing)
     {
-        if (a && (this.components != null))
+        if (disposing && (this.components != null))
         {
             this.components.Dispose();
         }
-        base.Dispose(a);
+        base.Dispose(disposing);
     }
 
-    private void ShowPdos(int a, SlavePDOType c)
+    private void ShowPdos(int sm, SlavePDOType pdoType)
     {
-        this.pdoEntryListControl.LoadPdos(c, this.allPdoParams, this.smParams.SmOfPdoType(c));
+        this.pdoEntryListControl.LoadPdos(pdoType, this.allPdoParams, this.smParams.SmOfPdoType(pdoType));
         this.pdoEntryListControl.SetAction(this.PendingAction);
     }
 
-    private static bool IsOutputSm(SmInfo a)
+    private static bool IsOutputSm(SmInfo sm)
     {
-        return (a.Direction == SyncSMDIrection.Out);
+        return (sm.Direction == SyncSMDIrection.Out);
     }
 }
