@@ -27,15 +27,15 @@ namespace DictionaryBrowser
         private class EntryList : List<DictionaryNode>
         {
             /// <summary>
-            /// Rebuilds the list from scratch, one node per entry of e.EDSParam. A null data sheet
+            /// Rebuilds the list from scratch, one node per entry of eds.EDSParam. A null data sheet
             /// leaves the list empty rather than throwing.
             /// </summary>
-            internal void LoadEntries(EDS e)
+            internal void LoadEntries(EDS eds)
             {
                 this.Clear();
-                if (e != null)
+                if (eds != null)
                 {
-                    foreach (EdsObjectInfo info in e.EDSParam)
+                    foreach (EdsObjectInfo info in eds.EDSParam)
                     {
                         this.Add(new DictionaryNode(info));
                     }
@@ -369,11 +369,11 @@ namespace DictionaryBrowser
         /// Stores references only; no data is loaded here. InitOLVCtl dereferences deviceInfo, so
         /// call this first.
         /// </summary>
-        internal void BindDevice(ControlAPI c, EDS m, CanDeviceInfo o)
+        internal void BindDevice(ControlAPI controlApi, EDS eds, CanDeviceInfo deviceInfo)
         {
-            this.controlApi = c;
-            this.eds = m;
-            this.deviceInfo = o;
+            this.controlApi = controlApi;
+            this.eds = eds;
+            this.deviceInfo = deviceInfo;
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace DictionaryBrowser
             this.entries.ClearEntries();
         }
 
-        private void OnExpandAllClick(object c, EventArgs m)
+        private void OnExpandAllClick(object sender, EventArgs e)
         {
             if (ListViewCommands.ExpandRequested != null)
             {
@@ -416,7 +416,7 @@ namespace DictionaryBrowser
         /// rootObject is the same list instance. The removed nodes stay gone until RefreshView
         /// reloads them.
         /// </summary>
-        private void OnFilterClick(object c, EventArgs m)
+        private void OnFilterClick(object sender, EventArgs e)
         {
             string text = this.searchTextBox.Text;
             List<DictionaryNode> rootObject = this.entries;
@@ -428,16 +428,16 @@ namespace DictionaryBrowser
         }
 
         /// <summary>
-        /// Keeps the matching nodes, marks the others invisible, and then overwrites c with the
+        /// Keeps the matching nodes, marks the others invisible, and then overwrites nodes with the
         /// matches.
         /// </summary>
-        private void FilterNodes(List<DictionaryNode> c, ObjectKind m)
+        private void FilterNodes(List<DictionaryNode> nodes, ObjectKind kind)
         {
             List<DictionaryNode> list = new List<DictionaryNode>();
             int count = 0;
-            foreach (DictionaryNode node in c)
+            foreach (DictionaryNode node in nodes)
             {
-                if (this.MatchesFilter(node, m))
+                if (this.MatchesFilter(node, kind))
                 {
                     list.Add(node);
                     node.IsEnabled = true;
@@ -448,17 +448,17 @@ namespace DictionaryBrowser
                     count++;
                     // If every node failed the filter, the parents of any matching children are
                     // re-added. AddIfNotExist stops a parent from being added twice.
-                    node.IsEnabled = node.IsEnabled || this.MatchesFilter(node, m);
+                    node.IsEnabled = node.IsEnabled || this.MatchesFilter(node, kind);
                     node.IsVisible = false;
                 }
             }
-            if (count == c.Count)
+            if (count == nodes.Count)
             {
-                foreach (DictionaryNode entry in c)
+                foreach (DictionaryNode entry in nodes)
                 {
                     foreach (DictionaryNode child in entry.Children)
                     {
-                        if (this.MatchesFilter(child, m))
+                        if (this.MatchesFilter(child, kind))
                         {
                             child.IsEnabled = true;
                             list.AddIfNotExist<DictionaryNode>(child.Parent);
@@ -467,18 +467,18 @@ namespace DictionaryBrowser
                 }
             }
             // The list is cleared before AddRange because list holds only the nodes chosen above.
-            c.Clear();
-            c.AddRange(list);
+            nodes.Clear();
+            nodes.AddRange(list);
         }
 
         /// <summary>
         /// A node of the given kind whose name, value or address holds the search text.
         /// </summary>
-        private bool MatchesFilter(DictionaryNode c, ObjectKind m)
+        private bool MatchesFilter(DictionaryNode node, ObjectKind kind)
         {
             string text = this.searchTextBox.Text;
-            return c.Kind == m && (text == "" || c.Name.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
-                || c.Key.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+            return node.Kind == kind && (text == "" || node.Name.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
+                || node.Key.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
         /// <summary>
@@ -532,7 +532,7 @@ namespace DictionaryBrowser
             }
         }
 
-        private void OnConfiguratorClick(object c, EventArgs m)
+        private void OnConfiguratorClick(object sender, EventArgs e)
         {
             if (ListViewCommands.CommandRequested != null)
             {
@@ -540,7 +540,7 @@ namespace DictionaryBrowser
             }
         }
 
-        private void OnSortClick(object c, EventArgs m)
+        private void OnSortClick(object sender, EventArgs e)
         {
             if (ListViewCommands.CommandRequested != null)
             {
@@ -548,7 +548,7 @@ namespace DictionaryBrowser
             }
         }
 
-        private void OnGotoClick(object c, EventArgs m)
+        private void OnGotoClick(object sender, EventArgs e)
         {
             this.RefreshView();
         }
@@ -556,11 +556,11 @@ namespace DictionaryBrowser
         /// <summary>
         /// Gives the first two columns, name and address, a light blue background.
         /// </summary>
-        private void OnFormatCell(object c, FormatCellEventArgs m)
+        private void OnFormatCell(object sender, FormatCellEventArgs e)
         {
-            if (m.ColumnIndex < 2)
+            if (e.ColumnIndex < 2)
             {
-                m.Item.BackColor = Color.LightBlue;
+                e.Item.BackColor = Color.LightBlue;
             }
         }
 
@@ -613,26 +613,26 @@ namespace DictionaryBrowser
         /// Writes to the device as soon as editing starts on the value column, using node.Depth as
         /// the object index. Only values of two or more characters are sent.
         /// </summary>
-        private void OnCellEditStarting(object c, CellEditEventArgs m)
+        private void OnCellEditStarting(object sender, CellEditEventArgs e)
         {
             DictionaryNode node;
-            if (((m.Column == this.valueColumn) && ((node = m.RowObject as DictionaryNode) != null)) && node.IsHidden)
+            if (((e.Column == this.valueColumn) && ((node = e.RowObject as DictionaryNode) != null)) && node.IsHidden)
             {
                 if (node.Value.Length > 1)
                 {
                     this.controlApi.WriteObjectValue(node.Depth, node.Value);
                 }
-                this.PrepareEditor(m, node);
+                this.PrepareEditor(e, node);
             }
-            else if (((m.Column == this.addressColumn) && ((node = m.RowObject as DictionaryNode) != null)) && node.IsFolder)
+            else if (((e.Column == this.addressColumn) && ((node = e.RowObject as DictionaryNode) != null)) && node.IsFolder)
             {
-                m.Value = node.Key;
+                e.Value = node.Key;
             }
         }
 
-        private void PrepareEditor(CellEditEventArgs c, DictionaryNode m)
+        private void PrepareEditor(CellEditEventArgs e, DictionaryNode node)
         {
-            TextBox box = c.Control as TextBox;
+            TextBox box = e.Control as TextBox;
             if (box != null)
             {
                 box.TextAlign = HorizontalAlignment.Right;
@@ -643,11 +643,11 @@ namespace DictionaryBrowser
         /// Enter on a single selected row starts editing subitem 1. A device change with no edit
         /// refreshes the view; every other case does nothing.
         /// </summary>
-        private void OnRefreshRequested(object c, EventArgs m)
+        private void OnRefreshRequested(object sender, EventArgs e)
         {
-            if (((m is KeyEventArgs) && (((KeyEventArgs) m).KeyCode != Keys.Return)) || ((this.treeListView.SelectedObjects.Count > 1) || (this.treeListView.SelectedObject == null)))
+            if (((e is KeyEventArgs) && (((KeyEventArgs) e).KeyCode != Keys.Return)) || ((this.treeListView.SelectedObjects.Count > 1) || (this.treeListView.SelectedObject == null)))
             {
-                if (m is CanDeviceInfo.DeviceChangedEventArgs)
+                if (e is CanDeviceInfo.DeviceChangedEventArgs)
                 {
                     this.treeListView.Refresh();
                 }
@@ -658,21 +658,21 @@ namespace DictionaryBrowser
             }
         }
 
-        private void OnCellToolTipShowing(object c, ToolTipShowingEventArgs m)
+        private void OnCellToolTipShowing(object sender, ToolTipShowingEventArgs e)
         {
-            OLVListItem model = m.Item;
-            m.Text = (model == null) ? null : model.SubItems[0].Text;
+            OLVListItem model = e.Item;
+            e.Text = (model == null) ? null : model.SubItems[0].Text;
         }
 
         /// <summary>
         /// Only clicks on real rows in column 3 get here. The editor is prepared with an empty
         /// bounds rectangle.
         /// </summary>
-        private void OnButtonClick(object c, CellClickEventArgs m)
+        private void OnButtonClick(object sender, CellClickEventArgs e)
         {
-            if ((m.RowIndex > -1) && (m.ColumnIndex == 3))
+            if ((e.RowIndex > -1) && (e.ColumnIndex == 3))
             {
-                this.PrepareEditor(new CellEditEventArgs(m.Column, this.treeListView, new Rectangle(0, 0, 0, 0), m.Item, 1), m.Model as DictionaryNode);
+                this.PrepareEditor(new CellEditEventArgs(e.Column, this.treeListView, new Rectangle(0, 0, 0, 0), e.Item, 1), e.Model as DictionaryNode);
             }
         }
 
@@ -693,11 +693,11 @@ namespace DictionaryBrowser
             }
         }
 
-        protected override void Dispose(bool c)
+        protected override void Dispose(bool disposing)
         {
             try
             {
-                if (c && (this.components != null))
+                if (disposing && (this.components != null))
                 {
                     this.components.Dispose();
                 }
@@ -709,7 +709,7 @@ namespace DictionaryBrowser
             }
             finally
             {
-                base.Dispose(c);
+                base.Dispose(disposing);
             }
         }
 
@@ -857,84 +857,84 @@ namespace DictionaryBrowser
         /// <summary>
         /// The getters accept DictionaryNode or Parameter rows. Any other object yields null.
         /// </summary>
-        private static Object GetNameAspect(Object c)
+        private static Object GetNameAspect(Object rowObject)
         {
-            if (c is DictionaryNode)
+            if (rowObject is DictionaryNode)
             {
-                return ((DictionaryNode) c).Name;
+                return ((DictionaryNode) rowObject).Name;
             }
-            if (c is Parameter)
+            if (rowObject is Parameter)
             {
-                return ((Parameter) c).Description;
+                return ((Parameter) rowObject).Description;
             }
             return null;
         }
 
-        private static Object GetAddressAspect(Object c)
+        private static Object GetAddressAspect(Object rowObject)
         {
-            if (c is DictionaryNode)
+            if (rowObject is DictionaryNode)
             {
-                return ((DictionaryNode) c).Address;
+                return ((DictionaryNode) rowObject).Address;
             }
-            if (c is Parameter)
+            if (rowObject is Parameter)
             {
-                return Utility.BtoS(((Parameter) c).Index);
+                return Utility.BtoS(((Parameter) rowObject).Index);
             }
             return null;
         }
 
-        private static Object GetTypeAspect(Object c)
+        private static Object GetTypeAspect(Object rowObject)
         {
-            if (c is DictionaryNode)
+            if (rowObject is DictionaryNode)
             {
-                return Utility.GetDataTypeString(((DictionaryNode) c).IsFolder);
+                return Utility.GetDataTypeString(((DictionaryNode) rowObject).IsFolder);
             }
-            if (c is Parameter)
+            if (rowObject is Parameter)
             {
-                return Utility.GetDataTypeString((uint) ((Parameter) c).DataType);
-            }
-            return null;
-        }
-
-        private static Object GetDefaultAspect(Object c)
-        {
-            if (c is DictionaryNode)
-            {
-                return ((DictionaryNode) c).Description;
-            }
-            if (c is Parameter)
-            {
-                return ((Parameter) c).DefValue;
+                return Utility.GetDataTypeString((uint) ((Parameter) rowObject).DataType);
             }
             return null;
         }
 
-        private static Object GetTextAspect(Object c)
+        private static Object GetDefaultAspect(Object rowObject)
         {
-            if (c is DictionaryNode)
+            if (rowObject is DictionaryNode)
             {
-                return ((DictionaryNode) c).Text;
+                return ((DictionaryNode) rowObject).Description;
+            }
+            if (rowObject is Parameter)
+            {
+                return ((Parameter) rowObject).DefValue;
             }
             return null;
         }
 
-        private static Object GetValueAspect(Object c)
+        private static Object GetTextAspect(Object rowObject)
         {
-            if (c is DictionaryNode)
+            if (rowObject is DictionaryNode)
             {
-                return ((DictionaryNode) c).Tooltip;
+                return ((DictionaryNode) rowObject).Text;
             }
             return null;
         }
 
-        private static bool CanExpand(Object c)
+        private static Object GetValueAspect(Object rowObject)
         {
-            return ((DictionaryNode)c).IsReadOnly;
+            if (rowObject is DictionaryNode)
+            {
+                return ((DictionaryNode) rowObject).Tooltip;
+            }
+            return null;
         }
 
-        private static IEnumerable GetChildren(Object c)
+        private static bool CanExpand(Object rowObject)
         {
-            return ((DictionaryNode)c).Children;
+            return ((DictionaryNode)rowObject).IsReadOnly;
+        }
+
+        private static IEnumerable GetChildren(Object rowObject)
+        {
+            return ((DictionaryNode)rowObject).Children;
         }
     }
 }
