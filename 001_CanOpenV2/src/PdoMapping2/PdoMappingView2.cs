@@ -65,11 +65,11 @@ namespace PdoMapping2
         /// <summary>
         /// Stores references only; call RefreshMapping to show the data.
         /// </summary>
-        public void LoadPdoData(CanObjectBase c, CanDeviceData m, CanDeviceInfo o)
+        public void LoadPdoData(CanObjectBase canObject, CanDeviceData deviceData, CanDeviceInfo deviceInfo)
         {
-            this.canObject = c;
-            this.deviceData = m;
-            this.deviceInfo = o;
+            this.canObject = canObject;
+            this.deviceData = deviceData;
+            this.deviceInfo = deviceInfo;
         }
 
         public void ApplyChanges()
@@ -140,38 +140,38 @@ namespace PdoMapping2
         /// A null comm parameter clears the views and disables them, whatever map object is passed
         /// in.
         /// </summary>
-        private void ShowPdoObject(PdoCommPara c, PdoMapObj m)
+        private void ShowPdoObject(PdoCommPara commPara, PdoMapObj pdoMapObj)
         {
-            PdoMapObj mapObj = (c == null) ? null : m;
-            this.objectTree.ShowData(c);
-            this.edsTreeView.ShowData(c);
+            PdoMapObj mapObj = (commPara == null) ? null : pdoMapObj;
+            this.objectTree.ShowData(commPara);
+            this.edsTreeView.ShowData(commPara);
             this.txMappingControl.ShowData(mapObj, mapObj);
             this.rxMappingControl.ShowData(null, null);
-            this.objectTree.Enabled = this.edsTreeView.Enabled = this.txMappingControl.Enabled = this.rxMappingControl.Enabled = c != null;
-            this.configButton.Enabled = c != null;
+            this.objectTree.Enabled = this.edsTreeView.Enabled = this.txMappingControl.Enabled = this.rxMappingControl.Enabled = commPara != null;
+            this.configButton.Enabled = commPara != null;
         }
 
-        private void ShowMapParameters(PdoCommPara c, PdoMapPara m)
+        private void ShowMapParameters(PdoCommPara commPara, PdoMapPara mapPara)
         {
-            PdoMapPara para = (c == null) ? null : m;
+            PdoMapPara para = (commPara == null) ? null : mapPara;
             this.mapEditor.ShowData(para);
-            this.mapEditor.Enabled = c != null;
+            this.mapEditor.Enabled = commPara != null;
         }
 
         /// <summary>
         /// Builds the command-set name from the PDO direction and the two-digit hex index, then
-        /// sends the parameters. It saves to EEPROM when t is true and always returns true.
+        /// sends the parameters. It saves to EEPROM when saveToEeprom is true and always returns true.
         /// </summary>
-        private bool WritePdoParameters(CanDeviceInfo c, PdoCommPara m, PdoMapPara o, Utility.PDOType p, bool t)
+        private bool WritePdoParameters(CanDeviceInfo device, PdoCommPara commPara, PdoMapPara mapPara, Utility.PDOType pdoType, bool saveToEeprom)
         {
             string name;
-            if (Utility.PDOType.TPDO == p)
+            if (Utility.PDOType.TPDO == pdoType)
             {
-                name = "PDO" + m.Index.ToHexString(2) + "_transmit_parameter";
+                name = "PDO" + commPara.Index.ToHexString(2) + "_transmit_parameter";
             }
             else
             {
-                name = "PDO" + m.Index.ToHexString(2) + "_receive_parameter";
+                name = "PDO" + commPara.Index.ToHexString(2) + "_receive_parameter";
             }
             List<CmdInfo> commands = CommUtility.GetCommands(name);
             if (commands != null)
@@ -179,9 +179,9 @@ namespace PdoMapping2
                 try
                 {
                     ProgressFormMgr.ShowProgressForm();
-                    CommUtility.FillPdoPara(m, o, p, commands);
+                    CommUtility.FillPdoPara(commPara, mapPara, pdoType, commands);
                     ControlUtil.SendCommands(commands);
-                    if (t)
+                    if (saveToEeprom)
                     {
                         LogHelper.Info(MethodInfo.GetCurrentMethod().ToString(), "[SaveDevParaToEpr]");
                         this.deviceData.SaveToEeprom(commands);
@@ -205,7 +205,7 @@ namespace PdoMapping2
             return true;
         }
 
-        private void OnConfigClick(object c, EventArgs m)
+        private void OnConfigClick(object sender, EventArgs e)
         {
             FormPDOConfig form = new FormPDOConfig();
             form.Icon = this.FindForm().Icon;
@@ -216,25 +216,25 @@ namespace PdoMapping2
             form.ShowDialog();
         }
 
-        private void ShowEditDialog(PdoMapObj c, Utility.PDOType m)
+        private void ShowEditDialog(PdoMapObj pdoMapObj, Utility.PDOType pdoType)
         {
             FormEditPDO pdo = new FormEditPDO();
             pdo.Icon = this.FindForm().Icon;
             this.deviceUpdated -= pdo.OnDeviceUpdated;
             this.deviceUpdated += pdo.OnDeviceUpdated;
-            pdo.SetPdoMapObj(c, m);
+            pdo.SetPdoMapObj(pdoMapObj, pdoType);
             pdo.BindData(this.canObject, this.deviceData, this.deviceInfo);
             pdo.ShowDialog();
         }
 
-        private void EditPdoMapping(CanDeviceData c, CanDeviceInfo m, PdoCommPara o, PdoMapPara p, Utility.PDOType t)
+        private void EditPdoMapping(CanDeviceData deviceData, CanDeviceInfo device, PdoCommPara commPara, PdoMapPara mapPara, Utility.PDOType pdoType)
         {
             List<PdoMapObj> pdoMap = new List<PdoMapObj>();
-            if (CommUtility.GetPdoMapObjInfo(m, o, p, t, ref pdoMap))
+            if (CommUtility.GetPdoMapObjInfo(device, commPara, mapPara, pdoType, ref pdoMap))
             {
                 // Opens the dialog only when the lookup succeeds, and then uses the first map
                 // object in the list.
-                this.ShowEditDialog(pdoMap[0], t);
+                this.ShowEditDialog(pdoMap[0], pdoType);
             }
         }
 
@@ -242,9 +242,9 @@ namespace PdoMapping2
         /// The button's Tag holds the sub-index of the map object. Without a current comm
         /// parameter, the main map parameter is used with type MDPO.
         /// </summary>
-        private void OnMapButtonClick(object c, EventArgs m)
+        private void OnMapButtonClick(object sender, EventArgs e)
         {
-            Button button = c as Button;
+            Button button = sender as Button;
             if ((button != null) && ((this.edsTreeView.CurCommPara != null) || this.mapEditor.Inhibit))
             {
                 PdoMapObj curPdoMap = null;
@@ -274,42 +274,42 @@ namespace PdoMapping2
             }
         }
 
-        internal void CopyCommParameters(PdoCommPara c, PdoCommPara m)
+        internal void CopyCommParameters(PdoCommPara oldPara, PdoCommPara newPara)
         {
-            PdoMapPara para = (c == null) ? null : this.deviceInfo.GetMapPara(c.Index);
+            PdoMapPara para = (oldPara == null) ? null : this.deviceInfo.GetMapPara(oldPara.Index);
             PdoMapPara currentMapPara = this.mapEditor.CurMapPara;
             // With a matching type and sync mode, the views are updated in place. Otherwise they
-            // are rebuilt from m.
-            if (((c != null) && (m != null)) && ((c.PdoType == m.PdoType) && (c.IsAsynMode == m.IsAsynMode)))
+            // are rebuilt from newPara.
+            if (((oldPara != null) && (newPara != null)) && ((oldPara.PdoType == newPara.PdoType) && (oldPara.IsAsynMode == newPara.IsAsynMode)))
             {
-                this.edsTreeView.UpdateData(m);
-                this.firstMappingControl.UpdateData(m);
+                this.edsTreeView.UpdateData(newPara);
+                this.firstMappingControl.UpdateData(newPara);
             }
             else
             {
-                this.edsTreeView.ShowData(m);
-                this.firstMappingControl.ShowData(m);
+                this.edsTreeView.ShowData(newPara);
+                this.firstMappingControl.ShowData(newPara);
             }
-            this.txMappingControl.ShowData((m == null) ? null : this.edsTreeView.CurMapPara, (m == null) ? null : this.edsTreeView.CurMapPara);
+            this.txMappingControl.ShowData((newPara == null) ? null : this.edsTreeView.CurMapPara, (newPara == null) ? null : this.edsTreeView.CurMapPara);
             this.secondMappingControl.ShowData(this.secondMappingControl.CurMapPara);
-            this.txMappingControl.Enabled = m != null;
-            this.edsTreeView.Enabled = m != null;
+            this.txMappingControl.Enabled = newPara != null;
+            this.edsTreeView.Enabled = newPara != null;
             this.rxMappingControl.ShowData(this.firstMappingControl.CurMapPara);
-            this.rxMappingControl.Enabled = m != null;
-            if (m != null)
+            this.rxMappingControl.Enabled = newPara != null;
+            if (newPara != null)
             {
                 // Keeps the map parameter shown in the editor if there is one; otherwise falls
-                // back to the map of c.
+                // back to the map of oldPara.
                 this.mapEditor.ShowData((currentMapPara == null) ? para : this.mapEditor.CurMapPara);
-                this.mapEditor.Enabled = m != null;
+                this.mapEditor.Enabled = newPara != null;
             }
         }
 
         /// <summary>
         /// Needs at least two entries in pdoJoComPara: entry 0 is sent as TPDO and entry 1 as RPDO.
-        /// The argument c is not read.
+        /// The argument device is not read.
         /// </summary>
-        internal void ShowNodeDetails(CanDeviceInfo c)
+        internal void ShowNodeDetails(CanDeviceInfo device)
         {
             List<PdoCommPara> pdoJoComPara = this.canObject.pdoJoComPara;
             string param = Utility.Hex(PdoIndex.NodeDetail);
@@ -335,7 +335,7 @@ namespace PdoMapping2
         /// <summary>
         /// Same sequence as ShowNodeDetails, but using the NodeMapping command set.
         /// </summary>
-        internal void LoadNodeMapping(CanDeviceInfo c)
+        internal void LoadNodeMapping(CanDeviceInfo device)
         {
             List<PdoCommPara> pdoJoComPara = this.canObject.pdoJoComPara;
             string param = Utility.Hex(PdoIndex.NodeMapping);
@@ -529,11 +529,11 @@ namespace PdoMapping2
             base.ResumeLayout(false);
         }
 
-        protected override void Dispose(bool c)
+        protected override void Dispose(bool disposing)
         {
             try
             {
-                if (c && (this.components != null))
+                if (disposing && (this.components != null))
                 {
                     this.components.Dispose();
                 }
@@ -545,7 +545,7 @@ namespace PdoMapping2
             }
             finally
             {
-                base.Dispose(c);
+                base.Dispose(disposing);
             }
         }
     }
