@@ -91,26 +91,26 @@ public partial class ConnStatuUser : UserControl
     /// <summary>
     /// 监控
     /// </summary>
-    /// <param name="e"></param>
-    private void ShowStatus(ScannerStateStruct e)
+    /// <param name="state"></param>
+    private void ShowStatus(ScannerStateStruct state)
     {
         try
         {
-            ushort iConfigConsumedSize = e.InputConnSize;
-            ushort iConfigProducedSize = e.OutputConnSize;
-            ushort iEConsumedSize = e.IOInput;
-            ushort eProducedSize = e.IOOutput;
-            ushort iCurrentConsumedSize = e.CurrentInConnSize;
-            ushort iCurrentProducedSize = e.CurrentOutConnSize;
-            ushort devInputSize = e.devInputSize;
-            ushort devOutSize = e.devOutSize;
+            ushort iConfigConsumedSize = state.InputConnSize;
+            ushort iConfigProducedSize = state.OutputConnSize;
+            ushort iEConsumedSize = state.IOInput;
+            ushort eProducedSize = state.IOOutput;
+            ushort iCurrentConsumedSize = state.CurrentInConnSize;
+            ushort iCurrentProducedSize = state.CurrentOutConnSize;
+            ushort devInputSize = state.devInputSize;
+            ushort devOutSize = state.devOutSize;
 
             // Format is consumed/produced, each followed by a bracketed count only when above
             // zero, e.g. 32(4)/16 when IOInput is 4 and IOOutput is 0.
             configSizeTextBox.Text = iConfigConsumedSize + (iEConsumedSize >0 ? "(" + iEConsumedSize + ")" : "") + "/" + iConfigProducedSize + (eProducedSize > 0 ? "(" + eProducedSize + ")" : "");
             currentSizeTextBox.Text = iCurrentConsumedSize + (devInputSize > 0 ? "(" + devInputSize + ")" : "")  + "/" + iCurrentProducedSize + (devOutSize > 0 ? "(" + devOutSize + ")" : "");
             // State values other than 0, 1 and 2 leave the previous text in place.
-            switch (e.State)
+            switch (state.State)
             {
                 case 0:
                     stateTextBox.Text = "非激活";
@@ -122,17 +122,17 @@ public partial class ConnStatuUser : UserControl
                     stateTextBox.Text = "错误";
                     break;
             }
-            inLossRateTextBox.Text = e.InPackLossRate + "%";
-            outLossRateTextBox.Text = e.OutPackLossRate + "%";
+            inLossRateTextBox.Text = state.InPackLossRate + "%";
+            outLossRateTextBox.Text = state.OutPackLossRate + "%";
             // Both branches print the number with "ms", so zero gives "0ms" either way.
-            if (e.DataBaud == 0)
+            if (state.DataBaud == 0)
             {
                 dataRateTextBox.Text = "0ms";
             }
             else
             {
 
-                dataRateTextBox.Text = e.DataBaud + "ms";
+                dataRateTextBox.Text = state.DataBaud + "ms";
             }
         }
         catch(Exception)
@@ -140,7 +140,7 @@ public partial class ConnStatuUser : UserControl
             
         }
     }
-    private void OnConnectionChanged(object e, EventArgs o)
+    private void OnConnectionChanged(object sender, EventArgs e)
     {
         RefreshStatus();
     }
@@ -153,7 +153,7 @@ public partial class ConnStatuUser : UserControl
         // change starts the timer again.
         refreshTimer.Enabled = false;
     }
-    private void OnRefreshTimerTick(object e, EventArgs o)
+    private void OnRefreshTimerTick(object sender, EventArgs e)
     {
         RefreshStatus();
     }

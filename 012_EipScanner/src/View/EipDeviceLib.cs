@@ -139,28 +139,28 @@ public partial class EipDeviceLib : Form
     {
         YamlUtility.SetupEnvironmentWithEmbedded(Export.childem);
     }
-    private void OnConfirmClick(object e, EventArgs o)
+    private void OnConfirmClick(object sender, EventArgs e)
     {
     }
-    private void OnCancelClick(object e, EventArgs o)
+    private void OnCancelClick(object sender, EventArgs e)
     {
     }
-    private ScannerTypes.DeviceKind GetDeviceKind(string e)
+    private ScannerTypes.DeviceKind GetDeviceKind(string text)
     {
 
         // An empty or null string yields null rather than a converted kind.
-        if (!string.IsNullOrEmpty((string)e))
+        if (!string.IsNullOrEmpty((string)text))
         {
-            return (ScannerTypes.DeviceKind)e;
+            return (ScannerTypes.DeviceKind)text;
         }
         return null;
     }
-    private ScannerTypes.DeviceKind GetProductKind(string e)
+    private ScannerTypes.DeviceKind GetProductKind(string text)
     {
 
-        if (!string.IsNullOrEmpty((string)e))
+        if (!string.IsNullOrEmpty((string)text))
         {
-            return (ScannerTypes.DeviceKind)e;
+            return (ScannerTypes.DeviceKind)text;
         }
         return null;
     }
@@ -168,7 +168,7 @@ public partial class EipDeviceLib : Form
     {
     }
 
-    private void OnImportEdsClick(object e, EventArgs o)
+    private void OnImportEdsClick(object sender, EventArgs e)
     {
         DownLoadEDS ss = new DownLoadEDS();
         string[] edsFiles = ss.LoadEDSFile();
@@ -178,30 +178,30 @@ public partial class EipDeviceLib : Form
             deviceTree.SetObjects(ss.EdsToTreeStruct(edsFiles));
         }
     }
-    private Company GetCompany(object e)
+    private Company GetCompany(object rowObject)
     {
         return null;
     }
-    private string GetDeviceText(DeviceInfo e)
+    private string GetDeviceText(DeviceInfo device)
     {
         return null;
     }
-    private void UpdateSelectionInfo(ObjectListView e, MouseEventArgs o)
+    private void UpdateSelectionInfo(ObjectListView listView, MouseEventArgs e)
     {
     }
-    private void OnConnectionConfigClick(object e, EventArgs o)
+    private void OnConnectionConfigClick(object sender, EventArgs e)
     {
     }
-    private void OnTreeMouseDown(object e, MouseEventArgs o)
+    private void OnTreeMouseDown(object sender, MouseEventArgs e)
     {
         // The menu is attached on the first mouse down, so no right-click menu appears before the
         // tree is clicked once.
         deviceTree.ContextMenuStrip = treeContextMenu;
     }
-    private void OnDeviceInfoClick(object e, EventArgs o)
+    private void OnDeviceInfoClick(object sender, EventArgs e)
     {
     }
-    private void OnTreeDoubleClick(object e, MouseEventArgs o)
+    private void OnTreeDoubleClick(object sender, MouseEventArgs e)
     {
         // Double-clicking a company or any non-device node does nothing.
         if (!(deviceTree.SelectedObject is DeviceInfo deviceInfo))
@@ -217,29 +217,29 @@ public partial class EipDeviceLib : Form
 
         base.Dispose(disposing);
     }
-    private static bool CanExpand(object e)
+    private static bool CanExpand(object rowObject)
     {
         return true;
     }
-    private static System.Collections.IEnumerable GetChildren(object e)
+    private static System.Collections.IEnumerable GetChildren(object rowObject)
     {
         // A vendor holds its product groups, then its devices; a device has no children.
-        if (e is Company company)
+        if (rowObject is Company company)
         {
             return company.C.Cast<object>().Concat(company.DeviceName);
         }
         return null;
     }
-    private static object GetNameAspect(object e)
+    private static object GetNameAspect(object rowObject)
     {
-        if (e is Company company)
+        if (rowObject is Company company)
         {
             return company.VName;
         }
-        return (e as DeviceInfo)?.DeviceName;
+        return (rowObject as DeviceInfo)?.DeviceName;
     }
-    private static object GetDetailAspect(object e)
+    private static object GetDetailAspect(object rowObject)
     {
-        return (e as DeviceInfo)?.Describe;
+        return (rowObject as DeviceInfo)?.Describe;
     }
 }

@@ -96,9 +96,9 @@ public partial class EipScannerCfgForm : UserControl
     /// <summary>
     /// 选中ip输入框
     /// </summary>
+    /// <param name="sender"></param>
     /// <param name="e"></param>
-    /// <param name="o"></param>
-    private void OnIpInputEnter(object e, EventArgs o)
+    private void OnIpInputEnter(object sender, EventArgs e)
     {
         // Selecting everything on entry lets a new address be typed straight over the old one.
         ipInputTextbox.SelectAll();
@@ -106,21 +106,21 @@ public partial class EipScannerCfgForm : UserControl
     /// <summary>
     /// 改变ip输入框是否激活
     /// </summary>
-    /// <param name="e"></param>
-    private void SetIpInputLocked(bool e)
+    /// <param name="locked"></param>
+    private void SetIpInputLocked(bool locked)
     {
         // The argument means locked, so true disables the box and false enables it.
-        ipInputTextbox.Enabled = !e;
+        ipInputTextbox.Enabled = !locked;
     }
 
 
-    private void OnUpdateDisplay(object e, EventArgs o)
+    private void OnUpdateDisplay(object sender, EventArgs e)
     {
     }
-    private void OnOptionCheckedChanged(object e, EventArgs o)
+    private void OnOptionCheckedChanged(object sender, EventArgs e)
     {
     }
-    private void OnDefaultCheckedChanged(object e, EventArgs o)
+    private void OnDefaultCheckedChanged(object sender, EventArgs e)
     {
     }
     public void CloseResource()
