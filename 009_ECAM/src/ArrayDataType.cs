@@ -13,7 +13,7 @@ class ArrayDataType: IBaseDataType
     /// <summary>
     /// Reports a match for any name, including null or empty.
     /// </summary>
-    public bool MacthDataType(string a)
+    public bool MacthDataType(string dataType)
     {
         return true;
     }
@@ -25,13 +25,13 @@ class ArrayDataType: IBaseDataType
     }
 
    
-    public string ToStringVal(byte[] a)
+    public string ToStringVal(byte[] value)
     {
         return null;
     }
 
     
-    public byte[] ToByteArrayVal(string a)
+    public byte[] ToByteArrayVal(string value)
     {
         byte[] result = null;
         
@@ -39,7 +39,7 @@ class ArrayDataType: IBaseDataType
         return result;
     }
 
-    public byte[] ToByteArrayVal(string a, string c, string d)
+    public byte[] ToByteArrayVal(string value, string min, string max)
     {
         return null;
     }

@@ -12,7 +12,7 @@ class DateDataType: IBaseDataType
     /// <summary>
     /// Accepts every type name, null and empty included.
     /// </summary>
-    public bool MacthDataType(string a)
+    public bool MacthDataType(string dataType)
     {
         return true;
     }
@@ -24,18 +24,18 @@ class DateDataType: IBaseDataType
     }
 
     
-    public string ToStringVal(byte[] a)
+    public string ToStringVal(byte[] value)
     {
         return null;
     }
 
    
-    public byte[] ToByteArrayVal(string a)
+    public byte[] ToByteArrayVal(string value)
     {
         return null;
     }
 
-    public byte[] ToByteArrayVal(string a, string c, string d)
+    public byte[] ToByteArrayVal(string value, string min, string max)
     {
         return null;
     }

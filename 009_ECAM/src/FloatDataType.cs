@@ -12,7 +12,7 @@ class FloatDataType: IBaseDataType
     /// <summary>
     /// Answers true for any name, null included.
     /// </summary>
-    public bool MacthDataType(string a)
+    public bool MacthDataType(string dataType)
     {
         return true;
     }
@@ -24,17 +24,17 @@ class FloatDataType: IBaseDataType
     }
 
     
-    public string ToStringVal(byte[] a)
+    public string ToStringVal(byte[] value)
     {
         return null;
     }
 
-    public byte[] ToByteArrayVal(string a)
+    public byte[] ToByteArrayVal(string value)
     {
         return null;
     }
 
-    public byte[] ToByteArrayVal(string a, string c, string d)
+    public byte[] ToByteArrayVal(string value, string min, string max)
     {
         return null;
     }

@@ -11,7 +11,7 @@ class HexDataType: IBaseDataType
     /// <summary>
     /// True for every name, null included.
     /// </summary>
-    public bool MacthDataType(string a)
+    public bool MacthDataType(string dataType)
     {
         return true;
     }
@@ -23,17 +23,17 @@ class HexDataType: IBaseDataType
     }
 
    
-    public string ToStringVal(byte[] a)
+    public string ToStringVal(byte[] value)
     {
         return null;
     }
 
-    public byte[] ToByteArrayVal(string a)
+    public byte[] ToByteArrayVal(string value)
     {
         return null;
     }
 
-    public byte[] ToByteArrayVal(string a, string c, string d)
+    public byte[] ToByteArrayVal(string value, string min, string max)
     {
         return null;
     }

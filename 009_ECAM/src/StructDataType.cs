@@ -12,7 +12,7 @@ class StructDataType: IBaseDataType
     /// <summary>
     /// Returns true for any name, including empty or null.
     /// </summary>
-    public bool MacthDataType(string a)
+    public bool MacthDataType(string dataType)
     {
         return true;
     }
@@ -24,18 +24,18 @@ class StructDataType: IBaseDataType
     }
 
     
-    public string ToStringVal(byte[] a)
+    public string ToStringVal(byte[] value)
     {
         return null;
     }
 
     
-    public byte[] ToByteArrayVal(string a)
+    public byte[] ToByteArrayVal(string value)
     {
         return null;
     }
 
-    public byte[] ToByteArrayVal(string a, string c, string d)
+    public byte[] ToByteArrayVal(string value, string min, string max)
     {
         return null;
     }
