@@ -14,7 +14,7 @@ using CanOpen_V2.Model;
 using DataSystem.ModuleConfigData.CanOpenConfig;
 using DictionaryBrowser;
 using PCI_CAN;
-using PdoMapping2;
+using PdoMapping;
 using TreeListUi;
 using UtilityModule.CanOpenEds;
 using Xunit;

@@ -63,17 +63,17 @@ namespace PeltaRo.Tests
             using (var plc = new ModbusDevice.ModbusDevice())
             {
                 var channel = new ModbusChannel(new ModbusTcpClient("127.0.0.1", plc.Port));
-                ModbusDevices2.ModbusValueToken Token(InternalRegTypeEnum area, ushort offset, ModbusDevices2.DataType type, object value = null)
+                ModbusDevices.ModbusValueToken Token(InternalRegTypeEnum area, ushort offset, ModbusDevices.DataType type, object value = null)
                 {
                     var token = PIDLibTests.Reg(offset, type, area);
                     token.Value = value;
                     return token;
                 }
-                channel.Write(Token(InternalRegTypeEnum.M, 10, ModbusDevices2.DataType.BIT, true),
-                    Token(InternalRegTypeEnum.M, 12, ModbusDevices2.DataType.BOOL, true),
-                    Token(InternalRegTypeEnum.M, 11, ModbusDevices2.DataType.BIT, false),
-                    Token(InternalRegTypeEnum.D, 100, ModbusDevices2.DataType.U16, (ushort)1234),
-                    Token(InternalRegTypeEnum.D, 102, ModbusDevices2.DataType.FLOAT, 1.5f));
+                channel.Write(Token(InternalRegTypeEnum.M, 10, ModbusDevices.DataType.BIT, true),
+                    Token(InternalRegTypeEnum.M, 12, ModbusDevices.DataType.BOOL, true),
+                    Token(InternalRegTypeEnum.M, 11, ModbusDevices.DataType.BIT, false),
+                    Token(InternalRegTypeEnum.D, 100, ModbusDevices.DataType.U16, (ushort)1234),
+                    Token(InternalRegTypeEnum.D, 102, ModbusDevices.DataType.FLOAT, 1.5f));
                 Assert.True(plc.Coil((byte)InternalRegTypeEnum.M, 10));
                 Assert.False(plc.Coil((byte)InternalRegTypeEnum.M, 11));
                 Assert.True(plc.Coil((byte)InternalRegTypeEnum.M, 12));
@@ -81,10 +81,10 @@ namespace PeltaRo.Tests
                 Assert.Equal(0x3FC0, plc.Register((byte)InternalRegTypeEnum.D, 103));
                 Assert.Equal(0, plc.Register((byte)InternalRegTypeEnum.M, 100));
 
-                var bit = Token(InternalRegTypeEnum.M, 12, ModbusDevices2.DataType.BIT);
-                var parsedBit = Token(InternalRegTypeEnum.M, 10, ModbusDevices2.DataType.BIT, false);
-                var word = Token(InternalRegTypeEnum.D, 100, ModbusDevices2.DataType.U16);
-                var sv = Token(InternalRegTypeEnum.D, 102, ModbusDevices2.DataType.FLOAT);
+                var bit = Token(InternalRegTypeEnum.M, 12, ModbusDevices.DataType.BIT);
+                var parsedBit = Token(InternalRegTypeEnum.M, 10, ModbusDevices.DataType.BIT, false);
+                var word = Token(InternalRegTypeEnum.D, 100, ModbusDevices.DataType.U16);
+                var sv = Token(InternalRegTypeEnum.D, 102, ModbusDevices.DataType.FLOAT);
                 channel.Read(bit, parsedBit, word, sv);
                 Assert.Equal(true, bit.Value);
                 Assert.Equal(false, parsedBit.Value);
@@ -122,7 +122,7 @@ namespace PeltaRo.Tests
         [Fact]
         public void ModbusValueTokenNotifiesListenersAndListsItsModbusAttributes()
         {
-            var value = new ModbusDevices2.ModbusValueToken { Name = "SV", DataType = ModbusDevices2.DataType.U16, ByteCount = "2" };
+            var value = new ModbusDevices.ModbusValueToken { Name = "SV", DataType = ModbusDevices.DataType.U16, ByteCount = "2" };
             value.Schema.EngineeringUnit = "3";
             var root = new TokenModel.CompositeToken { Children = new List<IMToken> { value } };
             Assert.Same(value, Assert.Single(root.Values));
@@ -144,7 +144,7 @@ namespace PeltaRo.Tests
             var attrs = value.GetModbusAttribute().ToDictionary(m => m.Address);
             Assert.Equal("2", attrs["IR378"].StringValue);
             Assert.Equal("3", attrs["IR414"].StringValue);
-            value.Schema.DataMode = ModbusDevices2.DataMode.区域模式;
+            value.Schema.DataMode = ModbusDevices.DataMode.区域模式;
             Assert.Equal(25, value.GetModbusAttribute().Count());
         }
     }

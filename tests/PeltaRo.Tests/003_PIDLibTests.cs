@@ -18,9 +18,9 @@ namespace PeltaRo.Tests
 {
     public class PIDLibTests
     {
-        internal static ModbusDevices2.ModbusValueToken Reg(ushort offset, ModbusDevices2.DataType type = ModbusDevices2.DataType.U16, InternalRegTypeEnum area = InternalRegTypeEnum.D)
+        internal static ModbusDevices.ModbusValueToken Reg(ushort offset, ModbusDevices.DataType type = ModbusDevices.DataType.U16, InternalRegTypeEnum area = InternalRegTypeEnum.D)
         {
-            return new ModbusDevices2.ModbusValueToken { StartAddress = new Address { AreaType = area, Offset = offset }, DataType = type };
+            return new ModbusDevices.ModbusValueToken { StartAddress = new Address { AreaType = area, Offset = offset }, DataType = type };
         }
 
         static TokenModel.CompositeToken Obj(params IMToken[] children)
@@ -37,10 +37,10 @@ namespace PeltaRo.Tests
         public void PidRegistersGoToThePollerAndReadValuesComeBackIntoTheModel()
         {
             var kp = Reg(100);
-            var sv = Reg(200, ModbusDevices2.DataType.FLOAT);
+            var sv = Reg(200, ModbusDevices.DataType.FLOAT);
             sv.OnLineValue = (ushort)0xFFFF;
             var output = Reg(300);
-            var state = Reg(400, ModbusDevices2.DataType.FLOAT);
+            var state = Reg(400, ModbusDevices.DataType.FLOAT);
             var model = new PidModel(Obj(kp), Obj(state), Obj(sv), Obj(output), null);
             IRegComm comm = new RegCommPidConfig(model);
             var plc = new Dictionary<string, short> { ["D100"] = 7, ["D200"] = 1, ["D201"] = 5, ["D300"] = -2, ["D400"] = 3, ["D401"] = 4 };
@@ -68,7 +68,7 @@ namespace PeltaRo.Tests
         public void PidMonitorSnapshotIsIgnoredWhenUnloadedOrTwoZeroWords()
         {
             var kp = Reg(100);
-            var pv = Reg(200, ModbusDevices2.DataType.FLOAT);
+            var pv = Reg(200, ModbusDevices.DataType.FLOAT);
             var output = Reg(300);
             var model = new PidModel(Obj(), Obj(), Obj(pv), Obj(output), null);
             var config = new RegCommPidConfig(model);
@@ -91,7 +91,7 @@ namespace PeltaRo.Tests
             var outp = Reg(300);
             var inSame = Reg(300);
             var inOther = Reg(201);
-            var dbg = Reg(400, ModbusDevices2.DataType.FLOAT);
+            var dbg = Reg(400, ModbusDevices.DataType.FLOAT);
             outp.Checked = inSame.Checked = true;
             var model = new PidModel(Obj(cfg), Obj(dbg), Obj(inSame, inOther), Obj(outp), null) { Name = "PID1" };
             Assert.Equal(new IMValue[] { cfg, inSame, inOther, outp, dbg }, model.GetMValueList());

@@ -231,7 +231,7 @@ namespace PeltaRo.Tests
         public void ServerStartupTakesTheServerModeFromTheConnectionSettings()
         {
             ServerHost.ServerStartup.IsRunning();
-            Assert.Equal(Bootstrap2.GlobalSettings.Connection.XNet_winserver, XNetSocketClient.XNetServerManager.IsWinServer);
+            Assert.Equal(Bootstrap.GlobalSettings.Connection.XNet_winserver, XNetSocketClient.XNetServerManager.IsWinServer);
             Assert.True(XNetSocketClient.XNetServerManager.BeforeStartEvent());
         }
 

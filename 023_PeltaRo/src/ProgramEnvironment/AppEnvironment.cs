@@ -9,7 +9,7 @@ namespace ProgramEnvironment
     internal static class AppEnvironment
     {
         /// <summary>
-        /// The X-Net server settings; Bootstrap2.GlobalSettings.Connection is the same object.
+        /// The X-Net server settings; Bootstrap.GlobalSettings.Connection is the same object.
         /// </summary>
         public static readonly ServerSettings ServerConfig = new ServerSettings();
 

@@ -36,7 +36,7 @@ namespace ServerHost
             #region 初始化Xnet服务器配置操作
             // The static constructor runs before any member of this class is used, so the server
             // mode always follows the saved connection setting.
-            XNetSocketClient.XNetServerManager.IsWinServer = Bootstrap2.GlobalSettings.Connection.XNet_winserver;
+            XNetSocketClient.XNetServerManager.IsWinServer = Bootstrap.GlobalSettings.Connection.XNet_winserver;
             // This callback returns true, so no start request is held back at this point.
             XNetServerManager.BeforeStartEvent = () => true;
             #endregion

@@ -1,7 +1,7 @@
 namespace PIDLib.Devices.ModbusPeltaRo.Data
 {
     /// <summary>An integer value in one register (U16), built with its value.</summary>
-    internal class MDInt : ModbusDevices2.ModbusValueToken
+    internal class MDInt : ModbusDevices.ModbusValueToken
     {
         public MDInt(int value)
         {

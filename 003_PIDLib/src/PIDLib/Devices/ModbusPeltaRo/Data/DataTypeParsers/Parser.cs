@@ -3,7 +3,7 @@ using System.Collections;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using ModbusDevices2;
+using ModbusDevices;
 
 namespace PIDLib.Devices.ModbusPeltaRo.Data.DataTypeParsers
 {

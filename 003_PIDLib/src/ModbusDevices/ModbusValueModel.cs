@@ -1,4 +1,4 @@
-namespace ModbusDevices2
+namespace ModbusDevices
 {
     /// <summary>Data type of a Modbus value as the device stores it (its number goes to IR370).</summary>
     public enum DataType : ushort

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-namespace NativeInterop2
+namespace NativeInterop
 {
     internal class TreeViewNative
     {

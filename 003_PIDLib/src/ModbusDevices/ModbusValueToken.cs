@@ -14,7 +14,7 @@ using PIDLib.Devices.ModbusPeltaRo.Data;
 using FieldBindings;
 using TokenModel;
 
-namespace ModbusDevices2
+namespace ModbusDevices
 {
     internal partial class ModbusValueToken : TokenBase, IMValue
     {

@@ -8,7 +8,7 @@ using Support.POUInfoNS;
 using TypeSystem.TypeInfoNS;
 using PeltaRo.App.XCPLC;
 
-namespace LibraryStorage2
+namespace LibraryStorage
 {
 
     /// <summary>

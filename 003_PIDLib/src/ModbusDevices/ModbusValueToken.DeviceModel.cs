@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using PIDLib.Devices.ModbusPeltaRo.Data;
 
-namespace ModbusDevices2
+namespace ModbusDevices
 {
     /// <summary>The device model of a Modbus value: its data type, byte count and scaling schema (a BIT or BOOL is read as a coil).</summary>
     internal partial class ModbusValueToken : IMBit

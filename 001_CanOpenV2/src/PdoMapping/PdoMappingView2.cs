@@ -16,7 +16,7 @@ using TreeListUi;
 using CanOpenEdsViewer;
 using App.PdoMapping;
 
-namespace PdoMapping2
+namespace PdoMapping
 {
     /// <summary>
     /// Shows the main PDO mapping and, when the object supports it, two retained mappings on an

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 
-namespace Utilities2
+namespace Utilities
 {
     internal class ListHelper
     {
