@@ -483,15 +483,15 @@ namespace DictionaryBrowser
 
         /// <summary>
         /// Uses the dictionary name only when the UI language is CUL_CHS and NameDic has the index.
-        /// Otherwise the data-sheet name m is returned unchanged; o and p are not read.
+        /// Otherwise the data-sheet name is returned unchanged; objectType and subObjectNum are not read.
         /// </summary>
-        private static String GetLocalizedName(uint c, String m, int o, int p)
+        private static String GetLocalizedName(uint index, String name, int objectType, int subObjectNum)
         {
-            if ((Utility.CurLanguage != CurrentLanguage.CUL_CHS) || !Parameter.NameDic.ContainsKey(c))
+            if ((Utility.CurLanguage != CurrentLanguage.CUL_CHS) || !Parameter.NameDic.ContainsKey(index))
             {
-                return m;
+                return name;
             }
-            return Utility.GetDescriptionByCurLanguage(Parameter.NameDic[c]);
+            return Utility.GetDescriptionByCurLanguage(Parameter.NameDic[index]);
         }
 
         /// <summary>

@@ -90,25 +90,25 @@ namespace PdoMapping
                 {
                     this.noDeviceLabel.Visible = false;
                     this.detailLayout.Visible = true;
-                    PdoCommPara c = this.deviceInfo.GetCommPara(PdoIndex.Main);
+                    PdoCommPara commPara = this.deviceInfo.GetCommPara(PdoIndex.Main);
                     // If the device's main comm parameter is not in canObject's list, the first
                     // list entry is shown instead. A null parameter stays null.
-                    if (((pdoJoComPara.Count > 0) && (c != null)) && !pdoJoComPara.Contains(c))
+                    if (((pdoJoComPara.Count > 0) && (commPara != null)) && !pdoJoComPara.Contains(commPara))
                     {
-                        c = pdoJoComPara[0];
+                        commPara = pdoJoComPara[0];
                     }
-                    this.ShowPdoObject(c, this.deviceInfo.GetMapObj(PdoIndex.Main));
-                    this.ShowMapParameters(c, this.deviceInfo.GetMapPara(PdoIndex.Main));
+                    this.ShowPdoObject(commPara, this.deviceInfo.GetMapObj(PdoIndex.Main));
+                    this.ShowMapParameters(commPara, this.deviceInfo.GetMapPara(PdoIndex.Main));
                     if (this.canObject.Get3RetainNVType(UtilityModule.CtlAlgorithm.RetainPdo).Exist)
                     {
-                        c = this.deviceInfo.GetCommPara(PdoIndex.Retain1);
-                        this.firstMappingControl.BindCommParas(pdoJoComPara, c);
-                        this.ShowPdoObject(c, this.deviceInfo.GetMapObj(PdoIndex.Retain1));
-                        this.ShowMapParameters(c, this.deviceInfo.GetMapPara(PdoIndex.Retain1));
-                        c = this.deviceInfo.GetCommPara(PdoIndex.Retain2);
-                        this.secondMappingControl.BindCommParas(pdoJoComPara, c);
-                        this.ShowPdoObject(c, this.deviceInfo.GetMapObj(PdoIndex.Retain2));
-                        this.ShowMapParameters(c, this.deviceInfo.GetMapPara(PdoIndex.Retain2));
+                        commPara = this.deviceInfo.GetCommPara(PdoIndex.Retain1);
+                        this.firstMappingControl.BindCommParas(pdoJoComPara, commPara);
+                        this.ShowPdoObject(commPara, this.deviceInfo.GetMapObj(PdoIndex.Retain1));
+                        this.ShowMapParameters(commPara, this.deviceInfo.GetMapPara(PdoIndex.Retain1));
+                        commPara = this.deviceInfo.GetCommPara(PdoIndex.Retain2);
+                        this.secondMappingControl.BindCommParas(pdoJoComPara, commPara);
+                        this.ShowPdoObject(commPara, this.deviceInfo.GetMapObj(PdoIndex.Retain2));
+                        this.ShowMapParameters(commPara, this.deviceInfo.GetMapPara(PdoIndex.Retain2));
                         this.mapEditor.Visible = true;
                         // Shows the extra tab at position 1 when it is not shown yet.
                         if (!this.tabControl.TabPages.Contains(this.extraTabPage))
@@ -198,9 +198,9 @@ namespace PdoMapping
                 // Runs after the progress form has been closed, and also after an exception. It
                 // waits for the device and reports the result code.
                 ProgressFormMgr.SetProgress(0, commands.Count, true);
-                int num = this.deviceData.WaitForFinish();
-                LogHelper.Info(MethodInfo.GetCurrentMethod().ToString(), "[PdoWrite result]=" + num);
-                ProgressFormMgr.ShowErrProgressForm(num, this);
+                int result = this.deviceData.WaitForFinish();
+                LogHelper.Info(MethodInfo.GetCurrentMethod().ToString(), "[PdoWrite result]=" + result);
+                ProgressFormMgr.ShowErrProgressForm(result, this);
             }
             return true;
         }
@@ -320,9 +320,9 @@ namespace PdoMapping
                 CommUtility.FillPdoPara(pdoJoComPara[0], pdoJoComPara[0].GetMapObject(0), Utility.PDOType.TPDO, commands);
                 CommUtility.FillPdoPara(pdoJoComPara[1], pdoJoComPara[1].GetMapObject(0), Utility.PDOType.RPDO, commands);
                 ControlUtil.SendCommands(commands);
-                int num = this.deviceData.WaitForFinish();
-                LogHelper.Info(MethodInfo.GetCurrentMethod().ToString(), "[PdoWrite result]" + num);
-                ProgressFormMgr.ShowErrProgressForm(num, this);
+                int result = this.deviceData.WaitForFinish();
+                LogHelper.Info(MethodInfo.GetCurrentMethod().ToString(), "[PdoWrite result]" + result);
+                ProgressFormMgr.ShowErrProgressForm(result, this);
             }
             catch (Exception exception)
             {
@@ -346,9 +346,9 @@ namespace PdoMapping
                 CommUtility.FillPdoPara(pdoJoComPara[0], pdoJoComPara[0].GetMapObject(0), Utility.PDOType.TPDO, commands);
                 CommUtility.FillPdoPara(pdoJoComPara[1], pdoJoComPara[1].GetMapObject(0), Utility.PDOType.RPDO, commands);
                 ControlUtil.SendCommands(commands);
-                int num = this.deviceData.WaitForFinish();
-                LogHelper.Info(MethodInfo.GetCurrentMethod().ToString(), "[PdoWrite result]=" + num);
-                ProgressFormMgr.ShowErrProgressForm(num, this);
+                int result = this.deviceData.WaitForFinish();
+                LogHelper.Info(MethodInfo.GetCurrentMethod().ToString(), "[PdoWrite result]=" + result);
+                ProgressFormMgr.ShowErrProgressForm(result, this);
             }
             catch (Exception exception)
             {
