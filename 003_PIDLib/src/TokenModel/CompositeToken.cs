@@ -127,9 +127,9 @@ namespace TokenModel
 		/// The event and field filter apply only to this token; children lose the listener for all
 		/// events and fields.
 		/// </summary>
-		public void RemoveListener(IFieldListener listener, string e = null, params string[] fieldNames)
+		public void RemoveListener(IFieldListener listener, string propertyName = null, params string[] fieldNames)
 		{
-			base.RemoveListener(listener, e, fieldNames);
+			base.RemoveListener(listener, propertyName, fieldNames);
 			foreach (IMToken token in this.Tokens)
 			{
 				token.RemoveListener(listener, null, new string[0]);
@@ -146,9 +146,9 @@ namespace TokenModel
 		/// <summary>
 		/// Children receive the listener unfiltered, whatever event or fields were given here.
 		/// </summary>
-		public void AddListener(IFieldListener listener, string e = null, params string[] fieldNames)
+		public void AddListener(IFieldListener listener, string propertyName = null, params string[] fieldNames)
 		{
-			base.AddListener(listener, e, fieldNames);
+			base.AddListener(listener, propertyName, fieldNames);
 			foreach (IMToken token in this.Tokens)
 			{
 				token.AddListener(listener, null, new string[0]);

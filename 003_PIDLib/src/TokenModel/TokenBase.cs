@@ -81,14 +81,14 @@ abstract class TokenBase : IMToken
     /// <summary>Listeners of this token: the listener, the event name, the field names.</summary>
     readonly List<(IFieldListener Listener, string Event, string[] FieldNames)> tokenListeners = new List<(IFieldListener, string, string[])>();
 
-    public void AddListener(IFieldListener listener, string e = null, params string[] fieldNames)
+    public void AddListener(IFieldListener listener, string propertyName = null, params string[] fieldNames)
     {
-        tokenListeners.Add((listener, e, fieldNames));
+        tokenListeners.Add((listener, propertyName, fieldNames));
     }
 
-    public void RemoveListener(IFieldListener listener, string e = null, params string[] fieldNames)
+    public void RemoveListener(IFieldListener listener, string propertyName = null, params string[] fieldNames)
     {
-        tokenListeners.RemoveAll(m => m.Listener == listener && m.Event == e);
+        tokenListeners.RemoveAll(m => m.Listener == listener && m.Event == propertyName);
     }
 
     public void ClearListeners()

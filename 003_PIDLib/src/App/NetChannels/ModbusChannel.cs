@@ -138,21 +138,21 @@ namespace App.NetChannels
 		/// <summary>
 		/// 通讯监测
 		/// </summary>
-		/// <param name="a"></param>
-		public void Monitor(MonitorTask a)
+		/// <param name="info"></param>
+		public void Monitor(MonitorTask info)
 		{
 			// Monitor tasks go into a plain List with no lock, so Monitor and RemoveMonitor should
 			// run on one thread.
-			a.IsClose = false;
-				_monitorTasks.Add(a);
+			info.IsClose = false;
+				_monitorTasks.Add(info);
 		}
 
-		public void RemoveMonitor(MonitorTask a)
+		public void RemoveMonitor(MonitorTask info)
 		{
-			a.IsClose = true;
-				_monitorTasks.Remove(a);
+			info.IsClose = true;
+				_monitorTasks.Remove(info);
 				// Clearing OnMonitor drops the callback so a removed task no longer reports.
-				a.OnMonitor = null;
+				info.OnMonitor = null;
 		}
 		#endregion
 

@@ -420,12 +420,12 @@ namespace PIDLib.Services.PidServices
             yield return new ChannelMonitorPidVar(this.debug[18]);
 
         }
-        private static IMValue ToMonitorValue(ChannelMonitorPidVar a)
+        private static IMValue ToMonitorValue(ChannelMonitorPidVar pidVar)
         {
             // When MDinfo's text equals this exact literal, the variable is passed on without a
             // colour. Any other value carries MDinfo's colour onto the chart.
-            if (a.MDinfo.ToString() == "#000000ff") return new ChannelMonitorPidVar(a.PidVar);
-            return new ChannelMonitorPidVar(a.PidVar, a.MDinfo.ToColor());
+            if (pidVar.MDinfo.ToString() == "#000000ff") return new ChannelMonitorPidVar(pidVar.PidVar);
+            return new ChannelMonitorPidVar(pidVar.PidVar, pidVar.MDinfo.ToColor());
         }
 
 
@@ -433,9 +433,9 @@ namespace PIDLib.Services.PidServices
         /// Any colour counts as set except Color.Empty, including black or a fully transparent
         /// colour.
         /// </summary>
-        private bool IsColorSet(Color a)
+        private bool IsColorSet(Color color)
         {
-            return a != Color.Empty;
+            return color != Color.Empty;
         }
     }
 }

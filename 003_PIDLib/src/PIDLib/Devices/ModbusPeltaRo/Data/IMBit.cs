@@ -23,16 +23,16 @@ namespace PIDLib.Devices.ModbusPeltaRo.Data
         }
 
         /// <summary>Adds a listener to an object (for the given fields) or a value.</summary>
-        public static void AddListener(this IMToken token, IFieldListener listener, string e, params string[] fieldNames)
+        public static void AddListener(this IMToken token, IFieldListener listener, string propertyName, params string[] fieldNames)
         {
-            if (token is IMObject obj) obj.AddListener(listener, e, fieldNames);
-            else if (token is IMValue val) val.AddListener(listener, e);
+            if (token is IMObject obj) obj.AddListener(listener, propertyName, fieldNames);
+            else if (token is IMValue val) val.AddListener(listener, propertyName);
         }
 
-        public static void RemoveListener(this IMToken token, IFieldListener listener, string e, params string[] fieldNames)
+        public static void RemoveListener(this IMToken token, IFieldListener listener, string propertyName, params string[] fieldNames)
         {
-            if (token is IMObject obj) obj.RemoveListener(listener, e, fieldNames);
-            else if (token is IMValue val) val.RemoveListener(listener, e);
+            if (token is IMObject obj) obj.RemoveListener(listener, propertyName, fieldNames);
+            else if (token is IMValue val) val.RemoveListener(listener, propertyName);
         }
 
         public static void ClearListeners(this IMToken token)
