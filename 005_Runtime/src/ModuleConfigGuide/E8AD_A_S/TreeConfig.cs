@@ -17,7 +17,7 @@ namespace ModuleConfigGuide.E8AD_A_S
         /// </summary>
         public TreeView TreeView => treeView;
 
-        private void OnTreeViewNodeEvent(object o, TreeViewEventArgs t)
+        private void OnTreeViewNodeEvent(object sender, TreeViewEventArgs e)
         {
         }
 

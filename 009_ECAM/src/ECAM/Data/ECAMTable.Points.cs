@@ -217,17 +217,17 @@ namespace ECAM.Data
         /// <summary>
         /// Same copy rules as Clone: points are duplicated and tappets are shared.
         /// </summary>
-        internal void CopyFrom(ECAMTable a)
+        internal void CopyFrom(ECAMTable source)
         {
-            CAMID = a.CAMID;
-            CAMName = a.CAMName;
-            CAMConfig = a.CAMConfig.Clone();
+            CAMID = source.CAMID;
+            CAMName = source.CAMName;
+            CAMConfig = source.CAMConfig.Clone();
 
             PointList = new List<ECAMPoint>();
-            PointList = a.PointList.ConvertAll(p => p.Duplicate());
+            PointList = source.PointList.ConvertAll(p => p.Duplicate());
 
             TappetList = new List<TappetData>();
-            TappetList = new List<TappetData>(a.TappetList);
+            TappetList = new List<TappetData>(source.TappetList);
         }
 
 

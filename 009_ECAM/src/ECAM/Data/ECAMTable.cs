@@ -266,15 +266,15 @@ namespace ECAM.Data
 
 
 
-        internal void ApplyLabel(string a)
+        internal void ApplyLabel(string label)
         {
-            _name1 = a;
+            _name1 = label;
             Tag = _name1;
         }
 
-        internal void ApplyDescription(string a)
+        internal void ApplyDescription(string description)
         {
-            _name2 = a;
+            _name2 = description;
         }
 
 

@@ -40,9 +40,9 @@ namespace ECAM.ECAMDataTypes
             return baseDataTypeCol.Find(t => t.MacthDataType(name));
         }
 
-        private string getDataTypeStr(string a)
+        private string getDataTypeStr(string dataType)
         {
-            return a == null ? null : a.Trim().ToUpper();
+            return dataType == null ? null : dataType.Trim().ToUpper();
         }
 
         /// <summary>
