@@ -20,14 +20,14 @@ namespace Compile.SourceToInter
         }
 
         /// <summary>
-        /// Adds m to circuit num, paired with its column.
+        /// Adds element to circuit num, paired with its column.
         /// </summary>
-        internal void Add(int num, LadElement m)
+        internal void Add(int num, LadElement element)
         {
             Dictionary<LadElement, int> circuit;
             if (!elements.TryGetValue(num, out circuit))
                 elements[num] = circuit = new Dictionary<LadElement, int>();
-            circuit[m] = m.Y;
+            circuit[element] = element.Y;
         }
 
         internal void Remove(int num)
