@@ -163,10 +163,10 @@ namespace IOConfig_V1.View
             }
 
         }
-        void ShowIOValues(DataGridView c, Support.InstInfoNS.InternalRegTypeEnum d, short[] e)
+        void ShowIOValues(DataGridView grid, Support.InstInfoNS.InternalRegTypeEnum regType, short[] values)
         {
             Color DGVForeColor = Color.Black;
-            switch (d)
+            switch (regType)
             {
                 case Support.InstInfoNS.InternalRegTypeEnum.DI:
                     {
@@ -176,41 +176,41 @@ namespace IOConfig_V1.View
                         short[] _IOInvExp = IO_Vars.QR.GetDIInvertConfigs(DeveIOCatE.Input, IO_Vars.QR.IOModelDI, out bool result2);
                         if ((result2 == true) && (_IOInvExp != null))
                         {
-                            for (int i = 0; i < e.Length; i++)
+                            for (int i = 0; i < values.Length; i++)
                             {
                                 // For channels configured as Invert or NCInvert, a raw 0 is shown
                                 // as high and a raw 1 as low; any other raw value on an inverted
                                 // channel leaves the cell's previous text unchanged.
                                 if ((_IOInvExp[i] == (short)DataSystem.ModuleConfigData.IOConfig.InputPropEnum.Invert) || (_IOInvExp[i] == (short)DataSystem.ModuleConfigData.IOConfig.InputPropEnum.NCInvert))
                                 {
-                                    if (e[i] == 0)
+                                    if (values[i] == 0)
                                     {
-                                        c.Rows[i].Cells[2].Value = e[i] + "(H)";
+                                        grid.Rows[i].Cells[2].Value = values[i] + "(H)";
                                     }
-                                    else if (e[i] == 1)
+                                    else if (values[i] == 1)
                                     {
-                                        c.Rows[i].Cells[2].Value = e[i] + "(L)";
+                                        grid.Rows[i].Cells[2].Value = values[i] + "(L)";
                                     }
                                 }
                                 else
                                 {
-                                    c.Rows[i].Cells[2].Value = e[i] + "(L)";
+                                    grid.Rows[i].Cells[2].Value = values[i] + "(L)";
                                 }
                                 // The property text is written even when the channel is not
                                 // inverted, so column 3 always shows the configured property when
                                 // the configuration was read.
-                                c.Rows[i].Cells[3].Value = IOCfgUseCtrl.GetDescription((DataSystem.ModuleConfigData.IOConfig.InputPropEnum)_IOInvExp[i]);
-                                c.Rows[i].Cells[2].Style.ForeColor = DGVForeColor;
+                                grid.Rows[i].Cells[3].Value = IOCfgUseCtrl.GetDescription((DataSystem.ModuleConfigData.IOConfig.InputPropEnum)_IOInvExp[i]);
+                                grid.Rows[i].Cells[2].Style.ForeColor = DGVForeColor;
                             }
                             return;
                         }
                         // When the configuration read fails or returns null, every channel is
                         // shown as low and its property cell is cleared.
-                        for (int i = 0; i < e.Length; i++)
+                        for (int i = 0; i < values.Length; i++)
                         {
-                            c.Rows[i].Cells[2].Value = e[i] + "(L)";
-                            c.Rows[i].Cells[3].Value = "";
-                            c.Rows[i].Cells[2].Style.ForeColor = DGVForeColor;
+                            grid.Rows[i].Cells[2].Value = values[i] + "(L)";
+                            grid.Rows[i].Cells[3].Value = "";
+                            grid.Rows[i].Cells[2].Style.ForeColor = DGVForeColor;
                         }
                         break;
                     }
@@ -219,33 +219,33 @@ namespace IOConfig_V1.View
                         short[] _IOInvExp = IO_Vars.QR.GetDOInvertConfigs(DeveIOCatE.Output, IO_Vars.QR.IOModelDO, out bool result3);
                         if ((result3 == true) && (_IOInvExp != null))
                         {
-                            for (int i = 0; i < e.Length; i++)
+                            for (int i = 0; i < values.Length; i++)
                             {
                                 // Outputs follow the same display rule as inputs, but the cell
                                 // colour is never reset here.
                                 if ((_IOInvExp[i] == (short)DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum.Invert) || (_IOInvExp[i] == (short)DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum.NCInvert))
                                 {
-                                    if (e[i] == 0)
+                                    if (values[i] == 0)
                                     {
-                                        c.Rows[i].Cells[2].Value = e[i] + "(H)";
+                                        grid.Rows[i].Cells[2].Value = values[i] + "(H)";
                                     }
-                                    else if (e[i] == 1)
+                                    else if (values[i] == 1)
                                     {
-                                        c.Rows[i].Cells[2].Value = e[i] + "(L)";
+                                        grid.Rows[i].Cells[2].Value = values[i] + "(L)";
                                     }
                                 }
                                 else
                                 {
-                                    c.Rows[i].Cells[2].Value = e[i] + "(L)";
+                                    grid.Rows[i].Cells[2].Value = values[i] + "(L)";
                                 }
-                                c.Rows[i].Cells[3].Value = IOCfgUseCtrl.GetDescription((DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)_IOInvExp[i]);
+                                grid.Rows[i].Cells[3].Value = IOCfgUseCtrl.GetDescription((DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)_IOInvExp[i]);
                             }
                             return;
                         }
-                        for (int i = 0; i < e.Length; i++)
+                        for (int i = 0; i < values.Length; i++)
                         {
-                            c.Rows[i].Cells[2].Value = e[i] + "(L)";
-                            c.Rows[i].Cells[3].Value = "";
+                            grid.Rows[i].Cells[2].Value = values[i] + "(L)";
+                            grid.Rows[i].Cells[3].Value = "";
                         }
                         break;
                     }
@@ -254,10 +254,10 @@ namespace IOConfig_V1.View
                     {
                         // Analog values are shown raw, without any high or low marking or property
                         // text.
-                        for (int i = 0; i < e.Length; i++)
+                        for (int i = 0; i < values.Length; i++)
                         {
-                            c.Rows[i].Cells[2].Value = e[i];
-                            c.Rows[i].Cells[3].Value = "";
+                            grid.Rows[i].Cells[2].Value = values[i];
+                            grid.Rows[i].Cells[3].Value = "";
                         }
                         break;
                     }
@@ -323,17 +323,17 @@ namespace IOConfig_V1.View
         /// Selects the first item whose text matches; if nothing matches, the first item is
         /// selected, which throws when the combo is empty.
         /// </summary>
-        void SelectComboItem(ComboBox c, string d)
+        void SelectComboItem(ComboBox combo, string text)
         {
-            foreach (object o in c.Items)
+            foreach (object item in combo.Items)
             {
-                if (o.ToString() == d.ToString())
+                if (item.ToString() == text.ToString())
                 {
-                    c.SelectedItem = o;
+                    combo.SelectedItem = item;
                     return;
                 }
             }
-            c.SelectedIndex = 0;
+            combo.SelectedIndex = 0;
             return;
         }
 
@@ -341,37 +341,37 @@ namespace IOConfig_V1.View
         /// The combo text is matched against each property's description, and iIndex is that
         /// property's position in enum order.
         /// </summary>
-        void SaveDIProperty(ComboBox c)
+        void SaveDIProperty(ComboBox combo)
         {
             int iIndex = 0;
 
-            foreach (DataSystem.ModuleConfigData.IOConfig.InputPropEnum a in Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum)))
+            foreach (DataSystem.ModuleConfigData.IOConfig.InputPropEnum prop in Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum)))
             {
-                if (c.Text == GetDescription(a))
+                if (combo.Text == GetDescription(prop))
                 {
                     // The current model's map is first reset to the full list of property values
                     // in enum order, then only the slot at the chosen property's position is
                     // overwritten; the map is indexed by model number minus one, so model 0 would
                     // index -1.
                     IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1] = (short[])this.InputPropsToShorts((DataSystem.ModuleConfigData.IOConfig.InputPropEnum[])Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum))).Clone();
-                    IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1][iIndex] = (short)a;
+                    IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1][iIndex] = (short)prop;
                     return;
                 }
                 iIndex = iIndex + 1;
             }
         }
-        void SaveDOProperty(ComboBox c)
+        void SaveDOProperty(ComboBox combo)
         {
             int iIndex = 0;
 
-            foreach (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum a in System.Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)))
+            foreach (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum status in System.Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)))
             {
-                if (c.Text == GetDescription(a))
+                if (combo.Text == GetDescription(status))
                 {
                     // Same reset-then-set rule as the input map, applied to the output model's
                     // slot.
                     IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1] = (short[])this.OutputStatusesToShorts((DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[])Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum))).Clone();
-                    IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1][iIndex] = (short)a;
+                    IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1][iIndex] = (short)status;
                     return;
                 }
                 iIndex = iIndex + 1;
@@ -391,28 +391,28 @@ namespace IOConfig_V1.View
             return string.IsNullOrEmpty(des) ? Enum.GetName(en.GetType(), en) : des;
         }
 
-        short[] InputPropsToShorts(DataSystem.ModuleConfigData.IOConfig.InputPropEnum[] c)
+        short[] InputPropsToShorts(DataSystem.ModuleConfigData.IOConfig.InputPropEnum[] props)
         {
-            return c == null ? null : Array.ConvertAll<InputPropEnum, short>(c, new Converter<InputPropEnum, short>(i => (short)i));
+            return props == null ? null : Array.ConvertAll<InputPropEnum, short>(props, new Converter<InputPropEnum, short>(i => (short)i));
         }
 
-        short[] OutputStatusesToShorts(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[] c)
+        short[] OutputStatusesToShorts(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[] statuses)
         {
-            return c == null ? null : Array.ConvertAll<OutputStatusEnum, short>(c, new Converter<OutputStatusEnum, short>(i => (short)i));
+            return statuses == null ? null : Array.ConvertAll<OutputStatusEnum, short>(statuses, new Converter<OutputStatusEnum, short>(i => (short)i));
         }
         #endregion
         #region 其他函数
-        void PropertyCombo_SelectedIndexChanged(object c, EventArgs d)
+        void PropertyCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBox t = c as ComboBox;
-            string s = GetControlTag(t);
-            switch (s)
+            ComboBox combo = sender as ComboBox;
+            string tag = GetControlTag(combo);
+            switch (tag)
             {
                 case "comb_DIproperty":
-                    SaveDIProperty(t);
+                    SaveDIProperty(combo);
                     break;
                 case "comb_DOproperty":
-                    SaveDOProperty(t);
+                    SaveDOProperty(combo);
                     break;
                 default:
                     break;
@@ -424,11 +424,11 @@ namespace IOConfig_V1.View
         /// without its own tag takes the tag of its container; a null result reaches the default
         /// case and nothing is saved.
         /// </summary>
-        static string GetControlTag(Control c)
+        static string GetControlTag(Control control)
         {
             // A Tag that is not a string throws at this cast.
-            string tt = (c != null) ? (string)(c.Tag) : null;
-            return (tt != null && tt != "") ? tt : (c != null ? GetControlTag(c.Parent) : null);
+            string tag = (control != null) ? (string)(control.Tag) : null;
+            return (tag != null && tag != "") ? tag : (control != null ? GetControlTag(control.Parent) : null);
         }
         protected override void Dispose(bool disposing)
         {
@@ -461,55 +461,55 @@ namespace IOConfig_V1.View
             IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1] = this.OutputStatusesToShorts(doStatuses);
             #endregion
         }
-        void SaveGridValues(GridEditorPanel c, short[] d)
+        void SaveGridValues(GridEditorPanel panel, short[] values)
         {
             // Blank or null value cells count as 0, and values are converted to unsigned before
             // copying.
-            uint[] t = d == null ? null : Array.ConvertAll<short, uint>(d, new Converter<short, uint>(q => (uint)q));
+            uint[] t = values == null ? null : Array.ConvertAll<short, uint>(values, new Converter<short, uint>(q => (uint)q));
             Support.ArrayOperate.CopyArray(
-                c != null ? (from DataGridViewRow r in c.Rows select ((r.Cells[2].Value != null && r.Cells[2].Value.ToString() != "") ? (uint)(Convert.ToUInt32(r.Cells[2].Value)) : 0)).ToArray<uint>() : null,
+                panel != null ? (from DataGridViewRow r in panel.Rows select ((r.Cells[2].Value != null && r.Cells[2].Value.ToString() != "") ? (uint)(Convert.ToUInt32(r.Cells[2].Value)) : 0)).ToArray<uint>() : null,
                 t
                 );
             if (t != null)
             {
                 for (int i = 0; i < t.Length; i++)
                 {
-                    d[i] = (short)t[i];
+                    values[i] = (short)t[i];
                 }
             }
         }
-        void SaveInputProps(GridEditorPanel c, DataSystem.ModuleConfigData.IOConfig.InputPropEnum[] d)
+        void SaveInputProps(GridEditorPanel panel, DataSystem.ModuleConfigData.IOConfig.InputPropEnum[] props)
         {
             // The property cell is looked up by its position in the enum's value list; a blank
             // cell counts as 0, and a cell whose value is not found gives -1.
-            int[] t = d == null ? null : (Array.ConvertAll<DataSystem.ModuleConfigData.IOConfig.InputPropEnum, int>(d, new Converter<DataSystem.ModuleConfigData.IOConfig.InputPropEnum, int>(q => (int)q)));
+            int[] t = props == null ? null : (Array.ConvertAll<DataSystem.ModuleConfigData.IOConfig.InputPropEnum, int>(props, new Converter<DataSystem.ModuleConfigData.IOConfig.InputPropEnum, int>(q => (int)q)));
             Support.ArrayOperate.CopyArray(
-                c != null ? (from DataGridViewRow r in c.Rows select ((r.Cells[3].Value != null && r.Cells[3].Value.ToString() != "") ? (Array.IndexOf(Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum)), r.Cells[3].Value)) : 0)).ToArray<int>() : null,
+                panel != null ? (from DataGridViewRow r in panel.Rows select ((r.Cells[3].Value != null && r.Cells[3].Value.ToString() != "") ? (Array.IndexOf(Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum)), r.Cells[3].Value)) : 0)).ToArray<int>() : null,
                 t
             );
             if (t != null)
             {
                 for (int i = 0; i < t.Length; i++)
                 {
-                    d[i] = (DataSystem.ModuleConfigData.IOConfig.InputPropEnum)t[i];
+                    props[i] = (DataSystem.ModuleConfigData.IOConfig.InputPropEnum)t[i];
                 }
             }
         }
 
-        void SaveOutputStatuses(GridEditorPanel c, DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[] d)
+        void SaveOutputStatuses(GridEditorPanel panel, DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[] statuses)
         {
             // Unlike input properties, only null cells count as 0 here; an empty string is looked
             // up as is.
-            int[] t = d == null ? null : Array.ConvertAll<DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum, int>(d, new Converter<DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum, int>(q => (int)q));
+            int[] t = statuses == null ? null : Array.ConvertAll<DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum, int>(statuses, new Converter<DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum, int>(q => (int)q));
             Support.ArrayOperate.CopyArray(
-                c != null ? (from DataGridViewRow r in c.Rows select ((r.Cells[3].Value != null) ? (Array.IndexOf(Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)), r.Cells[3].Value)) : 0)).ToArray<int>() : null,
+                panel != null ? (from DataGridViewRow r in panel.Rows select ((r.Cells[3].Value != null) ? (Array.IndexOf(Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)), r.Cells[3].Value)) : 0)).ToArray<int>() : null,
                 t
             );
             if (t != null)
             {
                 for (int i = 0; i < t.Length; i++)
                 {
-                    d[i] = (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)t[i];
+                    statuses[i] = (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)t[i];
                 }
             }
 
