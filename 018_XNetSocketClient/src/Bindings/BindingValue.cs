@@ -18,7 +18,7 @@ namespace Bindings
             this.setter = setter;
         }
 
-        public bool Accepts(object p0)
+        public bool Accepts(object value)
         {
             return setter != null;
         }
@@ -28,9 +28,9 @@ namespace Bindings
             return getter();
         }
 
-        public void SetValue(object p0)
+        public void SetValue(object value)
         {
-            setter(p0);
+            setter(value);
         }
     }
 }

@@ -256,9 +256,9 @@ namespace XNetSocketClient
             net.WriteRegs(Space(regType), CommandDefine.StartAddress_PLCReg[regType] + offset, buf);
         }
 
-        static byte Space(PLCRegType t)
+        static byte Space(PLCRegType regType)
         {
-            return (byte)((byte)t < 128 ? 0 : 1);
+            return (byte)((byte)regType < 128 ? 0 : 1);
         }
     }
 }

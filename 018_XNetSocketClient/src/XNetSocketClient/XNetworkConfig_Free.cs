@@ -204,12 +204,12 @@ namespace XNetSocketClient
         /// </summary>
         private short ASCIIToShort(string val)
         {
-            int num = char.ConvertToUtf32(val, 0);
-            byte[] buf = BitConverter.GetBytes(num);
-            short num2 = buf[0];
-            buf = BitConverter.GetBytes(num2);
-            num = BitConverter.ToInt16(buf, 0);
-            return (short)num;
+            int value = char.ConvertToUtf32(val, 0);
+            byte[] buf = BitConverter.GetBytes(value);
+            short lowByte = buf[0];
+            buf = BitConverter.GetBytes(lowByte);
+            value = BitConverter.ToInt16(buf, 0);
+            return (short)value;
         }
 
         public bool StopCharEnable { get; set; }
