@@ -17,12 +17,12 @@ namespace DictionaryCaching
         {
         }
 
-        public CachedDictionaryInfo( Oscilloscope.DictionaryInfo c)
+        public CachedDictionaryInfo( Oscilloscope.DictionaryInfo dictionary)
         {
             // The lists are shared with the source dictionary, not copied, so edits made through
             // either object show in both.
-            this.DataTypes = c.DataTypes;
-            this.Objects = c.Objects;
+            this.DataTypes = dictionary.DataTypes;
+            this.Objects = dictionary.Objects;
             // The name index is built only here, so later changes to DataTypes are not reflected
             // in NameTypeMap.
             this.BuildNameTypeMap();
@@ -50,23 +50,23 @@ namespace DictionaryCaching
             return this.GetStructuredTypes().Count((Oscilloscope.DataTypeInfo d) => d.SubItems != null) == 0;
         }
 
-        public Oscilloscope.DataTypeInfo FindDataType(string c)
+        public Oscilloscope.DataTypeInfo FindDataType(string name)
         {
             // Does a linear search of DataTypes and returns null when no name matches. Only the
             // first match is returned.
-            return this.DataTypes.FirstOrDefault((Oscilloscope.DataTypeInfo dti) => dti.Name == c);
+            return this.DataTypes.FirstOrDefault((Oscilloscope.DataTypeInfo dti) => dti.Name == name);
         }
 
-        private void RemoveObject(Oscilloscope.ObjectInfo c)
+        private void RemoveObject(Oscilloscope.ObjectInfo objectInfo)
         {
             // Removes only the first matching object. NameTypeMap and ObjectTypeMap are not
             // updated.
-            this.Objects.Remove(c);
+            this.Objects.Remove(objectInfo);
         }
 
-        private void RemoveDataType(Oscilloscope.DataTypeInfo c)
+        private void RemoveDataType(Oscilloscope.DataTypeInfo dataType)
         {
-            this.DataTypes.Remove(c);
+            this.DataTypes.Remove(dataType);
         }
     }
 }
