@@ -77,18 +77,18 @@ public class AllPdoParams
 		{
 			rxExcludes = RxPdos.Excludes().ConvertAll((PdoInfo p) => p.ToString());
 			txExcludes = TxPdos.Excludes().ConvertAll((PdoInfo p) => p.ToString());
-			PdoInfo pdoInfo = RxPdos.ExcludeBy(pdo);
-			if (pdoInfo != null)
+			PdoInfo excludingRx = RxPdos.ExcludeBy(pdo);
+			if (excludingRx != null)
 			{
-				rxExcludes.Add(pdoInfo.ToString());
+				rxExcludes.Add(excludingRx.ToString());
 			}
-			List<PdoInfo> list = TxPdos.Excludes(pdo);
-			if (list.Count > 0)
+			List<PdoInfo> excludedTx = TxPdos.Excludes(pdo);
+			if (excludedTx.Count > 0)
 			{
-				List<PdoInfo> list2 = RxPdos.FindAll((PdoInfo p) => p.Assign == 1);
-				foreach (PdoInfo p in list)
+				List<PdoInfo> assignedRx = RxPdos.FindAll((PdoInfo p) => p.Assign == 1);
+				foreach (PdoInfo p in excludedTx)
 				{
-					if (list2.Exists((PdoInfo a) => a.ExcludePdos.Exists((string b) => b.Equals(p.ToString()))))
+					if (assignedRx.Exists((PdoInfo a) => a.ExcludePdos.Exists((string b) => b.Equals(p.ToString()))))
 					{
 						txExcludes.Add(p.ToString());
 					}
@@ -98,20 +98,20 @@ public class AllPdoParams
 		}
 		txExcludes = TxPdos.Excludes().ConvertAll((PdoInfo p) => p.ToString());
 		rxExcludes = RxPdos.Excludes().ConvertAll((PdoInfo p) => p.ToString());
-		PdoInfo pdoInfo2 = TxPdos.ExcludeBy(pdo);
-		if (pdoInfo2 != null)
+		PdoInfo excludingTx = TxPdos.ExcludeBy(pdo);
+		if (excludingTx != null)
 		{
-			txExcludes.Add(pdoInfo2.ToString());
+			txExcludes.Add(excludingTx.ToString());
 		}
-		List<PdoInfo> list3 = RxPdos.Excludes(pdo);
-		if (list3.Count > 0)
+		List<PdoInfo> excludedRx = RxPdos.Excludes(pdo);
+		if (excludedRx.Count > 0)
 		{
-			List<PdoInfo> list4 = TxPdos.FindAll((PdoInfo p) => p.Assign == 4);
-			foreach (PdoInfo p2 in list3)
+			List<PdoInfo> assignedTx = TxPdos.FindAll((PdoInfo p) => p.Assign == 4);
+			foreach (PdoInfo p in excludedRx)
 			{
-				if (list4.Exists((PdoInfo a) => a.ExcludePdos.Exists((string b) => b.Equals(p2.ToString()))))
+				if (assignedTx.Exists((PdoInfo a) => a.ExcludePdos.Exists((string b) => b.Equals(p.ToString()))))
 				{
-					rxExcludes.Add(p2.ToString());
+					rxExcludes.Add(p.ToString());
 				}
 			}
 		}

@@ -168,27 +168,27 @@ public class PdoParams : List<PdoInfo>
 		List<PdoInfo> matches = new List<PdoInfo>();
 		// Takes the part after the only "/" when there are exactly two parts, then splits
 		// "index.sub" on "."; e.g. "a/12.3" gives index 12, sub "3".
-		string[] array = index.Split(new char[1] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-		string s = array[(array.Length == 2) ? 1 : 0];
-		string[] sub = s.Split(new char[1] { '.' }, StringSplitOptions.RemoveEmptyEntries);
-		string text = "";
+		string[] parts = index.Split(new char[1] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+		string indexText = parts[(parts.Length == 2) ? 1 : 0];
+		string[] sub = indexText.Split(new char[1] { '.' }, StringSplitOptions.RemoveEmptyEntries);
+		string subIndex = "";
 		if (sub.Length >= 2)
 		{
-			text = sub[1];
-			s = sub[0];
+			subIndex = sub[1];
+			indexText = sub[0];
 		}
 		// A non-numeric index counts as not repeated.
-		if (!uint.TryParse(s, out var result))
+		if (!uint.TryParse(indexText, out var result))
 		{
 			return false;
 		}
 		// With a subindex, only 1-bit entries with that subindex count; without one, only entries
 		// wider than one bit. Two or more matches means repeated.
-		if (text.Length > 0)
+		if (subIndex.Length > 0)
 		{
 			ForEach(delegate(PdoInfo p)
 			{
-				if (p.Bitlen == 1 && p.Index == result && p.TXPDO.SubIdx == text)
+				if (p.Bitlen == 1 && p.Index == result && p.TXPDO.SubIdx == subIndex)
 				{
 					matches.Add(p);
 				}
