@@ -185,7 +185,7 @@ internal partial class PdoEditorForm : Form
         }
     }
 
-    private void OnEntriesValidating(object a, CancelEventArgs c)
+    private void OnEntriesValidating(object sender, CancelEventArgs e)
     {
         // A new handler is attached on every validation, so repeated validations stack up calls.
         this.checkedListEntries.ItemCheck += (sender, e) => this.UpdateEntryChecks();

@@ -294,7 +294,7 @@ namespace EthercatParamsConfig.COEOnline
         /// <summary>
         /// 采集值 降低CPU占用率
         /// </summary>
-        private void MonitorItems(object o)
+        private void MonitorItems(object state)
         {
             while (threadFlag)
             {

@@ -25,7 +25,7 @@ namespace EthercatParamsConfig.EthercatConfig {
             CursorChanged += EthercatDevTree_view_CursorChanged;
         }
 
-        public void EthercatDevTree_view_CursorChanged(object o,EventArgs e) {
+        public void EthercatDevTree_view_CursorChanged(object sender,EventArgs e) {
             if(Cursor == Cursors.WaitCursor) {
                 Application.AddMessageFilter(this);
             } else {

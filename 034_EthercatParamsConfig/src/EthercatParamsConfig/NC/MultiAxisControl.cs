@@ -83,7 +83,7 @@ namespace EthercatParamsConfig.NC
             this.CursorChanged += MultiAxisControl_CursorChanged;
         }
 
-        public void MultiAxisControl_CursorChanged(object o, EventArgs e)
+        public void MultiAxisControl_CursorChanged(object sender, EventArgs e)
         {
             // Only the wait cursor installs the filter. Any other cursor removes it, so resetting
             // the cursor to Arrow ends the click blocking.

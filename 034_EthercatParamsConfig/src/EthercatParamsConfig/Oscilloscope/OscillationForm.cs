@@ -296,8 +296,8 @@ namespace EthercatParamsConfig.Oscilloscope
         /// <summary>
         /// 读取数据
         /// </summary>
-        /// <param name="o"></param>
-        private void ReadData(object o)
+        /// <param name="state"></param>
+        private void ReadData(object state)
         {
             // Runs on a thread-pool thread and polls every 50 ms until StopTimer clears
             // threadFlag. Device reads happen only while _IsMonitor is set.

@@ -586,10 +586,10 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
         /// <summary>
         /// 缓存一个探测器采集满的数据
         /// </summary>
-        /// <param name="o"></param>
-        private void WriteCache(Object o)
+        /// <param name="state"></param>
+        private void WriteCache(Object state)
         {
-            var tmp = o as List<PointPairList>;
+            var tmp = state as List<PointPairList>;
             string oscCacheDir = System.IO.Path.Combine(Application.StartupPath, "ethercat", "osccache");
             string savepath = @"";
             DirectoryInfo di = new DirectoryInfo(oscCacheDir);
