@@ -16,11 +16,11 @@ namespace EthercatParamsConfig
         /// 解析主站给上位机的所有从站信息buf，包含每个从站的三个数据vendorId, productCode, revisionNum;
         /// </summary>
         /// <param name="buf"></param>
-        /// <param name="p"></param>
+        /// <param name="devParams"></param>
         /// <returns></returns>
-        public static unsafe bool ParseScanBufAllSlaves(byte[] buf, out EthercatDevParams p)
+        public static unsafe bool ParseScanBufAllSlaves(byte[] buf, out EthercatDevParams devParams)
         {
-            p = new EthercatDevParams();
+            devParams = new EthercatDevParams();
             FileProtocolReader fpr = new FileProtocolReader(buf);
             if (fpr.Parse() == false)
             {
@@ -30,8 +30,8 @@ namespace EthercatParamsConfig
 
             IndexPointer scanDevInfoHeader = fpr.GetDataPointerByType((UInt16)FileProtocolReader.BlockTypeEnum.BaseInfo);
 
-            p.MasterDev = new EthercatMasterDevParam();
-            p.SlaveDevs = new EthercatSlaveDevParams();
+            devParams.MasterDev = new EthercatMasterDevParam();
+            devParams.SlaveDevs = new EthercatSlaveDevParams();
 
             int slaveCount = (int)fpr.GetArrayCount(scanDevInfoHeader);
 
@@ -39,11 +39,11 @@ namespace EthercatParamsConfig
             {
                 
                     Info* oaip = (Info*)fpr.GetArrayItem(scanDevInfoHeader, i);
-                    p.SlaveDevs.Add(EthercatSlaveDevParam.GenerateSlaveDevParam(i,
+                    devParams.SlaveDevs.Add(EthercatSlaveDevParam.GenerateSlaveDevParam(i,
                                                     oaip->vendorId,
                                                     oaip->productCode,
                                                     oaip->revisionNum,
-                                                    p.MasterDev.SyncTime));
+                                                    devParams.MasterDev.SyncTime));
             }
             return true;
         }
@@ -111,13 +111,13 @@ namespace EthercatParamsConfig
         }
         #endregion
 
-        public static void ParseSingleSlaveBuf(int stationID, byte[] SIIBuf, byte[] objectDictBuf, EthercatDevParams p, int index)
+        public static void ParseSingleSlaveBuf(int stationID, byte[] SIIBuf, byte[] objectDictBuf, EthercatDevParams devParams, int index)
         {
             ESIInformation esip = new ESIInformation();
             EtherCATInfo ei=esip.Parse(SIIBuf , objectDictBuf);
-            EthercatSlaveDevParam newSlave = new EthercatSlaveDevParam(stationID, ei, p.MasterDev.SyncTime);
-            p.SlaveDevs.RemoveAt(index);
-            p.SlaveDevs.Insert(index, newSlave);
+            EthercatSlaveDevParam newSlave = new EthercatSlaveDevParam(stationID, ei, devParams.MasterDev.SyncTime);
+            devParams.SlaveDevs.RemoveAt(index);
+            devParams.SlaveDevs.Insert(index, newSlave);
         }
         public static unsafe bool ParseDownloadResponseData(byte[] buf)
         {

@@ -111,9 +111,9 @@ namespace EthercatParamsConfig
             return true;
         }
 
-        internal ByteBitSize GetByteBitSize(int a)
+        internal ByteBitSize GetByteBitSize(int bitLen)
         {
-            return new ByteBitSize(a);
+            return new ByteBitSize(bitLen);
         }
 
         /// <summary>

@@ -6,8 +6,8 @@ namespace Ethercat.Devices
 		ChannelInfo GetChannelInfo();
 		int ChannelCount();
 		bool IsConnected();
-		bool OpenChannel(string p0);
-		string DecodeChannelName(byte[] p0);
-		byte[] EncodeChannelName(string p0);
+		bool OpenChannel(string name);
+		string DecodeChannelName(byte[] data);
+		byte[] EncodeChannelName(string name);
 	}
 }

@@ -123,12 +123,12 @@ namespace EthercatParamsConfig.ESCRegisters
         }
 
         /// <summary>
-        /// Mask of a + 1 low bits, i.e. 2^(a+1) - 1. For example, a = 0 gives 1 and a = 3 gives 15.
+        /// Mask of length + 1 low bits, i.e. 2^(length+1) - 1. For example, length = 0 gives 1 and length = 3 gives 15.
         /// </summary>
-        private int Bitslength( int a )
+        private int Bitslength( int length )
         {
             var result = 1;
-            for ( var i = 1; i <= a; i++ )
+            for ( var i = 1; i <= length; i++ )
             {
                 result += (int)Math.Pow( 2, i );
             }

@@ -50,10 +50,10 @@ namespace EthercatParamsConfig.IOMapping
             InitCbxAddressType();
         }
 
-        private bool IsRowEdit(int p)
+        private bool IsRowEdit(int index)
         {
-            return p == (int)IOMappingFormColumIndex.ColumnAdress ||
-               p == (int)IOMappingFormColumIndex.ColumnValue;
+            return index == (int)IOMappingFormColumIndex.ColumnAdress ||
+               index == (int)IOMappingFormColumIndex.ColumnValue;
         }
         
         private bool NeedToWriteValue(object x, string stringval, out int value)
