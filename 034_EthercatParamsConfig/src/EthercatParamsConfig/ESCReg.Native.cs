@@ -68,7 +68,7 @@ namespace EthercatParamsConfig
             byte fun;
             byte err;
             byte errData;
-            bool flag = EtherCATResponseFile_Native.GetExcuteResult(buf, out fun, out err, out errData);
+            bool succeeded = EtherCATResponseFile_Native.GetExcuteResult(buf, out fun, out err, out errData);
 
             // This mirrors the scan result handling, but unknown codes are resolved against the
             // ESC register error table instead.
@@ -85,7 +85,7 @@ namespace EthercatParamsConfig
                     errmsg = EtherCATCommInfo.ESCReg.err.ContainsKey(err) ? EtherCATCommInfo.ESCReg.err[err] : Lang.Tr("未知错误");
                     break;
             }
-            return flag;
+            return succeeded;
         }
         #endregion
     }

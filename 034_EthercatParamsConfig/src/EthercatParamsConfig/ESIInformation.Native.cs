@@ -380,7 +380,7 @@ namespace EthercatParamsConfig
             errname = "";
             byte[] sii = new byte[0];
             byte[] objdict = new byte[0];
-            bool flag = false;
+            bool dataRead = false;
 
             byte[] scanSlaveRequestBuf = EtherCatSlaveScan.CreateReadSIIRequestBuf(stationID, timeout);
             byte[] responseBuff2 = EthercatComm.Scan.Invoke(scanSlaveRequestBuf).buffer;
@@ -392,10 +392,10 @@ namespace EthercatParamsConfig
                 responseBuff2 = EthercatComm.Scan.Invoke(scanSlaveRequestBuf).buffer;
                 if (EthercatSlaveScan_Native.ParseObjectdictBuf(responseBuff2, out objdict))
                 {
-                    flag = true;
+                    dataRead = true;
                 }
             }
-            if (!flag)
+            if (!dataRead)
             {
                 errname = "lack of xml:" + name;
                 return null;

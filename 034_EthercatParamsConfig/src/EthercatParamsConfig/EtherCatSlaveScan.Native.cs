@@ -96,7 +96,7 @@ namespace EthercatParamsConfig
             byte fun;
             byte err;
             byte errData;
-            bool flag = EtherCATResponseFile_Native.GetExcuteResult(buf, out fun, out err, out errData);
+            bool succeeded = EtherCATResponseFile_Native.GetExcuteResult(buf, out fun, out err, out errData);
             // Function codes 0x00 and 0x02 leave errmsg untouched, and 0x04 gets a fixed message.
             // Any other code is looked up by err in the scan error table. The returned flag comes
             // from the parser and is independent of this switch.
@@ -115,7 +115,7 @@ namespace EthercatParamsConfig
                     errmsg = EtherCATCommInfo.Scan.err.ContainsKey(err) ? EtherCATCommInfo.Scan.err[err] : Lang.Tr("未知错误");
                     break;
             }
-            return flag;
+            return succeeded;
         }
 
 

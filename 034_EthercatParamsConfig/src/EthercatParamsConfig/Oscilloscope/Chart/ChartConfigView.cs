@@ -198,14 +198,14 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
             RemoveCacheData();
             InitPaneAxis(m_oscInfo.Osctype == OscilloscopeType.Yt);
 
-            bool flag = false;
+            bool started = false;
             if (StartTime != null)
             {
-                flag = StartTime();
+                started = StartTime();
             }
             // If no handler is attached or it returns false, the buttons stay enabled and the
             // timer stays off.
-            if (!flag) return;
+            if (!started) return;
             toolBtnStart.Enabled = false;
             toolBtnExport.Enabled = false;
             toolBtnImport.Enabled = false;
@@ -303,16 +303,16 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
                 e.Handled = false;
             }
             // Acts on Enter with 1 to 8 digits, which keeps the value within Int32. In YT mode the
-            // window becomes num to num + 2 s; in XY mode only the minimum moves.
+            // window becomes position to position + 2 s; in XY mode only the minimum moves.
             if (e.KeyChar != 0x0D || toolTxtPosition.TextLength == 0 || toolTxtPosition.TextLength > 8) return;
-            int num = Convert.ToInt32(toolTxtPosition.Text);
+            int position = Convert.ToInt32(toolTxtPosition.Text);
             var paneList = zedGraphControl1.MasterPane.PaneList;
             for (int i = 0; i < paneList.Count; i++)
             {
-                paneList[i].XAxis.Scale.Min = num;
+                paneList[i].XAxis.Scale.Min = position;
                 if (m_oscInfo.Osctype == OscilloscopeType.Yt)
                 {
-                    paneList[i].XAxis.Scale.Max = num + PerPageTime; 
+                    paneList[i].XAxis.Scale.Max = position + PerPageTime; 
                 }
             }
             RefreshZed();
@@ -907,13 +907,13 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
         {
             m_oscInfo.RealDatalists.ForEach(obj => obj.Clear());
             InitPaneAxis(true);
-            bool flag = false;
+            bool restarted = false;
             if (ReStartTime != null)
             {
-                flag = ReStartTime();
+                restarted = ReStartTime();
             }
             // With no handler, or one that returns false, capture stops.
-            if (!flag)
+            if (!restarted)
             {
                 toolBtnStop_Click(null, null);//不能存储数据时，停止探测
             }
@@ -961,11 +961,11 @@ namespace EthercatParamsConfig.Oscilloscope.Chart
             for (int i = 0; i < paneCount; i++)
             {
                 GraphPane myPane = zedGraphControl1.MasterPane.PaneList[i];
-                int num = 0;
+                int index = 0;
                 // A single pane shows every channel, so CurveList index equals channel index.
                 // RefreshYAxes depends on this.
                 List<int> sameaxislist = paneCount == 1
-                                        ? m_oscInfo.RealDatalists.ConvertAll(list => num++)
+                                        ? m_oscInfo.RealDatalists.ConvertAll(list => index++)
                                         : m_oscInfo.Targets.SameAxis(usedAxes[i]);
                 myPane.CurveList.Clear();
                 sameaxislist.ForEach(obj =>
