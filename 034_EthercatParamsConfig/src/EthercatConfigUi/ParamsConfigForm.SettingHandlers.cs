@@ -48,7 +48,7 @@ namespace EthercatConfigUi
             this.uiData.CollectRegisters(ref aliasRegs, SlaveParams, "del");
             if (this.chkAddressingByAlias.Checked)
             {
-                var ss = (RtcEntry)regItem;
+                var ss = regItem;
                 ss.Value = 32768;
                 // Registers.Add on a dictionary throws if the key is already present, so this
                 // relies on the removal above having cleared it.

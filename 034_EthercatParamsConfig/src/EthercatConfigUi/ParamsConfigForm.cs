@@ -66,7 +66,7 @@ namespace EthercatConfigUi
             this.uiData.Init(srcData.SyncTime, srcData.AddressingByAlias, srcData.AutoAddRegComment, srcData.TimeoutSetting);
             //初始化UI项
             /*同步周期*/
-            this.numSyncTime.Value = (int)this.uiData.SyncTime;
+            this.numSyncTime.Value = this.uiData.SyncTime;
             /*开启别名寻址*/
             this.chkAddressingByAlias.Checked = this.uiData.AddressingByAlias;
             // Alias addressing can only be switched for the Torrenix main supplier; for others the

@@ -27,7 +27,7 @@ namespace EthercatParamsConfig
             while (HasCategory(buf[i]))
             {
                 cd = new Category();
-                cd.CategoryType = (UInt16)(BitConverter.ToUInt16(buf, i));
+                cd.CategoryType = BitConverter.ToUInt16(buf, i);
                 cd.CategorySize = BitConverter.ToUInt16(buf, i + 2) * 2;
                 cd.CategoryData = new byte[cd.CategorySize];
                 Array.Copy(buf, i + 4, cd.CategoryData, 0, cd.CategorySize);

@@ -141,7 +141,7 @@ namespace EthercatParamsConfig
                     SubIndex = (byte)item.SubIndex,
                     Status = (byte)item.Status,
                     //value在buf中的偏移
-                    Offset = (UInt16)offset
+                    Offset = offset
                 };
             });
 

@@ -196,7 +196,7 @@ public partial class EthercatSlaveDevParam
 			{
 				// Half the sync time, truncated down to a multiple of 100; e.g. syncTime 25050
 				// gives 12525, then 12500. Results below 10000 fall back to Utility.SyncTime.
-				ethercatSlaveDevParam.GeneralParams.ShiftTime = (int)((double)syncTime * 0.5) / 100 * 100;
+				ethercatSlaveDevParam.GeneralParams.ShiftTime = (int)(syncTime * 0.5) / 100 * 100;
 				if (ethercatSlaveDevParam.GeneralParams.ShiftTime < 10000)
 				{
 					ethercatSlaveDevParam.GeneralParams.ShiftTime = (int)Utility.SyncTime;

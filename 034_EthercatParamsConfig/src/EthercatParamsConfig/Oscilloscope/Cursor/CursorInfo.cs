@@ -44,7 +44,7 @@ namespace EthercatParamsConfig.Oscilloscope.Cursor
                     return;
                 }
 
-                var group = (args as FormatRowEventArgs).Model as SignalCursor;
+                var group = args.Model as SignalCursor;
                 if (group == null)
                 {
                     return;
