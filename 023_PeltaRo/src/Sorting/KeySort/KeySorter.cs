@@ -47,14 +47,14 @@ namespace Sorting.KeySort
 
         internal override int CompareIndices(int index1, int index2)
         {
-            var num = this.comparer.Compare(this.keys[index1], this.keys[index2]);
+            var comparison = this.comparer.Compare(this.keys[index1], this.keys[index2]);
             // The next level breaks ties using its own direction. Only this level's nonzero result
             // is negated when descending.
-            if (num == 0 && this.next != null)
+            if (comparison == 0 && this.next != null)
             {
                 return this.next.CompareIndices(index1, index2);
             }
-            return this.descending ? -num : num;
+            return this.descending ? -comparison : comparison;
         }
     }
 }

@@ -9,25 +9,24 @@ namespace Sorting.Sorters
         internal int[] ComputeKeys(TElement[] elements, int count)
         {
             // A single item needs no comparison. The zeroed map just points at index 0.
-            bool flag = count == 1;
-            int[] array;
-            if (flag)
+            int[] map;
+            if (count == 1)
             {
-                array = new int[1];
+                map = new int[1];
             }
             else
             {
                 // Keys for every level must be computed before any indices are compared.
                 this.SortElements2(elements, count);
-                array = new int[count];
+                map = new int[count];
                 for (int i = 0; i < count; i++)
                 {
-                    array[i] = i;
+                    map[i] = i;
                 }
                 // With a count of zero the range is 0..-1, so nothing is sorted.
-                this.QuickSort(array, 0, count - 1);
+                this.QuickSort(map, 0, count - 1);
             }
-            return array;
+            return map;
         }
 
         /// <summary>
@@ -36,15 +35,12 @@ namespace Sorting.Sorters
         /// </summary>
         private void QuickSort(int[] map, int left, int right)
         {
-            bool flag = left >= right;
-            if (!flag)
+            if (left < right)
             {
                 // A range of two is settled with one comparison.
-                bool flag2 = left == right - 1;
-                if (flag2)
+                if (left == right - 1)
                 {
-                    bool flag3 = this.CompareIndices(map[left], map[right]) > 0;
-                    if (flag3)
+                    if (this.CompareIndices(map[left], map[right]) > 0)
                     {
                         int swap = map[right];
                         map[right] = map[left];
@@ -76,13 +72,11 @@ namespace Sorting.Sorters
                     map[right] = map[store];
                     map[store] = pivot;
                     // Ranges shorter than two are skipped rather than recursed into.
-                    bool flag5 = left < store - 1;
-                    if (flag5)
+                    if (left < store - 1)
                     {
                         this.QuickSort(map, left, store - 1);
                     }
-                    bool flag6 = store + 1 < right;
-                    if (flag6)
+                    if (store + 1 < right)
                     {
                         this.QuickSort(map, store + 1, right);
                     }
