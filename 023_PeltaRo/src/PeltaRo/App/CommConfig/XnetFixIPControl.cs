@@ -59,7 +59,7 @@ namespace PeltaRo.App.CommConfig
             XnetFixIPParams commParams = null;
             if (commParams == null)
             {
-                commParams = (XnetFixIPParams)this.commParams;
+                commParams = this.commParams;
             }
 
             string ip = this.ipControl.IP;

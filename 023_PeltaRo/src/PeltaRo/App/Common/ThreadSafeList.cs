@@ -380,8 +380,7 @@ namespace PeltaRo.App.Common
                     this.internalList = new List<T>();
                     return;
                 }
-                object obj = new XmlSerializer(typeof(List<T>)).Deserialize(reader);
-                this.internalList = (List<T>)obj;
+                this.internalList = (List<T>)new XmlSerializer(typeof(List<T>)).Deserialize(reader);
                 reader.ReadEndElement();
             }
         }

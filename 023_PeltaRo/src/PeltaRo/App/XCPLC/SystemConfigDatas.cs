@@ -35,11 +35,10 @@ namespace PeltaRo.App.XCPLC
         private SystemConfigDatas ExpandFlagItem(SystemConfigDatas datas, int index)
         {
             int val = datas[index].ItemVal;
-            int num = index;
             // Runs before RemoveAt, so anything it appends to the end leaves index still pointing
             // at the original item.
             this.SplitFlagBits(datas, val);
-            datas.RemoveAt(num);
+            datas.RemoveAt(index);
             return datas;
         }
 
