@@ -131,25 +131,25 @@ namespace PeltaRo.App.XCPLC
         {
             cllpDict = new Dictionary<Point, LadderLine>();
             clnpDict = new Dictionary<Point, LadderNode>();
-            foreach (var d in this.LadNodesLineArr)
+            foreach (var line in this.LadNodesLineArr)
             {
                 // Lines are keyed by (Column, Row); two lines at the same cell make Add throw
                 // ArgumentException.
-                cllpDict.Add(new Point(d.Column, d.Row), d);
+                cllpDict.Add(new Point(line.Column, line.Row), line);
             }
             for (int i = 0; i < this.LadNodesArr.Count; i++)
             {
-                var d = this.LadNodesArr[i];
+                var node = this.LadNodesArr[i];
 
                 // A node with no instruction text and connection type 0 is an empty cell and is
                 // left out of the node map.
-                if (d.Inst == "" && d.ConnectionType == 0)
+                if (node.Inst == "" && node.ConnectionType == 0)
                 {
                     continue;
                 }
                 // Nodes are keyed by (Column, Row) as well; a duplicate position among kept nodes
                 // throws here.
-                clnpDict.Add(new Point(d.Column, d.Row), d);
+                clnpDict.Add(new Point(node.Column, node.Row), node);
             }
         }
 

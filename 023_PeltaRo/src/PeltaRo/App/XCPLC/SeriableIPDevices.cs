@@ -39,23 +39,23 @@ namespace PeltaRo.App.XCPLC
 				for (int i = 0; i < TBOXDevs.Count; i++)
 				{
 					// The elements are structs: the changed copy is written back into the list.
-					var v = TBOXDevs[i];
+					var device = TBOXDevs[i];
 					if (bIgnoreUID)
 					{
-						v.IPDev.ParamTbl.DeviceID = new byte[] { 0xF0, 0xF0, 0xF0, 0xF0 };
-						TBOXDevs[i] = v;
+						device.IPDev.ParamTbl.DeviceID = new byte[] { 0xF0, 0xF0, 0xF0, 0xF0 };
+						TBOXDevs[i] = device;
 					}
-					ret.Add(new TboxDevices.TboxIpDevice(v));
+					ret.Add(new TboxDevices.TboxIpDevice(device));
 				}
 				for (int i = 0; i < GBOXDevs.Count; i++)
 				{
-					var v = GBOXDevs[i];
+					var device = GBOXDevs[i];
 					if (bIgnoreUID)
 					{
-						v.IPDev.ParamTbl.DeviceID = new byte[] { 0xF0, 0xF0, 0xF0, 0xF0 };
-						GBOXDevs[i] = v;
+						device.IPDev.ParamTbl.DeviceID = new byte[] { 0xF0, 0xF0, 0xF0, 0xF0 };
+						GBOXDevs[i] = device;
 					}
-					ret.Add(new Codec.DeviceProtocol2(v));
+					ret.Add(new Codec.DeviceProtocol2(device));
 				}
 
 				IPDevices = ret;
