@@ -65,17 +65,17 @@ namespace RegParsing
         /// <summary>
         /// Returns false for any text the pattern rejects; a null argument makes IsMatch throw.
         /// </summary>
-        public static bool IsValidAddress(string a)
+        public static bool IsValidAddress(string text)
         {
-            return va_vb_Reg.IsMatch(a);
+            return va_vb_Reg.IsMatch(text);
         }
 
         /// <summary>
         /// Returns null when the text does not match, so callers must check before use.
         /// </summary>
-        public static RegAddressParser ParseAddress(string a)
+        public static RegAddressParser ParseAddress(string text)
         {
-            Match mMatch = va_vb_Reg.Match(a);
+            Match mMatch = va_vb_Reg.Match(text);
             if (mMatch.Success)
             {
                 RegAddressParser result = new RegAddressParser();

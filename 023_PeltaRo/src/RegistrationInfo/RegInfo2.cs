@@ -10,16 +10,16 @@ namespace RegistrationInfo
         public RegisterBlock PrimaryAddress;
         public RegisterBlock SecondaryAddress;
 
-        public RegInfo2(ShowRegEnum a)
+        public RegInfo2(ShowRegEnum showRegType)
         {
-            this.showRegType = a;
+            this.showRegType = showRegType;
         }
 
         /// <summary>
         /// Maps the internal register type to a display type with the flag false, then sets it
         /// through the other constructor.
         /// </summary>
-        public RegInfo2(Support.InstInfoNS.InternalRegTypeEnum a) : this(RegInfoConviter.SwitchRegType(a,false))
+        public RegInfo2(Support.InstInfoNS.InternalRegTypeEnum regType) : this(RegInfoConviter.SwitchRegType(regType,false))
         {
         }
         public int GetRegIndex()

@@ -25,9 +25,9 @@ namespace App.Rules.Readers
             get { return default(DataType2); }
         }
 
-        public PropertyTableReader(RungBuilder a)
+        public PropertyTableReader(RungBuilder builder)
         {
-            funcCollection = a;
+            funcCollection = builder;
             // The list order sets which encoder sits at each index.
             versionList = new List<VersionedEncoder>() { new LegacyEncoder(), new PlainEncoder() };
         }
