@@ -76,8 +76,7 @@ namespace Parsing
 
         public static DeviceStatus ParseStatus(short[] data, int offset)
         {
-            DeviceStatus result = default(DeviceStatus);
-            return result;
+            return default(DeviceStatus);
         }
 
         /// <summary>

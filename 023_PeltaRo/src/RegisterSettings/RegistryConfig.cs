@@ -23,8 +23,7 @@ namespace RegisterSettings
 		[SpecialName]
 		public InstInfoNS.InternalRegTypeEnum GetRegType()
 		{
-			InstInfoNS.InternalRegTypeEnum result = default(InstInfoNS.InternalRegTypeEnum);
-			return result;
+			return default(InstInfoNS.InternalRegTypeEnum);
 		}
 		public bool Configed
 		{
@@ -39,8 +38,7 @@ namespace RegisterSettings
 		[SpecialName]
 		private string GetConfigName()
 		{
-			string result = default(string);
-			return result;
+			return default(string);
 		}
 		public int Count
 		{
@@ -58,8 +56,7 @@ namespace RegisterSettings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private InitRegValStruct Open()
 		{
-			InitRegValStruct result = default(InitRegValStruct);
-			return result;
+			return default(InitRegValStruct);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ApplyValue(InitRegValStruct value)
@@ -68,8 +65,7 @@ namespace RegisterSettings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<InitRegValStruct> AddValues(List<InitRegValStruct> values)
 		{
-			List<InitRegValStruct> result = default(List<InitRegValStruct>);
-			return result;
+			return default(List<InitRegValStruct>);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void NormalizeValues(ref List<InitRegValStruct> values)
@@ -78,8 +74,7 @@ namespace RegisterSettings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public List<InitRegValStruct> Remove(List<InitRegValStruct> lst)
 		{
-			List<InitRegValStruct> result = default(List<InitRegValStruct>);
-			return result;
+			return default(List<InitRegValStruct>);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void InitializeBuffer(byte[] data)
@@ -92,14 +87,12 @@ namespace RegisterSettings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static short[] TransformForward(short[] values, short key)
 		{
-			short[] result = default(short[]);
-			return result;
+			return default(short[]);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static short[] TransformBackward(short[] values, short key)
 		{
-			short[] result = default(short[]);
-			return result;
+			return default(short[]);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void ProcessPointer(IntPtr pointer)
@@ -108,20 +101,17 @@ namespace RegisterSettings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private unsafe static short[] Process(short[] data, Action<IntPtr> act)
 		{
-			short[] result = default(short[]);
-			return result;
+			return default(short[]);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static short[] Normalize(short[] values)
 		{
-			short[] result = default(short[]);
-			return result;
+			return default(short[]);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public byte[] SerializeSettings()
 		{
-			byte[] result = default(byte[]);
-			return result;
+			return default(byte[]);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SaveSettings()
@@ -134,8 +124,7 @@ namespace RegisterSettings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool IsValid(InitRegValStruct value)
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		private sealed class IntListHolder
 		{

@@ -28,8 +28,7 @@ namespace PeltaRo.App.XCPLC
 			isLadNodes = false;
 			instList = null;
 			ladNodes = default(SaveLadNodesStruct);
-			ErrCodeEnum result = default(ErrCodeEnum);
-			return result;
+			return default(ErrCodeEnum);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RestoreLadNodes(bool isLadNodes, bool silent, string instList, SaveLadNodesStruct ladNodes, LadderOperands.LadderOperand operand)
@@ -38,14 +37,12 @@ namespace PeltaRo.App.XCPLC
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal ErrCodeEnum Save(MachineControl.Workspace.ProjectWorkspace workspace, bool useLadNodes, LadderLoadOptions options, bool silent)
 		{
-			ErrCodeEnum result = default(ErrCodeEnum);
-			return result;
+			return default(ErrCodeEnum);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal ErrCodeEnum Load(MachineControl.Workspace.ProjectWorkspace workspace, bool silent)
 		{
-			ErrCodeEnum result = default(ErrCodeEnum);
-			return result;
+			return default(ErrCodeEnum);
 		}
 	}
 }

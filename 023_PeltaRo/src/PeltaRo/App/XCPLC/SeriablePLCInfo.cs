@@ -26,16 +26,14 @@ namespace PeltaRo.App.XCPLC
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal ErrCodeEnum Save(MachineControl.Workspace.ProjectWorkspace workspace, SaveModeEnum saveMode, bool force)
 		{
-			ErrCodeEnum result = default(ErrCodeEnum);
-			return result;
+			return default(ErrCodeEnum);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal ErrCodeEnum Load(MachineControl.Workspace.ProjectWorkspace workspace, bool checkVersion, bool silent, out bool changed)
 		{
 			// Out parameters must be assigned before returning, so this runs first.
 			changed = false;
-			ErrCodeEnum result = default(ErrCodeEnum);
-			return result;
+			return default(ErrCodeEnum);
 		}
 	}
 }
