@@ -250,15 +250,13 @@ namespace EcamTransfer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static EthercatParamsConfig.EthDataRW.ResponseResult WriteTables(ECAM.Data.ECAMTables tables)
 		{
-			EthercatParamsConfig.EthDataRW.ResponseResult responseResult = new EthercatParamsConfig.EthDataRW.ResponseResult();
-			return responseResult;
+			return new EthercatParamsConfig.EthDataRW.ResponseResult();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static EthercatParamsConfig.EthDataRW.ResponseResult ClearTables()
 		{
-			EthercatParamsConfig.EthDataRW.ResponseResult responseResult = new EthercatParamsConfig.EthDataRW.ResponseResult();
-			return responseResult;
+			return new EthercatParamsConfig.EthDataRW.ResponseResult();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

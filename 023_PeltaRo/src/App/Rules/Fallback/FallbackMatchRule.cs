@@ -33,8 +33,7 @@ namespace App.Rules.Fallback
         /// </summary>
         public override LadderElement CreateCopy()
         {
-            LadderElement info = new LadderElement();
-            return info;
+            return new LadderElement();
         }
 
         public override bool ProcessItems(List<DataBlock> InOutList, ref LadNode rootNode,

@@ -70,8 +70,7 @@ namespace PeltaRo.App.CommConfig
         public CommParams GetCommParams()
         {
             // This always returns null; the panel values are not read.
-            XnetDevTypeParams commParams = null;
-            return commParams;
+            return null;
         }
         #endregion //界面操作
 

@@ -96,8 +96,7 @@ namespace PeltaRo.App.XCPLC
         /// </summary>
         private ConfigData GetSocketHeaderConfig(int deviceId)
         {
-            ConfigData config = new ConfigData();
-            return config;
+            return new ConfigData();
         }
 
         /// <summary>
