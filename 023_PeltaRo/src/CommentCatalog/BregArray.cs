@@ -76,8 +76,7 @@ namespace CommentCatalog
             var enumerator = commentStubs.Where( item => item.IsMatch( name )).GetEnumerator();
             if ( enumerator.MoveNext() )
             {
-                var item = enumerator.Current;
-                stub = item;
+                stub = enumerator.Current;
                 return true;
             }
 

@@ -145,7 +145,7 @@ namespace PlcDownload
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnResult(object obj, ResultEventArgs arg)
+		private void OnResult(object sender, ResultEventArgs e)
 		{
 		}
 
