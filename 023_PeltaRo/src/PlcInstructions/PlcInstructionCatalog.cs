@@ -39,9 +39,9 @@ namespace PlcInstructions
             blocks = null;
             // Index 15 holds the block list; an instruction without that entry yields false with
             // blocks left null.
-            if (paramsByInstruction.TryGetValue(name, out var value) && value.TryGetValue(15, out var value2))
+            if (paramsByInstruction.TryGetValue(name, out var instructionParams) && instructionParams.TryGetValue(15, out var blocksParam))
             {
-                value2.ReadContents(out blocks);
+                blocksParam.ReadContents(out blocks);
                 return true;
             }
             return false;
@@ -50,14 +50,13 @@ namespace PlcInstructions
         internal static bool TryGetItems(string name, out List<ValueRecord> records)
         {
             records = null;
-            if (paramsByInstruction.TryGetValue(name, out var value))
+            if (paramsByInstruction.TryGetValue(name, out var instructionParams))
             {
                 // Index 717 holds the value records; a known instruction without it still returns
                 // true, with records left null.
-                if (value.TryGetValue(717, out var value2))
+                if (instructionParams.TryGetValue(717, out var recordsParam))
                 {
-                    value2.ReadContents(out List<ValueRecord> items);
-                    records = items;
+                    recordsParam.ReadContents(out records);
                 }
                 return true;
             }
@@ -74,9 +73,9 @@ namespace PlcInstructions
             param = null;
             // True means only that the instruction is known; param stays null when the index is
             // absent, so callers must check both.
-            if (paramsByInstruction.TryGetValue(name, out var value))
+            if (paramsByInstruction.TryGetValue(name, out var instructionParams))
             {
-                value.TryGetValue(index, out param);
+                instructionParams.TryGetValue(index, out param);
                 return true;
             }
             return false;
