@@ -78,11 +78,11 @@ namespace EcamTransfer
 				name = "";
 				if (EcamTransferService.selectFile != null)
 				{
-					string text;
+					string path;
 					// Accepts only a path longer than 5 characters whose last 4 characters match
 					// the extension, ignoring case; for example "a.xyz1" gives the suffix
 					// ".xyz1"[1..], which is 4 characters taken from length 6 minus 4.
-					return EcamTransferService.selectFile(Tjnz52QoZWuLJRgc9FP.QwMPvbkgEu0(20578236), Tjnz52QoZWuLJRgc9FP.QwMPvbkgEu0(20578258), out text) && text != null && text.Length > 5 && text.Substring(text.Length - 4, 4).ToLower().CompareTo(Tjnz52QoZWuLJRgc9FP.QwMPvbkgEu0(5076583)) == 0;
+					return EcamTransferService.selectFile(Tjnz52QoZWuLJRgc9FP.QwMPvbkgEu0(20578236), Tjnz52QoZWuLJRgc9FP.QwMPvbkgEu0(20578258), out path) && path != null && path.Length > 5 && path.Substring(path.Length - 4, 4).ToLower().CompareTo(Tjnz52QoZWuLJRgc9FP.QwMPvbkgEu0(5076583)) == 0;
 				}
 			}
 			return false;
@@ -98,18 +98,18 @@ namespace EcamTransfer
 			{
 				// The config object is made here and filled in place by the hook; an empty group
 				// is used when no hook is set.
-				ECAM.Data.ECAMChannelConfigGroups param = new ECAM.Data.ECAMChannelConfigGroups();
+				ECAM.Data.ECAMChannelConfigGroups channelConfig = new ECAM.Data.ECAMChannelConfigGroups();
 				// The control data stays null at this point, so writeControlData receives null.
-				byte[] param2 = null;
+				byte[] controlData = null;
 				if (EcamTransferService.channelConfigLoaded != null)
 				{
-					EcamTransferService.channelConfigLoaded.Invoke(param);
+					EcamTransferService.channelConfigLoaded.Invoke(channelConfig);
 				}
 				// If preparation fails, the result is returned with bResult false and no error
 				// code set.
 				if (EcamTransferService.PrepareTransfer())
 				{
-					if (EcamTransferService.writeControlData != null && EcamTransferService.writeControlData(param2))
+					if (EcamTransferService.writeControlData != null && EcamTransferService.writeControlData(controlData))
 					{
 						// Completion is signalled only after the write is confirmed, so a rejected
 						// write never calls transferCompleted.
