@@ -101,13 +101,13 @@ namespace RegistryComments
 					commentLabels.Add(control as Label);
 				}
 			}
-			foreach (TextBox item in commentBoxes)
+			foreach (TextBox box in commentBoxes)
 			{
-				item.Text = string.Empty;
+				box.Text = string.Empty;
 			}
-			foreach (Label item2 in commentLabels)
+			foreach (Label label in commentLabels)
 			{
-				item2.Text = string.Empty;
+				label.Text = string.Empty;
 			}
 		}
 

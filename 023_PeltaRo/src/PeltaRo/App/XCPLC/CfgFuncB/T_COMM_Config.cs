@@ -468,12 +468,12 @@ internal int GetRegLength()
             if (!WriteItem.Item.Check(out ItemErr))
                 ErrInfos.Add(ItemErr);
             if (null != ReadItems.Items)
-                foreach (var v in ReadItems.Items)
-                    if (!v.Check(out ItemErr))
+                foreach (var item in ReadItems.Items)
+                    if (!item.Check(out ItemErr))
                         ErrInfos.Add(ItemErr);
             if (null != DefItems.Items)
-                foreach (var v in DefItems.Items)
-                    if (!v.Check(out ItemErr))
+                foreach (var item in DefItems.Items)
+                    if (!item.Check(out ItemErr))
                         ErrInfos.Add(ItemErr);
           
             // Failures from all items are collected rather than stopping at the first one, so one
@@ -483,8 +483,8 @@ internal int GetRegLength()
                 ErrInfo = "";
                 // Each message ends with a CRLF, so the text keeps a trailing line break; for two
                 // errors "a" and "b" it is "a\r\nb\r\n".
-                foreach (var v in ErrInfos)
-                    ErrInfo += v + "\r\n";
+                foreach (var err in ErrInfos)
+                    ErrInfo += err + "\r\n";
                 return false;
             }
             // On success ErrInfo is null, not an empty string.
