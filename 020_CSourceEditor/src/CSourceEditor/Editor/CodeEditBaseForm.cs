@@ -93,19 +93,19 @@ namespace CSourceEditor.Editor
         }
 
         //操作界面:备注
-        private void toolBtn_Comment_Click(object e, EventArgs o)
+        private void toolBtn_Comment_Click(object sender, EventArgs e)
         {
             _commentSwitch.CommentSwitchEvend();
         }
 
         //操作界面:查找
-        private void toolBtn_Find_Click(object e, EventArgs o)
+        private void toolBtn_Find_Click(object sender, EventArgs e)
         {
             ShowSearchReplaceForm(false);
         }
 
         //操作界面:格式
-        private void toolBtn_Format_Click(object e, EventArgs o)
+        private void toolBtn_Format_Click(object sender, EventArgs e)
         {
             _cFormat.CodeFormatting();
         }
@@ -126,7 +126,7 @@ namespace CSourceEditor.Editor
         }
 
         //操作界面:信息/导出, 隐藏SearchReplace界面
-        private void toolBtn_Info_Click(object e, EventArgs o)
+        private void toolBtn_Info_Click(object sender, EventArgs e)
         {
             // This dialog is created and hidden but never shown, so no search window appears from
             // this button.

@@ -54,7 +54,7 @@ namespace CSourceEditor.Editor.Setting
         /// <summary>
         /// 恢复默认设置
         /// </summary>
-        private void btnCancel_Click(object e, EventArgs o)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             // Resets both panels' controls; nothing is saved or closed here.
             _optionsPanel.LayoutDisplayOptions();
