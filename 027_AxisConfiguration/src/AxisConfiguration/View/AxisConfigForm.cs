@@ -304,21 +304,21 @@ namespace AxisConfiguration.View
 
                 ExportAxisConfigRows(conInfoList, method, _axisConfig[0].GetRowName());
 
-                for (int num1 = 0; num1 < addresslist.Count; ++num1)
+                for (int addressIndex = 0; addressIndex < addresslist.Count; ++addressIndex)
                 {
                     List<string> list = new List<string>();
-                    FillRegisterData(his, num1, confignofirstlist);
+                    FillRegisterData(his, addressIndex, confignofirstlist);
                     // Stops at the shorter of the two lists, so surplus entries in either list are
                     // skipped.
-                    for (int num2 = 0; num2 < his.Count&&num2 < confignofirstlist.Count; ++num2)
-                        ApplyConfigValue(confignofirstlist[num2], AxisConfigMgr.GetRegisterValue(his[num2]), his);
+                    for (int configIndex = 0; configIndex < his.Count&&configIndex < confignofirstlist.Count; ++configIndex)
+                        ApplyConfigValue(confignofirstlist[configIndex], AxisConfigMgr.GetRegisterValue(his[configIndex]), his);
                     // Uses <=, so up to maxHistoryCount+1 lines are built; with the value 10 that
                     // is 11 lines.
                     for (int index = 0; index < confignofirstlist.Count && index <= AppConfig.maxHistoryCount; ++index)
                         list.Add(BuildConfigLine(his, confignofirstlist[index]));
                     // A modal dialog opens once per address, so n addresses mean n dialogs in a
                     // row.
-                    using (ConfigEditDialog dialog = new ConfigEditDialog(method, list, addresslist[num1], saveFileDialog.FileName))
+                    using (ConfigEditDialog dialog = new ConfigEditDialog(method, list, addresslist[addressIndex], saveFileDialog.FileName))
                     {
                         dialog.ShowDialog();
                     }
@@ -361,26 +361,26 @@ namespace AxisConfiguration.View
                         for (int j = 0; j < _axisConfig.SingleAxisCfg[0].PdoInfo.PdoUnitList.Count; j++)
                         {
                             PdoUnitInfo pdoUnitInfo = _axisConfig.SingleAxisCfg[0].PdoInfo.PdoUnitList[j];
-                            int num2 = 0;
+                            int itemCount = 0;
                             // Each unit's list is replaced, not appended to, so repeated refreshes
                             // do not pile up entries.
                             pdoUnitInfo.ConfigItemList = new List<uint>();
-                            foreach (Config current3 in AxisConfigMgr.Catalogue.Configs)
+                            foreach (Config config in AxisConfigMgr.Catalogue.Configs)
                             {
                                 // Only the low 16 bits are compared, so addresses that differ
                                 // above bit 15 still match.
-                                if ((current3.ConfigUnitAddress & 65535u) == (item & 65535u))
+                                if ((config.ConfigUnitAddress & 65535u) == (item & 65535u))
                                 {
-                                    pdoUnitInfo.ConfigItemList.Add(AxisConfigMgr.GetRegisterValue(current3));
-                                    num2++;
+                                    pdoUnitInfo.ConfigItemList.Add(AxisConfigMgr.GetRegisterValue(config));
+                                    itemCount++;
                                 }
                             }
                             // The list is padded with zeros to maxHistoryCount, so a unit with 3
                             // matches gets 7 zeros; UiToData indexes up to that count.
-                            while (num2 < AppConfig.maxHistoryCount)
+                            while (itemCount < AppConfig.maxHistoryCount)
                             {
                                 pdoUnitInfo.ConfigItemList.Add(0u);
-                                num2++;
+                                itemCount++;
                             }
                         }
                         break;
