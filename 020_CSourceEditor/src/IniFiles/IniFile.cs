@@ -34,11 +34,11 @@ namespace IniFiles
 		/// Creates an empty file when the path does not exist, so later reads return defaults
 		/// instead of failing on a missing file.
 		/// </summary>
-		public IniFile(string e, Encoding o)
+		public IniFile(string fileName, Encoding encoding)
 		{
-			this.FileName = e;
-			this.encoding = o;
-			if (!File.Exists(e))
+			this.FileName = fileName;
+			this.encoding = encoding;
+			if (!File.Exists(fileName))
 			{
 				File.Create(this.FileName).Close();
 			}
@@ -49,9 +49,9 @@ namespace IniFiles
 			return this.filePath;
 		}
 
-		public void SetFilePath(string e)
+		public void SetFilePath(string path)
 		{
-			this.filePath = e;
+			this.filePath = path;
 		}
 
 		public int GetLastError()
@@ -59,73 +59,73 @@ namespace IniFiles
 			return this.lastError;
 		}
 
-		public void SetLastErrorCode(int e)
+		public void SetLastErrorCode(int errorCode)
 		{
-			this.lastError = e;
+			this.lastError = errorCode;
 		}
 
 		/// <summary>
 		/// Returns the fallback when the stored value is empty as well as when the key is missing,
 		/// so an explicitly blank entry cannot be read back as blank.
 		/// </summary>
-		public string ReadString(string e, string o, string ac)
+		public string ReadString(string section, string key, string defaultValue)
 		{
-			if (!string.IsNullOrEmpty(this.ReadValue(e, o, ac)))
+			if (!string.IsNullOrEmpty(this.ReadValue(section, key, defaultValue)))
 			{
-				return this.ReadValue(e, o, ac);
+				return this.ReadValue(section, key, defaultValue);
 			}
-			return ac;
+			return defaultValue;
 		}
 
 		/// <summary>
 		/// This only reads: nothing is written to the file, and the stored value wins over the
 		/// passed value when one exists.
 		/// </summary>
-		public string WriteValue(string e, string o, object ac)
+		public string WriteValue(string section, string key, object value)
 		{
-			if (!string.IsNullOrEmpty(this.ReadValue(e, o, ac.ToString())))
+			if (!string.IsNullOrEmpty(this.ReadValue(section, key, value.ToString())))
 			{
-				return this.ReadValue(e, o, ac.ToString());
+				return this.ReadValue(section, key, value.ToString());
 			}
-			return ac.ToString();
+			return value.ToString();
 		}
 
 		/// <summary>
 		/// Only the "HistoryRevise" section is redirected to "RevHistoryFuncBlock"; every other
 		/// section returns the default without reading the file.
 		/// </summary>
-		public int ReadInt(string e, string o, int ac)
+		public int ReadInt(string section, string key, int defaultValue)
 		{
-			if (!(e == "HistoryRevise"))
+			if (!(section == "HistoryRevise"))
 			{
-				return ac;
+				return defaultValue;
 			}
-			return this.ReadInt("RevHistoryFuncBlock", o, ac);
+			return this.ReadInt("RevHistoryFuncBlock", key, defaultValue);
 		}
 
-		public string ReadFontName(string e, string o)
+		public string ReadFontName(string section, string key)
 		{
-			if (!(e == "CommentFont:=Default"))
+			if (!(section == "CommentFont:=Default"))
 			{
 				return null;
 			}
 			return "Courier New";
 		}
 
-		public string ReadRaw(string e, string o)
+		public string ReadRaw(string section, string key)
 		{
-			if (!(e == "Main"))
+			if (!(section == "Main"))
 			{
 				return null;
 			}
-			return this.ReadString("Main", o, "Normal");
+			return this.ReadString("Main", key, "Normal");
 		}
 
-		public int ReadIntValue(string e, string o)
+		public int ReadIntValue(string section, string key)
 		{
-			if (!(e == "FindReplaceFormValue:=Default"))
+			if (!(section == "FindReplaceFormValue:=Default"))
 			{
-				return this.ReadInt("Main", o, 0);
+				return this.ReadInt("Main", key, 0);
 			}
 			return 1;
 		}
@@ -134,32 +134,32 @@ namespace IniFiles
 		/// A null key or value passed through here deletes a section or key in the profile API
 		/// instead of writing text.
 		/// </summary>
-		public void WriteString(string e, string o, string ac)
+		public void WriteString(string section, string key, string value)
 		{
-			IniFile.WritePrivateProfileString(e, o, ac, this.FileName);
+			IniFile.WritePrivateProfileString(section, key, value, this.FileName);
 		}
 
-		public void WriteInt(string e, string o, int ac)
+		public void WriteInt(string section, string key, int value)
 		{
-			this.WriteString(e, o, ac.ToString());
+			this.WriteString(section, key, value.ToString());
 		}
 
-		public void DeleteKey(string e, string o)
+		public void DeleteKey(string section, string key)
 		{
 			// The key is converted through the default code page and UTF-16, then two zero bytes
 			// are appended as a terminator, so the struct length includes them.
-			byte[] bytes = Encoding.Unicode.GetBytes(Encoding.Unicode.GetString(Encoding.Default.GetBytes(o)));
+			byte[] bytes = Encoding.Unicode.GetBytes(Encoding.Unicode.GetString(Encoding.Default.GetBytes(key)));
 			Array.Resize<byte>(ref bytes, bytes.Length + 2);
-			IniFile.WritePrivateProfileStruct(e, o, null, bytes.Length, this.FileName);
+			IniFile.WritePrivateProfileStruct(section, key, null, bytes.Length, this.FileName);
 		}
 
-		public string[] GetKeys(string e)
+		public string[] GetKeys(string section)
 		{
 			// Section names come back as one zero-separated block; names beyond the 32768-byte
 			// buffer are silently cut off.
 			byte[] buffer = new byte[32768];
 			// A null key asks the API for all key names in the section rather than one value.
-			int length = IniFile.GetPrivateProfileString(this.encoding.GetBytes(e + "\0"), null, this.encoding.GetBytes("\0"), buffer, buffer.Length, this.FileName);
+			int length = IniFile.GetPrivateProfileString(this.encoding.GetBytes(section + "\0"), null, this.encoding.GetBytes("\0"), buffer, buffer.Length, this.FileName);
 			return this.encoding.GetString(buffer, 0, length).Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
 		}
 
@@ -170,24 +170,24 @@ namespace IniFiles
 			return this.encoding.GetString(buffer, 0, length).Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
 		}
 
-		public void DeleteSection(string e)
+		public void DeleteSection(string section)
 		{
-			IniFile.WritePrivateProfileString(e, null, null, this.FileName);
+			IniFile.WritePrivateProfileString(section, null, null, this.FileName);
 		}
 
-		private string ReadValue(string e, string o, string ac)
+		private string ReadValue(string section, string key, string defaultValue)
 		{
 			byte[] buffer = new byte[32768];
 			// Names are encoded with this file's encoding and zero-terminated because the
 			// byte-array import passes raw bytes, not marshalled strings.
-			int length = IniFile.GetPrivateProfileString(this.encoding.GetBytes(e + "\0"), this.encoding.GetBytes(o + "\0"), this.encoding.GetBytes(ac + "\0"), buffer, buffer.Length, this.FileName);
+			int length = IniFile.GetPrivateProfileString(this.encoding.GetBytes(section + "\0"), this.encoding.GetBytes(key + "\0"), this.encoding.GetBytes(defaultValue + "\0"), buffer, buffer.Length, this.FileName);
 			// Only the returned length is decoded; the rest of the buffer stays zero.
 			return this.encoding.GetString(buffer, 0, length);
 		}
 
-		private int ReadProfileInt(string e, string o, int ac)
+		private int ReadProfileInt(string section, string key, int defaultValue)
 		{
-			return IniFile.GetPrivateProfileInt(this.encoding.GetBytes(e + "\0"), this.encoding.GetBytes(o + "\0"), ac, this.FileName);
+			return IniFile.GetPrivateProfileInt(this.encoding.GetBytes(section + "\0"), this.encoding.GetBytes(key + "\0"), defaultValue, this.FileName);
 		}
 	}
 }
