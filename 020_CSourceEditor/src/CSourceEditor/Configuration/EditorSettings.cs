@@ -155,9 +155,9 @@ namespace CSourceEditor.Configuration
 				return this.codeFormatter;
 			}
 
-			public void SetCodeFormatter(CodeFormatting.CodeFormatter e)
+			public void SetCodeFormatter(CodeFormatting.CodeFormatter formatter)
 			{
-				this.codeFormatter = e;
+				this.codeFormatter = formatter;
 			}
 
 			public bool NeedFormatFullWidth { get; set; }

@@ -13,21 +13,21 @@ namespace CSourceEditor.Messages
 		/// Messages accumulate in one static string, joined by CRLF; the first message is stored
 		/// without a leading separator.
 		/// </summary>
-		public static void SetMessage(string e)
+		public static void SetMessage(string text)
 		{
-			if (e.Contains(IntegrityChecker.LoadDecryptedString(317648)))
+			if (text.Contains(IntegrityChecker.LoadDecryptedString(317648)))
 			{
-				e = e.Remove(e.IndexOf(IntegrityChecker.LoadDecryptedString(317672)));
+				text = text.Remove(text.IndexOf(IntegrityChecker.LoadDecryptedString(317672)));
 			}
 			// Depends on the static constructor having set message to a non-null string; a null
 			// message would throw here.
 			if (MessageText.message.Length == 0)
 			{
-				MessageText.message = e;
+				MessageText.message = text;
 			}
 			else
 			{
-				MessageText.message = MessageText.message + "\r\n" + e;
+				MessageText.message = MessageText.message + "\r\n" + text;
 			}
 		}
 

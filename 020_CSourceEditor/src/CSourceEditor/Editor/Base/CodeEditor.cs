@@ -272,10 +272,10 @@ namespace CSourceEditor.Editor.Base
             return true;
         }
 
-        private void ScrollToPosition(int e)
+        private void ScrollToPosition(int position)
         {
             ScrollCaret();
-            GotoPosition(e);
+            GotoPosition(position);
         }
 
         //回车
