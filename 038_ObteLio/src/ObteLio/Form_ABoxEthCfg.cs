@@ -793,29 +793,29 @@ namespace ObteLio
             }
 
             //用户名表
-            int num = 0;
+            int rowIndex = 0;
             // The template fixes how many AvailableUserName slots exist. Grid rows fill the slots
             // in order, a row with no value gives "0", and slots past the last row are set to "0".
             // Rows beyond the slot count are not written.
             XmlNodeList list = ((XmlElement)_xmlConfig.SelectSingleNode("Config/RemoteCfg/AvailableUserName")).ChildNodes;
             foreach (XmlNode node in list)
             {
-                if (num < UserNameListDataGridView.Rows.Count)
+                if (rowIndex < UserNameListDataGridView.Rows.Count)
                 {
-                    if (UserNameListDataGridView.Rows[num].Cells[0].Value == null)
+                    if (UserNameListDataGridView.Rows[rowIndex].Cells[0].Value == null)
                     {
                         ((XmlElement)node).InnerText = "0";
                     }
                     else
                     {
-                        ((XmlElement)node).InnerText = UserNameListDataGridView.Rows[num].Cells[0].Value.ToString();
+                        ((XmlElement)node).InnerText = UserNameListDataGridView.Rows[rowIndex].Cells[0].Value.ToString();
                     }
                 }
                 else
                 {
                     ((XmlElement)node).InnerText = "0";
                 }
-                num++;
+                rowIndex++;
             }
         }
 
