@@ -32,18 +32,18 @@ namespace GlobalVarTableEditor
         private TextBox downloadTextBox;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public GlobalVarEditForm(GlobalVarTableManager e, GVT g, EditMode o)
+        public GlobalVarEditForm(GlobalVarTableManager tableManager, GVT item, EditMode mode)
         {
             // Prefix is the full address plus a dot, e.g. "A%QW4" becomes "A%QW4.".
-            addressPrefix = g.Address + ".";
+            addressPrefix = item.Address + ".";
             // Text after the last '%' in the address; with no '%' LastIndexOf gives -1, so the
             // whole address is kept. Example: "A%QW4" gives "QW4".
-            Description = g.Address.Substring(g.Address.LastIndexOf('%')+ 1);
-            editMode = o;
-            manager = e;
-            currentItem = g;
+            Description = item.Address.Substring(item.Address.LastIndexOf('%')+ 1);
+            editMode = mode;
+            manager = tableManager;
+            currentItem = item;
             // Address fields are set before InitializeComponent, so they are ready when the
-            // controls are created; g must not be null and must have a non-null Address.
+            // controls are created; item must not be null and must have a non-null Address.
             InitializeComponent();
 
             // Set after InitializeComponent, because the text box exists only from that point.
@@ -58,14 +58,14 @@ namespace GlobalVarTableEditor
 
         #region 实例 释放、关闭...
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool e)
+        protected override void Dispose(bool disposing)
         {
             // Components are released only during an explicit Dispose, not from the finalizer.
-            if (e && components != null)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
-            base.Dispose(e);
+            base.Dispose(disposing);
         }
         #endregion 实例 释放、关闭....
 
