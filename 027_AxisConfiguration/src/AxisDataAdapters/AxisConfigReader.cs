@@ -24,10 +24,10 @@ namespace AxisDataAdapters
             return true;
         }
 
-        public bool ParseConfig(byte[] a, List<SingleAxisConfigInfo> b, out string c)
+        public bool ParseConfig(byte[] data, List<SingleAxisConfigInfo> configs, out string errMsg)
         {
             // The axis list argument is not passed on; only the raw bytes go to ParseConfigData.
-            return this.ParseConfigData(a, out c);
+            return this.ParseConfigData(data, out errMsg);
         }
     }
 }

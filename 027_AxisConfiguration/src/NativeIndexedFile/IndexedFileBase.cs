@@ -31,15 +31,15 @@ namespace NativeIndexedFile
         {
         }
 
-        public IndexedFileBase(byte[] a)
+        public IndexedFileBase(byte[] buffer)
         {
             // Handle starts as IntPtr.Zero before Initialize runs, so a null buffer leaves the
             // object with no handle set.
             Handle = IntPtr.Zero;
             // A null buffer skips Initialize entirely rather than throwing.
-            if (a != null)
+            if (buffer != null)
             {
-                Initialize(a);
+                Initialize(buffer);
             }
         }
 
@@ -80,11 +80,11 @@ namespace NativeIndexedFile
             return 0;
         }
 
-        public unsafe EntryRecords.TableEntry* GetRecordPointer(ushort a)
+        public unsafe EntryRecords.TableEntry* GetRecordPointer(ushort index)
         {
             // The untyped address from GetRecordAddress is reinterpreted as a TableEntry pointer;
             // a null address stays null.
-            return (EntryRecords.TableEntry*)this.GetRecordAddress(a);
+            return (EntryRecords.TableEntry*)this.GetRecordAddress(index);
         }
 
         public unsafe void* GetRecordAddress(ushort a)
@@ -97,31 +97,31 @@ namespace NativeIndexedFile
             return 0U;
         }
 
-        public IndexPointer GetIndexPointer(ushort a)
+        public IndexPointer GetIndexPointer(ushort index)
         {
-            ushort b;
+            ushort slot;
             // The slot number is discarded here; callers that need it use GetIndexPointerWithSlot.
-            return this.GetIndexPointerWithSlot(a, out b);
+            return this.GetIndexPointerWithSlot(index, out slot);
         }
 
-        public IndexPointer GetIndexPointerWithSlot(ushort a, out ushort b)
+        public IndexPointer GetIndexPointerWithSlot(ushort index, out ushort slot)
         {
             // The slot output is set to the requested index before returning.
-            b = a;
+            slot = index;
             return null;
         }
 
-        public List<IndexPointer> GetIndexPointers(ushort a, ushort b = 0)
+        public List<IndexPointer> GetIndexPointers(ushort index, ushort b = 0)
         {
             List<IndexPointer> list = new List<IndexPointer>();
-            IndexPointer indexPointer = this.GetIndexPointer(a);
+            IndexPointer indexPointer = this.GetIndexPointer(index);
             return list;
         }
 
-        public unsafe void* GetPointerAddress(IndexPointer a)
+        public unsafe void* GetPointerAddress(IndexPointer pointer)
         {
             // The address of a pointer's data is taken at a fixed offset of 6 bytes.
-            return this.GetOffsetAddress(a, 6);
+            return this.GetOffsetAddress(pointer, 6);
         }
 
         public unsafe void* GetOffsetAddress(IndexPointer a, int b)
@@ -129,11 +129,11 @@ namespace NativeIndexedFile
             return null;
         }
 
-        public uint GetPointerSize(IndexPointer a)
+        public uint GetPointerSize(IndexPointer pointer)
         {
             // The size is the length minus one; with unsigned arithmetic a length of 0 wraps
             // around to uint.MaxValue.
-            return this.GetPointerLength(a) - 1U;
+            return this.GetPointerLength(pointer) - 1U;
         }
 
         public uint GetPointerLength(IndexPointer a)

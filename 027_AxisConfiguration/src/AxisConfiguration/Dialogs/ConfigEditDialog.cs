@@ -128,8 +128,8 @@ namespace AxisConfiguration.Dialogs
         /// <summary>
         /// Destroy this object.
         /// </summary>
-        /// <param name="a"></param>
-        protected override void Dispose(bool a)
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
         {
             // Unregistering runs inline on the UI thread, or on a worker that invokes the UI
             // thread otherwise; the wait is capped at 2 seconds so closing cannot hang there.
@@ -176,7 +176,7 @@ namespace AxisConfiguration.Dialogs
                 _baseDataTypes = null;
             }
 
-            base.Dispose(a);
+            base.Dispose(disposing);
         }
 
         #region 按钮手动按下

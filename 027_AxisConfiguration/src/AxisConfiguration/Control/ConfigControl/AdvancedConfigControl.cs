@@ -102,7 +102,7 @@ namespace AxisConfiguration.Control.ConfigControl
         /// </summary>
         internal void ApplyLayout()
         {
-            UiToData(out string s);
+            UiToData(out string errMsg);
             ConfigFunc.MainDicData[(ushort)CurrentConfigInfo.NodeId].IsAdvance =
              CurrentConfigInfo.StationNo >= ConfigFunc.AdvanceDeviceConfigInfoList[0].PortNo;
             OnRefreshFrom(new EventArgs());
@@ -255,7 +255,7 @@ namespace AxisConfiguration.Control.ConfigControl
             InitControlInner();
             // The controls are read back into the model right after setup, so the model takes on
             // the initial UI values.
-            UiToData(out string s);
+            UiToData(out string errMsg);
             ConfigFunc.MainDicData[(ushort)CurrentConfigInfo.NodeId].IsAdvance = CurrentConfigInfo.StationNo >= ConfigFunc.AdvanceDeviceConfigInfoList[0].PortNo;
         }
 
