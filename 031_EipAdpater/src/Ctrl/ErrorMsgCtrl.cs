@@ -47,21 +47,21 @@ namespace EipAdpater.Ctrl
         /// <summary>
         /// Adding a code a second time replaces its text instead of throwing.
         /// </summary>
-        private static void AddMessage(ErrorCode e, string o)
+        private static void AddMessage(ErrorCode code, string text)
         {
-            if (messages.ContainsKey(e))
-                messages[e] = o;
+            if (messages.ContainsKey(code))
+                messages[code] = text;
             else
-                messages.Add(e, o);
+                messages.Add(code, text);
         }
 
         /// <summary>
         /// An unknown code gives an empty string, never null.
         /// </summary>
-        internal static string GetMessage(ErrorCode e)
+        internal static string GetMessage(ErrorCode code)
         {
-            if (messages.ContainsKey(e))
-                return messages[e];
+            if (messages.ContainsKey(code))
+                return messages[code];
             else
                 return "";
         }
