@@ -25,9 +25,9 @@ namespace FuncBlockModule.Core.HeaderNS
             }
         }
 
-        private static int CompareHeaders(Header e, Header f)
+        private static int CompareHeaders(Header x, Header y)
         {
-            return e.CompareTo(f);
+            return x.CompareTo(y);
         }
     }
 }

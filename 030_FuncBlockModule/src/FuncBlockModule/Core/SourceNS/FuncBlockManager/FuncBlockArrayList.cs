@@ -25,9 +25,9 @@ namespace FuncBlockModule.Core.SourceNS.FuncBlockManager
 
         }
 
-        private static int CompareFuncBlocks(FuncBlock e, FuncBlock f)
+        private static int CompareFuncBlocks(FuncBlock x, FuncBlock y)
         {
-            return e.CompareTo(f);
+            return x.CompareTo(y);
         }
     }
 }
