@@ -144,14 +144,14 @@ namespace LannoVio.Data.Xml
         }
 
         /// <summary>The primitive class of the same name as the saved kind.</summary>
-        static Primitive Create(PrimitiveSaveTree t)
+        static Primitive Create(PrimitiveSaveTree saved)
         {
-            Type type = typeof(Primitive).Assembly.GetType("LannoVio.Model." + t.PrimitiveType, true);
+            Type type = typeof(Primitive).Assembly.GetType("LannoVio.Model." + saved.PrimitiveType, true);
             if (!typeof(GraphicsNode).IsAssignableFrom(type))
                 return (Primitive)Activator.CreateInstance(type);
-            var n = (GraphicsNode)Activator.CreateInstance(type, t.PrimitiveNum);
-            n.Comment = t.PrimitiveComment;
-            return n;
+            var node = (GraphicsNode)Activator.CreateInstance(type, saved.PrimitiveNum);
+            node.Comment = saved.PrimitiveComment;
+            return node;
         }
     }
 }
