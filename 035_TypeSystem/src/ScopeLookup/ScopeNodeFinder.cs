@@ -13,9 +13,9 @@ namespace ScopeLookup
         /// The scope argument is not used, so every entry in UserVersionS is returned whatever the
         /// scope.
         /// </summary>
-        public static List<TreeNode> GetNodesByScope(UserTypeManager e, ConfigDataTypeForm.VarScopeEnum g)
+        public static List<TreeNode> GetNodesByScope(UserTypeManager manager, ConfigDataTypeForm.VarScopeEnum scope)
         {
-            var items = from v in e.UserVersionS
+            var items = from v in manager.UserVersionS
                         select new LeafNode
                         {
                             Value = v.Value.ukUcEOVkdW,
@@ -27,9 +27,9 @@ namespace ScopeLookup
         /// <summary>
         /// The name argument is not used; results come only from the manager and scope filter.
         /// </summary>
-        public static List<TreeNode> GetNodesByName(string e, UserTypeManager g, ConfigDataTypeForm.VarScopeEnum i)
+        public static List<TreeNode> GetNodesByName(string name, UserTypeManager manager, ConfigDataTypeForm.VarScopeEnum scope)
         {
-            var dataItems = DummyDataStore.Instance.GetDummyDataFromFilter(g, i);
+            var dataItems = DummyDataStore.Instance.GetDummyDataFromFilter(manager, scope);
             var items = from v in dataItems
                         select new LeafNode
                         {
