@@ -9,9 +9,9 @@ namespace ObteLio.控件.IPTextBox
 
         public TextBoxType textBoxType;
 
-        public void InPutByteIPorMask(byte[] b)
+        public void InPutByteIPorMask(byte[] bytes)
         {
-            Text = b[0] + "." + b[1] + "." + b[2] + "." + b[3];
+            Text = bytes[0] + "." + bytes[1] + "." + bytes[2] + "." + bytes[3];
         }
 
         public byte[] OutPutByteIPorMask()
@@ -19,9 +19,9 @@ namespace ObteLio.控件.IPTextBox
             return Array.ConvertAll(Text.Split('.'), s => (byte)int.Parse(s));
         }
 
-        public void InPutStrIPorMask(string s)
+        public void InPutStrIPorMask(string text)
         {
-            Text = s;
+            Text = text;
         }
 
         /// <summary>"" when no address is entered.</summary>
@@ -31,15 +31,15 @@ namespace ObteLio.控件.IPTextBox
         }
 
         /// <summary>The first part is the high byte.</summary>
-        public void InPutUInt32IPorMask(uint v)
+        public void InPutUInt32IPorMask(uint value)
         {
-            InPutByteIPorMask(new[] { (byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v });
+            InPutByteIPorMask(new[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value });
         }
 
         public uint OutPutUInt32IPorMask()
         {
-            var b = OutPutByteIPorMask();
-            return ((uint)b[0] << 24) | ((uint)b[1] << 16) | ((uint)b[2] << 8) | b[3];
+            var bytes = OutPutByteIPorMask();
+            return ((uint)bytes[0] << 24) | ((uint)bytes[1] << 16) | ((uint)bytes[2] << 8) | bytes[3];
         }
     }
 }
