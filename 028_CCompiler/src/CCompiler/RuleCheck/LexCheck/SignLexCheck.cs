@@ -54,20 +54,20 @@ namespace CCompiler.RuleCheck.LexCheck
         /// Order matters: count is only checked when the type is not an occurrence type, and the
         /// ref lets the count be rewritten.
         /// </summary>
-        public static ErrorCodeEnum CheckOneParameterRule(ref ParameterInfo p)
+        public static ErrorCodeEnum CheckOneParameterRule(ref ParameterInfo parameter)
         {
-            if (!CheckParamNameWord(p.Name))
+            if (!CheckParamNameWord(parameter.Name))
                 return ErrorCodeEnum.SignParameterInvaild;
-            if (!CheckType(p.Type))
+            if (!CheckType(parameter.Type))
                 return ErrorCodeEnum.SignTypeInvaild;
-            if (!p.IsConSeqCheck())
+            if (!parameter.IsConSeqCheck())
                 return ErrorCodeEnum.SignParameterInvaild;
-            if (!p.IsOccParamType())
-                if (!CheckOccCount(ref p.OccCount))
+            if (!parameter.IsOccParamType())
+                if (!CheckOccCount(ref parameter.OccCount))
                     return ErrorCodeEnum.SignTypeInvaild;
-            if (CheckMode(new string[] { p.Mode }) != ErrorCodeEnum.Success)
+            if (CheckMode(new string[] { parameter.Mode }) != ErrorCodeEnum.Success)
                 return ErrorCodeEnum.SignTypeInvaild;
-            if (!CheckDevice(p.Device))
+            if (!CheckDevice(parameter.Device))
                 return ErrorCodeEnum.SignDeviceInvaild;
             return ErrorCodeEnum.Success;
         }

@@ -36,19 +36,19 @@ namespace CCompiler.RuleCheck.SemCheck
         /// A valid occurrence-type count is replaced by 1 after checking; this edits the shared
         /// parameter.
         /// </summary>
-        public static ErrorCodeEnum CheckOneParameterRule(ParameterInfo p)
+        public static ErrorCodeEnum CheckOneParameterRule(ParameterInfo parameter)
         {
-            if (!CheckMode(p.Type, new string[] { p.Mode }))
+            if (!CheckMode(parameter.Type, new string[] { parameter.Mode }))
                 return ErrorCodeEnum.SignParameterInvaild;
-            if (!CheckOccCountRange(p.Type, p.OccCount))
+            if (!CheckOccCountRange(parameter.Type, parameter.OccCount))
                 return ErrorCodeEnum.SignParameterInvaild;
-            if (p.IsOccParamType())
+            if (parameter.IsOccParamType())
             {
-                if (!CheckOccCountPointer(p.Type, p.OccCount))
+                if (!CheckOccCountPointer(parameter.Type, parameter.OccCount))
                     return ErrorCodeEnum.SignParameterInvaild;
-                p.OccCount = OccCountNotPointer.ToString();
+                parameter.OccCount = OccCountNotPointer.ToString();
             }
-            if (!CheckMapPointer(p.Type, p.RegMap))
+            if (!CheckMapPointer(parameter.Type, parameter.RegMap))
                 return ErrorCodeEnum.SignParameterInvaild;
 
             return ErrorCodeEnum.Success;
