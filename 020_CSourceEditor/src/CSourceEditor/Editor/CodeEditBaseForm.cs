@@ -218,7 +218,7 @@ namespace CSourceEditor.Editor
                 {
                     // Choosing an enumeration item sets DropDownKeyValue, which
                     // CodeEditor.OnKeyDown uses for the Shift+Space, Enter and Tab handling.
-                    if (((AutocompleteItem)((AutocompleteMenu)o).SelectedItem).Tag.ToString()
+                    if (((AutocompleteMenu)o).SelectedItem.Tag.ToString()
                         == @"Enumeration")
                         codeEditor.DropDownKeyValue = true;
                     else
