@@ -103,7 +103,7 @@ namespace AxisConfiguration.Control.ConfigControl
         internal void ApplyLayout()
         {
             UiToData(out string errMsg);
-            ConfigFunc.MainDicData[(ushort)CurrentConfigInfo.NodeId].IsAdvance =
+            ConfigFunc.MainDicData[CurrentConfigInfo.NodeId].IsAdvance =
              CurrentConfigInfo.StationNo >= ConfigFunc.AdvanceDeviceConfigInfoList[0].PortNo;
             OnRefreshFrom(new EventArgs());
         }
@@ -142,11 +142,11 @@ namespace AxisConfiguration.Control.ConfigControl
                 // A returned index of 0 selects item 0 directly; otherwise the lookup runs a
                 // second time and that second result is applied.
                 lanPortComboBox.SelectedIndex = ConfigFunc.GetComboBoxIndexByPortNo(CurrentConfigInfo.StationNo, lanPortComboBox, out string error) == 0
-                    ? (ushort)0
+                    ? 0
                     : ConfigFunc.GetComboBoxIndexByPortNo(CurrentConfigInfo.StationNo, lanPortComboBox, out error);
 
                 portComboBox.SelectedIndex = ConfigFunc.GetComboBoxIndexByPortNo(CurrentConfigInfo.StationNo, portComboBox, out error) == 0
-                    ? (ushort)0
+                    ? 0
                     : ConfigFunc.GetComboBoxIndexByPortNo(CurrentConfigInfo.StationNo, portComboBox, out error);
 
                 aliasTextBox.Text = CurrentConfigInfo.AxisTypeName;
@@ -256,7 +256,7 @@ namespace AxisConfiguration.Control.ConfigControl
             // The controls are read back into the model right after setup, so the model takes on
             // the initial UI values.
             UiToData(out string errMsg);
-            ConfigFunc.MainDicData[(ushort)CurrentConfigInfo.NodeId].IsAdvance = CurrentConfigInfo.StationNo >= ConfigFunc.AdvanceDeviceConfigInfoList[0].PortNo;
+            ConfigFunc.MainDicData[CurrentConfigInfo.NodeId].IsAdvance = CurrentConfigInfo.StationNo >= ConfigFunc.AdvanceDeviceConfigInfoList[0].PortNo;
         }
 
         /// <summary>
