@@ -230,7 +230,7 @@ namespace FuncBlockModule.Core
                     fbBytes.AddRange(fbVersion);
                     fbBytes.AddRange(System.Text.Encoding.Unicode.GetBytes(lib.data.ExtParameter[fbName]));
                     byte[] fbData = fbBytes.ToArray();
-                    string fbZipFile = Path.Combine(((LibraryFolder)lib.LibFolder).FolderPath, "module.zip");
+                    string fbZipFile = Path.Combine(lib.LibFolder.FolderPath, "module.zip");
                     ZipHelper.UpdateFileInZip( fbZipFile, fbName, fbData );
                     // 存储到_FM的OBJ
                     filePath = filePath.Substring(0, filePath.LastIndexOf(".")) + ".obj";
