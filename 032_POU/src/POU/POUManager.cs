@@ -143,7 +143,7 @@ namespace POU
                 // hook then refreshes the units that remain.
                 if (pou.Form != null)
                 {
-                    Form f = pou.Form as Form;
+                    Form f = pou.Form;
                     f.WindowState = FormWindowState.Minimized;
                     // This handler unregisters itself when it runs, so registering it on every
                     // delete does not stack handlers.
@@ -436,7 +436,7 @@ namespace POU
                 // The as cast assumes every non-null Form is a WinForms Form. Any other type would
                 // throw here.
                 if (pou.Form == null) continue;
-                (pou.Form as Form).Visible = false;
+                pou.Form.Visible = false;
             }
         }
         /// <summary>
@@ -447,7 +447,7 @@ namespace POU
             foreach (IPOU pou in pouList)
             {
                 if (pou.Form == null) continue;
-                (pou.Form as Form).Close();
+                pou.Form.Close();
             }
         }
         /// <summary>
