@@ -41,7 +41,7 @@ namespace LannoVio.View
 			// The label size scales with ratio, for example 9 * 1.5 = 13.5 points. A ratio of zero
 			// or less gives a non-positive size, and the Font constructor throws for that. This
 			// font is created once per Painting and is not disposed in this class.
-			this.m_drawFont = new Font(new FontFamily("Arial"), (float)((double)Painting.defaultFontSize * ratio));
+			this.m_drawFont = new Font(new FontFamily("Arial"), (float)(Painting.defaultFontSize * ratio));
 		}
 		#endregion
 		
@@ -190,7 +190,7 @@ namespace LannoVio.View
 			// 10, ProcessHeight 20 and font height 14 give 10 + 10 - 7 = 13. Both halvings are
 			// integer divisions, so an odd value loses its half pixel.
 			y = this.m_cellPro.StartDrawYPosition + this.m_cellPro.ProcessHeight / 2 - this.m_drawFont.Height / 2;
-			RectangleF layoutRectangleF = new RectangleF((float)x ,(float)y, sizeF.Width, (float)this.m_drawFont.Height);			
+			RectangleF layoutRectangleF = new RectangleF(x ,y, sizeF.Width, this.m_drawFont.Height);			
 			g.DrawString(str, this.m_drawFont, this.DrawBrush, layoutRectangleF, StringFormat.GenericTypographic);
 		}
 
@@ -238,7 +238,7 @@ namespace LannoVio.View
 			sizeF = g.MeasureString(str, this.m_drawFont, int.MaxValue, StringFormat.GenericTypographic);
 			x = this.m_cellPro.StartDrawXPosition + this.m_cellPro.ProcessWidth + this.m_cellPro.STRING_DISTANCE;
 			y = this.m_cellPro.StartDrawYPosition + this.m_cellPro.ProcessHeight / 2 - this.m_drawFont.Height / 2;
-			RectangleF layoutRectangleF = new RectangleF((float)x ,(float)y, sizeF.Width, (float)this.m_drawFont.Height);			
+			RectangleF layoutRectangleF = new RectangleF(x ,y, sizeF.Width, this.m_drawFont.Height);			
 			g.DrawString(str, this.m_drawFont, this.DrawBrush, layoutRectangleF, StringFormat.GenericTypographic);
 		}
 
@@ -278,7 +278,7 @@ namespace LannoVio.View
 			sizeF = g.MeasureString(str, this.m_drawFont, int.MaxValue, StringFormat.GenericTypographic);
 			x = this.m_cellPro.StartDrawXPosition + this.m_cellPro.ProcessWidth + this.m_cellPro.STRING_DISTANCE;
 			y = this.m_cellPro.StartDrawYPosition + this.m_cellPro.ProcessHeight / 2 - this.m_drawFont.Height / 2;
-			RectangleF layoutRectangleF = new RectangleF((float)x ,(float)y, sizeF.Width, (float)this.m_drawFont.Height);			
+			RectangleF layoutRectangleF = new RectangleF(x ,y, sizeF.Width, this.m_drawFont.Height);			
 			g.DrawString(str, this.m_drawFont, this.DrawBrush, layoutRectangleF, StringFormat.GenericTypographic);
 		}
 
@@ -331,7 +331,7 @@ namespace LannoVio.View
 			sizeF = g.MeasureString(str, this.m_drawFont, int.MaxValue, StringFormat.GenericTypographic);
 			x = this.m_cellPro.StartDrawXPosition + this.m_cellPro.ProcessWidth + this.m_cellPro.STRING_DISTANCE;
 			y = this.m_cellPro.StartDrawYPosition + this.m_cellPro.ProcessHeight / 2 - this.m_drawFont.Height / 2;
-			RectangleF layoutRectangleF = new RectangleF((float)x ,(float)y, sizeF.Width, (float)this.m_drawFont.Height);			
+			RectangleF layoutRectangleF = new RectangleF(x ,y, sizeF.Width, this.m_drawFont.Height);			
 			g.DrawString(str, this.m_drawFont, this.DrawBrush, layoutRectangleF, StringFormat.GenericTypographic);
 		}
 
@@ -380,7 +380,7 @@ namespace LannoVio.View
 			sizeF = g.MeasureString(str, this.m_drawFont, int.MaxValue, StringFormat.GenericTypographic);
 			x = this.m_cellPro.StartDrawXPosition + this.m_cellPro.ProcessWidth + this.m_cellPro.STRING_DISTANCE;
 			y = this.m_cellPro.StartDrawYPosition + this.m_cellPro.ProcessHeight / 2 - this.m_drawFont.Height / 2;
-			RectangleF layoutRectangleF = new RectangleF((float)x ,(float)y, sizeF.Width, (float)this.m_drawFont.Height);			
+			RectangleF layoutRectangleF = new RectangleF(x ,y, sizeF.Width, this.m_drawFont.Height);			
 			g.DrawString(str, this.m_drawFont, this.DrawBrush, layoutRectangleF, StringFormat.GenericTypographic);
 		}
 
@@ -879,7 +879,7 @@ namespace LannoVio.View
 			y2 = this.m_cellPro.Height;
 
 			//コメントエリアの位置を計算.
-			RectangleF layoutRectangleF = new RectangleF((float)x ,(float)y, (float)x2, (float)y2);
+			RectangleF layoutRectangleF = new RectangleF(x ,y, x2, y2);
 
 			// The comment text wraps inside the comment box, using the same scaled font and brush
 			// as the node labels.
