@@ -267,7 +267,7 @@ namespace TypeSystem.TypeInfoNS
                 UserStructTypeTable data = UserStructTypeTableList.Find(t => t.TypeInfo.IsGlobal == global && t.DataName.Equals(nameStr, StringComparison.CurrentCultureIgnoreCase));
                 if (data != null)
                 {
-                    type = (UserStructTypeInfo)data.TypeInfo;
+                    type = data.TypeInfo;
                     return true;
                 }
                 type = null;
