@@ -167,7 +167,7 @@ namespace ObteLio
             }
 
 
-            switch ((byte)readback_datas[2])
+            switch (readback_datas[2])
             {
                 case 0:
                     SafeModeComboBox.Text = "未配置";
@@ -368,7 +368,7 @@ namespace ObteLio
             {
             }
 
-            switch ((byte)readback_datas[2])
+            switch (readback_datas[2])
             {
                 case 0:
                     SafeModeComboBox.Text = "未配置";

@@ -228,7 +228,7 @@ namespace ObteLio
             // ReadConfig returns a status byte followed by the settings XML, and 0 in the first
             // byte means success. The reply must hold at least that byte.
             byte[] RecvDataContainsFrameHead = SendCMD_RecvReply.instance.ReadConfig(6, 0);
-            if ((int)RecvDataContainsFrameHead[0] != 0)
+            if (RecvDataContainsFrameHead[0] != 0)
             {
                 MessageBox.Show("Read failed.");
                 return;

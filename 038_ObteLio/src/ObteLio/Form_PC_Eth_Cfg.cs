@@ -361,7 +361,7 @@ namespace ObteLio
             byte nt = (byte)(InternetComUpDown.Value - 1);
             if (this.IfRemoteCheckBox.Checked)
             {
-                nt |= (byte)0x80;
+                nt |= 0x80;
             }
             COM_No.InnerText = nt.ToString();
             DispatchServerIP.InnerText = Convert.ToString(dispatchIpTextBox.OutPutUInt32IPorMask());

@@ -222,7 +222,7 @@ namespace ObteLio
         public void ConfigCOMPort(byte comportno)
         {
             SendBuf[0] = 129;
-            SendBuf[1] = (byte)comportno;
+            SendBuf[1] = comportno;
             SendLen = 2;
             
             int ret = SendRecv();
@@ -257,7 +257,7 @@ namespace ObteLio
                 return;
             }
             SendBuf[0] = 130;
-            SendBuf[1] = (byte)COMPort;
+            SendBuf[1] = COMPort;
             SendLen = 2;
             
             int ret = SendRecv();
@@ -304,7 +304,7 @@ namespace ObteLio
             if (useID)
             {
                 SendBuf[0] = 7;
-                SendBuf[1] = (byte)comportno;
+                SendBuf[1] = comportno;
                 // IDByte must hold at least 10 bytes, or Array.Copy throws.
                 Array.Copy(IDByte, 0, SendBuf, 2, 10);
                 SendLen = 12;
@@ -312,10 +312,10 @@ namespace ObteLio
             else
             {
                 SendBuf[0] = 0;
-                SendBuf[1] = (byte)comportno;
-                SendBuf[2] = (byte)Type;
-                SendBuf[3] = (byte)Serial;
-                SendBuf[4] = (byte)Model;
+                SendBuf[1] = comportno;
+                SendBuf[2] = Type;
+                SendBuf[3] = Serial;
+                SendBuf[4] = Model;
                 SendLen = 5;
 
             }
@@ -440,7 +440,7 @@ namespace ObteLio
             SendBuf[6] = Type;
             if (Type == 1)
             {
-                SendBuf[7] = (byte)com;
+                SendBuf[7] = com;
                 SendLen = 8;
             }
             else
@@ -523,7 +523,7 @@ namespace ObteLio
             int i, j;
             if (Type == 1)
             {
-                SendBuf[7] = (byte)Com;
+                SendBuf[7] = Com;
                 j = 8;
                 SendLen = 8;
             }
