@@ -131,43 +131,41 @@ namespace AxisConfiguration.Dialogs
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
+            Action action = delegate
+            {
+                if (_registration != null)
+                {
+                    NotifyRegistrations.Unregister(_registration);
+                    _registration = null;
+                }
+            };
+
             // Unregistering runs inline on the UI thread, or on a worker that invokes the UI
             // thread otherwise; the wait is capped at 2 seconds so closing cannot hang there.
-            Task task = new Task(delegate
+            if (!InvokeRequired)
             {
-                Action action = delegate
-                {
-                    if (_registration != null)
-                    {
-                        NotifyRegistrations.Unregister(_registration);
-                        _registration = null;
-                    }
-                };
-
-                // A closed dialog's window may be gone already: then there is nothing to invoke on.
-                if (InvokeRequired && IsHandleCreated)
-                {
-                    Invoke(action);
-                }
-                else
-                {
-                    action.Invoke();
-                }
-            });
-
-            if (InvokeRequired)
-            {
-                task.Start();
+                action.Invoke();
             }
             else
             {
-                task.RunSynchronously();
-            }
+                Task task = Task.Factory.StartNew(delegate
+                {
+                    // A closed dialog's window may be gone already: then there is nothing to invoke on.
+                    if (InvokeRequired && IsHandleCreated)
+                    {
+                        Invoke(action);
+                    }
+                    else
+                    {
+                        action.Invoke();
+                    }
+                });
 
-            if (!task.Wait(TimeSpan.FromSeconds(2)))
-            {
-                // Only logs when the wait times out.
-                LogUtility.LogError(new TimeoutException());
+                if (!task.Wait(TimeSpan.FromSeconds(2)))
+                {
+                    // Only logs when the wait times out.
+                    LogUtility.LogError(new TimeoutException());
+                }
             }
 
             if (_baseDataTypes != null)
