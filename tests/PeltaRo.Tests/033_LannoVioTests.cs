@@ -106,6 +106,23 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void NewBranchInARowKeepsTheConnectingBarsOfItsBranches()
+        {
+            var block = Block((1, 2, new LineParallelEnterLeft()), (2, 2, new LineDoubleBar()), (3, 2, new LineParallelEnterRight()),
+                (1, 3, new NodeCommon(2)), (3, 3, new NodeCommon(3)));
+            using (var host = new Form())
+            {
+                var view = NewView(host, block);
+                Select(view, new Point(5, 2), new Point(6, 2));
+                view.Act(() => ActionEnv.IsDrawParallelEnter_manual = true);
+                var dic = block.PrimitiveTree.PrimitiveDic;
+                Assert.Equal(PrimitiveType.LineDoubleBar, dic[new Point(2, 2)].Type);
+                Assert.False(dic.ContainsKey(new Point(2, 3)));
+                Assert.Equal(PrimitiveType.LineParallelEnterLeft, dic[new Point(5, 2)].Type);
+            }
+        }
+
+        [Fact]
         public void ClickShowsStepLadderAndDoubleClickRenumbers()
         {
             var shown = new List<string>();

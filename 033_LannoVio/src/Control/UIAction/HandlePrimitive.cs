@@ -908,15 +908,18 @@ namespace LannoVio.Control.UIAction
                 }
 
                 /// <summary>
-                /// Fills the columns strictly between the left and right ends. A branch two cells
-                /// wide has no middle cells.
+                /// Fills the empty columns strictly between the left and right ends. A branch two
+                /// cells wide has no middle cells.
                 /// </summary>
                 static void CreateBranch_middle(Branch branch, Dictionary<Point, Primitive> items)
                 {
                     for (int x = branch.LeftPoint.X + 1; x < branch.RightPoint.X; x++)
                     {
                         Point p = new Point(x, branch.RightPoint.Y);
-                        CreateBranch_middle(p, branch.Type, items);
+                        if (!items.ContainsKey(p))
+                        {
+                            CreateBranch_middle(p, branch.Type, items);
+                        }
                     }
                 }
 
@@ -924,7 +927,7 @@ namespace LannoVio.Control.UIAction
 
 
                 /// <summary>
-                /// Adds pieces with Dictionary.Add, so every cell must be cleared first or Add
+                /// Adds end pieces with Dictionary.Add, so those cells must be cleared first or Add
                 /// throws on a duplicate key. The other CreateBranch overload does that clearing.
                 /// </summary>
                 static void CreateBranch(List<Branch> branchs, Dictionary<Point, Primitive> items)
@@ -942,8 +945,9 @@ namespace LannoVio.Control.UIAction
 
                 /// <summary>
                 /// Clears every cell in each branch's span before drawing, including branches that
-                /// were not merged. These are redrawn unchanged, and the steps in their cells go
-                /// through the usual delete path.
+                /// were not merged, except the connecting bars between the ends, which stay. The
+                /// branches are redrawn unchanged, and the steps in their cells go through the
+                /// usual delete path.
                 /// </summary>
                 static void CreateBranch(int rowIndex, SFCBlock sfcBlock, List<Branch> branchs)
                 {
@@ -953,7 +957,8 @@ namespace LannoVio.Control.UIAction
                         for (int x = branch.LeftPoint.X; x <= branch.RightPoint.X; x++)
                         {
                             Point p = new Point(x, rowIndex);
-                            if (items.ContainsKey(p))
+                            if (items.ContainsKey(p) && !(x > branch.LeftPoint.X && x < branch.RightPoint.X
+                                && (items[p].Type == PrimitiveType.LineDoubleBar || items[p].Type == PrimitiveType.LineHorizontalBar)))
                             {
                                 DeleteHandle.DeletePrimitive(p, sfcBlock);
                             }
