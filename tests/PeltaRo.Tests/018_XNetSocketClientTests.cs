@@ -70,8 +70,12 @@ namespace PeltaRo.Tests
             Assert.Equal(new[] { "u", "p", "d" }, new[] { user, psw, dev });
             Assert.Equal(new[] { "a", "b" }, users);
             Assert.Equal("10.0.0.1", ip);
-            // The name field starts one byte into the IP field.
-            Assert.Equal("0.0.0.1", name);
+            Assert.Equal("", name);
+
+            // A server name set beside the IP keeps both intact.
+            buf = XNetConfig_SLP.ToBuf(true, 1, 1, "u", "p", "d", new List<string>(), "10.0.0.1", "srv.example");
+            XNetConfig_SLP.FromBuf(buf, out _, out _, out _, out _, out _, out _, out _, out ip, out name);
+            Assert.Equal(("10.0.0.1", "srv.example"), (ip, name));
         }
 
         [Fact]

@@ -8,12 +8,11 @@ namespace XNetSocketClient
     {      
         /// <summary>
         /// Layout: 0 flags, 1 port count/storage mode, 2 user name (20), 24 user password (40), 66
-        /// device password (16), 82 users list (324), 398 server IP (15), 399 server name (15).
+        /// device password (16), 82 users list (324), 382 server name (15), 398 server IP (15).
         /// </summary>
         public const int TOTAL_LEN = 414;   // 數據長度
         /// <summary>
-        /// buf must be at least 414 bytes, because the server fields are read before any check. The
-        /// server IP (398, 15) and server name (399, 15) overlap by 14 bytes.
+        /// buf must be at least 414 bytes, because the server fields are read before any check.
         /// </summary>
         public static void FromBuf(byte[] buf,out bool enableRemote,out int ethernetnum, out int savemode, out string username, out string userpsw, out string devpsw, out List<string> enableusers, out string serverIP, out string serverName)
         {
@@ -31,7 +30,7 @@ namespace XNetSocketClient
             enableusers = new List<string>();
              
             serverIP = XBaseConvert.ByteArrayToString(buf, 414 - 16, 15);
-            serverName = XBaseConvert.ByteArrayToString(buf, 399, 15);
+            serverName = XBaseConvert.ByteArrayToString(buf, 414 - 32, 15);
 
             if ((buf[0] & 0x01) > 0)
             {
@@ -108,8 +107,6 @@ namespace XNetSocketClient
                 Array.Copy(str, 0, buf, 2, str.Length);
             }
 
-            // The server name is copied after the IP, so when both are set the name overwrites IP
-            // bytes 1 to 14 in the overlap.
             Byte[] bstr = XBaseConvert.StringToByteArray(serverIP, 15);
             if (bstr != null)
             {
@@ -119,7 +116,7 @@ namespace XNetSocketClient
             Byte[] bstrname = XBaseConvert.StringToByteArray(serverName, 15);
             if (bstrname != null)
             {
-                Array.Copy(bstrname, 0, buf, 399, bstrname.Length);
+                Array.Copy(bstrname, 0, buf, 414 - 32, bstrname.Length);
             }
 
             str = XBaseConvert.StringToByteArray(userpsw, 40);
