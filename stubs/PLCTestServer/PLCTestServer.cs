@@ -24,6 +24,9 @@ namespace PLCTestServer
         public int GramErrCode;
         public int GramChecks;
 
+        /// <summary>The PLC's EEPROM, which EE_RW reads into or writes from EE_RW_OP_Buf.</summary>
+        public readonly byte[] Eeprom = new byte[256];
+
         /// <summary>Receives one command and gives back the reply.</summary>
         public string Receive(string cmd)
         {
@@ -34,6 +37,13 @@ namespace PLCTestServer
         {
             Selections.Add(cmd);
             device = Device;
+            if (Device != PLCTestRecDeviceType.None && Utility.CommandName(cmd) == "EE_RW")
+            {
+                if (Utility.StrDataFetch(cmd, DataName.ProcessingType) == "R")
+                    CTWDataSet.EE_RW_OP_Buf[0] = Eeprom[CTWDataSet.EE_RW_Addr];
+                else
+                    Eeprom[CTWDataSet.EE_RW_Addr] = CTWDataSet.EE_RW_OP_Buf[0];
+            }
             return Device == PLCTestRecDeviceType.None ? PLCTestRetCode.Result_NG : PLCTestRetCode.Normal;
         }
 

@@ -103,7 +103,9 @@ namespace PeltaRo.Tests
             Assert.Equal("EE_RW,Normal,PLC1", s.Receive("EE_RW,ProcessingType=W,Address=300,Value=257"));
             Assert.Equal(44, s.CTWDataSet.EE_RW_Addr);
             Assert.Equal(new byte[] { 1 }, s.CTWDataSet.EE_RW_OP_Buf);
-            Assert.Equal("EE_RW,Normal,PLC1,Value=5", s.Receive("EE_RW,ProcessingType=R,Address=1,Value=5"));
+            Assert.Equal("EE_RW,Normal,PLC1,Value=0", s.Receive("EE_RW,ProcessingType=R,Address=1,Value=5"));
+            // A read replies with the byte read from the EEPROM, not the Value sent.
+            Assert.Equal("EE_RW,Normal,PLC1,Value=1", s.Receive("EE_RW,ProcessingType=R,Address=44,Value=9"));
             Assert.Equal("EE_RW,wParamError", new PlcResetCommandHandler().HandleCMD("EE_RW,ProcessingType=X,Address=1,Value=5", s));
             Assert.Equal("EE_RW,wParamError", s.Receive("EE_RW,ProcessingType=W,Address=1,Value=-5"));
 

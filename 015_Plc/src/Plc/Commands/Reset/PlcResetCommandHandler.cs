@@ -84,8 +84,8 @@ namespace Plc.Commands.Reset
                     , recDevice);
             }
 
-            // For a read, the Value field is fetched again after SelectPLC and returned as the
-            // read-back value.
+            // For a read, the Value field is fetched again after SelectPLC; the reply carries the
+            // byte the PLC exchange left in EE_RW_OP_Buf.
             PLCTestRetCode fetchRetCode = plcTestSever.StrData_Fetch(PLCTestCMDType.EE_RW
                 , receivedCMD
                 , DataName.Value, out writeData);
@@ -99,7 +99,7 @@ namespace Plc.Commands.Reset
             return Utility.MakeRetStr(retCode
                 , receivedCMD
                 , recDevice
-                , Utility.MakeValueStr1(DataName.Value, writeData));
+                , Utility.MakeValueStr(DataName.Value, plcTestSever.CTWDataSet.EE_RW_OP_Buf[0]));
         }
     }
 }
