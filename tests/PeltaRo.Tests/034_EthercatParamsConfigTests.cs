@@ -597,5 +597,17 @@ namespace PeltaRo.Tests
             }
             Assert.Equal(7, (int)alias.Value);
         }
+
+        [Fact]
+        public void EscRegisterGroupStepsAreHex()
+        {
+            File.WriteAllText(Path.Combine(EthDir, "ESCRegister.xml"), "<?xml version=\"1.0\"?><ESCRegFile><ESCRegisterAvailability>"
+                + "<Entry><Address>0x0600</Address><Length>y=2|n=1</Length><Description>FMMU</Description><RegDescription /></Entry>"
+                + "<Entry><Address>0x0600+0x10</Address><Length>2</Length><Description>FMMU y</Description><RegDescription /></Entry>"
+                + "</ESCRegisterAvailability></ESCRegFile>");
+            var esc = new ESCRegData();
+            esc.GenerateList();
+            Assert.Equal(new[] { "0600", "0610", "0620" }, esc.entryList.Where(e => e.Description != "Reserved").Select(e => e.Address));
+        }
     }
 }

@@ -98,8 +98,8 @@ namespace EthercatParamsConfig
                 {
                     string[] splitj = splityarr[j].Split('+');
                     // Skips the first two characters of the step ("0x") and parses the rest as
-                    // decimal, so "0x10" is read as 10.
-                    int add = int.Parse(splitj[1].Substring(2, splitj[1].Length - 2).Trim());
+                    // hex, so "0x10" is read as 16.
+                    int add = Utils.FromHex(splitj[1].Substring(2, splitj[1].Length - 2).Trim());
                     int sumadd = CheckRules.ESCAddressToIntVal(splitj[0]) + y * add;
                     Newestaddress = Newestaddress + "0x" + CheckRules.IntValToESCAddress(sumadd) + ":";
                 }
