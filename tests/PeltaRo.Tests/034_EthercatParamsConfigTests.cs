@@ -172,6 +172,10 @@ namespace PeltaRo.Tests
             var esi = new ESIInformation();
             Assert.True(esi.CheckSIIBuf(sii, "#x9A", "#x00001234", "#x00010002"));
             Assert.False(new ESIInformation().CheckSIIBuf(sii, "#x9A", "#x00001235", "#x00010002"));
+            // a slave without TxPDO, RxPDO and FMMU categories parses with empty lists
+            typeof(ESIInformation).GetMethod("ParseSIIBuf", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(esi, new object[] { sii });
+            var scanned = esi.Descriptions.Devices.Single();
+            Assert.Equal((0, 0, 0), (scanned.TxPdos.Count, scanned.RxPdos.Count, scanned.Fmmus.Count));
             var s = new object[] { new byte[] { 2, 3, (byte)'A', (byte)'B', (byte)'C', 1, (byte)'Z' }, null };
             Call("EthercatParamsConfig.STRINGS_Native", "ParseSIISTRINGSInfo", s);
             Assert.Equal(new[] { "ABC", "Z" }, ((STRINGDatas)s[1]).Select(x => x.Data));

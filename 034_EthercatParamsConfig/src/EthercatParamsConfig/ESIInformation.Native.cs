@@ -87,10 +87,10 @@ namespace EthercatParamsConfig
             Category category = Categorys.Find(item => item.CategoryType == 10);
             STRINGS_Native.ParseSIISTRINGSInfo(category.CategoryData, out  StringDatas);
             //读取Tx Pdod
-            category = Categorys.Find(item => item.CategoryType == 50);
+            category = Categorys.Find(item => item.CategoryType == 50) ?? new Category { CategoryData = new byte[0] };
             PdoParams_Native.ParseSIIPDOInfo(category.CategoryData, out device.TxPdos, StringDatas);
             //读取Rx Pdo
-            category = Categorys.Find(item => item.CategoryType == 51);
+            category = Categorys.Find(item => item.CategoryType == 51) ?? new Category { CategoryData = new byte[0] };
             PdoParams_Native.ParseSIIPDOInfo(category.CategoryData, out device.RxPdos, StringDatas);
             //读取设备数据
             category = Categorys.Find(item => item.CategoryType == 30);
@@ -103,7 +103,7 @@ namespace EthercatParamsConfig
             //读取Vendor
             Vendor_Native.ParseVenderInfo(normalBuf, category.CategoryData, out Vendor, StringDatas);
             //读取fmmu
-            category = Categorys.Find(item => item.CategoryType == 40);
+            category = Categorys.Find(item => item.CategoryType == 40) ?? new Category { CategoryData = new byte[0] };
             FMMU_Native.ParseFUUMInfo(category.CategoryData, out device.Fmmus);
 
             // Exactly one device and one group are added. Later code reads Devices[0], so this
