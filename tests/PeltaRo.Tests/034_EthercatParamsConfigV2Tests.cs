@@ -36,11 +36,14 @@ namespace PeltaRo.Tests
             Assert.Equal("#x1600", all.RxPdos.ExcludeBy(all.RxPdos[2]).ToString());
             Assert.Equal("#x1601", Assert.Single(all.RxPdos.Excludes(all.RxPdos[0])).ToString());
 
-            // TX unassign sets 4 on the PDO, then (smIndex != 0) every PDO with Istx != val gets 2;
+            // TX unassign sets 4 on the PDO; other PDOs of the same direction keep their codes;
             // the index check rejects out-of-range PDOs.
             Assert.True(all.TxPdos.Assgin(0, (int)SlavePDOType.PdoTypeTX, false));
-            Assert.Equal(2, all.TxPdos[0].Assign);
+            Assert.Equal(4, all.TxPdos[0].Assign);
             Assert.False(all.TxPdos.Assgin(5, (int)SlavePDOType.PdoTypeTX, true));
+            Assert.True(all.RxPdos.Assgin(2, (int)SlavePDOType.PdoTypeRX, false));
+            Assert.True(all.RxPdos.Assgin(0, (int)SlavePDOType.PdoTypeRX, true));
+            Assert.Equal(new[] { 1, 0, 2 }, all.RxPdos.ConvertAll(p => p.Assign).ToArray());
 
             // Sort: by index, with PDOs related to the default entry appended again.
             all.RxPdos.Sort();

@@ -110,7 +110,7 @@ public class PdoParams : List<PdoInfo>
 		{
 			ForEach(delegate(PdoInfo p)
 			{
-				if (p.Istx != val)
+				if (p.Istx != pdoInfo.Istx)
 				{
 					p.SetAssign(val ? 8 : 4);
 				}
@@ -120,7 +120,7 @@ public class PdoParams : List<PdoInfo>
 		{
 			ForEach(delegate(PdoInfo p)
 			{
-				if (p.Istx != val)
+				if (p.Istx != pdoInfo.Istx)
 				{
 					p.SetAssign(val ? 1 : 2);
 				}
