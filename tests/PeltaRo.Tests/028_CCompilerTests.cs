@@ -69,8 +69,8 @@ namespace PeltaRo.Tests
             Assert.Equal(ErrorCodeEnum.Success, check.CheckRule("abc\n"));
             Assert.Equal("abc\n", check.CommentCode);
             Assert.Null(check.FuncBlockInfo.TransferPoint);
-            Assert.Equal(ErrorCodeEnum.Success, check.CheckRule("INFO a\nb"));
-            Assert.Equal("Miss end newline", check.CommentCode);
+            Assert.Equal(ErrorCodeEnum.Err_BlockInfoGet, check.CheckRule("INFO a\nb"));
+            Assert.Null(check.CommentCode);
             Assert.Equal(ErrorCodeEnum.Success, InfoLexCheck.CheckRule(check.FuncBlockInfo));
         }
 

@@ -31,6 +31,8 @@ namespace CCompiler.RuleCheck.GramCheck
         {
             //生成注释过的源代码
             this.commentCode = this.RemoveInfoBlock(sourceCode);
+            if (this.commentCode == null)
+                return ErrorCodeEnum.Err_BlockInfoGet;
             return ErrorCodeEnum.Success;
         }
 
@@ -107,7 +109,7 @@ namespace CCompiler.RuleCheck.GramCheck
 
             //line check
             if (sourceLines[sourceLines.Length - 1] != "")
-                return "Miss end newline";
+                return null;
 
 
             commentCode = string.Join("\n", sourceLines);
