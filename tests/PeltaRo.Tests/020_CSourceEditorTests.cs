@@ -203,6 +203,8 @@ namespace PeltaRo.Tests
                 ini.WriteString("Main", "n", "5");
                 ini.WriteInt("Other", "i", 3);
                 Assert.Equal("5", ini.ReadString("Main", "n", "d"));
+                Assert.Equal("w", ini.WriteValue("Main", "k", "w"));
+                Assert.Equal("w", ini.ReadString("Main", "k", "d"));
                 Assert.Equal(new[] { "k", "n" }, ini.GetKeys("Main"));
                 Assert.Equal(new[] { "Main", "Other" }, ini.GetSections());
                 ini.DeleteSection("Main");

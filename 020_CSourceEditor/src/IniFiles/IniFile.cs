@@ -78,11 +78,12 @@ namespace IniFiles
 		}
 
 		/// <summary>
-		/// This only reads: nothing is written to the file, and the stored value wins over the
-		/// passed value when one exists.
+		/// Writes the value to the file and returns what is then stored; the passed value when
+		/// that reads back empty.
 		/// </summary>
 		public string WriteValue(string section, string key, object value)
 		{
+			this.WriteString(section, key, value.ToString());
 			if (!string.IsNullOrEmpty(this.ReadValue(section, key, value.ToString())))
 			{
 				return this.ReadValue(section, key, value.ToString());
