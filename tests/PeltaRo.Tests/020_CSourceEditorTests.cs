@@ -210,6 +210,8 @@ namespace PeltaRo.Tests
                 ini.DeleteSection("Main");
                 Assert.Equal(new[] { "Other" }, ini.GetSections());
                 Assert.Equal("3", ini.ReadString("Other", "i", "d"));
+                ini.WriteInt("RevHistoryFuncBlock", "r", 5);
+                Assert.Equal(5, ini.ReadInt("HistoryRevise", "r", 0));
             }
             finally
             {

@@ -101,7 +101,7 @@ namespace IniFiles
 			{
 				return defaultValue;
 			}
-			return this.ReadInt("RevHistoryFuncBlock", key, defaultValue);
+			return this.ReadProfileInt("RevHistoryFuncBlock", key, defaultValue);
 		}
 
 		public string ReadFontName(string section, string key)
