@@ -223,6 +223,10 @@ namespace PeltaRo.Tests
             Assert.Contains("src2", File.ReadAllText(module.FilePath));
             list.Clear();
             Assert.Equal(0, list.Count);
+            list.Add(new TempFuncBlock("t0", "c0", "L1", () => "src"));
+            list.Add(new TempFuncBlock("t1", "c1", "L1", () => "void temp_0();"));
+            list.ResetAllFuncID();
+            Assert.Equal("void temp_1();", list[1].SourceCode);
         }
 
         [Fact]

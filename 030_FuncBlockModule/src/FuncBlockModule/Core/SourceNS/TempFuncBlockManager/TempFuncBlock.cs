@@ -38,9 +38,9 @@ namespace FuncBlockModule.Core.SourceNS.TempFuncBlockManager
         {
             get
             {
-                // Reads the delegate on every access, so the text can change between calls; throws
-                // if the delegate passed to the constructor was null.
-                return _FuncGetFuncSB();
+                // The delegate's text taken at construction, with its names renumbered since;
+                // null if the delegate passed to the constructor was null.
+                return _mSourceCode;
             }
         }
 
@@ -50,6 +50,7 @@ namespace FuncBlockModule.Core.SourceNS.TempFuncBlockManager
             _CRC = CRC;
             _mLinkInstName = mLinkInstName;
             _FuncGetFuncSB = mfunc;
+            _mSourceCode = mfunc?.Invoke();
         }
 
         // 设置功能块编号
@@ -67,7 +68,7 @@ namespace FuncBlockModule.Core.SourceNS.TempFuncBlockManager
         // 获取方法源代码长度
         internal int GetFuncIndex()
         {
-            // Calls the source delegate each time, so it can be as costly as reading SourceCode.
+            // Throws if the block has no source.
             return SourceCode.Length;
         }
     }
