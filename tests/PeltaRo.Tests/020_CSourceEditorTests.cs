@@ -130,6 +130,10 @@ namespace PeltaRo.Tests
                 Assert.Equal("  //x\r\ny", editor.Text);
                 toggle.Convert();
                 Assert.Equal("  x\r\ny", editor.Text);
+                editor.Text = "  (* x *) y;";
+                editor.Select(0, 0);
+                toggle.Convert();
+                Assert.Equal("   x  y;", editor.Text);
             }
         }
 

@@ -111,9 +111,9 @@ namespace CSourceEditor.Editor.Base
             string commentText = "";
             for (int i = 0; i < infoArr.Length; i++)
             {
-                // Removes only the first // or (* after the indentation; a trailing *) stays in
-                // place.
-                commentText += Regex.Replace(infoArr[i], @"^(\s+)?(\(\*|//)", @"$1");
+                // Removes the first // or (* after the indentation, and the first *) that closes
+                // such a (* on the same line.
+                commentText += Regex.Replace(infoArr[i], @"^(\s+)?(?://|\(\*(?:(.*?)\*\))?)", @"$1$2");
 
                 if (i == (infoArr.Length - 1))
                 {
