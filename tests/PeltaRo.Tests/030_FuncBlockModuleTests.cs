@@ -294,6 +294,8 @@ namespace PeltaRo.Tests
                 FuncBlockModule.GlobalInfo.My.CSConfig.Users.Clear();
                 Assert.False(form.Validate());
                 Assert.Contains("NoUsers", form.GetError(null));
+                name.Text = "C";
+                Assert.False(form.Validate());
             }
         }
     }

@@ -150,15 +150,15 @@ namespace LibraryInfoDialogs
 			}
 
 			// A name counts as changed only when it differs from originalName and, for an existing
-			// library, also from its current name. When a changed name is free this returns true
-			// at once, so the user check below runs only for an unchanged name.
+			// library, also from its current name.
 			if ((isNew && originalName != name) || (!isNew && originalName != name && LibraryInfo.Name != name))
 			{
-				if (!FuncBlockModule.Business.CLib.CFuncLibFileHandler.ExistLibByName(name))
-					return true;
-				ErrMsgBox(string.Format(FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.ExistSameNameLibrary, name), FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.Sure, 
-					FuncBlockModule.Common.MultiLanguage.MessageBoxes.ErrorIcon.ToString(), textBoxName);
-				return false;
+				if (FuncBlockModule.Business.CLib.CFuncLibFileHandler.ExistLibByName(name))
+				{
+					ErrMsgBox(string.Format(FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.ExistSameNameLibrary, name), FuncBlockModule.FunctionLibsPanel.StringTable.LibraryDialogTexts.Sure, 
+						FuncBlockModule.Common.MultiLanguage.MessageBoxes.ErrorIcon.ToString(), textBoxName);
+					return false;
+				}
 			}
 
 			if (noUsers)
