@@ -115,13 +115,19 @@ namespace PeltaRo.Tests
                 Assert.Single(tree.Items);
                 Assert.Equal("0x1018", tree.GetItem(0).SubItems[1].Text);
 
-                // editing the value of a read-only object writes it to the device first
+                // the value of a read-only object is not edited nor written; an edited value is written when the edit ends
                 view.RefreshView();
-                var item = tree.Items.Cast<OLVListItem>().First(i => i.SubItems[1].Text == "0x1000");
+                tree.StartCellEdit(tree.Items.Cast<OLVListItem>().First(i => i.SubItems[1].Text == "0x1000"), 5);
+                Assert.False(tree.IsCellEditing);
+                Assert.False(card.ReadObject(5, 0x1000, 0, out uint value));
+                var item = tree.Items.Cast<OLVListItem>().First(i => i.SubItems[1].Text == "0x1018");
                 tree.StartCellEdit(item, 5);
-                Assert.True(card.ReadObject(5, 0x1000, 0, out uint value));
-                Assert.Equal(0x191u, value);
-                tree.CancelCellEdit();
+                Assert.False(card.ReadObject(5, 0x1018, 0, out value));
+                tree.Controls.OfType<TextBox>().Single().Text = "0x0007";
+                tree.FinishCellEdit();
+                Assert.True(card.ReadObject(5, 0x1018, 0, out value));
+                Assert.Equal(7u, value);
+                Assert.Equal("0x0007", item.SubItems[5].Text);
             }
         }
 
@@ -130,7 +136,7 @@ namespace PeltaRo.Tests
         {
             var card = OpenCard();
             var eds = new EDS();
-            eds.EDSParam.Add(new EdsObjectInfo { Index = 0x1017, DefValue = 0x3E8, AccessType = 1 });
+            eds.EDSParam.Add(new EdsObjectInfo { Index = 0x1017, DefValue = 0x3E8, AccessType = 0 });
             Parameter.NameDic[0x1017] = "生产者心跳时间";
             try
             {
@@ -146,9 +152,10 @@ namespace PeltaRo.Tests
                     var tree = Field<TreeListView>(view, "treeListView");
                     Assert.Equal("0x1017", tree.GetItem(0).SubItems[1].Text);
                     tree.StartCellEdit(tree.GetItem(0), 5);
+                    tree.Controls.OfType<TextBox>().Single().Text = "2000";
+                    tree.FinishCellEdit();
                     Assert.True(card.ReadObject(5, 0x1017, 0, out uint value));
-                    Assert.Equal(0x3E8u, value);
-                    tree.CancelCellEdit();
+                    Assert.Equal(2000u, value);
                 }
             }
             finally { Parameter.NameDic.Remove(0x1017); }

@@ -268,7 +268,7 @@ namespace DictionaryBrowser
 
             /// <summary>
             /// Returns the object index of the data-sheet entry, whatever the display name. Address
-            /// and the write in OnCellEditStarting read this property.
+            /// and the write in OnCellEditFinishing read this property.
             /// </summary>
             internal uint Depth
             {
@@ -582,6 +582,7 @@ namespace DictionaryBrowser
                 this.defaultValueColumn.AspectGetter = defaultAspectGetter;
                 this.valueColumn.AspectGetter = valueAspectGetter;
                 this.treeListView.CellEditStarting += new CellEditEventHandler(this.OnCellEditStarting);
+                this.treeListView.CellEditFinishing += new CellEditEventHandler(this.OnCellEditFinishing);
                 this.treeListView.FormatCell += new EventHandler<FormatCellEventArgs>(this.OnFormatCell);
                 this.treeListView.TopLevelKeyDown += new KeyEventHandler(this.OnRefreshRequested);
                 this.treeListView.CellToolTipShowing += new EventHandler<ToolTipShowingEventArgs>(this.OnCellToolTipShowing);
@@ -610,23 +611,37 @@ namespace DictionaryBrowser
         }
 
         /// <summary>
-        /// Writes to the device as soon as editing starts on the value column, using node.Depth as
-        /// the object index. Only values of two or more characters are sent.
+        /// The value of a read-only node is not edited.
         /// </summary>
         private void OnCellEditStarting(object sender, CellEditEventArgs e)
         {
             DictionaryNode node;
-            if (((e.Column == this.valueColumn) && ((node = e.RowObject as DictionaryNode) != null)) && node.IsHidden)
+            if ((e.Column == this.valueColumn) && ((node = e.RowObject as DictionaryNode) != null))
             {
-                if (node.Value.Length > 1)
-                {
-                    this.controlApi.WriteObjectValue(node.Depth, node.Value);
-                }
+                e.Cancel = node.IsReadOnly;
                 this.PrepareEditor(e, node);
             }
             else if (((e.Column == this.addressColumn) && ((node = e.RowObject as DictionaryNode) != null)) && node.IsFolder)
             {
                 e.Value = node.Key;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the edited value and writes it to the device, using node.Depth as the object
+        /// index. An empty value is neither kept nor sent.
+        /// </summary>
+        private void OnCellEditFinishing(object sender, CellEditEventArgs e)
+        {
+            DictionaryNode node;
+            if ((!e.Cancel && (e.Column == this.valueColumn)) && ((node = e.RowObject as DictionaryNode) != null))
+            {
+                string value = Convert.ToString(e.NewValue);
+                if (value.Length > 0)
+                {
+                    node.Value = value;
+                    this.controlApi.WriteObjectValue(node.Depth, node.Value);
+                }
             }
         }
 
@@ -839,7 +854,7 @@ namespace DictionaryBrowser
             this.defaultValueColumn.Width = 80;
             this.valueColumn.ButtonPadding = new Size(3, 3);
             this.valueColumn.HeaderImageKey = "Value";
-            this.valueColumn.IsEditable = false;
+            this.valueColumn.IsEditable = true;
             this.valueColumn.Text = "valueColumn";
             this.valueColumn.Width = 80;
             base.AutoScaleMode = AutoScaleMode.Font;
