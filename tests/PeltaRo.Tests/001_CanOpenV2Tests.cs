@@ -193,6 +193,19 @@ namespace PeltaRo.Tests
 
                 var write = typeof(PdoMappingView2).GetMethod("WritePdoParameters", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.True((bool)write.Invoke(view, new object[] { info, comm, comm.MapPara, Utility.PDOType.TPDO, false }));
+
+                // with retained PDOs, the main views keep the main PDO and the retained ones go to the extra tab
+                var retain1 = new PdoCommPara { Index = 2 };
+                retain1.MapPara.MapObjects.Add(new PdoMapObj { Index = 0x6064, SubIndex = 0, BitLength = 32 });
+                var retain2 = new PdoCommPara { Index = 3 };
+                node.pdoJoComPara.AddRange(new[] { retain1, retain2 });
+                info.CommParas.AddRange(new[] { retain1, retain2 });
+                view.LoadPdoData(node, new CanDeviceData(), info);
+                view.RefreshMapping();
+                Assert.Equal("0x6041", tx.List.Items[0].Text);
+                Assert.Same(comm, Field<CanOpenEdsViewer.EdsTreeView>(view, "edsTreeView").CurCommPara);
+                Assert.Same(comm.MapPara, Field<global::App.PdoMapping.PdoMapEditor>(view, "mapEditor").CurMapPara);
+                Assert.Equal("0x6064", Field<CanOpenUi.PdoMappingControl>(view, "firstMappingControl").List.Items[0].Text);
             }
             Assert.True(card.ReadObject(3, 0x1800, 1, out uint cobId));
             Assert.Equal(0x183u, cobId);

@@ -78,7 +78,8 @@ namespace PdoMapping
         }
 
         /// <summary>
-        /// Shows the main PDO and, when a retain slot exists, the Retain1 and Retain2 PDOs. Errors
+        /// Shows the main PDO and, when a retain slot exists, the Retain1 and Retain2 PDOs on the
+        /// extra tab. Errors
         /// are logged, not rethrown.
         /// </summary>
         public void RefreshMapping()
@@ -103,12 +104,8 @@ namespace PdoMapping
                     {
                         commPara = this.deviceInfo.GetCommPara(PdoIndex.Retain1);
                         this.firstMappingControl.BindCommParas(pdoJoComPara, commPara);
-                        this.ShowPdoObject(commPara, this.deviceInfo.GetMapObj(PdoIndex.Retain1));
-                        this.ShowMapParameters(commPara, this.deviceInfo.GetMapPara(PdoIndex.Retain1));
                         commPara = this.deviceInfo.GetCommPara(PdoIndex.Retain2);
                         this.secondMappingControl.BindCommParas(pdoJoComPara, commPara);
-                        this.ShowPdoObject(commPara, this.deviceInfo.GetMapObj(PdoIndex.Retain2));
-                        this.ShowMapParameters(commPara, this.deviceInfo.GetMapPara(PdoIndex.Retain2));
                         this.mapEditor.Visible = true;
                         // Shows the extra tab at position 1 when it is not shown yet.
                         if (!this.tabControl.TabPages.Contains(this.extraTabPage))
