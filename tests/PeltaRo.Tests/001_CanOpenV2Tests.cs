@@ -114,6 +114,8 @@ namespace PeltaRo.Tests
                 Field<ToolStripTextBox>(view, "searchTextBox").Text = "1018";
                 Assert.Single(tree.Items);
                 Assert.Equal("0x1018", tree.GetItem(0).SubItems[1].Text);
+                Field<ToolStripTextBox>(view, "searchTextBox").Text = "";
+                Assert.Equal(2, tree.Items.Count);
 
                 // the value of a read-only object is not edited nor written; an edited value is written when the edit ends
                 view.RefreshView();

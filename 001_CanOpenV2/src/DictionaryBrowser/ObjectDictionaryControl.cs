@@ -412,19 +412,18 @@ namespace DictionaryBrowser
         }
 
         /// <summary>
-        /// With non-empty search text, FilterNodes replaces the contents of entries itself, because
-        /// rootObject is the same list instance. The removed nodes stay gone until RefreshView
-        /// reloads them.
+        /// With non-empty search text, FilterNodes narrows a copy of entries, so every node shows
+        /// again once the search text is cleared.
         /// </summary>
         private void OnFilterClick(object sender, EventArgs e)
         {
             string text = this.searchTextBox.Text;
-            List<DictionaryNode> rootObject = this.entries;
+            List<DictionaryNode> rootObject = new List<DictionaryNode>(this.entries);
             if (text != "")
             {
                 this.FilterNodes(rootObject, ObjectKind.Normal);
             }
-            this.treeListView.SetObjects(this.entries, true);
+            this.treeListView.SetObjects(rootObject, true);
         }
 
         /// <summary>
