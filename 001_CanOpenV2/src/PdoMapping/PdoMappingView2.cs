@@ -79,8 +79,7 @@ namespace PdoMapping
 
         /// <summary>
         /// Shows the main PDO and, when a retain slot exists, the Retain1 and Retain2 PDOs on the
-        /// extra tab. Errors
-        /// are logged, not rethrown.
+        /// extra tab. Errors are logged, not rethrown.
         /// </summary>
         public void RefreshMapping()
         {
