@@ -247,6 +247,21 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void BoxStationNumberAbove100IsRead()
+        {
+            Found();
+            var block = new byte[266];
+            new byte[] { 3, 0x80, 0, 0x01, 0x2C }.CopyTo(block, 0);
+            Assert.Equal(0, SendCMD_RecvReply.instance.WriteConfig(1, 6, block, block.Length));
+            using (var f = new Form_Box_Cfg())
+            {
+                f.Show();
+                Modal(() => { Call(f, "ReadButton_Click"); return 0; });
+                Assert.Equal(300, Find<NumericUpDown>(f, "XNetIDUpDown").Value);
+            }
+        }
+
+        [Fact]
         public void CommunicationRequestsConfirmWritesAndCancelReloads()
         {
             Found();

@@ -285,6 +285,11 @@ namespace ObteLio
             // XNetIDUpDown
             // 
             this.XNetIDUpDown.Location = new System.Drawing.Point(402, 21);
+            this.XNetIDUpDown.Maximum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            0});
             this.XNetIDUpDown.Minimum = new decimal(new int[] {
             1,
             0,
