@@ -286,6 +286,22 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void CommunicationRequestsStopAtTheFiftyThatFitTheDeviceImage()
+        {
+            Found();
+            using (var f = new Form_Req())
+            {
+                f.Show();
+                var tree = Find<TreeView>(f, "TreeV_Req");
+                tree.SelectedNode = tree.Nodes[1];
+                Shown.Clear();
+                Modal(() => { for (int i = 0; i < 51; i++) Call(f, "Btn_Add_Click"); return 0; });
+                Assert.Equal(50, tree.Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count));
+                Assert.Equal(new[] { "总数不能超过50" }, Shown);
+            }
+        }
+
+        [Fact]
         public void PcSerialPortsAreReadFromAndSavedToTheServiceFile()
         {
             Main();

@@ -159,9 +159,9 @@ namespace CommuCfgTool
         /// </summary>
         private void AddNode()                      //添加配置节点
         {
-            if (TreeV_Req.Nodes.Count>256)
+            if (TreeV_Req.Nodes[0].Nodes.Count + TreeV_Req.Nodes[1].Nodes.Count + TreeV_Req.Nodes[2].Nodes.Count + TreeV_Req.Nodes[3].Nodes.Count >= 50)
             {
-                MessageBox.Show("总数不能超过256");
+                MessageBox.Show("总数不能超过50");
                 return;
             }
             TreeNode tmpFatherNode;     //新节点的父节点
