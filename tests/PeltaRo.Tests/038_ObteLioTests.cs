@@ -286,6 +286,25 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void CommunicationRequestsAreNotWrittenWhenTheCycleTimeIsNotANumber()
+        {
+            Found();
+            var bytes = new byte[916];
+            bytes[0] = 1; bytes[2] = 1; bytes[10] = 10; bytes[16] = 100; bytes[30] = 7;
+            Assert.Equal(0, SendCMD_RecvReply.instance.WriteConfig(3, 0, bytes, bytes.Length));
+            using (var f = new Form_Req())
+            {
+                f.Show();
+                Call(f, "Btn_Cancel_Click");
+                Find<TextBox>(f, "textBoxTime").Text = "";
+                Shown.Clear();
+                Modal(() => { Call(f, "Btn_Confirm_Click"); return 0; });
+                Assert.Equal(new[] { "通信请求配置输入错误" }, Shown);
+            }
+            Assert.Equal(bytes.Take(32).ToArray(), Block(3, 0, 32));
+        }
+
+        [Fact]
         public void CommunicationRequestsStopAtTheFiftyThatFitTheDeviceImage()
         {
             Found();

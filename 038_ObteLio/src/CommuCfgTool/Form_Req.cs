@@ -459,7 +459,10 @@ namespace CommuCfgTool
 			{
                 regValueList[i] = 0;
 			}
-            GatherReqInfo();
+            if (!GatherReqInfo())
+            {
+                return;
+            }
 
             tmpReqBuf.CopyTo(regValueList, 0);
             tmpReqNodeBuf.CopyTo(regValueList, 8);
