@@ -368,6 +368,35 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void PcSaveWritesNothingWhenAStationListDoesNotFit()
+        {
+            Main();
+            var file = new byte[68096];
+            file[57] = 3; file[2] = 5; file[4] = 7; file[41] = 2;
+            File.WriteAllBytes("CommuConfig.ccf", file);
+            SavePcStationList("200,");
+            Assert.Equal(file, File.ReadAllBytes("CommuConfig.ccf"));
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void SavePcStationList(string stations)
+        {
+            using (var f = new Form_PC())
+            {
+                f.Show();
+                var grid = Find<DataGridView>(f, "DG_COMPara");
+                var tree = Find<TreeView>(f, "TreeV_COMPara");
+                grid.CurrentCell = grid[4, 0];
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                grid[4, 0].Value = stations;
+                f.GetType().GetMethod("DG_COMPara_CellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(4, 0) });
+                Shown.Clear();
+                Modal(() => { Call(f, "Save_Btn_Click"); return 0; });
+                Assert.Equal(new[] { "通信请求配置输入错误" }, Shown);
+            }
+        }
+
+        [Fact]
         public void PcRouteTableReadsTheServiceFile()
         {
             Main();

@@ -952,7 +952,10 @@ namespace ObteLio
         /// </summary>
         private void Save_Btn_Click(object sender, EventArgs e)
         {
-            GatherReqInfo();//收集信息
+            if (!GatherReqInfo())//收集信息
+            {
+                return;
+            }
             SetCommuConfig();//设置XNet通信参数  
 
             ReStartService();
