@@ -397,6 +397,29 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void PcRowsStopAtThe256RecordsOfTheServiceFile()
+        {
+            Main();
+            var file = new byte[68096];
+            file[57] = 3; file[2] = 5; file[4] = 7; file[41] = 2;
+            File.WriteAllBytes("CommuConfig.ccf", file);
+            AddPcRows(256);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void AddPcRows(int count)
+        {
+            using (var f = new Form_PC())
+            {
+                f.Show();
+                Shown.Clear();
+                Modal(() => { for (int i = 0; i < count; i++) Call(f, "Add_Btn_Click"); return 0; });
+                Assert.Equal(256, Find<TreeView>(f, "TreeV_COMPara").Nodes[0].Nodes.Count);
+                Assert.Equal(new[] { "总数不能超过256" }, Shown);
+            }
+        }
+
+        [Fact]
         public void PcRouteTableReadsTheServiceFile()
         {
             Main();

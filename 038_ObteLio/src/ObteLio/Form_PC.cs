@@ -378,7 +378,7 @@ namespace ObteLio
         //在配置目录结点节点下添加结点
         private void AddNode()
         {
-            if (TreeV_COMPara.Nodes.Count > 256)
+            if (TreeV_COMPara.Nodes[0].Nodes.Count >= 256)
             {
                 MessageBox.Show("总数不能超过256");
                 return;
