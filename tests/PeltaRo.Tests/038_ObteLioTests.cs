@@ -420,6 +420,23 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void PcStationsAbove64AreReadFromTheServiceFile()
+        {
+            Main();
+            var file = new byte[68096];
+            file[57] = 3; file[2] = 5; file[4] = 7; file[41] = 2; file[53] = 8;
+            File.WriteAllBytes("CommuConfig.ccf", file);
+            Assert.Equal("2,100,", PcStationList());
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static string PcStationList()
+        {
+            using (var f = new Form_PC())
+                return (string)Find<DataGridView>(f, "DG_COMPara")[4, 0].Value;
+        }
+
+        [Fact]
         public void PcRouteTableReadsTheServiceFile()
         {
             Main();

@@ -283,11 +283,11 @@ namespace ObteLio
             tmpInfo.NetID = ValArr[Index + 1];
             tmpInfo.StationID = ValArr[Index + 2];
             tmpInfo.BautRate = ValArr[Index + 3];
-            // Only the first 64 bits (words 4-7) become station numbers, although eight words are
-            // stored. Bit b of bitmap word w (w counted from 0) means station w*16 + b + 1; for
-            // example, w = 1 holding 0x0002 gives "18,". The list always ends with a comma and
-            // stays null when no bit is set.
-            for (int i = 0; i < 64; i++)
+            // All eight bitmap words (words 4-11) become station numbers 1 to 128. Bit b of bitmap
+            // word w (w counted from 0) means station w*16 + b + 1; for example, w = 1 holding
+            // 0x0002 gives "18,". The list always ends with a comma and stays null when no bit is
+            // set.
+            for (int i = 0; i < 128; i++)
             {
                 if (((ValArr[Index + 4 + (i / 16)] >> (i % 16)) & 0x01) == 0x01)
                 {
