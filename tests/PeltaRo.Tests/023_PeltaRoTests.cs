@@ -62,6 +62,9 @@ namespace PeltaRo.Tests
             d = OperatorDescriptor.Parse("ADD D0 D1 D2");
             Assert.Equal(new[] { "D0", "D1", "D2" }, d.Params);
             Assert.Equal("ADD D0 D1 D2", d.ToString());
+            d = OperatorDescriptor.Parse("(LD X0)");
+            Assert.Equal("(LD X0)", d.Operator);
+            Assert.Equal("(LD X0)", d.ToString());
         }
 
         [Fact]

@@ -38,21 +38,22 @@ namespace PeltaRo.App
             var orderBuilder = new StringBuilder();
             bool leftEscape = false;
             bool rightEscape = false;
-            // Only the segments before the first '(' and after the last '(' are used. The final
-            // ')' is removed here and then appended again.
+            // Only the segments before the first '(' and after the last '(' are used. A leading
+            // '(' leaves an empty first segment; both it and the final ')' are removed here and
+            // then put back.
             string[] pair = oper.Split('(');
             int len = pair.Length;
 
             if (spilt == " ")
             {
                 //2. 去掉括号
-                if (pair[0] == "(")
+                if (oper.StartsWith("("))
                 {
                     leftEscape = true;
-                    orderBuilder.Append(pair[0].Substring(1));
+                    orderBuilder.Append(pair[0]);
                     if (len > 1)
                     {
-                        orderBuilder.Append(pair[1].Substring(0, pair[1].Length - 1));
+                        orderBuilder.Append(pair[1]);
                     }
                 }
                 else
