@@ -51,12 +51,19 @@ namespace PeltaRo.Tests
                     ctrl.IOValToControl();
                     Assert.Equal(new object[] { "DIP0000", "0(L)", "" }, Row(di, 0));
 
-                    // Choosing a DI property stores the model's property codes in the edited data.
+                    // Choosing a property stores its code for the grid's current channel, keeping the other channels' codes.
                     ctrl.IOdataTemp = new IOCfgData();
                     var combo = Field<ComboBox>(ctrl, "comboInputProp");
                     Assert.Equal(new object[] { "Normal", "Invert", "NCInvert" }, new System.Collections.ArrayList(combo.Items).ToArray());
+                    di.CurrentCell = di[1, 1];
                     combo.SelectedIndex = 2;
-                    Assert.Equal(new short[] { 0, 1, 2 }, ctrl.IOdataTemp.iPropDI.InvertMap[0]);
+                    di.CurrentCell = di[1, 0];
+                    combo.SelectedIndex = 1;
+                    Assert.Equal(new short[] { 1, 2 }, ctrl.IOdataTemp.iPropDI.InvertMap[0]);
+                    var dgvDO = Field<DataGridView>(ctrl, "dgvDO");
+                    dgvDO.CurrentCell = dgvDO[1, 0];
+                    Field<ComboBox>(ctrl, "comboOutputStatus").SelectedIndex = 2;
+                    Assert.Equal(new short[] { 2 }, ctrl.IOdataTemp.iPropDO.InvertMap[0]);
                 }
             }
             finally { IO_Vars.QR.DIInvertConfigs.Clear(); }

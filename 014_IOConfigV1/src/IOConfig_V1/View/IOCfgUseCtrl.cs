@@ -338,8 +338,8 @@ namespace IOConfig_V1.View
         }
 
         /// <summary>
-        /// The combo text is matched against each property's description, and iIndex is that
-        /// property's position in enum order.
+        /// The combo text is matched against each property's description, and the matching
+        /// property is stored for the grid's current channel.
         /// </summary>
         void SaveDIProperty(ComboBox combo)
         {
@@ -349,12 +349,18 @@ namespace IOConfig_V1.View
             {
                 if (combo.Text == GetDescription(prop))
                 {
-                    // The current model's map is first reset to the full list of property values
-                    // in enum order, then only the slot at the chosen property's position is
-                    // overwritten; the map is indexed by model number minus one, so model 0 would
+                    // The current model's map keeps one code per channel; a model without a map yet
+                    // starts from the codes it has now (none: all Normal), and only the grid's current
+                    // channel is set. The map is indexed by model number minus one, so model 0 would
                     // index -1.
-                    IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1] = (short[])this.InputPropsToShorts((DataSystem.ModuleConfigData.IOConfig.InputPropEnum[])Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum))).Clone();
-                    IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1][iIndex] = (short)prop;
+                    if (IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1] == null)
+                    {
+                        IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1] = (short[])(IO_Vars.QR.GetDIInvertConfigs(DeveIOCatE.Input, IO_Vars.QR.IOModelDI, out bool result) ?? new short[InstInfo.INFO.IOnum[0]]).Clone();
+                    }
+                    if (this.dgvDI.CurrentCell != null)
+                    {
+                        IOdataTemp.iPropDI.InvertMap[IO_Vars.QR.IOModelDI - 1][this.dgvDI.CurrentCell.RowIndex] = (short)prop;
+                    }
                     return;
                 }
                 iIndex = iIndex + 1;
@@ -368,10 +374,16 @@ namespace IOConfig_V1.View
             {
                 if (combo.Text == GetDescription(status))
                 {
-                    // Same reset-then-set rule as the input map, applied to the output model's
-                    // slot.
-                    IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1] = (short[])this.OutputStatusesToShorts((DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum[])Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum))).Clone();
-                    IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1][iIndex] = (short)status;
+                    // Same rule as the input map, applied to the output model's map and the output
+                    // grid's current channel.
+                    if (IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1] == null)
+                    {
+                        IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1] = (short[])(IO_Vars.QR.GetDOInvertConfigs(DeveIOCatE.Output, IO_Vars.QR.IOModelDO, out bool result) ?? new short[InstInfo.INFO.IOnum[1]]).Clone();
+                    }
+                    if (this.dgvDO.CurrentCell != null)
+                    {
+                        IOdataTemp.iPropDO.InvertMap[IO_Vars.QR.IOModelDO - 1][this.dgvDO.CurrentCell.RowIndex] = (short)status;
+                    }
                     return;
                 }
                 iIndex = iIndex + 1;
