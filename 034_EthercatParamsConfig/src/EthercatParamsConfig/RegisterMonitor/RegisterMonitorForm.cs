@@ -185,8 +185,9 @@ namespace EthercatParamsConfig.RegisterMonitor
 
                 if (cached != null)
                 {
-                    // The matched list is queued again without being removed, so the queue holds
-                    // it twice and grows with each match.
+                    // The matched list is taken out and queued again at the back, so the queue
+                    // holds it once and keeps its size.
+                    cache = new Queue<List<RegMonitorInfo>>(cache.Where(item => item != cached));
                     cache.Enqueue(cached);
                 }
                 else
