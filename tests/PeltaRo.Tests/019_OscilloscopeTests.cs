@@ -49,7 +49,8 @@ namespace PeltaRo.Tests
             Assert.False(CheckRules.CheckValValid("abc", out string err));
             Assert.Equal("请输入10进制或者16进制整数(例如:100,0x64)", err);
 
-            Assert.Equal(50390, CheckRules.ESCAddressToIntVal("EC_SM10"));
+            Assert.Equal(0x10, CheckRules.ESCAddressToIntVal("EC_SM10"));
+            Assert.Equal(0xABC, CheckRules.ESCAddressToIntVal(CheckRules.IntValToESCAddress(0xABC)));
             Assert.Equal("EC_SMABC", CheckRules.IntValToESCAddress(0x1ABC));
             Assert.Equal(2, CheckRules.GetESCSpecialEntryLength("9"));
             Assert.Equal(0, CheckRules.GetESCSpecialEntryLength("0"));

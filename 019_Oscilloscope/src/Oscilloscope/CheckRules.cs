@@ -384,15 +384,14 @@ namespace Oscilloscope
         public static int ESCAddressToIntVal(string addr)
         {
             string strVal="";
-          // Everything from the first digit on is parsed as decimal or "0x" hex. For example,
-          // "EC_SM10" gives 50380 + 10 = 50390.
-          int regInt=   addr.IndexOfAny("0123456789".ToCharArray());
+          // The text after "EC_SM" is read as hex, the way IntValToESCAddress writes it. For
+          // example, "EC_SM10" gives 0x10 and "EC_SMABC" gives 0xABC.
+          int regInt=   addr.IndexOf("EC_SM");
           if (regInt != -1)
           {
-              strVal = addr.Substring(regInt);
+              strVal = addr.Substring(regInt + "EC_SM".Length);
           }
-          int result = 50380;
-          result =result+ FromHexDec(strVal);
+          int result = FromHexDec("0x" + strVal);
           return result;
         }
 
