@@ -144,6 +144,8 @@ namespace PeltaRo.Tests
 
             var copy = (XNetworkConfig_Free)cfg.Clone();
             Assert.True(copy.EqualWith(cfg));
+            Assert.Equal(("COM2", (byte)10, (ushort)1000), (copy.ComNum, copy.FrameTimeout, copy.ResponseTimeout));
+            Assert.Equal(cfg.ConfigRWBuf, copy.ConfigRWBuf);
             copy.StopChar = "C";
             Assert.False(copy.EqualWith(cfg));
 

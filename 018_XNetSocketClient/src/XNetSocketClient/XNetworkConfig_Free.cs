@@ -277,14 +277,18 @@ namespace XNetSocketClient
         }
         
         /// <summary>
-        /// FrameTimeout, ResponseTimeout, ComNum and the raw buffer are not copied, so the clone
-        /// keeps their defaults.
+        /// Copies every setting, the port name and (as its own copy) the raw buffer.
         /// </summary>
         internal override XNetworkConfig Clone()
         {
             XNetworkConfig_Free free = new XNetworkConfig_Free(); // 接收拷贝的对象
             
             // 拷贝
+            free.ComNum = this.ComNum;
+            free.ConfigRWBuf = (byte[])this.ConfigRWBuf?.Clone();
+            free.BufferBit = this.BufferBit;
+            free.FrameTimeout = this.FrameTimeout;
+            free.ResponseTimeout = this.ResponseTimeout;
             free.DataBits = this.DataBits;
             free.CheckBits = this.CheckBits;
             free.BaudRate_Free = this.BaudRate_Free;
