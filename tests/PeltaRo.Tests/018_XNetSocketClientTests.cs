@@ -148,6 +148,8 @@ namespace PeltaRo.Tests
             Assert.Equal(cfg.ConfigRWBuf, copy.ConfigRWBuf);
             copy.StopChar = "C";
             Assert.False(copy.EqualWith(cfg));
+            copy.StopChar = "B"; copy.ResponseTimeout = 5;
+            Assert.False(copy.EqualWith(cfg));
 
             cfg.StartCharEnable = false;
             cfg.BaudRate_Free = "9600";

@@ -303,8 +303,7 @@ namespace XNetSocketClient
         }
         
         /// <summary>
-        /// Compares only the fields that Clone copies, so two configs that differ only in timeouts
-        /// count as equal.
+        /// Compares the settings sent to the device, timeouts included.
         /// </summary>
         internal bool EqualWith(XNetworkConfig_Free obj)
         {
@@ -317,6 +316,8 @@ namespace XNetSocketClient
             && StartCharEnable   == obj.StartCharEnable
             && StopCharEnable    == obj.StopCharEnable
             && StartChar         == obj.StartChar     
+            && FrameTimeout      == obj.FrameTimeout
+            && ResponseTimeout   == obj.ResponseTimeout
                 && StopChar          == obj.StopChar;
         }
         #endregion
