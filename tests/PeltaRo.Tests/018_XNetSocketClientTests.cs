@@ -165,6 +165,11 @@ namespace PeltaRo.Tests
             var loaded = new XNetworkConfig_Free { ComNum = "COM2" };
             loaded.LoadFromReader(rw);
             Assert.Equal(("A", "B", (byte)10), (loaded.StartChar, loaded.StopChar, loaded.FrameTimeout));
+            // Read fills the settings, so a Write after it sends the device's own values back.
+            var fresh = new XNetworkConfig_Free { ComNum = "COM2" };
+            fresh.Read(rw);
+            fresh.Write(rw);
+            Assert.Equal(rw.Block.Take(11), rw.Written.Last().Take(11));
         }
 
         [Fact]

@@ -247,11 +247,12 @@ namespace XNetSocketClient
             return;
         }
         /// <summary>
-        /// Read only refreshes the raw buffer; the editable properties are not updated from it.
+        /// Read refreshes the raw buffer and parses it into the editable properties.
         /// </summary>
         public override SupportNetType Read(IXNetConfigReadWrite rw)
         {
             ReadConfig(rw);
+            ApplyFreeBytes(this, ConfigRWBuf);
             return NetType;
         }
         /// <summary>
