@@ -114,7 +114,7 @@ namespace PeltaRo.Tests
         public void ModbusPortConfigParsesTheDeviceBlock()
         {
             var rw = new BufRW { Block = Block(1, 0, 3, 1, 2, 0, 1, 5, 0xE8, 3, 0x14, 3) };
-            var cfg = new XNetworkConfig_Modbus { ComNum = "COM1" };
+            var cfg = new XNetworkConfig_Modbus { ComNum = "COM2" };
             Assert.Equal(SupportNetType.Modbus, cfg.Read(rw));
             Assert.Equal(5, cfg.StationNum);
             Assert.Equal(1000, cfg.ResponseTimeout);
@@ -123,6 +123,9 @@ namespace PeltaRo.Tests
             Assert.Equal("1200", cfg.BaudRate);
             Assert.Equal("Even", cfg.CheckBits);
             Assert.Equal("ASCII", cfg.Mode);
+            var copy = (XNetworkConfig_Modbus)cfg.Clone();
+            Assert.Equal("COM2", copy.ComNum);
+            Assert.Equal(cfg.ConfigRWBuf, copy.ConfigRWBuf);
 
             // Edits reach the block that Write sends.
             cfg.StationNum = 9;

@@ -141,13 +141,15 @@ namespace XNetSocketClient
         }
 
         /// <summary>
-        /// ComNum and the raw buffer are not copied, so the clone uses the default port unless one
-        /// is set.
+        /// Copies every setting, the port name and (as its own copy) the raw buffer.
         /// </summary>
         internal override XNetworkConfig Clone()
         {
             XNetworkConfig_Modbus bs = new XNetworkConfig_Modbus(); // 接收拷贝的对象
             
+            bs.ComNum = this.ComNum;
+            bs.ConfigRWBuf = (byte[])this.ConfigRWBuf?.Clone();
+            bs.BufferBit = this.BufferBit;
             bs.Mode = this.Mode;
             
             // 拷贝
