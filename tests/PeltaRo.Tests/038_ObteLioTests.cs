@@ -305,6 +305,35 @@ namespace PeltaRo.Tests
         }
 
         [Fact]
+        public void CommunicationRequestGridShowsOnlyTheCategoryShown()
+        {
+            Found();
+            var bytes = new byte[916];
+            bytes[0] = 2; bytes[2] = 1; bytes[4] = 1; bytes[10] = 10; bytes[16] = 100; bytes[30] = 7; bytes[32] = 200; bytes[46] = 9;
+            Assert.Equal(0, SendCMD_RecvReply.instance.WriteConfig(3, 0, bytes, bytes.Length));
+            using (var f = new Form_Req())
+            {
+                f.Show();
+                Call(f, "Btn_Cancel_Click");
+                var tree = Find<TreeView>(f, "TreeV_Req");
+                var grid = Find<DataGridView>(f, "DG_Req");
+                Action<TreeNode> click = n =>
+                {
+                    tree.SelectedNode = n;
+                    f.GetType().GetMethod("TreeV_Req_NodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { tree, new TreeNodeMouseClickEventArgs(n, MouseButtons.Left, 1, 0, 0) });
+                };
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Call(f, "Btn_Del_Click");
+                Assert.Equal(0, grid.RowCount);
+                // Edits of the shown row go to the selected node, which must be that row's request.
+                click(tree.Nodes[1]);
+                Assert.Equal(("200", tree.Nodes[1].Nodes[0]), (grid[0, 0].Value.ToString(), tree.SelectedNode));
+                click(tree.Nodes[2]);
+                Assert.Equal(0, grid.RowCount);
+            }
+        }
+
+        [Fact]
         public void CommunicationRequestsStopAtTheFiftyThatFitTheDeviceImage()
         {
             Found();

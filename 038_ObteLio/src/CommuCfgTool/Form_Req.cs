@@ -125,6 +125,9 @@ namespace CommuCfgTool
 
         private void RefreshDG_Req(TreeNode FatherNode)           //刷新DG_Req
         {
+            // Cleared first, so an empty category shows no rows, and the current cell set after a
+            // refresh enters a row (DG_Req_RowEnter) and moves the selection to that request.
+            DG_Req.Rows.Clear();
             if (FatherNode.Nodes.Count < 1)
             {
                 return;
@@ -189,7 +192,8 @@ namespace CommuCfgTool
         }
         /// <summary>
         /// Only child nodes can be deleted, never a category. The selection then stays at the same
-        /// position, or moves to the last remaining child, so the grid and tree still agree.
+        /// position, or moves to the last remaining child, until the grid refresh enters a row and
+        /// moves it to that row's request, so the grid and tree still agree.
         /// </summary>
         private void DelNode()                      //删除配置节点
         {
