@@ -374,6 +374,31 @@ namespace PeltaRo.Tests
             }
         }
 
+        [Fact]
+        public void PcRowWithoutStationsIsSaved()
+        {
+            Main();
+            var file = new byte[68096];
+            file[57] = 3; file[2] = 5; file[4] = 7;
+            File.WriteAllBytes("CommuConfig.ccf", file);
+            Assert.Equal(new[] { "保存成功！" }, SavePc());
+            var saved = File.ReadAllBytes("CommuConfig.ccf");
+            Assert.Equal((3, 3, 5), (saved[0], saved[57], saved[2]));
+            Found();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static string[] SavePc()
+        {
+            using (var f = Modal(() => new Form_PC()))
+            {
+                f.Show();
+                Shown.Clear();
+                Modal(() => { Call(f, "Save_Btn_Click"); return 0; });
+                return Shown.ToArray();
+            }
+        }
+
         // Form_PC reads the file when its type initializes, so it is first named here, after the file is written.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static void EditPcSerialPorts()

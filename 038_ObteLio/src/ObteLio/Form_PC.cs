@@ -285,8 +285,8 @@ namespace ObteLio
             tmpInfo.BautRate = ValArr[Index + 3];
             // All eight bitmap words (words 4-11) become station numbers 1 to 128. Bit b of bitmap
             // word w (w counted from 0) means station w*16 + b + 1; for example, w = 1 holding
-            // 0x0002 gives "18,". The list always ends with a comma and stays null when no bit is
-            // set.
+            // 0x0002 gives "18,". A list ends with a comma, and it is empty when no bit is set.
+            tmpInfo.stationTBL = "";
             for (int i = 0; i < 128; i++)
             {
                 if (((ValArr[Index + 4 + (i / 16)] >> (i % 16)) & 0x01) == 0x01)
