@@ -421,14 +421,20 @@ namespace PeltaRo.Tests
             Found();
         }
 
-        [Fact]
-        public void PcSaveWritesNothingWhenAStationListDoesNotFit()
+        [Theory]
+        [InlineData("200,")]
+        [InlineData("0,")]
+        [InlineData("129,")]
+        [InlineData("300,")]
+        [InlineData("2, 3,")]
+        public void PcSaveWritesNothingWhenAStationListDoesNotFit(string stations)
         {
             Main();
             var file = new byte[68096];
             file[57] = 3; file[2] = 5; file[4] = 7; file[41] = 2;
+            file[323] = 4; file[268] = 6; file[270] = 7; file[307] = 2; // a second row
             File.WriteAllBytes("CommuConfig.ccf", file);
-            SavePcStationList("200,");
+            SavePcStationList(stations);
             Assert.Equal(file, File.ReadAllBytes("CommuConfig.ccf"));
         }
 

@@ -673,9 +673,10 @@ namespace ObteLio
                             ch = c[j];
                             if (ch != ',')
                             {
-                                // Reads one decimal number starting at ch. The inner loop stops at
-                                // the first non-digit, and the outer loop's own j++ then steps
-                                // over that separator.
+                                // Reads one decimal number starting at ch, which must be a digit.
+                                // The inner loop stops at the first non-digit, and the outer loop's
+                                // own j++ then steps over that separator.
+                                if (ch < '0' || ch > '9') throw new FormatException();
                                 j++;
                                 ID[Bitindex] = (Byte)(ch - '0');
                                 if (j < c.Length)
@@ -684,7 +685,7 @@ namespace ObteLio
                                     while (ch <= '9' && ch >= '0')
                                     {
                                         j++;
-                                        ID[Bitindex] = (Byte)((ID[Bitindex] * 10) + (Byte)(ch - '0'));
+                                        ID[Bitindex] = checked((Byte)((ID[Bitindex] * 10) + (Byte)(ch - '0')));
                                         if (j >= c.Length)
                                         {
                                             break;
@@ -701,9 +702,11 @@ namespace ObteLio
                         NodeBuf[NodeCount * ParaBufLength + j + 4] = 0x0000;
                     }
                     // Station n sets bit (n-1)%16 of word 4+(n-1)/16. For example, "2,18," sets
-                    // bit 1 of word 4 and bit 1 of word 5. Eight words cover stations 1 to 128.
+                    // bit 1 of word 4 and bit 1 of word 5. Eight words cover stations 1 to 128;
+                    // any other station fails the gathering.
                     for (int j = 0; j < Bitindex; j++)
                     {
+                        if (ID[j] < 1 || ID[j] > 128) throw new FormatException();
                         ID[j] = (byte)(ID[j] - 1);
                         NodeBuf[NodeCount * ParaBufLength + 4 + ID[j] / 16] |= (UInt16)(0x0001 << (ID[j] % 16));
                     }
