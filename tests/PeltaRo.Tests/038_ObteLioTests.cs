@@ -361,11 +361,14 @@ namespace PeltaRo.Tests
             Assert.Equal((3, 0, 5, 0, 7, 6), (saved[57], saved[1], saved[2], saved[3], saved[4], saved[41]));
         }
 
-        [Fact]
-        public void PcScreenOpensWithoutTheServiceFile()
+        [Theory]
+        [InlineData(-1)]
+        [InlineData(266)]
+        public void PcScreenOpensWithoutTheServiceFile(int length)
         {
             Main();
             File.Delete("CommuConfig.ccf");
+            if (length >= 0) File.WriteAllBytes("CommuConfig.ccf", new byte[length]);
             Shown.Clear();
             using (var f = Modal(() => new Form_PC()))
             {

@@ -41,7 +41,7 @@ namespace ObteLio
         /// </summary>
         private int XNetOffect;
         private Byte[] COM_CFG_TBL = new Byte[256 * 266];
-        // Holds what GetCommuConfig copies (256 records of 266 bytes) when the file can't be read.
+        // Holds what GetCommuConfig copies: the file, or 256 empty records of 266 bytes.
         private Byte[] TmpBuf = new Byte[256 * 266];
         private Byte[] TmpWriteBuf = new Byte[(256 * 256) + 2048 + 1411];
 
@@ -133,12 +133,15 @@ namespace ObteLio
             try
             {
                 TmpBuf = File.ReadAllBytes(CommuConfig_path);
+                if (TmpBuf.Length < PortParaNu * SingleSize) throw new EndOfStreamException();
             }
             catch (Exception ex)
             {
+                // A missing or short file is shown and then read as 256 empty records.
+                TmpBuf = new Byte[PortParaNu * SingleSize];
                 System.Windows.Forms.MessageBox.Show("ReadComparaErr! " + ex.Message);
             }
-            // TmpBuf must hold at least 256 × 266 = 68096 bytes, or this copy throws.
+            // TmpBuf holds at least 256 × 266 = 68096 bytes here.
             for (i = 0; i < ((PortParaNu) * SingleSize); i++)
             {
                 COM_CFG_TBL[i] = TmpBuf[i];
