@@ -373,7 +373,10 @@ namespace PeltaRo.Tests
             using (var f = Modal(() => new Form_PC()))
             {
                 Assert.StartsWith("ReadComparaErr!", Shown.Last());
-                Assert.Empty(Find<DataGridView>(f, "DG_COMPara").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
+                var grid = Find<DataGridView>(f, "DG_COMPara");
+                Assert.Empty(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
+                // A header click on the empty grid does nothing.
+                f.GetType().GetMethod("DG_COMPara_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(0, -1) });
             }
         }
 

@@ -864,6 +864,11 @@ namespace ObteLio
 
         private void DG_COMPara_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A header click (row -1) picks no row to edit.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             Form_ChooseComport charsencom = new Form_ChooseComport();
             
             if ((DG_COMPara.CurrentCell.ColumnIndex == 0))
