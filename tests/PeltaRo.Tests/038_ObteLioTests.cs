@@ -393,6 +393,17 @@ namespace PeltaRo.Tests
             Found();
         }
 
+        [Fact]
+        public void PcSaveShowsNoSuccessWhenTheFileIsNotWritten()
+        {
+            Main();
+            File.Delete("CommuConfig.ccf");
+            Directory.CreateDirectory("CommuConfig.ccf");
+            var shown = SavePc();
+            Directory.Delete("CommuConfig.ccf");
+            Assert.StartsWith("WriteComparaErr!", Assert.Single(shown));
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static string[] SavePc()
         {

@@ -152,9 +152,10 @@ namespace ObteLio
         /// <summary>
         /// Rebuilds all 256 records from tmpParaNodeBuf and writes the file. It must run after
         /// GatherReqInfo, which shrinks tmpParaNodeBuf to the configured rows only, so those rows
-        /// become records 0, 1, 2 and so on with no gaps.
+        /// become records 0, 1, 2 and so on with no gaps. Returns false when the file can't be
+        /// written.
         /// </summary>
-        public void SetCommuConfig()
+        public bool SetCommuConfig()
         {
             int i;
             int j;
@@ -197,14 +198,15 @@ namespace ObteLio
 
             try
             {
-                // A write failure only shows a message; Save_Btn_Click still goes on to restart
-                // the service.
+                // A write failure is shown, and Save_Btn_Click then stops before the restart.
                 File.WriteAllBytes(CommuConfig_path, TmpBuf);
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("WriteComparaErr! " + ex.Message);
+                return false;
             }
+            return true;
         }
 
         public void GetComList(ComboBox combobox_comportNo)
@@ -967,7 +969,10 @@ namespace ObteLio
             {
                 return;
             }
-            SetCommuConfig();//设置XNet通信参数  
+            if (!SetCommuConfig())//设置XNet通信参数  
+            {
+                return;
+            }
 
             ReStartService();
 
