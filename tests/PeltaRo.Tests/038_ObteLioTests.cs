@@ -77,9 +77,9 @@ namespace PeltaRo.Tests
             }
         }
 
-        static void Call(object target, string method)
+        static void Call(object target, string method, EventArgs e = null)
         {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, e ?? EventArgs.Empty });
         }
 
         static T Find<T>(Control c, string name) where T : Control
@@ -320,7 +320,7 @@ namespace PeltaRo.Tests
                 Action<TreeNode> click = n =>
                 {
                     tree.SelectedNode = n;
-                    f.GetType().GetMethod("TreeV_Req_NodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { tree, new TreeNodeMouseClickEventArgs(n, MouseButtons.Left, 1, 0, 0) });
+                    Call(f, "TreeV_Req_NodeMouseClick", new TreeNodeMouseClickEventArgs(n, MouseButtons.Left, 1, 0, 0));
                 };
                 tree.SelectedNode = tree.Nodes[0].Nodes[0];
                 Call(f, "Btn_Del_Click");
@@ -376,7 +376,7 @@ namespace PeltaRo.Tests
                 var grid = Find<DataGridView>(f, "DG_COMPara");
                 Assert.Empty(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
                 // A header click on the empty grid does nothing.
-                f.GetType().GetMethod("DG_COMPara_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(0, -1) });
+                Call(f, "DG_COMPara_CellClick", new DataGridViewCellEventArgs(0, -1));
             }
         }
 

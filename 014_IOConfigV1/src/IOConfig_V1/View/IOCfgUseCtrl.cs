@@ -343,8 +343,6 @@ namespace IOConfig_V1.View
         /// </summary>
         void SaveDIProperty(ComboBox combo)
         {
-            int iIndex = 0;
-
             foreach (DataSystem.ModuleConfigData.IOConfig.InputPropEnum prop in Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.InputPropEnum)))
             {
                 if (combo.Text == GetDescription(prop))
@@ -363,13 +361,10 @@ namespace IOConfig_V1.View
                     }
                     return;
                 }
-                iIndex = iIndex + 1;
             }
         }
         void SaveDOProperty(ComboBox combo)
         {
-            int iIndex = 0;
-
             foreach (DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum status in System.Enum.GetValues(typeof(DataSystem.ModuleConfigData.IOConfig.OutputStatusEnum)))
             {
                 if (combo.Text == GetDescription(status))
@@ -386,7 +381,6 @@ namespace IOConfig_V1.View
                     }
                     return;
                 }
-                iIndex = iIndex + 1;
             }
         }
         #endregion

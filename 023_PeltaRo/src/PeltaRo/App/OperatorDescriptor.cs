@@ -50,7 +50,6 @@ namespace PeltaRo.App
                 if (oper.StartsWith("("))
                 {
                     leftEscape = true;
-                    orderBuilder.Append(pair[0]);
                     if (len > 1)
                     {
                         orderBuilder.Append(pair[1]);
